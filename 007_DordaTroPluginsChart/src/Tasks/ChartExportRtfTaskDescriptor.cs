@@ -1,0 +1,47 @@
+namespace DordaTro.Plugins.Chart.Tasks
+{
+    using System.ComponentModel;
+
+    using DordaTro.Plugins.Base;
+
+    /// <summary>
+    /// Describes the RTF chart export so it can be offered as a task type. A new task is built for
+    /// each request.
+    /// </summary>
+    public class ChartExportRtfTaskDescriptor : TaskDescriptor
+    {
+        public ChartExportRtfTaskDescriptor()
+        {
+        }
+
+        /// <summary>
+        /// Hidden from the property grid, so the name can't be edited or shown there.
+        /// </summary>
+        [Browsable(false)]
+        public override string Name
+        {
+            get
+            {
+                return "Export to RTF";
+            }
+        }
+
+        [Browsable(false)]
+        public override string Description
+        {
+            get
+            {
+                return "Export Chart to RTF.";
+            }
+        }
+
+        /// <summary>
+        /// Returns a fresh instance on every call, so no two tasks share width, height or other
+        /// settings.
+        /// </summary>
+        public override Task CreateTask()
+        {
+            return new ExportChartToRtfTask();
+        }
+    }
+}

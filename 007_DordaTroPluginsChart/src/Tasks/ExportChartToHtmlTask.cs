@@ -1,0 +1,102 @@
+namespace DordaTro.Plugins.Chart.Tasks
+{
+    using System.ComponentModel;
+    using System.Drawing;
+
+    using ChartRendering;
+
+    using DordaTro.DataStorage;
+    using DordaTro.Plugins.Base;
+    using DordaTro.Plugins.Base.Tasks;
+
+    /// <summary>
+    /// HTML chart export that adds a pixel size to the base HTML export settings.
+    /// </summary>
+    public class ExportChartToHtmlTask : ExportToHtmlTask
+    {
+        private int width;
+
+        private int height;
+
+        public override string Name
+        {
+            get
+            {
+                return "Export to HTML";
+            }
+        }
+
+        public override string Description
+        {
+            get
+            {
+                return "Export Chart to HTML.";
+            }
+        }
+
+        /// <summary>
+        /// DefaultValue only guides the property grid and serialization. The field stays 0 until it
+        /// is set or loaded.
+        /// </summary>
+        [Description("Width of chart in pixels.")]
+        [DefaultValue(600)]
+        [Category("Size")]
+        [XmlStorageProperty]
+        public int Width
+        {
+            get
+            {
+                return this.width;
+            }
+
+            set
+            {
+                this.width = value;
+            }
+        }
+
+        [XmlStorageProperty]
+        [Description("Height of chart in pixels.")]
+        [DefaultValue(400)]
+        [Category("Size")]
+        public int Height
+        {
+            get
+            {
+                return this.height;
+            }
+
+            set
+            {
+                this.height = value;
+            }
+        }
+
+        /// <summary>
+        /// The base export runs first. The chart is then rendered at the stored size, for example
+        /// 600 by 400 pixels.
+        /// </summary>
+        public override void Execute(TaskExecutionContext context)
+        {
+            base.Execute(context);
+
+            ChartRenderer.RenderChart(this, context, new Size(this.width, this.height));
+        }
+
+        /// <summary>
+        /// Size is copied only from another HTML chart task. Any other task type leaves this task's
+        /// size unchanged.
+        /// </summary>
+        public override void Assign(Task task)
+        {
+            base.Assign(task);
+
+            var src = task as ExportChartToHtmlTask;
+            if (src != null)
+            {
+                this.width = src.Width;
+                this.height = src.Height;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using DevExpress.Data;
+using DevExpress.Utils;
+
+namespace DordaTro.Plugins.Grid
+{
+}

@@ -1,0 +1,46 @@
+using System.ComponentModel;
+using System.Drawing;
+using DordaTro.Common;
+using DordaTro.Plugins.Base;
+using Task=DordaTro.Plugins.Base.Task;
+
+namespace DordaTro.Plugins.Pivot.Tasks
+{
+    /// <summary>
+    /// Registers the image export; each call to CreateTask gives a new task with default settings.
+    /// </summary>
+    public class PivotExportImageTaskDescriptor : TaskDescriptor
+    {
+        #region Properties
+
+        /// <summary>
+        /// Hidden from the property grid since the value is fixed.
+        /// </summary>
+        [Browsable(false)]
+        public override string Name
+        {
+            get { return "Export to Image"; }
+        }
+
+        [Browsable(false)]
+        public override string Description
+        {
+            get { return "Export Pivot Grid to Image."; }
+        }
+
+        #endregion
+
+        #region Methods
+
+        #region Public
+
+        public override Task CreateTask()
+        {
+            return new ExportPivotToImageTask();
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

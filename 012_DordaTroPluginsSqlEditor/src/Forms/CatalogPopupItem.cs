@@ -1,0 +1,9 @@
+namespace DordaTro.Plugins.SqlEditor.Forms
+{
+	/// <summary>
+	/// Catalog entry; adds nothing, the type alone tells catalogs apart.
+	/// </summary>
+	public class CatalogPopupItem : BasePopupItem
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DordaTro.Plugins.SqlEditor.Forms
+{
+	/// <summary>
+	/// Function entry; carries just caption, icon index and description.
+	/// </summary>
+	public class FunctionPopupItem : BasePopupItem
+	{
+	}
+}

@@ -274,6 +274,13 @@ namespace DordaTro.Common
 
         #endregion Fields 
 
+        public OwnedCollectionItemPropertyDescriptor(OwnedCollection<O, T> owner, Int32 index)
+            : base(String.Format("Item {0}", index), null)
+        {
+            this._Owner = owner;
+            this._ItemIndex = index;
+        }
+
         #region Properties
 
         public override AttributeCollection Attributes
@@ -358,6 +365,13 @@ namespace DordaTro.Common
         private object _NewItem;
 
         #endregion Fields 
+
+        public OwnedCollectionChangedEventArgs(OwnedCollectionChangeType changeType, object oldItem, object newItem)
+        {
+            this._ChangeType = changeType;
+            this._OldItem = oldItem;
+            this._NewItem = newItem;
+        }
 
         #region Properties
 

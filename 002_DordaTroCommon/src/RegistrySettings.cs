@@ -11,6 +11,11 @@ namespace DordaTro.Common
 
 		RegistryKey Store;
 
+		private RegistrySettings(RegistryKey root, string subKey, bool writable)
+		{
+			Store = writable ? root.CreateSubKey(subKey) : root.OpenSubKey(subKey, false);
+		}
+
 		public void Dispose()
 		{
 			if (Store != null)

@@ -1,7 +1,6 @@
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 
-using DordaTro.Dal;
 using System.Data.SqlServerCe;
 using System.ComponentModel;
 

@@ -11,6 +11,12 @@ namespace DordaTro.Common
     {
         private Cursor fsaveCursor;
 
+        public WaitCursor()
+        {
+            this.fsaveCursor = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+        }
+
 
         #region IDisposable Members
 

@@ -50,6 +50,11 @@ namespace DordaTro.DataStorage
 			_flags = ColumnFlags.CanUpdate | ColumnFlags.CanInsert | ColumnFlags.CanDelete;
 		}
 
+		public StorageColumnAttribute(string column) : this()
+		{
+			_column = column;
+		}
+
 		/// <summary>
 		/// Gets or sets name of the table/view column. If column is null property or field name is used instead.
 		/// </summary>

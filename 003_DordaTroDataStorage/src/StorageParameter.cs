@@ -12,6 +12,12 @@ namespace DordaTro.DataStorage
 		private StorageColumnAttribute _column;
 		private MemberInfo _member;
 
+		internal StorageParameter(StorageColumnAttribute column, MemberInfo member)
+		{
+			_column = column;
+			_member = member;
+		}
+
 		/// <summary>
 		/// Gets storage parameter metadata defining parameter storage and passing laws.
 		/// </summary>

@@ -13,6 +13,13 @@ namespace DordaTro.DataStorage
 		/// </summary>
 		string _table;
 
+		public StorageTableAttribute() { }
+
+		public StorageTableAttribute(string table)
+		{
+			_table = table;
+		}
+
 		/// <summary>
 		/// Gets or sets name of the table/view that owns the object.
 		/// </summary>

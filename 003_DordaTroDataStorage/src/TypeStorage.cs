@@ -17,6 +17,29 @@ namespace DordaTro.DataStorage
         private List<StorageParameter> storageAttributes;
         private Dictionary<string, StorageParameter> columnAttributes;
 
+        public TypeStorage(DataStorageEngine engine, Type type)
+        {
+            tableAttribute = GetStorageTable(type);
+            storageAttributes = GetStorageColumns(type);
+            columnAttributes = new Dictionary<string, StorageParameter>();
+            foreach (StorageParameter parameter in storageAttributes)
+                columnAttributes[parameter.ColumnName] = parameter;
+            selectObjectData = new CommandData();
+            selectObjectData.Command = engine.CreateSelectObjectCommand(type, this, selectObjectData);
+            selectAllData = new CommandData();
+            selectAllData.Command = engine.CreateSelectAllCommand(type, this, selectAllData, null, null);
+            updateData = new CommandData();
+            updateData.Command = engine.CreateUpdateCommand(type, this, updateData);
+            insertData = new CommandData();
+            insertData.Command = engine.CreateInsertCommand(type, this, insertData);
+            deleteData = new CommandData();
+            deleteData.Command = engine.CreateDeleteCommand(type, this, deleteData);
+            countData = new CommandData();
+            countData.Command = engine.CreateCountCommand(type, this, countData);
+            identityData = new CommandData();
+            identityData.Command = engine.CreateIdentityCommand(type, this, identityData);
+        }
+
         /// <exception cref="ArgumentException">Type has no table storage.</exception>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         protected virtual StorageTableAttribute GetStorageTable ( Type t )

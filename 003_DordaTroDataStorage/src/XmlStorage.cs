@@ -25,6 +25,22 @@ namespace DordaTro.DataStorage
 		private string FilePath;
 		private XmlTypeStorage Storage;
 
+		public XmlStorage(string filePath) : this()
+		{
+			FilePath = filePath;
+		}
+
+		public XmlStorage(XmlDocument document) : this()
+		{
+			Document = document;
+		}
+
+		private XmlStorage()
+		{
+			RegisterTypeStorage(typeof(T));
+			Storage = XmlStorage<T>.TypeStorages[typeof(T)];
+		}
+
 		// ===============================================================
 		// implementation
 		// ===============================================================

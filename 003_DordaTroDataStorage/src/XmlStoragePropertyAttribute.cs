@@ -17,7 +17,7 @@ namespace DordaTro.DataStorage
         bool key;
         bool storeAsAttribute;
         object defaultValue;
-        string listItemName;
+        string listItemName = "Item";
         int priority;
 
         public bool Key

@@ -10,11 +10,11 @@ namespace DordaTro.DataStorage
     public class XmlStorageTypeAttribute : Attribute
     {
         /// <summary>
-        /// The node names are left null unless set in the attribute usage.
+        /// The node names are "Root", "List" and "Item" unless set in the attribute usage.
         /// </summary>
-        private string rootNodeName;
-        private string listNodeName;
-        private string itemNodeName;
+        private string rootNodeName = "Root";
+        private string listNodeName = "List";
+        private string itemNodeName = "Item";
 
         public string RootNodeName
         {

@@ -9,14 +9,18 @@ namespace DordaTro.DataStorage
     /// </summary>
     public class XmlTypeStorage
     {
-        /// <summary>
-        /// Nothing shown assigns type or propertyAttributes, so GetStorageProperties throws and
-        /// UpdateSortedPropertyAttributes fails until they are set.
-        /// </summary>
         private Type type;
         private XmlStorageTypeAttribute storageAttribute;
         private Dictionary<string, XmlStoragePropertyAttribute> propertyAttributes;
         private List<XmlStoragePropertyAttribute> sortedPropertyAttributes;
+
+        public XmlTypeStorage(Type type)
+        {
+            this.type = type;
+            storageAttribute = GetStorageAttribute(type);
+            propertyAttributes = GetStorageProperties();
+            UpdateSortedPropertyAttributes();
+        }
 
         public static bool CanHaveStorage(Type type)
         {

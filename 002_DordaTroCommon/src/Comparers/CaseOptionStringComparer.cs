@@ -7,6 +7,11 @@ namespace Comparers
 	{
 		private bool caseSensitive;
 
+		public CaseOptionStringComparer(bool caseSensitive)
+		{
+			this.caseSensitive = caseSensitive;
+		}
+
 		public override bool Equals(string o, string t)
 		{
 			return string.Compare(o, t, !caseSensitive) == 0;

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Common;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Windows.Forms;
+using DordaTro.Common;
+using Xunit;
+
+namespace DordaTro.Tests
+{
+    public class ConnectionTests
+    {
+        static string TempFile(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+        }
+
+        static object Scalar(DbConnection connection, string sql, object value = null)
+        {
+            using (DbCommand command = connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "@v";
+                parameter.Value = value ?? DBNull.Value;
+                command.Parameters.Add(parameter);
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void SqliteConnectionThroughFactoryOpensAndRunsQuery()
+        {
+            string file = TempFile(".db");
+            try
+            {
+                ConnectionFactory factory = ConnectionFactory.CreateConnectionFactory("Mono.Data.Sqlite");
+                Assert.Equal("Mono.Data.Sqlite", ConnectionFactory.GetConnectionFactory("mono.data.sqlite").InvariantName);
+                Connection connection = factory.CreateConnection();
+                connection.ConnectionString = "Data Source=" + file;
+                connection.Open();
+                connection.DatabaseName = "main";
+                Assert.Equal(42L, Scalar(connection.DbConnection, "select @v + 1", 41));
+                connection.Close();
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void EditedConnectionPropertiesReachTheConnection()
+        {
+            Connection connection = ConnectionFactory.CreateConnectionFactory("System.Data.SqlClient").CreateConnection();
+            connection.ConnectionString = "Data Source=server1";
+            connection.ApplicationName = "Pythia";
+            var builder = (DbConnectionStringBuilder)connection.DbConnectionString;
+            Assert.Equal("Pythia", builder["Application Name"]);
+            builder["Initial Catalog"] = "db1";
+            connection.UpdateConnectionString(builder);
+            connection.EnsureDbConnectionCreated();
+            Assert.Equal("db1", connection.DbConnection.Database);
+        }
+
+        [Fact]
+        public void SqlCeStandInCreatesDatabaseAndConnectsThroughItsFactory()
+        {
+            string file = TempFile(".sdf");
+            string connectionString = "Data Source=" + file + ";Max Buffer Size=640;Password=";
+            try
+            {
+                Connection connection = new ConnectionFactory(SqlCeProviderFactory.Instance, "SQL CE", "System.Data.SqlServerCe", "").CreateConnection();
+                connection.ConnectionString = connectionString;
+                Assert.ThrowsAny<Exception>(() => connection.Open());
+                Assert.False(File.Exists(file));
+
+                new SqlCeEngine(connectionString).CreateDatabase();
+                Assert.True(File.Exists(file));
+                Assert.Throws<IOException>(() => new SqlCeEngine(connectionString).CreateDatabase());
+
+                connection.Connect();
+                Scalar(connection.DbConnection, "create table t (v text)");
+                Scalar(connection.DbConnection, "insert into t values (@v)", "x");
+                Assert.Equal("x", Scalar(connection.DbConnection, "select v from t"));
+                connection.Close();
+            }
+            finally { File.Delete(file); }
+        }
+
+        class TimerForm : Form
+        {
+            public readonly List<int> Messages = new List<int>();
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == 0x0113) Messages.Add(m.WParam.ToInt32());
+                if (m.Msg == 1025) Messages.Add(-1);
+                base.WndProc(ref m);
+            }
+        }
+
+        [Fact]
+        public void TimerDeliversWmTimerUntilKilledAndPostedMessageArrives()
+        {
+            using (var form = new TimerForm())
+            {
+                form.Show();
+                WinAPI.SetTimer(form, 2U, 20U);
+                WinAPI.PostMessage(form.Handle, 1025u, IntPtr.Zero, IntPtr.Zero);
+                DateTime until = DateTime.Now.AddSeconds(5);
+                while (form.Messages.FindAll(m => m == 2).Count < 2 && DateTime.Now < until)
+                    Application.DoEvents();
+                WinAPI.KillTimer(form, 2U);
+                int count = form.Messages.Count;
+                until = DateTime.Now.AddMilliseconds(200);
+                while (DateTime.Now < until)
+                    Application.DoEvents();
+                Assert.Contains(-1, form.Messages);
+                Assert.True(form.Messages.FindAll(m => m == 2).Count >= 2);
+                Assert.Equal(count, form.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void MimeTypeIsSniffedFromLeadingBytes()
+        {
+            Assert.Equal("image/x-png", WinAPI.FindMimeFromData(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A, 0 }));
+            Assert.Equal("application/octet-stream", WinAPI.FindMimeFromData(new byte[] { 1, 2, 3 }));
+            Assert.Null(WinAPI.FindMimeFromData(new byte[0]));
+        }
+
+        [Fact]
+        public void CustomClassShowsOnlyBrowsableProperties()
+        {
+            var row = new CustomClass("System.Data.DataRow");
+            row.Add(new CustomPropertyDescriptor("Id", true, true, "<Values>", "[t].[Id] int", "Ident", typeof(int), 7, null));
+            row.Add(new CustomPropertyDescriptor("Hidden", false, false, "<Values>", "", "Hidden", typeof(string), "h", null));
+            PropertyDescriptorCollection shown = TypeDescriptor.GetProperties(row, new Attribute[] { BrowsableAttribute.Yes });
+            Assert.Equal(1, shown.Count);
+            Assert.Equal("Ident", shown[0].DisplayName);
+            Assert.Equal(7, shown[0].GetValue(row));
+            Assert.Equal("System.Data.DataRow", TypeDescriptor.GetClassName(row));
+        }
+    }
+}

@@ -14,7 +14,7 @@ namespace Cursors
     {
         private int position;
         private string label;
-        private Stack<HistoryEntry> history;
+        private Stack<HistoryEntry> history = new Stack<HistoryEntry>();
         private string text;
         private ItemContext context;
 

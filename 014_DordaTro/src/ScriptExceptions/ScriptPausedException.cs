@@ -1,6 +1,6 @@
 using System;
 
-namespace ScriptExceptions
+namespace ExecutionControl
 {
     /// <summary>
     /// Internal, so only code in this assembly can name it in a catch.

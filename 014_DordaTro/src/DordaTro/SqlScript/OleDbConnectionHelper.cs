@@ -440,6 +440,12 @@ namespace DordaTro.SqlScript
             private List<ColumnDescriptor> columnInfos;
             private string idColumnName;
 
+            public DataViewSource(DataView view)
+            {
+                dataReader = new SqlPythiaDataViewReader(view);
+                columnInfos = new List<ColumnDescriptor>();
+            }
+
             public SqlPythiaDataViewReader DataReader
             {
                 get { return dataReader; }

@@ -114,8 +114,8 @@ namespace DordaTro.SqlScript
             if (!string.IsNullOrEmpty(name))
                 name = name.Replace("'", "''");
 
-            schema = schema.QuoteString("[");
-            name = name.QuoteString("[");
+            schema = Utils.QuoteString(schema, "[");
+            name = Utils.QuoteString(name, "[");
 
             // object text
             string text;
@@ -134,7 +134,7 @@ namespace DordaTro.SqlScript
                         // dba_source holds one row per source line, so ordering by line rebuilds
                         // the text in source order.
                         cmd.CommandText = string.Format("select text from dba_source where type = '{0}' and owner = {1} and name = {2} order by line;", objectType,
-                            schema.QuoteString("'"), name.QuoteString("'"));
+                            Utils.QuoteString(schema, "'"), Utils.QuoteString(name, "'"));
                         StringBuilder sb = new StringBuilder();
                         using (OracleDataReader reader = cmd.ExecuteReader())
                         {

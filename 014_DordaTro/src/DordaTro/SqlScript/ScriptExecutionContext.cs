@@ -26,6 +26,13 @@ namespace DordaTro.SqlScript
 		{
 		}
 
+        public ScriptExecutionContext(DbConnection connection, DbTransaction transaction, DataSet dataSet)
+		{
+			this.connection = connection;
+			this.transaction = transaction;
+			this.dataSet = dataSet;
+		}
+
 		public DbConnection Connection
 		{
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -27,6 +27,13 @@ namespace DordaTro.SqlScript {
 		private bool					isClosed;
 		private ColumnCollection		columns;
 
+		public SqlPythiaDataViewReader(System.Data.DataView dataView) {
+			this.dataView = dataView;
+			this.rowIndex = -1;
+			this.columns = new ColumnCollection(this);
+			InitializeColumns();
+		}
+
 		private class ColumnDescriptor : PropertyDescriptor, IOwnedType<SqlPythiaDataViewReader> {
 			private SqlPythiaDataViewReader owner;
 			private DataColumn column;
@@ -208,7 +215,9 @@ namespace DordaTro.SqlScript {
 		/// the name without the empty-name check that Add uses.
 		/// </summary>
 		private class ColumnCollection : OwnedCollection<SqlPythiaDataViewReader, ColumnDescriptor> {
-			private System.Collections.Generic.Dictionary<string, ColumnDescriptor> columnsByName;
+			private System.Collections.Generic.Dictionary<string, ColumnDescriptor> columnsByName = new System.Collections.Generic.Dictionary<string, ColumnDescriptor>();
+			public ColumnCollection(SqlPythiaDataViewReader owner) : base(owner) {
+			}
 			protected override void FireCollectionChanged(OwnedCollectionChangeType o, object s, object t) {
 				base.FireCollectionChanged(o, s, t);
 				var oldColumn = (ColumnDescriptor)s;
@@ -216,7 +225,7 @@ namespace DordaTro.SqlScript {
 				switch (o) {
 					// On clear the index is rebuilt from whatever items remain rather than just
 					// emptied.
-					case OwnedCollectionChangeType.Cleared:
+					case OwnedCollectionChangeType.Reset:
 						columnsByName.Clear();
 						for (var i = 0; i < this.Count; i++) {
 							var r = this[i];
@@ -229,7 +238,7 @@ namespace DordaTro.SqlScript {
 							columnsByName[r.Name] = r;
 						}
 						break;
-					case OwnedCollectionChangeType.Add:
+					case OwnedCollectionChangeType.ItemInserted:
 						if (newColumn == null) {
 							break;
 						}
@@ -238,7 +247,7 @@ namespace DordaTro.SqlScript {
 						}
 						columnsByName[newColumn.Name] = newColumn;
 						break;
-					case OwnedCollectionChangeType.Remove:
+					case OwnedCollectionChangeType.ItemRemoved:
 						if (oldColumn == null) {
 							break;
 						}

@@ -12,6 +12,17 @@ namespace DordaTro.SqlScript
     /// </summary>
     public class SqlPythiaScriptCommand : DordaTro.Common.IOwnedType<SqlPythiaScript>
     {
+        public SqlPythiaScriptCommand()
+        {
+            dataTables = new System.Collections.ObjectModel.Collection<DataTable>();
+            infoMessages = new ScriptInfoMessageCollection();
+            output = new ScriptCommandOutputCollection();
+            commandPositions = new List<ScriptPosition>();
+            scriptPositions = new List<ScriptPosition>();
+            pythiaCommands = new SqlPythiaCommandCollection(this);
+            resultSets = new List<SqlPythiaScript.ResultSetInfo>();
+        }
+
         #region Properties
         //============================================================
         //	Owner
@@ -435,7 +446,7 @@ namespace DordaTro.SqlScript
                         if (positions != null)
                         {
                             int index;
-                            SortedListSearch(sortedPositions, error.Position, out index);
+                            if (!SortedListSearch(sortedPositions, error.Position, out index)) index--;
                             if ((index >= 0) && (index < sortedPositions.Count))
                             {
                                 ScriptPosition position = sortedPositions[index];
@@ -527,6 +538,9 @@ namespace DordaTro.SqlScript
             TimeToExecute = TimeSpan.Zero;
             TimeToFetch = TimeSpan.Zero;
             Output.Clear();
+            DataTables.Clear();
+            InfoMessages.Clear();
+            resultSets.Clear();
         }
 
         //============================================================
@@ -692,7 +706,7 @@ namespace DordaTro.SqlScript
                                                 commandIndex++;
                                                 FillTable(adapter, table, SchemaType.Source, this._ExecutingReader);
                                                 this.Owner.PrepareTable(this._ExecutingReader, table);
-                                                adapter.FillRows(table, this._ExecutingReader);
+                                                adapter.FillTable(table, this._ExecutingReader);
                                                 // A cancel arriving during the row fill is passed on
                                                 // to the database, so the rest of the batch stops.
                                                 if ((this.State == CommandState.Cancelled) || (Owner.Result == SqlPythiaScript.ScriptResult.Cancelled))

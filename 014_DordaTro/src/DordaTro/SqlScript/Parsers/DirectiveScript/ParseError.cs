@@ -15,6 +15,16 @@ namespace DordaTro.SqlScript.Parsers.DirectiveScript
     [Serializable]
     public class ParseError
     {
+        public ParseError(string message, int code, int line, int col, int pos, int length)
+        {
+            this.message = message;
+            this.code = code;
+            this.line = line;
+            this.column = col;
+            this.position = pos;
+            this.length = length;
+        }
+
         string message;
         int code;
 

@@ -7,6 +7,13 @@ namespace DordaTro.SqlScript.Parsers.DirectiveScript
     [System.Xml.Serialization.XmlInclude(typeof(DirectiveScript.ParseTree))]
     public partial class ParseNode
     {
+        public ParseNode(Token token, string text)
+        {
+            this.Token = token;
+            this.text = text;
+            this.nodes = new List<ParseNode>();
+        }
+
         protected string text;
 
         protected List<ParseNode> nodes;

@@ -13,6 +13,14 @@ namespace DordaTro.SqlScript.Parsers.DirectiveScript
 	[Serializable]
 	public class ParseTree : ParseNode
 	{
+		public ParseTree() : base(new Token(), "ParseTree")
+		{
+			Token.Type = TokenType.Start;
+			Token.Text = "Root";
+			Errors = new ParseErrors();
+		}
+
+		private Defines defines;
 
 		public ParseErrors Errors;
 
@@ -64,7 +72,11 @@ namespace DordaTro.SqlScript.Parsers.DirectiveScript
 			get
 			{
 				
-				return dd5yG4o5ot;
+				return defines;
+			}
+			set
+			{
+				defines = value;
 			}
 		}
 
@@ -80,7 +92,7 @@ namespace DordaTro.SqlScript.Parsers.DirectiveScript
 					CultureInfo.InvariantCulture, out tokenInt)
 				&& int.TryParse(value, NumberStyles.Integer,
 					CultureInfo.InvariantCulture, out valueInt))
-				return tokenInt - valueInt;
+				return (long)tokenInt - valueInt;
 
 			// Reached when either side is not a whole number, e.g. "1.5" vs "2"; a number against
 			// plain text falls through to the text comparison.
@@ -132,7 +144,7 @@ namespace DordaTro.SqlScript.Parsers.DirectiveScript
 				return false;
 
 			// Reads the same dictionary that the Defines property returns.
-			token = Utils.NonNullString(dd5yG4o5ot[name]);
+			token = Utils.NonNullString(defines[name]);
 			value = Utils.UnpackString(value);
 			value2 = Utils.UnpackString(value2);
 

@@ -18,6 +18,11 @@ namespace DordaTro.SqlScript.Parsers.DirectiveScript
 		/// at the tree being built before Start runs.
 		/// </summary>
 		private ParseTree						_tree;
+
+		public Parser(Scanner scanner)
+		{
+			_scanner = scanner;
+		}
 		/// <summary>
 		/// Convenience overload that always starts from an empty tree, so errors from an earlier
 		/// parse do not carry over.

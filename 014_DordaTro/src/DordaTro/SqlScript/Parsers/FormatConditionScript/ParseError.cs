@@ -31,5 +31,17 @@ namespace DordaTro.SqlScript.Parsers.FormatConditionScript
         {
             OnCreate(this);
         }
+
+        public ParseError(string message, int code, int line, int col, int pos, int length) : this()
+        {
+            _message = message;
+            _code = code;
+            _line = line;
+            _column = col;
+            _position = pos;
+            _length = length;
+        }
+
+        partial void OnCreate(ParseError error);
     }
 }

@@ -10,6 +10,13 @@ namespace DordaTro.SqlScript.Parsers.FormatConditionScript
     [XmlInclude(typeof(ParseTree))]
     public partial class ParseNode
     {
+        public ParseNode(Token token, string text)
+        {
+            this.Token = token;
+            this.text = text;
+            this.nodes = new List<ParseNode>();
+        }
+
         protected string text;
         protected List<ParseNode> nodes;
         /// <summary>

@@ -9,6 +9,11 @@ namespace DordaTro.SqlScript.Parsers.FormatConditionScript
 		private Scanner _scanner;
 		private ParseTree _tree;
 
+		public Parser(Scanner scanner)
+		{
+			_scanner = scanner;
+		}
+
 		/// <summary>
 		/// Starts a fresh tree for each call, so errors and nodes from an earlier parse are not
 		/// carried over.

@@ -14,6 +14,15 @@ namespace DordaTro.SqlScript.Parsers.GlobalScript {
 	/// </summary>
 	[Serializable]
 	public class ParseError {
+		public ParseError( string message, int code, int line, int col, int pos, int length ) {
+			this.message = message;
+			this.errcode = code;
+			this.line = line;
+			this.column = col;
+			this.position = pos;
+			this.length = length;
+		}
+
 		/// <summary>
 		/// Error message
 		/// </summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
+using Items;
 
 namespace DordaTro.SqlScript.Parsers.GlobalScript {
 	/// <summary>
@@ -10,6 +11,12 @@ namespace DordaTro.SqlScript.Parsers.GlobalScript {
 	[Serializable]
 	[XmlInclude( typeof( ParseTree ) )]
 	public partial class ParseNode {
+
+		public ParseNode( Token token, string text ) {
+			this.Token = token;
+			this.text = text;
+			this.nodes = new List<ParseNode>();
+		}
 
 		/// <summary>
 		/// text of node
@@ -238,6 +245,12 @@ namespace DordaTro.SqlScript.Parsers.GlobalScript {
 	/// </summary>
 	[Serializable]
 	public class ParseTree : ParseNode {
+		public ParseTree() : base( new Token(), "ParseTree" ) {
+			Token.Type = TokenType.Start;
+			Token.Text = "Root";
+			Errors = new ParseErrors();
+		}
+
 		/// <summary>
 		/// Print parse tree into a string
 		/// </summary>

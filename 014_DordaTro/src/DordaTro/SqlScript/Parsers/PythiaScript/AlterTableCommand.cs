@@ -6,8 +6,6 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 	using System.Data.SqlClient;
 
 	using DordaTro.Common;
-    using PT = SqlPythiaDataSet.Tables;
-	using PF = SqlPythiaDataSet.TablesRow.FormattingRow;
 
 	public class AlterTableCommand : SqlPythiaCommand
 	{
@@ -23,6 +21,12 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 
 		private string fName;
 		private object fObject;
+
+		public AlterTableCommand(string name, object obj)
+		{
+			this.fName = name;
+			this.fObject = obj;
+		}
 
 		public string Name
 		{

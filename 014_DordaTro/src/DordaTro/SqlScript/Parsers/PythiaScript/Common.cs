@@ -43,6 +43,12 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
         DropObjectType type;
         string name;
 
+        public DropTableObject(DropObjectType type, string name)
+        {
+            this.type = type;
+            this.name = name;
+        }
+
         /// <summary>
         /// ObjecType says whether Name is a column, a constraint or a formatting condition.
         /// </summary>

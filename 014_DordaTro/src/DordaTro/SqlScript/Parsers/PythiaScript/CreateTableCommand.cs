@@ -5,8 +5,6 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 	using System.Data.SqlClient;
 
 	using DordaTro.Common;
-    using PT = SqlPythiaDataSet.Tables;
-	using PF = SqlPythiaDataSet.TablesRow.FormattingRow;
 
 	public class CreateTableCommand : SqlPythiaCommand
 	{
@@ -45,6 +43,12 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 		}
 
 		#endregion
+
+		public CreateTableCommand(string name)
+		{
+			this.fName = name;
+			this.fColumns = new List<Column>();
+		}
 
 		/// <summary>
 		/// Columns bound to the table become DataColumns. Others are stored as text in an extended

@@ -6,8 +6,6 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 	using System.Data.SqlClient;
 
 	using DordaTro.Common;
-    using PT = SqlPythiaDataSet.Tables;
-	using PF = SqlPythiaDataSet.TablesRow.FormattingRow;
 
 
 	public class DropTableCommand : SqlPythiaCommand
@@ -23,6 +21,11 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 		}
 
 		private string fName;
+
+		public DropTableCommand(string name)
+		{
+			this.fName = name;
+		}
 
 		public String Name
 		{

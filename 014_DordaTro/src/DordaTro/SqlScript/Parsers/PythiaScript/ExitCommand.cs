@@ -5,6 +5,12 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 	public class ExitCommand : SqlPythiaCommand
 	{
 		private string fMessage;
+
+		public ExitCommand(string message)
+		{
+			fMessage = message;
+		}
+
 		public string Message
 		{
 			get { return fMessage; }

@@ -13,6 +13,13 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     [XmlInclude(typeof(ParseTree))]
     public partial class ParseNode
     {
+        public ParseNode(Token token, string text)
+        {
+            this.Token = token;
+            this.text = text;
+            this.nodes = new List<ParseNode>();
+        }
+
         protected string text;
         protected List<ParseNode> nodes;
         /// <summary>
@@ -196,7 +203,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
                 ((obj2 = GetValue(tree, TokenType.Title, 0)) != null) ||
                 ((obj2 = GetValue(tree, TokenType.Exit, 0)) != null) ||
                 ((obj2 = GetValue(tree, TokenType.Error, 0)) != null) ||
-                ((obj2 = GetValue(tree, TokenType.Wait, 0)) != null))
+                ((obj2 = GetValue(tree, TokenType.Wait, 0)) != null) ||
+                ((obj2 = GetValue(tree, TokenType.Pragma, 0)) != null))
             {
                 return obj2;
             }

@@ -6,6 +6,28 @@ using System.Data;
 
 namespace DordaTro.SqlScript.Parsers.PythiaScript
 {
+
+    /// <summary>
+    /// Root of the parse tree; holds the errors and the skipped tokens of one parse.
+    /// </summary>
+    [Serializable]
+    public class ParseTree : ParseNode
+    {
+        public ParseErrors Errors;
+        public List<Token> Skipped;
+
+        public ParseTree() : base(new Token(), "ParseTree")
+        {
+            Token.Type = TokenType.Start;
+            Token.Text = "Root";
+            Errors = new ParseErrors();
+        }
+
+        public object Eval(params object[] paramlist)
+        {
+            return Nodes[0].EvaluateNode(this, paramlist);
+        }
+    }
     /// <summary>
     /// Column names that make up a unique or primary key. They are resolved against a table only
     /// when CreateConstraint is called.
@@ -14,6 +36,11 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     {
         private bool _IsPrimary = false;
         private List<string> _Columns = new List<string>();
+
+        public UniqueKey(bool isPrimary)
+        {
+            _IsPrimary = isPrimary;
+        }
 
         public bool IsPrimary
         {
@@ -228,6 +255,14 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
         private string _Value;
         private string _Value2;
 
+        public FormatFilter(string name, ConditionOperator op, string value, string value2)
+        {
+            _Name = name;
+            _Operator = op;
+            _Value = value;
+            _Value2 = value2;
+        }
+
         // -----------------------------------------------------------------------------------------
         public string Name
         {
@@ -292,7 +327,7 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
             string v = DordaTro.Common.Utils.QuoteString(Value, "\"");
             // Only the between forms use the second value. For every other operator it adds
             // nothing to the output.
-            string v2 = between ? DordaTro.Common.Utils.QuoteString(Value2, "\"") : string.Empty;
+            string v2 = between ? " and " + DordaTro.Common.Utils.QuoteString(Value2, "\"") : string.Empty;
 
             return string.Format("{0} {1} {2}{3}", Name, o, v, v2);
         }
@@ -302,6 +337,11 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     public class AlterTableAdd
     {
         private object _Object;
+
+        public AlterTableAdd(object obj)
+        {
+            _Object = obj;
+        }
 
         public object Object
         {
@@ -314,6 +354,11 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     public class AlterTableAlter
     {
         private Column _Column;
+
+        public AlterTableAlter(Column column)
+        {
+            _Column = column;
+        }
 
         public Column Column
         {

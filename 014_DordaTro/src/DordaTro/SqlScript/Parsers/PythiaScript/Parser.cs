@@ -1,5 +1,4 @@
 using System;
-using DordaTro.Common.ParseTree;
 using System.Runtime.CompilerServices;
 
 namespace DordaTro.SqlScript.Parsers.PythiaScript
@@ -21,6 +20,11 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 		ParseTree tree;
 
 		#endregion
+
+		public Parser(Scanner scanner)
+		{
+			this.scanner = scanner;
+		}
 
 		/// <summary>
 		/// Parse the input string.

@@ -14,6 +14,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     ///<summary>Initializes the ErrorCommand class.</summary>
     public ErrorCommand() : base() { }
 
+    public ErrorCommand(string message) : base() { this.Message = message; }
+
     private string _Message = null;
     ///<summary>Gets or sets the content of the error message.</summary>
     public string Message
@@ -38,6 +40,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 
     ///<summary>Initializes the WaitCommand class.</summary>
     public WaitCommand() : base() { }
+
+    public WaitCommand(WaitObject waitObject, string name) : base() { this.Object = waitObject; this.Name = name; }
 
     private WaitObject _Object = WaitObject.Event;
     ///<summary>Gets or sets the type of the object the command waits for.</summary>
@@ -93,6 +97,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     ///<summary>Initializes the EventCommand class.</summary>
     public EventCommand() : base() { }
 
+    public EventCommand(string name) : base() { this.Name = name; }
+
     private string _Name = null;
     ///<summary>Gets or sets the name of the registered event.</summary>
     public string Name
@@ -117,6 +123,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     ///<summary>Initializes the PragmaCommand class.</summary>
     public PragmaCommand() : base() { }
 
+    public PragmaCommand(string name, string value) : base() { this.Name = name; this.Value = value; }
+
     private string _Name = null;
     ///<summary>Gets or sets the name of the pragma.</summary>
     public string Name
@@ -135,7 +143,7 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 
     public override void Execute(ScriptExecutionContext context, SqlPythiaScriptCommand command)
      {
-      string name = this.Name == null ? String.Empty : this.Name.ToLower();
+      string name = this.Name == null ? String.Empty : this.Name.ToLowerInvariant();
 
       switch (name)
        {
@@ -172,6 +180,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
    {
     ///<summary>Initializes the Column class.</summary>
     public Column() { }
+
+    public Column(string name) { this.Name = name; }
 
     private string _Name = null;
     ///<summary>Gets or sets the name of the column.</summary>
@@ -535,6 +545,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
     ///<summary>Initializes the Property class.</summary>
     public Property() { }
 
+    public Property(string name, string value) { this.Name = name; this.Value = value; }
+
     private string _Name = null;
     ///<summary>Gets or sets the name of the property.</summary>
     public string Name
@@ -562,6 +574,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
   ///<summary>Represents the constraint (keys) in SQL DML statements.</summary>
   public class Constraint
    {
+    public Constraint(string name) { this.Name = name; }
+
     private string _Name = null;
     public string Name
      {

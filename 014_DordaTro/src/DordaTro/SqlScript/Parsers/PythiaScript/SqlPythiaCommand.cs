@@ -3,8 +3,6 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 	using System.Data.SqlClient;
 
 	using DordaTro.Common;
-    using PT = SqlPythiaDataSet.Tables;
-	using PF = SqlPythiaDataSet.TablesRow.FormattingRow;
 
 	/// <summary>
 	/// Base for script commands. By default a command runs in the prolog, needs no synchronization

@@ -4,8 +4,6 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 	using System.Data.SqlClient;
 
 	using DordaTro.Common;
-    using PT = SqlPythiaDataSet.Tables;
-	using PF = SqlPythiaDataSet.TablesRow.FormattingRow;
 
 	public class TableCommand : SqlPythiaCommand
 	{
@@ -21,6 +19,12 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 		}
 
 		private string fName;
+
+		public TableCommand(string name)
+		{
+			this.fName = name;
+			this.fProperties = new ScriptProperties();
+		}
 
 		public String Name
 		{
@@ -55,7 +59,7 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 		{
 			SqlPythiaScript.ResultSetInfo qualifier = new SqlPythiaScript.ResultSetInfo();
 
-			qualifier.Grab(this.Name);
+			qualifier.SetName(this.Name);
 
 			foreach (Property property in Properties)
 			{

@@ -4,6 +4,11 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 	{
 		string fTitle;
 
+		public TitleCommand(string title)
+		{
+			fTitle = title;
+		}
+
 		public string Title
 		{
 			get { return fTitle; }

@@ -10,6 +10,10 @@ namespace SyntaxEditing
 	/// </summary>
 	internal class EditorView: Alsing.Windows.Forms.SyntaxBox.EditViewControl 
 	{
+		public EditorView(Alsing.Windows.Forms.SyntaxBoxControl parent) : base(parent)
+		{
+		}
+
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
 		protected override Alsing.Windows.Forms.CoreLib.IScrollBar CreateHScrollBar ()
 		{

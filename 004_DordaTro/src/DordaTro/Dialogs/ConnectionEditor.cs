@@ -28,6 +28,20 @@ namespace DordaTro.Dialogs
         private string providerName;
         private string connctionStringName;
         #region Constructor
+        public ConnectionEditor()
+        {
+            InitializeComponent();
+            // Server name and description are shown only when a stored server is edited.
+            ShowServerDetails = false;
+        }
+        public ConnectionEditor(string InitialProvider)
+            : this(InitialProvider, null, null)
+        {
+        }
+        public ConnectionEditor(string InitialProvider, string InitialConnectionString)
+            : this(InitialProvider, InitialConnectionString, null)
+        {
+        }
         public ConnectionEditor(string InitialProvider, string InitialConnectionString, System.Collections.Generic.List<ConnectionFactory> InitialFactories)
             : this()
         {
@@ -545,7 +559,7 @@ namespace DordaTro.Dialogs
             }
             foreach (ConnectionFactory factory in list)
             {
-                this.cboProvider.Properties.Items.Add(new ComboBoxItem(factory));
+                this.cboProvider.Properties.Items.Add(factory);
             }
 
             // Silent, so a missing or unknown initial provider shows no message while the form
@@ -731,7 +745,7 @@ namespace DordaTro.Dialogs
                         // try to create builders for this providers
                         try
                         {
-                            builder = new SqlCeConnectionStringBuilder();
+                            builder = new SqlCeConnectionStringBuilderCompact();
                         }
                         catch (Exception)
                         {

@@ -1,6 +1,7 @@
 using Alsing.Windows.Forms.SyntaxBox;
 using Alsing.Windows.Forms.CoreLib;
 using ScrollBars.Vertical;
+using SyntaxEditing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

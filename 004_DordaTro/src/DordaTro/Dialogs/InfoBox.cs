@@ -37,7 +37,7 @@ namespace DordaTro.Dialogs
         /// The Content string is passed to the dialog unchanged. Callers that want formatted text
         /// build it with MakeRtf.
         /// </summary>
-        public static DialogResult Show(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int Show(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton)
         {
@@ -53,7 +53,7 @@ namespace DordaTro.Dialogs
                 // Dlg.DialogResult while Dlg is still inside the using block, before it is
                 // disposed.
                 Dlg.ShowDialog(Owner);
-                return Dlg.DialogResult;
+                return (int)Dlg.DialogResult;
             }
         }
 
@@ -61,7 +61,7 @@ namespace DordaTro.Dialogs
         /// Shorthand with no custom buttons. It passes 1 as the accept index and 2 as the cancel
         /// index.
         /// </summary>
-        public static DialogResult Show(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int Show(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons)
         {
             return Show(Owner, Title, Caption, Content, Icon, Buttons,
@@ -69,15 +69,32 @@ namespace DordaTro.Dialogs
         }
 
         /// <summary>
+        /// Shorthand with only an OK button.
+        /// </summary>
+        public static int Show(IWin32Window Owner, string Title, string Caption, string Content,
+            DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon)
+        {
+            return Show(Owner, Title, Caption, Content, Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.OK);
+        }
+
+        /// <summary>
+        /// Shorthand for an information box with an OK button.
+        /// </summary>
+        public static int Show(IWin32Window Owner, string Title, string Caption, string Content)
+        {
+            return Show(Owner, Title, Caption, Content, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Information);
+        }
+
+        /// <summary>
         /// Value is both the initial text and the output. It is overwritten with the dialog's value
         /// whatever the DialogResult, so a cancelled dialog still writes back. Callers must check
         /// the result before trusting Value.
         /// </summary>
-        public static DialogResult InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, ref string Value)
         {
-            DialogResult RetVal;
+            int RetVal;
             DordaTro.Dialogs.InfoBoxDialogs.EditInfoBox Dlg = new InfoBoxDialogs.EditInfoBox();
             // try/finally does the same job as using: the dialog is disposed even if setup or
             // ShowDialog throws. In that case Value is left unchanged.
@@ -94,7 +111,7 @@ namespace DordaTro.Dialogs
                 // Read back before Dispose in the finally block, while the dialog's state is still
                 // available.
                 Value = Dlg.Value;
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             finally
             {
@@ -106,11 +123,11 @@ namespace DordaTro.Dialogs
         /// Numeric input. The range MinValue to MaxValue is handed to the dialog, which applies it.
         /// As with the text variant, Value is written back on every outcome.
         /// </summary>
-        public static DialogResult InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, ref decimal Value, decimal MinValue, decimal MaxValue)
         {
-            DialogResult RetVal;
+            int RetVal;
             using (DordaTro.Dialogs.InfoBoxDialogs.SpinEditInfoBox Dlg = new InfoBoxDialogs.SpinEditInfoBox())
             {
                 Dlg.Text = Title;
@@ -125,7 +142,7 @@ namespace DordaTro.Dialogs
                 Dlg.MinimumValue = MinValue; Dlg.MaximumValue = MaxValue;
                 Dlg.ShowDialog(Owner);
                 Value = Dlg.Value;
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             return RetVal;
         }
@@ -133,11 +150,11 @@ namespace DordaTro.Dialogs
         /// Masked text input. The mask is assigned after the initial value, and both go to the
         /// dialog as given.
         /// </summary>
-        public static DialogResult InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, ref string Value, string Mask)
         {
-            DialogResult RetVal;
+            int RetVal;
             using (DordaTro.Dialogs.InfoBoxDialogs.MaskEditInfoBox Dlg = new InfoBoxDialogs.MaskEditInfoBox())
             {
                 Dlg.Text = Title;
@@ -152,7 +169,7 @@ namespace DordaTro.Dialogs
 
                 Dlg.ShowDialog(Owner);
                 Value = Dlg.Value;
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             return RetVal;
         }
@@ -160,11 +177,11 @@ namespace DordaTro.Dialogs
         /// Date input bounded by MinValue and MaxValue. Value is written back even when the dialog
         /// is cancelled.
         /// </summary>
-        public static DialogResult InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int InputQuery(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, ref DateTime Value, DateTime MinValue, DateTime MaxValue)
         {
-            DialogResult RetVal;
+            int RetVal;
             using (DordaTro.Dialogs.InfoBoxDialogs.DateEditInfoBox Dlg = new InfoBoxDialogs.DateEditInfoBox())
             {
                 Dlg.Text = Title;
@@ -178,7 +195,7 @@ namespace DordaTro.Dialogs
 
                 Dlg.ShowDialog(Owner);
                 Value = Dlg.Value;
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             return RetVal;
         }
@@ -186,11 +203,11 @@ namespace DordaTro.Dialogs
         /// Drop-down choice. Items is assigned after Value, so the dialog receives the current
         /// value before the item list.
         /// </summary>
-        public static DialogResult InputQueryCombo(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int InputQueryCombo(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, ref string Value, string[] Items)
         {
-            DialogResult RetVal;
+            int RetVal;
             DordaTro.Dialogs.InfoBoxDialogs.ComboInfoBox Dlg = new InfoBoxDialogs.ComboInfoBox();
             try
             {
@@ -205,7 +222,7 @@ namespace DordaTro.Dialogs
 
                 Dlg.ShowDialog(Owner);
                 Value = Dlg.Value;
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             finally
             {
@@ -218,11 +235,11 @@ namespace DordaTro.Dialogs
         /// Checklist input. Items is replaced on return with the dialog's item list, cast back to
         /// an array.
         /// </summary>
-        public static DialogResult InputQueryCheckList(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int InputQueryCheckList(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, ref DevExpress.XtraEditors.Controls.CheckedListBoxItem[] Items)
         {
-            DialogResult RetVal;
+            int RetVal;
             DordaTro.Dialogs.InfoBoxDialogs.CheckedListInfoBox Dlg = new InfoBoxDialogs.CheckedListInfoBox();
             try
             {
@@ -239,7 +256,7 @@ namespace DordaTro.Dialogs
                 // CheckedListBoxItem[] at runtime, and then the finally block still disposes the
                 // dialog.
                 Items = (DevExpress.XtraEditors.Controls.CheckedListBoxItem[])Dlg.Items;
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             finally
             {
@@ -252,11 +269,11 @@ namespace DordaTro.Dialogs
         /// Property grid over one object. Edits are made to SelectedObject itself, so there is no
         /// ref output. The DialogResult is the only thing returned.
         /// </summary>
-        public static DialogResult ShowPropertyBrowser(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int ShowPropertyBrowser(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, object SelectedObject)
         {
-            DialogResult RetVal;
+            int RetVal;
             using (DordaTro.Dialogs.InfoBoxDialogs.PropertyBrowserInfoBox Dlg = new InfoBoxDialogs.PropertyBrowserInfoBox())
             {
                 Dlg.Text = Title;
@@ -268,7 +285,7 @@ namespace DordaTro.Dialogs
                 Dlg.SelectedObject = SelectedObject;
 
                 Dlg.ShowDialog(Owner);
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             return RetVal;
         }
@@ -276,11 +293,11 @@ namespace DordaTro.Dialogs
         /// <summary>
         /// Property grid over several objects at once, assigned through SelectedObjects.
         /// </summary>
-        public static DialogResult ShowPropertyBrowser(IWin32Window Owner, string Title, string Caption, string Content,
+        public static int ShowPropertyBrowser(IWin32Window Owner, string Title, string Caption, string Content,
             DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon Icon, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons Buttons,
             string[] CustomButtons, int AcceptButton, int CancelButton, object[] SelectedObjects)
         {
-            DialogResult RetVal;
+            int RetVal;
             using (DordaTro.Dialogs.InfoBoxDialogs.PropertyBrowserInfoBox Dlg = new InfoBoxDialogs.PropertyBrowserInfoBox())
             {
                 Dlg.Text = Title;
@@ -292,7 +309,7 @@ namespace DordaTro.Dialogs
                 Dlg.SelectedObjects = SelectedObjects;
 
                 Dlg.ShowDialog(Owner);
-                RetVal = Dlg.DialogResult;
+                RetVal = (int)Dlg.DialogResult;
             }
             return RetVal;
         }

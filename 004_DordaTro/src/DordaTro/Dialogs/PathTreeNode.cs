@@ -11,6 +11,10 @@ namespace DordaTro.Dialogs
     /// </summary>
     public class PathTreeNode : TreeListNode
     {
+        public PathTreeNode(int id, TreeListNodes owner) : base(id, owner)
+        {
+        }
+
         BasePathNode fPathNode;
         public BasePathNode PathNode
         {

@@ -138,7 +138,7 @@ namespace DordaTro.Dialogs
 
         private void OnLoadTemplateClick(object sender, ItemClickEventArgs e)
         {
-            PrintPreviewTemplate template = (PrintPreviewTemplate)XlatTemplateImporter.Import(this, Parameters.TemplateRootFolder);
+            PrintPreviewTemplate template = PrintPreviewUtils.GetPrintPreviewTemplate(this, Parameters.TemplateRootFolder);
 
             // A null import leaves the preview unchanged. Otherwise the document is rebuilt so the
             // loaded settings show.

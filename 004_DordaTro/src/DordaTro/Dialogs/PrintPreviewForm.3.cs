@@ -9,7 +9,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Localization;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting.Control;

@@ -87,20 +87,25 @@ namespace DordaTro.Dialogs
 		public DevExpress.XtraPrinting.Control.PrintControl PrintControl;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem staticItem;
 		private DevExpress.XtraBars.BarStaticItem statusItem;
-		private DevExpress.XtraPrinting.Preview.ProgressBarEditItem progressBarItem;
+		private DevExpress.XtraPrinting.Preview.ProgressBarEditItem progressItem;
 		private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar progressBarRepository;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem46;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup;
 		private DevExpress.XtraBars.BarButtonItem linkDependentItem1;
 		private DevExpress.XtraBars.BarButtonItem linkDependentItem2;
 		private DevExpress.XtraBars.BarButtonItem templateItem;
-		private DevExpress.XtraBars.BarButtonItem actionItem2;
+		private DevExpress.XtraBars.BarButtonItem closeItem;
 		private DevExpress.XtraBars.BarButtonItem actionItem1;
 		private DevExpress.XtraBars.BarButtonItem closeAndSaveItem;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem staticItem2;
 		private DevExpress.XtraPrinting.Preview.ZoomTrackBarEditItem zoomTrackItem;
 		private DevExpress.XtraEditors.Repository.RepositoryItemZoomTrackBar zoomTrackRepository;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem parametersItem;
+
+		public PrintPreviewForm()
+		{
+			InitializeComponent();
+		}
 
 		#region Properties
 		/// <summary>

@@ -32,6 +32,12 @@ namespace DordaTro.Dialogs
 		private DevExpress.XtraLayout.LayoutControlItem layoutCaption;
 		private SyntaxDocument doc;
 
+		public SyntaxEditor()
+		{
+			InitializeComponent();
+			EnableHotkeys();
+		}
+
 		public SyntaxDefinition SyntaxDefinition
 		{
 			get

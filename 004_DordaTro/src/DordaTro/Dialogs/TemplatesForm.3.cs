@@ -173,7 +173,7 @@ namespace DordaTro.Dialogs
 					var fileNames = new List<string>();
 
 					//  Copy/move dependent files.
-					string templateFile = template.FilePath;
+					string templateFile = template.FullFileName;
 					// Companion files share the template's base name with any extension, so the
 					// template file itself is included in this list.
 					string[] subDependents = Directory.GetFiles(Path.GetDirectoryName(templateFile), 

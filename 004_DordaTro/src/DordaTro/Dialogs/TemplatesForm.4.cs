@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.Events;
 
 using DordaTro.DataStorage;
 
@@ -154,9 +153,9 @@ namespace DordaTro.Dialogs {
 			this.folderTree.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnFocusedNodeChanged);
 			// Folder ordering is decided by this handler rather than by plain string order of the
 			// node values.
-			this.folderTree.CompareNodeValues += new DevExpress.XtraTreeList.CompareNodeValuesEventHandler(this.OnCompareFolderNodes);
+			this.folderTree.CompareNodeValues += new DevExpress.XtraTreeList.CompareNodeValuesEventHandler(this.treeList_CompareNodeValues);
 			// The new folder name arrives here after an in-place edit in the unbound Name column.
-			this.folderTree.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(this.OnFolderCellValueChanged);
+			this.folderTree.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(this.treeList_CellValueChanged);
 			// This ShowingEditor handler can cancel through its event arguments, and that is what
 			// decides whether a folder name may be edited in place.
 			this.folderTree.ShowingEditor += new CancelEventHandler(this.OnContextMenuOpening);

@@ -56,6 +56,24 @@ namespace DordaTro.Dialogs
             private string _Description;
             private string _Directory;
             private bool _IsDefault;
+
+            public Template(bool isDefault)
+            {
+                _IsDefault = isDefault;
+            }
+
+            /// <summary>
+            /// An existing template file. The fields are set directly, because the Directory
+            /// setter moves files and the Description setter writes the .readme file.
+            /// </summary>
+            public Template(string dir, string fileName)
+            {
+                _Directory = dir;
+                _FileName = fileName;
+                string readme = string.IsNullOrEmpty(fileName) ? null : Path.ChangeExtension(Path.Combine(dir, fileName), DescriptionExtension);
+                if (readme != null && File.Exists(readme))
+                    _Description = File.ReadAllText(readme, Encoding.Unicode);
+            }
             public bool IsDefault
             {
                 get
@@ -251,6 +269,10 @@ namespace DordaTro.Dialogs
             public FolderNode(int id, TreeListNodes owner) : base(id, owner)
             {
             }
+            public FolderNode(int id, TreeListNodes owner, object tag) : base(id, owner)
+            {
+                Tag = tag;
+            }
 
             private TreeListColumn GetColumn(object columnKey)
             {
@@ -419,6 +441,9 @@ namespace DordaTro.Dialogs
         {
             private string fullPathOverride;
             public DefaultTemplateNode(int id, TreeListNodes owner) : base(id, owner)
+            {
+            }
+            public DefaultTemplateNode(int id, TreeListNodes owner, object tag) : base(id, owner, tag)
             {
             }
             public override string Name

@@ -23,7 +23,7 @@ namespace DordaTro.Dialogs
 		private EventHandler<TemplateEventArgs> templateEditHandler;
 
 		private IContainer components;
-		private DevExpress.XtraLayout.LayoutControl layoutControl;
+		private DevExpress.XtraLayout.LayoutControl layoutRoot;
 		private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupRoot;
 		private PropertyGridEx propertyGrid;
 		private DevExpress.XtraGrid.GridControl templateGrid;
@@ -63,6 +63,17 @@ namespace DordaTro.Dialogs
 		private DevExpress.XtraGrid.Views.Layout.LayoutViewField nameField;
 		private DevExpress.XtraGrid.Views.Layout.LayoutViewField imageField;
 		private DevExpress.XtraGrid.Views.Layout.LayoutViewCard layoutCard;
+
+		public TemplatesForm(string templateDirectory, string ext)
+		{
+			InitializeLayout();
+			// No mouse button is down yet, so no drag may start.
+			anchorPoint = new Point(-1, -1);
+			TemplateExtension = ext;
+			TemplateDirectory = templateDirectory;
+			// The property pane shows only once PropertiesObject is set.
+			PropertiesObject = null;
+		}
 
 		public event EventHandler<TemplateEventArgs> TemplateAdd
 		{

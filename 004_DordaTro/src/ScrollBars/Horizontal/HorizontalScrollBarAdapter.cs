@@ -14,7 +14,6 @@ namespace ScrollBars.Horizontal
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HorizontalScrollBarAdapter()
         {
-            fduiyvU5x0s8LGG1nvK(this);
         }
 
         /// <summary>

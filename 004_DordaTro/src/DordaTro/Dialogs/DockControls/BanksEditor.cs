@@ -15,6 +15,11 @@ namespace DordaTro.Dialogs.DockControls
 	{
         BankBindingList bankList;
 
+        public BanksEditor()
+        {
+            InitializeComponent();
+        }
+
         private void DockExplorer_Load(object sender, EventArgs e)
         {
             List<DordaTro.Dialogs.Data.ServerBank> banks = DbExplorer.ListServerBanks();

@@ -30,6 +30,14 @@ namespace DordaTro.Dialogs.DockControls
 
 		#region Constructor
 
+		public SchemaViewer(DbConnection connection, string databaseName)
+		{
+			_connection = connection;
+			_databaseName = databaseName;
+			_restrictionDataRows = new Dictionary<string, List<DataRow>>();
+			InitializeComponent();
+		}
+
 		public SchemaViewer(DbConnection connection, string databaseName, string defaultSchemaName, Dictionary<string, string> restrictions)
 			: this(connection, databaseName)
 		{

@@ -15,5 +15,9 @@ namespace DordaTro.Dialogs.InfoBoxDialogs
         YesNoCancel = MessageBoxButtons.YesNoCancel,
         YesNo = MessageBoxButtons.YesNo,
         RetryCancel = MessageBoxButtons.RetryCancel,
+        // Names some callers use for the members above.
+        Ok = OK,
+        OkCancel = OKCancel,
+        OK_Cancel = OKCancel,
     }
 }

@@ -25,5 +25,11 @@ namespace DordaTro.Dialogs.InfoBoxDialogs
         Connection,
         ObjectConfig,
         Question,
+        // Names some callers use for the icons above.
+        Exclamation = Warning,
+        WARNING = Warning,
+        QuestionMarkBlue = Question,
+        QuestionWarning = Question,
+        EditRTF = Document,
     }
 }

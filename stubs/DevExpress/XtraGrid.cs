@@ -1,0 +1,380 @@
+// Stand-in for DevExpress.XtraGrid (DevExpress WinForms suite): the grid control is a DataGridView
+// that shows its DataSource through its main view's columns (or all of the source's fields) and
+// reports focused rows, selected rows and cell values from it.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public class NavigatorButton
+    {
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+    }
+
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+        public NavigatorButton First { get; } = new NavigatorButton();
+        public NavigatorButton Last { get; } = new NavigatorButton();
+        public NavigatorButton Next { get; } = new NavigatorButton();
+        public NavigatorButton Prev { get; } = new NavigatorButton();
+    }
+
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+    }
+
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views) { foreach (BaseView v in views) Add(v); }
+    }
+
+    public class GridControl : DataGridView, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
+    {
+        BaseView mainView;
+        bool useNavigator;
+
+        public GridControl()
+        {
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            RowHeadersWidth = 24;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            BackgroundColor = SystemColors.Window;
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set { mainView = value; if (value != null) value.GridControl = this; ApplyView(); }
+        }
+        public BaseView DefaultView { get { return mainView; } }
+        public BaseView FocusedView { get { return mainView; } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        /// <summary>The navigator's append and remove buttons become the grid's own new-row and
+        /// delete-row abilities.</summary>
+        public bool UseEmbeddedNavigator
+        {
+            get { return useNavigator; }
+            set { useNavigator = value; ApplyView(); }
+        }
+
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set { base.DataSource = value; ApplyView(); }
+        }
+
+        public void RefreshDataSource()
+        {
+            CurrencyManager cm = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (cm != null) cm.Refresh();
+            Refresh();
+        }
+
+        public void ForceInitialize() { }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { ApplyView(); }
+
+        /// <summary>Sets the shown columns from the main view and its options.</summary>
+        internal void ApplyView()
+        {
+            ColumnView view = mainView as ColumnView;
+            bool editable = view == null || view.OptionsBehavior.Editable;
+            ReadOnly = !editable;
+            AllowUserToAddRows = editable && useNavigator && EmbeddedNavigator.Buttons.Append.Visible;
+            AllowUserToDeleteRows = editable && useNavigator && EmbeddedNavigator.Buttons.Remove.Visible;
+            if (view == null) return;
+            MultiSelect = view.MultiSelectEnabled;
+            if (view.Columns.Count == 0) { AutoGenerateColumns = true; return; }
+            object source = base.DataSource;
+            AutoGenerateColumns = false;
+            base.DataSource = null;
+            Columns.Clear();
+            List<GridColumn> shown = new List<GridColumn>();
+            foreach (GridColumn c in view.Columns) if (c.Visible) shown.Add(c);
+            shown.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+            foreach (GridColumn c in shown)
+            {
+                DataGridViewTextBoxColumn dc = new DataGridViewTextBoxColumn { DataPropertyName = c.FieldName, HeaderText = c.Caption ?? c.FieldName, Name = c.FieldName, Tag = c };
+                if (c.Width > 0) dc.Width = c.Width;
+                dc.ReadOnly = !c.OptionsColumn.AllowEdit;
+                Columns.Add(dc);
+            }
+            base.DataSource = source;
+        }
+    }
+
+    /// <summary>Holds a grid (split views are not made by the stand-in).</summary>
+    public class GridSplitContainer : SplitContainer
+    {
+        GridControl grid;
+        public event EventHandler SplitViewCreated;
+        public GridSplitContainer() { Panel2Collapsed = true; }
+        public GridControl Grid { get { return grid; } set { grid = value; } }
+        public GridControl SplitChildGrid { get { return grid; } }
+        protected void OnSplitViewCreated() { if (SplitViewCreated != null) SplitViewCreated(this, EventArgs.Empty); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Localization
+{
+    public enum GridStringId { FindControlFindButton, FindControlClearButton, MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup, MenuColumnBestFit, MenuColumnColumnCustomization, MenuColumnFilterEditor, MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone, GridGroupPanelText, GridNewRowText }
+
+    /// <summary>Grid captions by id; the stand-in's own texts are the ids' names.</summary>
+    public class GridLocalizer
+    {
+        public static GridLocalizer Active { get; set; } = new GridLocalizer();
+        public virtual string GetLocalizedString(GridStringId id) { return id.ToString(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowSort { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+    }
+
+    public class GridColumn : Component
+    {
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
+        public bool Visible { get; set; }
+        public int VisibleIndex { get; set; } = -1;
+        public int Width { get; set; }
+        public RepositoryItem ColumnEdit { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public Type ColumnType { get; internal set; } = typeof(object);
+        public object Tag { get; set; }
+    }
+
+    public class LayoutViewColumn : GridColumn
+    {
+        public LayoutViewColumn() { Visible = true; VisibleIndex = int.MaxValue; }
+        public Views.Layout.LayoutViewField LayoutViewField { get; set; }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        internal ColumnView View;
+        public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
+        public GridColumn this[string fieldName]
+        {
+            get { foreach (GridColumn c in this) if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c; return null; }
+        }
+        public GridColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
+        public GridColumn AddField(string fieldName) { GridColumn c = new GridColumn { FieldName = fieldName, Caption = fieldName, Visible = true, VisibleIndex = Count }; Add(c); return c; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class ViewOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool AllowIncrementalSearch { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool AllowRuntimeCustomization { get; set; } = true;
+        public EditorShowMode EditorShowMode { get; set; }
+    }
+
+    public class ViewOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+    }
+
+    public class ViewOptionsView
+    {
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowAutoFilterRow { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool AllowHotTrackFields { get; set; }
+        public bool ShowCardFieldBorders { get; set; }
+        public Views.Layout.LayoutViewMode ViewMode { get; set; }
+    }
+
+    public class BaseView : Component, ISupportInitialize
+    {
+        GridControl grid;
+        public string Name { get; set; }
+        public GridControl GridControl
+        {
+            get { return grid; }
+            set { if (grid == value) return; grid = value; if (value != null) Attach(value); }
+        }
+        protected virtual void Attach(GridControl grid) { }
+        public void BeginInit() { }
+        public void EndInit() { if (grid != null && grid.MainView == this) grid.ApplyView(); }
+    }
+
+    /// <summary>Row handles are the rows' indexes in the shown grid.</summary>
+    public class ColumnView : BaseView
+    {
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event MouseEventHandler MouseDown, MouseUp, MouseMove;
+        public event EventHandler DoubleClick;
+        int focused = -1;
+
+        public ColumnView() { Columns = new GridColumnCollection { View = this }; }
+        public GridColumnCollection Columns { get; }
+        public ViewOptionsBehavior OptionsBehavior { get; } = new ViewOptionsBehavior();
+        public ViewOptionsSelection OptionsSelection { get; } = new ViewOptionsSelection();
+        public ViewOptionsView OptionsView { get; } = new ViewOptionsView();
+        internal virtual bool MultiSelectEnabled { get { return OptionsSelection.MultiSelect; } }
+
+        protected override void Attach(GridControl g)
+        {
+            g.CellValueChanged += (s, e) =>
+            {
+                if (g.MainView != this || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                GridColumn c = (g.Columns[e.ColumnIndex].Tag as GridColumn) ?? Columns[g.Columns[e.ColumnIndex].DataPropertyName];
+                if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(e.RowIndex, c, g[e.ColumnIndex, e.RowIndex].Value));
+            };
+            g.CurrentCellChanged += (s, e) =>
+            {
+                int row = g.CurrentCell == null ? -1 : g.CurrentCell.RowIndex;
+                if (g.MainView != this || row == focused) return;
+                int prev = focused; focused = row;
+                if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, row));
+            };
+            g.MouseDown += (s, e) => { if (g.MainView == this && MouseDown != null) MouseDown(this, e); };
+            g.MouseUp += (s, e) => { if (g.MainView == this && MouseUp != null) MouseUp(this, e); };
+            g.MouseMove += (s, e) => { if (g.MainView == this && MouseMove != null) MouseMove(this, e); };
+            g.DoubleClick += (s, e) => { if (g.MainView == this && DoubleClick != null) DoubleClick(this, e); };
+        }
+
+        public int RowCount { get { return GridControl == null ? 0 : GridControl.Rows.Count - (GridControl.AllowUserToAddRows ? 1 : 0); } }
+        public int FocusedRowHandle
+        {
+            get { return GridControl == null || GridControl.CurrentCell == null ? -1 : GridControl.CurrentCell.RowIndex; }
+            set { if (GridControl != null && value >= 0 && value < GridControl.Rows.Count && GridControl.Columns.Count > 0) GridControl.CurrentCell = GridControl.Rows[value].Cells[FirstVisibleCell()]; }
+        }
+        int FirstVisibleCell() { foreach (DataGridViewColumn c in GridControl.Columns) if (c.Visible) return c.Index; return 0; }
+
+        /// <summary>The data item shown in the row (a DataRowView for tables), or null.</summary>
+        public object GetRow(int rowHandle)
+        {
+            if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count) return null;
+            return GridControl.Rows[rowHandle].DataBoundItem;
+        }
+        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            if (row == null) return null;
+            PropertyDescriptor p = TypeDescriptor.GetProperties(row).Find(fieldName, true);
+            return p == null ? null : p.GetValue(row);
+        }
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
+
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            List<int> rows = new List<int>();
+            foreach (DataGridViewRow r in GridControl.SelectedRows) if (!r.IsNewRow) rows.Add(r.Index);
+            if (rows.Count == 0 && FocusedRowHandle >= 0) rows.Add(FocusedRowHandle);
+            rows.Sort();
+            return rows.ToArray();
+        }
+
+        /// <summary>Replaces the columns with one per field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            Columns.Clear();
+            if (GridControl == null) return;
+            GridControl.AutoGenerateColumns = true;
+            object source = GridControl.DataSource;
+            GridControl.DataSource = null;
+            GridControl.Columns.Clear();
+            GridControl.DataSource = source;
+        }
+
+        public void BestFitColumns()
+        {
+            if (GridControl != null) GridControl.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        }
+
+        public void RefreshData() { if (GridControl != null) GridControl.RefreshDataSource(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridView : DevExpress.XtraGrid.Views.Base.ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl grid) { GridControl = grid; }
+        public int BestFitMaxRowCount { get; set; } = -1;
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout
+{
+    public enum LayoutViewMode { SingleRecord, Row, Column, MultiRow, MultiColumn, Carousel }
+
+    public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem
+    {
+        public int EditorPreferredWidth { get; set; }
+        public ContentAlignment ImageAlignment { get; set; }
+    }
+
+    public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup { }
+
+    /// <summary>The card view; the stand-in shows one card per grid row.</summary>
+    public class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView
+    {
+        public string CardCaptionFormat { get; set; }
+        public Size CardMinSize { get; set; }
+        public LayoutViewCard TemplateCard { get; set; }
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DordaTro.Dialogs;
+using DordaTro.Dialogs.InfoBoxDialogs;
+using Xunit;
+
+namespace DordaTro.Tests
+{
+    /// <summary>Part 004: dialogs (run under xvfb-run, they open windows).</summary>
+    public class DialogsTests
+    {
+        /// <summary>Runs action on the first tick of a timer while a modal dialog is up.</summary>
+        private static void OnShown(Action<Form> action)
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Form.ActiveForm ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null);
+                if (form == null || !form.Visible)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
+        }
+
+        private static void Click(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button && c.Text == text)
+                {
+                    ((Button)c).PerformClick();
+                    return;
+                }
+                Click(c, text);
+            }
+        }
+
+        [Fact]
+        public void InfoBoxReturnsTheButtonPressed()
+        {
+            OnShown(form => Click(form, "Yes to all"));
+            int result = InfoBox.Show(null, "Test", "Replace?", InfoBox.MakeRtf("File exists."), InfoBoxIcon.Warning,
+                InfoBoxButtons.YesNo, new[] { "Yes to all", "No to all" }, 6, 7);
+            Assert.Equal(InfoBoxDialog.FirstCustomResult, result);
+
+            OnShown(form => Click(form, "&No"));
+            Assert.Equal((int)DialogResult.No, InfoBox.Show(null, "Test", "Delete?", "Sure?", InfoBoxIcon.Question, InfoBoxButtons.YesNo));
+        }
+
+        [Fact]
+        public void ConnectionEditorBuildsAndTestsAnSqliteConnection()
+        {
+            string db = Path.Combine(Path.GetTempPath(), "dialogs_test.db");
+            string connectionString = null, provider = null;
+            using (ConnectionEditor editor = new ConnectionEditor("Mono.Data.Sqlite", "Data Source=" + db))
+            {
+                OnShown(form =>
+                {
+                    provider = editor.SelectedFactoryInvariantName;
+                    connectionString = editor.SelectedConnectionString;
+                    // OK opens and closes the connection before the dialog closes.
+                    Click(form, "&Select");
+                });
+                Assert.Equal(DialogResult.OK, editor.ShowDialog());
+            }
+            Assert.Equal("Mono.Data.Sqlite", provider);
+            Assert.Contains(db, connectionString, StringComparison.OrdinalIgnoreCase);
+        }
+
+        [Fact]
+        public void PathTreeMakesAndDropsGroupsOfPaths()
+        {
+            using (PathTree tree = new PathTree())
+            {
+                ObjectPathNode node = tree.AddObject("script", "Reports\\2024\\Sales");
+                Assert.Equal("Sales", node.Name);
+                Assert.Same(tree.GetGroupNode("Reports\\2024", false), node.Owner);
+                Assert.Equal("script", tree.FindObject("Reports\\2024\\Sales"));
+
+                tree.UpdateObjectPath("script", "Archive\\Sales");
+                Assert.Null(tree.GetGroupNode("Reports", false));
+                Assert.NotNull(tree.GetGroupNode("Archive", false));
+
+                tree.RemoveObject((object)"script");
+                Assert.Empty(tree.ListObjects<string>());
+                Assert.Null(tree.GetGroupNode("Archive", false));
+            }
+        }
+    }
+}

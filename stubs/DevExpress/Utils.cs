@@ -13,7 +13,7 @@ namespace DevExpress.Utils
     public enum GroupElementLocation { Default, BeforeText, AfterText }
     public enum Locations { Default, Top, Bottom, Left, Right }
 
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseImage { get; set; }
         public bool UseFont { get; set; }
@@ -23,7 +23,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Colours and font; a control that owns it applies them through Changed.</summary>
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         Color backColor, foreColor; Font font;
         internal event EventHandler Changed;
@@ -47,17 +47,17 @@ namespace DevExpress.Utils
         }
     }
 
-    public abstract class BaseToolTipItem
+    public abstract partial class BaseToolTipItem
     {
         public string Text { get; set; }
         public Image Image { get; set; }
         public int LeftIndent { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public class ToolTipItem : BaseToolTipItem { }
-    public class ToolTipTitleItem : BaseToolTipItem { }
+    public partial class ToolTipItem : BaseToolTipItem { }
+    public partial class ToolTipTitleItem : BaseToolTipItem { }
 
-    public class SuperToolTip
+    public partial class SuperToolTip
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
         public bool FixedTooltipWidth { get; set; }
@@ -75,12 +75,12 @@ namespace DevExpress.Utils
     /// a resource string "count, size" it makes that many blank square images.</summary>
     [Serializable]
     [TypeConverter(typeof(ImageCollectionStreamerConverter))]
-    public class ImageCollectionStreamer
+    public partial class ImageCollectionStreamer
     {
         public List<Image> Images { get; } = new List<Image>();
     }
 
-    public class ImageCollectionStreamerConverter : TypeConverter
+    public partial class ImageCollectionStreamerConverter : TypeConverter
     {
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
         public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
@@ -95,7 +95,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class ImageCollection : Component, ISupportInitialize
+    public partial class ImageCollection : Component, ISupportInitialize
     {
         readonly ImageList list = new ImageList();
         public ImageCollection() { list.ColorDepth = ColorDepth.Depth32Bit; }
@@ -121,7 +121,7 @@ namespace DevExpress.LookAndFeel
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
 
     /// <summary>Plain: keeps the skin settings the code sets and draws nothing itself.</summary>
-    public class UserLookAndFeel
+    public partial class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public UserLookAndFeel ParentLookAndFeel { get; set; }

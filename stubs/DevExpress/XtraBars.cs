@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars
     public enum BarItemLinkAlignment { Default, Left, Right }
     public enum MenuDrawMode { Default, SmallImagesText, LargeImagesText, LargeImagesTextDescription }
 
-    public class ItemClickEventArgs : EventArgs
+    public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
         public BarItem Item { get; }
@@ -26,14 +26,14 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class BarShortcut
+    public partial class BarShortcut
     {
         public BarShortcut(Keys key) { Key = key; }
         public Keys Key { get; }
     }
 
     /// <summary>One appearance of an item in a bar, menu or ribbon group.</summary>
-    public class BarItemLink
+    public partial class BarItemLink
     {
         bool visible = true;
         internal ToolStripItem View;
@@ -45,7 +45,7 @@ namespace DevExpress.XtraBars
         public string Caption { get { return Item.Caption; } }
     }
 
-    public class BarItemLinkCollection : Collection<BarItemLink>
+    public partial class BarItemLinkCollection : Collection<BarItemLink>
     {
         internal event EventHandler Changed;
         public BarItemLink Add(BarItem item) { return Add(item, false, null); }
@@ -76,7 +76,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarItem : Component
+    public partial class BarItem : Component
     {
         string caption; bool enabled = true; BarItemVisibility visibility; Image glyph; SuperToolTip superTip;
         public event ItemClickEventHandler ItemClick;
@@ -140,7 +140,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarButtonItem : BarItem
+    public partial class BarButtonItem : BarItem
     {
         bool down;
         public BarButtonItem() { }
@@ -158,7 +158,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarStaticItem : BarItem
+    public partial class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
         public int LeftIndent { get; set; }
@@ -168,7 +168,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>An editor in a bar; shown as its value's text.</summary>
-    public class BarEditItem : BarItem
+    public partial class BarEditItem : BarItem
     {
         object editValue;
         public RepositoryItem Edit { get; set; }
@@ -178,14 +178,14 @@ namespace DevExpress.XtraBars
         internal override void UpdateView(ToolStripItem v) { base.UpdateView(v); if (editValue != null) v.Text = Convert.ToString(editValue); }
     }
 
-    public class BarItems : Collection<BarItem>
+    public partial class BarItems : Collection<BarItem>
     {
         internal ItemClickEventHandler Owner;
         public void AddRange(BarItem[] items) { foreach (BarItem i in items) Add(i); }
         protected override void InsertItem(int index, BarItem item) { base.InsertItem(index, item); item.OwnerItemClick = Owner; }
     }
 
-    public class LinkPersistInfo
+    public partial class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
@@ -193,12 +193,12 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; }
     }
 
-    public class LinksInfo : Collection<LinkPersistInfo>
+    public partial class LinksInfo : Collection<LinkPersistInfo>
     {
         public void AddRange(LinkPersistInfo[] infos) { foreach (LinkPersistInfo i in infos) Add(i); }
     }
 
-    public class BarOptions
+    public partial class BarOptions
     {
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DisableClose { get; set; }
@@ -209,7 +209,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A tool bar; shown as a ToolStrip in its dock control.</summary>
-    public class Bar
+    public partial class Bar
     {
         public Bar() { }
         public Bar(BarManager manager, string name) { BarName = name; if (manager != null) manager.Bars.Add(this); }
@@ -237,25 +237,25 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class Bars : Collection<Bar>
+    public partial class Bars : Collection<Bar>
     {
         public void AddRange(Bar[] bars) { foreach (Bar b in bars) Add(b); }
     }
 
-    public class BarDockControl : Panel
+    public partial class BarDockControl : Panel
     {
         public BarManager Manager { get; set; }
     }
 
-    public class StandaloneBarDockControl : BarDockControl { }
+    public partial class StandaloneBarDockControl : BarDockControl { }
 
-    public class BarDockControls : Collection<BarDockControl>
+    public partial class BarDockControls : Collection<BarDockControl>
     {
     }
 
     /// <summary>Puts each bar's ToolStrip into its standalone dock control or its form edge when
     /// initialisation ends.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public partial class BarManager : Component, ISupportInitialize
     {
         public event ItemClickEventHandler ItemClick;
         public BarManager() { Items = new BarItems { Owner = (s, e) => { if (ItemClick != null) ItemClick(s, e); } }; }
@@ -298,7 +298,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of item links.</summary>
-    public class PopupMenu : Component
+    public partial class PopupMenu : Component
     {
         public PopupMenu() { }
         public PopupMenu(BarManager manager) { Manager = manager; }

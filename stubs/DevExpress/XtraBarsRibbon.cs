@@ -15,14 +15,14 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonControlStyle { Default, Office2007, Office2010, MacOffice, Office2013 }
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
 
-    public class RibbonForm : XtraForm
+    public partial class RibbonForm : XtraForm
     {
         RibbonControl ribbon;
         public RibbonControl Ribbon { get { return ribbon; } set { ribbon = value; if (value != null) value.Dock = DockStyle.Top; } }
         public RibbonStatusBar StatusBar { get; set; }
     }
 
-    public class RibbonPageGroup : Component
+    public partial class RibbonPageGroup : Component
     {
         public RibbonPageGroup() { ItemLinks.Changed += delegate { if (Page != null) Page.OnChanged(); }; }
         public RibbonPageGroup(string text) : this() { Text = text; }
@@ -37,7 +37,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPage Page;
     }
 
-    public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
+    public partial class RibbonPageGroupCollection : Collection<RibbonPageGroup>
     {
         readonly RibbonPage page;
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
@@ -46,7 +46,7 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void RemoveItem(int index) { base.RemoveItem(index); page.OnChanged(); }
     }
 
-    public class RibbonPage : Component
+    public partial class RibbonPage : Component
     {
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
         public RibbonPage(string text) : this() { Text = text; }
@@ -61,7 +61,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void OnChanged() { if (Ribbon != null) Ribbon.OnChanged(); }
     }
 
-    public class RibbonPageCollection : Collection<RibbonPage>
+    public partial class RibbonPageCollection : Collection<RibbonPage>
     {
         readonly RibbonControl ribbon;
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
@@ -70,12 +70,12 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void RemoveItem(int index) { base.RemoveItem(index); ribbon.OnChanged(); }
     }
 
-    public class RibbonQuickAccessToolbar
+    public partial class RibbonQuickAccessToolbar
     {
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
-    public class ApplicationMenu : Component, ISupportInitialize
+    public partial class ApplicationMenu : Component, ISupportInitialize
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) { if (container != null) container.Add(this); }
@@ -88,7 +88,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void EndInit() { }
     }
 
-    public class RibbonControl : Control, ISupportInitialize
+    public partial class RibbonControl : Control, ISupportInitialize
     {
         readonly MenuStrip menu = new MenuStrip { Dock = DockStyle.Top };
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
@@ -179,7 +179,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonStatusBar : StatusStrip
+    public partial class RibbonStatusBar : StatusStrip
     {
         public RibbonStatusBar() { ItemLinks.Changed += delegate { if (IsHandleCreated) Build(); }; }
         public RibbonControl Ribbon { get; set; }
@@ -194,7 +194,7 @@ namespace DevExpress.XtraBars.Docking
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
 
     /// <summary>A panel docked to the manager's form, or shown in its own small window when floating.</summary>
-    public class DockPanel : Panel
+    public partial class DockPanel : Panel
     {
         Form floatForm;
         public DockingStyle DockStyle { get; internal set; }
@@ -211,7 +211,7 @@ namespace DevExpress.XtraBars.Docking
         }
     }
 
-    public class DockManager : Component
+    public partial class DockManager : Component
     {
         public DockManager() { }
         public DockManager(IContainer container) { if (container != null) container.Add(this); }

@@ -19,17 +19,17 @@ namespace DevExpress.XtraEditors
     /// <summary>Anything that hands out a common style to editors (a layout control).</summary>
     public interface IStyleController { }
 
-    public class XtraForm : Form
+    public partial class XtraForm : Form
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class XtraUserControl : UserControl
+    public partial class XtraUserControl : UserControl
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class SimpleButton : Button
+    public partial class SimpleButton : Button
     {
         static readonly ToolTip tips = new ToolTip();
         SuperToolTip superTip; string toolTip;
@@ -43,7 +43,7 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get { return toolTip; } set { toolTip = value; tips.SetToolTip(this, value); } }
     }
 
-    public class LabelControl : Label
+    public partial class LabelControl : Label
     {
         string text;
         public LabelControl() { Appearance.Changed += delegate { Appearance.ApplyTo(this); }; }
@@ -60,7 +60,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Shared part of the text editors: EditValue over Text, EditValueChanged on each change.</summary>
-    public class TextEdit : TextBox, ISupportInitialize
+    public partial class TextEdit : TextBox, ISupportInitialize
     {
         RepositoryItemTextEdit properties;
         public event EventHandler EditValueChanged;
@@ -77,15 +77,15 @@ namespace DevExpress.XtraEditors
         void ISupportInitialize.EndInit() { }
     }
 
-    public class ButtonEdit : TextEdit { }
+    public partial class ButtonEdit : TextEdit { }
 
-    public class MemoEdit : TextEdit
+    public partial class MemoEdit : TextEdit
     {
         public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Both; WordWrap = false; AcceptsReturn = true; AcceptsTab = true; }
         protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemMemoEdit(); }
     }
 
-    public class ComboBoxEdit : ComboBox, ISupportInitialize
+    public partial class ComboBoxEdit : ComboBox, ISupportInitialize
     {
         readonly RepositoryItemComboBox properties;
         public event EventHandler EditValueChanged;
@@ -110,14 +110,14 @@ namespace DevExpress.XtraEditors
         void ISupportInitialize.EndInit() { }
     }
 
-    public class ListBoxControl : ListBox, ISupportInitialize
+    public partial class ListBoxControl : ListBox, ISupportInitialize
     {
         public SortOrder SortOrder { get { return Sorted ? SortOrder.Ascending : SortOrder.None; } set { Sorted = value != SortOrder.None; } }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
 
-    public class PanelControl : Panel, ISupportInitialize
+    public partial class PanelControl : Panel, ISupportInitialize
     {
         public new BorderStyles BorderStyle
         {
@@ -128,7 +128,7 @@ namespace DevExpress.XtraEditors
         void ISupportInitialize.EndInit() { }
     }
 
-    public class SplitContainerControl : SplitContainer
+    public partial class SplitContainerControl : SplitContainer
     {
         /// <summary>Width (or height) of the first panel; kept in range while the control is small.</summary>
         public int SplitterPosition
@@ -144,7 +144,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A scroll bar control holding the Windows Forms bar of its direction.</summary>
-    public abstract class ScrollBarBase : Control
+    public abstract partial class ScrollBarBase : Control
     {
         readonly ScrollBar bar;
         public event ScrollEventHandler Scroll;
@@ -164,12 +164,12 @@ namespace DevExpress.XtraEditors
         public int Value { get { return bar.Value; } set { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, value)); } }
     }
 
-    public class HScrollBar : ScrollBarBase
+    public partial class HScrollBar : ScrollBarBase
     {
         public HScrollBar() : base(new System.Windows.Forms.HScrollBar()) { Height = SystemInformation.HorizontalScrollBarHeight; }
     }
 
-    public class VScrollBar : ScrollBarBase
+    public partial class VScrollBar : ScrollBarBase
     {
         public VScrollBar() : base(new System.Windows.Forms.VScrollBar()) { Width = SystemInformation.VerticalScrollBarWidth; }
     }
@@ -181,7 +181,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
-    public class ComboBoxItem
+    public partial class ComboBoxItem
     {
         public ComboBoxItem() { }
         public ComboBoxItem(object value) { Value = value; }
@@ -189,7 +189,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Convert.ToString(Value); }
     }
 
-    public class CheckedListBoxItem
+    public partial class CheckedListBoxItem
     {
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
@@ -203,7 +203,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 
-    public class EditorButton
+    public partial class EditorButton
     {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
@@ -212,13 +212,13 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
     }
 
-    public class EditorButtonCollection : Collection<EditorButton>
+    public partial class EditorButtonCollection : Collection<EditorButton>
     {
         public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) Add(b); }
     }
 
     /// <summary>The items of a combo box editor, kept in step with the combo box that shows them.</summary>
-    public class ComboBoxItemCollection : Collection<object>
+    public partial class ComboBoxItemCollection : Collection<object>
     {
         readonly ComboBox owner;
         public ComboBoxItemCollection() { }
@@ -238,7 +238,7 @@ namespace DevExpress.XtraEditors.Repository
     public enum ScrollThumbStyle { Rectangle, ArrowDownRight }
 
     /// <summary>Editor settings that grids, bars and editors share; the stand-in only keeps them.</summary>
-    public class RepositoryItem : Component, ISupportInitialize
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         public string Name { get; set; }
         public BorderStyles BorderStyle { get; set; }
@@ -249,14 +249,14 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem { }
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
-    public class RepositoryItemPictureEdit : RepositoryItem { }
-    public class RepositoryItemProgressBar : RepositoryItem
+    public partial class RepositoryItemTextEdit : RepositoryItem { }
+    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
+    public partial class RepositoryItemPictureEdit : RepositoryItem { }
+    public partial class RepositoryItemProgressBar : RepositoryItem
     {
         public bool UseParentBackground { get; set; }
     }
-    public class RepositoryItemZoomTrackBar : RepositoryItem
+    public partial class RepositoryItemZoomTrackBar : RepositoryItem
     {
         public int Maximum { get; set; } = 10;
         public int Minimum { get; set; }
@@ -264,7 +264,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseParentBackground { get; set; }
     }
 
-    public class RepositoryItemComboBox : RepositoryItemTextEdit
+    public partial class RepositoryItemComboBox : RepositoryItemTextEdit
     {
         readonly ComboBox owner;
         TextEditStyles textEditStyle;
@@ -280,7 +280,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemCollection : Collection<RepositoryItem>
+    public partial class RepositoryItemCollection : Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) Add(i); }
     }

@@ -14,13 +14,13 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    public class NavigatorButton
+    public partial class NavigatorButton
     {
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
     }
 
-    public class NavigatorButtons
+    public partial class NavigatorButtons
     {
         public NavigatorButton Append { get; } = new NavigatorButton();
         public NavigatorButton Remove { get; } = new NavigatorButton();
@@ -33,17 +33,17 @@ namespace DevExpress.XtraGrid
         public NavigatorButton Prev { get; } = new NavigatorButton();
     }
 
-    public class ControlNavigator
+    public partial class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
     }
 
-    public class ViewRepositoryCollection : Collection<BaseView>
+    public partial class ViewRepositoryCollection : Collection<BaseView>
     {
         public void AddRange(BaseView[] views) { foreach (BaseView v in views) Add(v); }
     }
 
-    public class GridControl : DataGridView, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
+    public partial class GridControl : DataGridView, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
     {
         BaseView mainView;
         bool useNavigator;
@@ -124,7 +124,7 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>Holds a grid (split views are not made by the stand-in).</summary>
-    public class GridSplitContainer : SplitContainer
+    public partial class GridSplitContainer : SplitContainer
     {
         GridControl grid;
         public event EventHandler SplitViewCreated;
@@ -140,7 +140,7 @@ namespace DevExpress.XtraGrid.Localization
     public enum GridStringId { FindControlFindButton, FindControlClearButton, MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup, MenuColumnBestFit, MenuColumnColumnCustomization, MenuColumnFilterEditor, MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone, GridGroupPanelText, GridNewRowText }
 
     /// <summary>Grid captions by id; the stand-in's own texts are the ids' names.</summary>
-    public class GridLocalizer
+    public partial class GridLocalizer
     {
         public static GridLocalizer Active { get; set; } = new GridLocalizer();
         public virtual string GetLocalizedString(GridStringId id) { return id.ToString(); }
@@ -149,7 +149,7 @@ namespace DevExpress.XtraGrid.Localization
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class OptionsColumn
+    public partial class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -157,7 +157,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
     }
 
-    public class GridColumn : Component
+    public partial class GridColumn : Component
     {
         public string Name { get; set; }
         public string Caption { get; set; }
@@ -173,13 +173,13 @@ namespace DevExpress.XtraGrid.Columns
         public object Tag { get; set; }
     }
 
-    public class LayoutViewColumn : GridColumn
+    public partial class LayoutViewColumn : GridColumn
     {
         public LayoutViewColumn() { Visible = true; VisibleIndex = int.MaxValue; }
         public Views.Layout.LayoutViewField LayoutViewField { get; set; }
     }
 
-    public class GridColumnCollection : Collection<GridColumn>
+    public partial class GridColumnCollection : Collection<GridColumn>
     {
         internal ColumnView View;
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
@@ -194,7 +194,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public class CellValueChangedEventArgs : EventArgs
+    public partial class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
         public int RowHandle { get; }
@@ -203,7 +203,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
-    public class FocusedRowChangedEventArgs : EventArgs
+    public partial class FocusedRowChangedEventArgs : EventArgs
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
         public int PrevFocusedRowHandle { get; }
@@ -211,7 +211,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class ViewOptionsBehavior
+    public partial class ViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; }
@@ -220,13 +220,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public EditorShowMode EditorShowMode { get; set; }
     }
 
-    public class ViewOptionsSelection
+    public partial class ViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
 
-    public class ViewOptionsView
+    public partial class ViewOptionsView
     {
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
@@ -240,7 +240,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public Views.Layout.LayoutViewMode ViewMode { get; set; }
     }
 
-    public class BaseView : Component, ISupportInitialize
+    public partial class BaseView : Component, ISupportInitialize
     {
         GridControl grid;
         public string Name { get; set; }
@@ -255,7 +255,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>Row handles are the rows' indexes in the shown grid.</summary>
-    public class ColumnView : BaseView
+    public partial class ColumnView : BaseView
     {
         public event CellValueChangedEventHandler CellValueChanged;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -350,7 +350,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridView : DevExpress.XtraGrid.Views.Base.ColumnView
+    public partial class GridView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public GridView() { }
         public GridView(GridControl grid) { GridControl = grid; }
@@ -362,16 +362,16 @@ namespace DevExpress.XtraGrid.Views.Layout
 {
     public enum LayoutViewMode { SingleRecord, Row, Column, MultiRow, MultiColumn, Carousel }
 
-    public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem
+    public partial class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem
     {
         public int EditorPreferredWidth { get; set; }
         public ContentAlignment ImageAlignment { get; set; }
     }
 
-    public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup { }
+    public partial class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup { }
 
     /// <summary>The card view; the stand-in shows one card per grid row.</summary>
-    public class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView
+    public partial class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public string CardCaptionFormat { get; set; }
         public Size CardMinSize { get; set; }

@@ -19,12 +19,12 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
 
-    public class OptionsItemText
+    public partial class OptionsItemText
     {
         public int TextToControlDistance { get; set; }
     }
 
-    public class BaseLayoutItem : Component, ISupportInitialize
+    public partial class BaseLayoutItem : Component, ISupportInitialize
     {
         LayoutVisibility visibility;
         public string Name { get; set; }
@@ -54,7 +54,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>One control with its caption; hiding the item hides the control.</summary>
-    public class LayoutControlItem : BaseLayoutItem
+    public partial class LayoutControlItem : BaseLayoutItem
     {
         Control control;
         public Control Control
@@ -69,11 +69,11 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class EmptySpaceItem : BaseLayoutItem { }
-    public class SimpleSeparator : BaseLayoutItem { }
-    public class SplitterItem : BaseLayoutItem { }
+    public partial class EmptySpaceItem : BaseLayoutItem { }
+    public partial class SimpleSeparator : BaseLayoutItem { }
+    public partial class SplitterItem : BaseLayoutItem { }
 
-    public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
+    public partial class LayoutGroupItemCollection : Collection<BaseLayoutItem>
     {
         readonly LayoutControlGroup group;
         internal LayoutGroupItemCollection(LayoutControlGroup group) { this.group = group; }
@@ -81,7 +81,7 @@ namespace DevExpress.XtraLayout
         protected override void InsertItem(int index, BaseLayoutItem item) { base.InsertItem(index, item); item.Owner = group.Owner; }
     }
 
-    public class LayoutControlGroup : BaseLayoutItem
+    public partial class LayoutControlGroup : BaseLayoutItem
     {
         public LayoutControlGroup() { Items = new LayoutGroupItemCollection(this); }
         public LayoutGroupItemCollection Items { get; }
@@ -96,7 +96,7 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutControl : Panel, ISupportInitialize, IStyleController
+    public partial class LayoutControl : Panel, ISupportInitialize, IStyleController
     {
         LayoutControlGroup root;
         public LayoutControlGroup Root

@@ -9,7 +9,7 @@ namespace DevExpress.XtraRichEdit
 {
     public enum RichEditViewType { PrintLayout, Draft, Simple }
 
-    public class RichEditControl : RichTextBox
+    public partial class RichEditControl : RichTextBox
     {
         public RichEditViewType ActiveViewType { get; set; }
 

@@ -19,7 +19,7 @@ namespace DevExpress.XtraTreeList.Data
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListColumn : Component
+    public partial class TreeListColumn : Component
     {
         public string Name { get; set; }
         public string Caption { get; set; }
@@ -33,7 +33,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeList TreeList { get; internal set; }
     }
 
-    public class TreeListColumnCollection : Collection<TreeListColumn>
+    public partial class TreeListColumnCollection : Collection<TreeListColumn>
     {
         readonly TreeList tree;
         internal TreeListColumnCollection(TreeList tree) { this.tree = tree; }
@@ -55,7 +55,7 @@ namespace DevExpress.XtraTreeList.Columns
 
 namespace DevExpress.XtraTreeList.Nodes
 {
-    public class TreeListNodes : IEnumerable
+    public partial class TreeListNodes : IEnumerable
     {
         internal readonly List<TreeListNode> List = new List<TreeListNode>();
         public TreeListNodes(TreeList treeList) { TreeList = treeList; }
@@ -73,7 +73,7 @@ namespace DevExpress.XtraTreeList.Nodes
     }
 
     /// <summary>A node; its cells hold the values set through SetValue (or given on append).</summary>
-    public class TreeListNode
+    public partial class TreeListNode
     {
         readonly Dictionary<int, object> values = new Dictionary<int, object>();
         int imageIndex = -1, selectImageIndex = -1;
@@ -146,14 +146,14 @@ namespace DevExpress.XtraTreeList
 {
     public enum HitInfoType { None, Cell, Button, StateImage, SelectImage, Column, Empty, RowIndicator }
 
-    public class TreeListHitInfo
+    public partial class TreeListHitInfo
     {
         public TreeListNode Node { get; internal set; }
         public TreeListColumn Column { get; internal set; }
         public HitInfoType HitInfoType { get; internal set; }
     }
 
-    public class CreateCustomNodeEventArgs : EventArgs
+    public partial class CreateCustomNodeEventArgs : EventArgs
     {
         public CreateCustomNodeEventArgs(int nodeID, TreeListNodes owner, object tag) { NodeID = nodeID; Owner = owner; Tag = tag; }
         public int NodeID { get; }
@@ -163,21 +163,21 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CreateCustomNodeEventHandler(object sender, CreateCustomNodeEventArgs e);
 
-    public class NodeEventArgs : EventArgs
+    public partial class NodeEventArgs : EventArgs
     {
         public NodeEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
     }
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
-    public class FocusedNodeChangedEventArgs : NodeEventArgs
+    public partial class FocusedNodeChangedEventArgs : NodeEventArgs
     {
         public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
         public TreeListNode OldNode { get; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 
-    public class CellValueChangedEventArgs : NodeEventArgs
+    public partial class CellValueChangedEventArgs : NodeEventArgs
     {
         public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) : base(node) { Column = column; Value = value; }
         public TreeListColumn Column { get; }
@@ -185,7 +185,7 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
-    public class GetCustomNodeCellStyleEventArgs : NodeEventArgs
+    public partial class GetCustomNodeCellStyleEventArgs : NodeEventArgs
     {
         public GetCustomNodeCellStyleEventArgs(TreeListColumn column, TreeListNode node, AppearanceObject appearance) : base(node) { Column = column; Appearance = appearance; }
         public TreeListColumn Column { get; }
@@ -193,7 +193,7 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
 
-    public class CompareNodeValuesEventArgs : EventArgs
+    public partial class CompareNodeValuesEventArgs : EventArgs
     {
         public CompareNodeValuesEventArgs(TreeListNode node1, TreeListNode node2, object value1, object value2, TreeListColumn column, SortOrder order)
         { Node1 = node1; Node2 = node2; NodeValue1 = value1; NodeValue2 = value2; Column = column; SortOrder = order; }
@@ -207,7 +207,7 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CompareNodeValuesEventHandler(object sender, CompareNodeValuesEventArgs e);
 
-    public class TreeListOptionsBehavior
+    public partial class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; }
@@ -217,7 +217,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowEditorOnMouseUp { get; set; }
     }
 
-    public class TreeListOptionsView
+    public partial class TreeListOptionsView
     {
         public bool ShowColumns { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
@@ -228,26 +228,26 @@ namespace DevExpress.XtraTreeList
         public bool ShowFocusedFrame { get; set; } = true;
     }
 
-    public class TreeListOptionsSelection
+    public partial class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
 
-    public class TreeListOptionsMenu
+    public partial class TreeListOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
     }
 
-    public class TreeListAppearanceCollection
+    public partial class TreeListAppearanceCollection
     {
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
     }
 
-    public class TreeList : TreeView, ISupportInitialize
+    public partial class TreeList : TreeView, ISupportInitialize
     {
         int nextId, unboundLoad;
         TreeListNode focused;

@@ -1,5 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
+using Alsing.SourceCode;
 using System.Windows.Forms;
 using DordaTro.Dialogs;
 using DordaTro.Dialogs.InfoBoxDialogs;
@@ -89,6 +93,71 @@ namespace DordaTro.Tests
                 Assert.Empty(tree.ListObjects<string>());
                 Assert.Null(tree.GetGroupNode("Archive", false));
             }
+        }
+
+        [Fact]
+        public void SyntaxDefinitionsLoadTheirStylesAndOnlyAnUpdateRestylesThem()
+        {
+            foreach (SyntaxHighlighters.SyntaxFile file in Enum.GetValues(typeof(SyntaxHighlighters.SyntaxFile)))
+                if (file != SyntaxHighlighters.SyntaxFile.None)
+                    Assert.False(string.IsNullOrEmpty(SyntaxHighlighters.GetSyntaxDefinition(file, false).Name));
+            Assert.Null(SyntaxHighlighters.GetSyntaxDefinition(SyntaxHighlighters.SyntaxFile.None));
+
+            EventHandler<SyntaxHighlighters.UpdateSyntaxEventArgs> restyle = (s, e) => e.SyntaxDefinition.Styles.Find(x => x.Name == "Keyword").ForeColor = Color.Red;
+            SyntaxHighlighters.UpdateSyntax += restyle;
+            try
+            {
+                TextStyle keyword = SyntaxHighlighters.GetSyntaxDefinition(SyntaxHighlighters.SyntaxFile.Plsql, false).Styles.Find(x => x.Name == "Keyword");
+                Assert.True(keyword.Bold);
+                Assert.Equal(Color.Blue.ToArgb(), keyword.ForeColor.ToArgb());
+                Assert.Equal(Color.Red, SyntaxHighlighters.GetSyntaxDefinition(SyntaxHighlighters.SyntaxFile.Plsql).Styles.Find(x => x.Name == "Keyword").ForeColor);
+            }
+            finally
+            {
+                SyntaxHighlighters.UpdateSyntax -= restyle;
+            }
+        }
+
+        [Fact]
+        public void DoubleConnectionEditorGivesBothStringsWithTheApplicationName()
+        {
+            using (DoubleConnectionEditor editor = new DoubleConnectionEditor(SqlClientFactory.Instance,
+                new SqlConnectionStringBuilder("Data Source=one"), new System.Data.Common.DbConnectionStringBuilder { ConnectionString = "Data Source=two" }))
+            {
+                editor.ApplicationName = "Pythia";
+                Assert.Contains("Application Name=Pythia", editor.SelectedConnectionString1);
+                // A builder without that key is left as it was.
+                Assert.DoesNotContain("Application", editor.SelectedConnectionString2);
+            }
+        }
+
+        private class EditorContext : ITypeDescriptorContext, IServiceProvider
+        {
+            public IContainer Container { get { return null; } }
+            public object Instance { get { return this; } }
+            public PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public object GetService(Type serviceType) { return null; }
+            public void OnComponentChanged() { }
+            public bool OnComponentChanging() { return true; }
+        }
+
+        [Fact]
+        public void MemoTypeEditorReturnsTheEditedTextOnlyOnOk()
+        {
+            EditorContext context = new EditorContext();
+            OnShown(form => { form.Text = "new text"; Click(form, "&OK"); });
+            Assert.Equal("new text", new MemoTypeEditor().EditValue(context, context, "old"));
+            OnShown(form => { form.Text = "new text"; Click(form, "&Cancel"); });
+            Assert.Equal("old", new MemoTypeEditor().EditValue(context, context, "old"));
+        }
+
+        [Fact]
+        public void ExceptionHandlerShowsTheErrorMessage()
+        {
+            string shown = null;
+            OnShown(form => { shown = ((InfoBoxDialog)form).Caption; Click(form, "&OK"); });
+            ExceptionHandler.HandleException(new InvalidOperationException("Disk full"));
+            Assert.Equal("Disk full", shown);
         }
     }
 }

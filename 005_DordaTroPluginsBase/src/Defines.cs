@@ -15,6 +15,7 @@ namespace DordaTro.Plugins.Base
         /// The list is created before Assign runs, because Assign clears and refills it and would
         /// fail on a null list.
         /// </summary>
+        public Define() { _ListValues = new DordaTro.Common.StringList(); }
         public Define(Define clone) { _ListValues = new DordaTro.Common.StringList(); Assign(clone); }
         #endregion
 

@@ -50,6 +50,11 @@ namespace DordaTro.Plugins.Base
             _TemplateTypes = new List<Type>();
         }
 
+        protected ItemTemplate()
+        {
+            _Tasks = new TaskCollection(this);
+        }
+
         #endregion
 
         #region Properties
@@ -173,7 +178,7 @@ namespace DordaTro.Plugins.Base
         {
             // Paths that point inside a zip archive are split into the archive file and the entry
             // name. The content is then built in memory and added as an entry.
-            if (ZipUtils.IsZipFile(filePath))
+            if (ZipUtils.IsContainer(filePath))
             {
                 // Create a memory stream with content of the new file.
                 String zipFile;
@@ -302,7 +307,7 @@ namespace DordaTro.Plugins.Base
         [Category("Tasks")]
         [Description("Build tasks for project file.")]
         [XmlStorageProperty(ListItemName = "Task", Priority = 60)]
-        [Editor(typeof(TasksEditor), typeof(UITypeEditor))]
+        [Editor(typeof(TasksTypeEditor), typeof(UITypeEditor))]
         public TaskCollection Tasks
         {
             get { return _Tasks; }

@@ -80,7 +80,7 @@ namespace DordaTro.Plugins.Base
 							{
 								// A failed connection is reported but the editor still opens, just
 								// without a connection.
-								InfoBox.Show(Solution.MainForm, Solution.ProgramName, "Cannot create connection", e.Message);
+								InfoBox.Show(Solution.MainForm, Solution.ProgramName, "Cannot create connection", e.Message, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Error, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.OK);
 							}
 						}
 					}

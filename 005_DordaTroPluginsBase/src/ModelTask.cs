@@ -68,6 +68,15 @@ namespace DordaTro.Plugins.Base
 
         #endregion
 
+        public TaskMessage()
+        {
+        }
+
+        public TaskMessage(MessageKind kind)
+        {
+            _Kind = kind;
+        }
+
         #region Methods (1)
 
         /// <summary>
@@ -166,12 +175,14 @@ namespace DordaTro.Plugins.Base
     /// </summary>
     public class TaskStateChangedEventArgs : EventArgs
     {
-        /// <summary>
-        /// Nothing in this class assigns these fields and there is no constructor taking them, so
-        /// they read as the TaskState default unless set by other code.
-        /// </summary>
         TaskState _OldState;
         TaskState _NewState;
+
+        public TaskStateChangedEventArgs(TaskState oldState, TaskState newState)
+        {
+            _OldState = oldState;
+            _NewState = newState;
+        }
 
         /// <summary>
         /// Gets a previous task state.
@@ -194,12 +205,14 @@ namespace DordaTro.Plugins.Base
     /// </summary>
     public class TaskProgressChangedEventArgs : EventArgs
     {
-        /// <summary>
-        /// These fields are likewise never assigned here, so both read as 0 unless set by other
-        /// code.
-        /// </summary>
         int _OldProgress;
         int _NewProgress;
+
+        public TaskProgressChangedEventArgs(int oldProgress, int newProgress)
+        {
+            _OldProgress = oldProgress;
+            _NewProgress = newProgress;
+        }
 
         /// <summary>
         /// Gets old progress value.

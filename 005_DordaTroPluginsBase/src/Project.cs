@@ -116,6 +116,16 @@ namespace DordaTro.Plugins.Base
                 }
             }
         }
+        /// <summary>Creates an empty project with one "Default" configuration.</summary>
+        public Project()
+        {
+            _ProjectFiles = new ProjectFileCollection(this);
+            _ProjectConfigurations = new ProjectConfigurationCollection(this);
+            _ProjectDirectories = new ProjectDirectoryCollection(this);
+            _Priority = 50;
+            Clear();
+        }
+
         #region Properties
 
         /// <summary>Gets or sets project identifier.</summary>
@@ -188,8 +198,8 @@ namespace DordaTro.Plugins.Base
                 string filePath = GetProjectFolderFromName(name);
                 // For example, name "Db/Core" gives folder "Db.Core" and path
                 // "Db.Core\Db.Core.pythiaproj", so each project sits in its own folder named like
-                // its file.
-                return string.Format("{0}\\{1}{2}", filePath, filePath, DefaultExtension);
+                // its file. The separator is the system's, so the folder is real under Mono too.
+                return System.IO.Path.Combine(filePath, filePath + DefaultExtension);
 			}
 			else 
 			{
@@ -313,7 +323,7 @@ namespace DordaTro.Plugins.Base
                 }
 
                 // When Directory is null, Path.Combine returns just "bin", a relative path.
-                dir = System.IO.Path.Combine(dir, "bin");
+                dir = System.IO.Path.Combine(dir ?? string.Empty, "bin");
                 return dir;
             }
         }
@@ -334,7 +344,7 @@ namespace DordaTro.Plugins.Base
                     dir = Directory;
                 }
 
-                dir = System.IO.Path.Combine(dir, "obj");
+                dir = System.IO.Path.Combine(dir ?? string.Empty, "obj");
                 return dir;
             }
         }
@@ -382,7 +392,7 @@ namespace DordaTro.Plugins.Base
             // With no resolvable directory, Path.Combine treats a null first part as absent and
             // returns fileName unchanged, which is relative.
             string projectFolder = Directory;
-            return System.IO.Path.Combine(projectFolder, fileName);
+            return System.IO.Path.Combine(projectFolder ?? string.Empty, fileName);
         }
 
         #endregion

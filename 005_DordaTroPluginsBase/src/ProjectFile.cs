@@ -9,6 +9,12 @@ namespace DordaTro.Plugins.Base
 {
 	public abstract class BaseProjectFile : IObjectPath
 	{
+		protected BaseProjectFile()
+		{
+			// The ID is the file's storage key, so every new file needs its own.
+			_ID = Guid.NewGuid();
+		}
+
 		#region Properties
 		private Guid _ID;
 
@@ -272,6 +278,12 @@ namespace DordaTro.Plugins.Base
 			}
 		}
 
+		/// <summary>Gets the folder part of the file name, as UpdateDirectories lists it.</summary>
+		public string NormalizedDirectory
+		{
+			get { return Path.GetDirectoryName(FileName); }
+		}
+
 		#endregion
 
 		public override bool IsNameValid(string name)
@@ -318,11 +330,12 @@ namespace DordaTro.Plugins.Base
 			if (newFile != null) 
 				newFile = Path.ChangeExtension(newFile, Project.ContainerExtension);
 
-			if (File.Exists(newFile))
+			// The base rename normally moved the container already; only a leftover one moves here.
+			if (File.Exists(oldFile) && File.Exists(newFile))
 				Utils.BackupFile(newFile, true);
 
 			if (File.Exists(oldFile))
-				File.Move(oldFile, newPath);
+				File.Move(oldFile, newFile);
 		}
 
 		#endregion
@@ -400,6 +413,16 @@ namespace DordaTro.Plugins.Base
 	[XmlStorageType(RootNodeName = "Project", ListNodeName = "Directories", ItemNodeName = "Directory")]
 	public class ProjectDirectory : IOwnedType<Project>
 	{
+		public ProjectDirectory()
+		{
+			_ID = Guid.NewGuid();
+		}
+
+		public ProjectDirectory(string name)
+			: this()
+		{
+			_Name = name;
+		}
 
 		#region Properties
 		private Project _Project;

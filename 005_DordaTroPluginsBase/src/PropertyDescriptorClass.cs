@@ -16,6 +16,13 @@ namespace DordaTro.Plugins.Base
 		/// descriptor is used.
 		/// </summary>
 		private Define Define_;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DefinePropertyDescriptor(Define define, Attribute[] attrs)
+			: base(define.Name, attrs)
+		{
+			Define_ = define;
+		}
     public Define Define
     {
 			[MethodImpl(MethodImplOptions.NoInlining)]

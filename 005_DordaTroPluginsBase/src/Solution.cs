@@ -189,6 +189,14 @@ namespace DordaTro.Plugins.Base
             }
         }
 
+        public Solution()
+        {
+            projects = new ProjectCollection(this);
+            configurations = new SolutionConfigurationCollection(this);
+            directories = new SolutionDirectoryCollection(this);
+            Clear();
+        }
+
         Guid id;
         string version;
         string name;
@@ -580,6 +588,7 @@ namespace DordaTro.Plugins.Base
             
             root = (XmlElement) document.DocumentElement;
 
+            root.SetAttribute("ID", ID.ToString());
             if (!string.IsNullOrEmpty(Name))
                 root.SetAttribute("Name", Name);
 

@@ -31,6 +31,12 @@ namespace DordaTro.Plugins.Base
     {
       _ID = Guid.NewGuid();
     }
+
+    public SolutionDirectory(string name)
+      : this()
+    {
+      _Name = name;
+    }
     #endregion
 
     #region < Private data >

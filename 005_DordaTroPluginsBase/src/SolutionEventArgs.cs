@@ -8,6 +8,11 @@ namespace DordaTro.Plugins.Base
   /// </summary>
   public class SolutionEventArgs : EventArgs
   {
+    public SolutionEventArgs(Solution solution)
+    {
+      _Solution = solution;
+    }
+
     public Solution Solution 
     {
       get { return _Solution; }

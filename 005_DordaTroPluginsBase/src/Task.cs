@@ -92,6 +92,12 @@ namespace DordaTro.Plugins.Base
 			} 
         }
 
+        public Task()
+        {
+            _Messages = new TaskMessageCollection(this);
+            _Tables = new List<DataTable>();
+        }
+
         /// <summary>
         /// The finalizer empties the messages and tables.
         /// </summary>
@@ -333,11 +339,11 @@ namespace DordaTro.Plugins.Base
         public virtual void Assign(Task task)
         {
             // The template reference is shared, not copied. State is set directly, so no
-            // StateChanged event fires. Priority and event handlers are not copied, so a clone
-            // keeps its constructor's priority.
+            // StateChanged event fires. Event handlers are not copied.
             this._Template = task._Template;
             this._State = task._State;
             this._TaskName = task._TaskName;
+            this._Priority = task._Priority;
 
             _Messages.Clear();
 

@@ -168,7 +168,7 @@ namespace DordaTro.Plugins.Base
 			// The RTF is regenerated from the document with the current parser colouring and a
 			// fixed monospace font; setting Rtf directly is overwritten on the next text or syntax
 			// change.
-			Rtf = _syntaxDocument.ExportToRTF((TextRange)null, "Courier New");
+			Rtf = _syntaxDocument.ExportToRTF((Alsing.SourceCode.TextRange)null, "Courier New");
 			}
 
 		private void UpdateSyntax()

@@ -54,12 +54,12 @@ namespace DevExpress.Utils
         public int LeftIndent { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public partial class ToolTipItem : BaseToolTipItem { }
+    public partial class ToolTipItem : BaseToolTipObject { }
     public partial class ToolTipTitleItem : BaseToolTipItem { }
 
     public partial class SuperToolTip
     {
-        public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public bool FixedTooltipWidth { get; set; }
         public int MaxWidth { get; set; }
         /// <summary>The items' texts one per line, as a plain tool tip shows them.</summary>

@@ -140,16 +140,12 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public partial class BarButtonItem : BarItem
+    public partial class BarBaseButtonItem : BarItem
     {
         bool down;
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Caption = caption; if (manager != null) manager.Items.Add(this); }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool AllowAllUp { get; set; }
         public bool Down { get { return down; } set { down = value; UpdateViews(); } }
-        public object DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
         internal override void UpdateView(ToolStripItem v)
         {
             base.UpdateView(v);
@@ -158,12 +154,20 @@ namespace DevExpress.XtraBars
         }
     }
 
+    public partial class BarButtonItem : BarBaseButtonItem
+    {
+        public BarButtonItem() { }
+        public BarButtonItem(BarManager manager, string caption) { Caption = caption; if (manager != null) manager.Items.Add(this); }
+        public object DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+    }
+
     public partial class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
         public int LeftIndent { get; set; }
         public int RightIndent { get; set; }
-        public bool AutoSize { get; set; } = true;
+        public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         internal override ToolStripItem CreateView(BarItemLink link, bool asMenu) { return new ToolStripLabel(); }
     }
 

@@ -2,6 +2,7 @@
 // suite): the ribbon is a menu strip (application menu, quick access and page header items) over
 // one tab per page whose tool strip holds the page's groups; docking panels are plain panels.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -161,7 +162,9 @@ namespace DevExpress.XtraBars.Ribbon
 
             RibbonPage selected = selectedPage;
             tabs.TabPages.Clear();
-            foreach (RibbonPage page in Pages)
+            List<RibbonPage> pages = new List<RibbonPage>(Pages);
+            foreach (RibbonPageCategory category in PageCategories) if (category.Visible) pages.AddRange(category.Pages);
+            foreach (RibbonPage page in pages)
             {
                 TabPage tab = new TabPage(page.Text) { Tag = page };
                 page.Tab = tab;
@@ -204,7 +207,7 @@ namespace DevExpress.XtraBars.Docking
         internal void MakeFloat(Form owner)
         {
             floatForm = new Form { FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Owner = owner, Text = Text };
-            Dock = System.Windows.Forms.DockStyle.Fill;
+            base.Dock = System.Windows.Forms.DockStyle.Fill;
             floatForm.Controls.Add(this);
             floatForm.FormClosed += delegate { Dispose(); };
             floatForm.Show();
@@ -222,8 +225,7 @@ namespace DevExpress.XtraBars.Docking
             if (dock == DockingStyle.Float) panel.MakeFloat(Form as Form);
             else if (Form != null)
             {
-                panel.Dock = dock == DockingStyle.Top ? DockStyle.Top : dock == DockingStyle.Bottom ? DockStyle.Bottom
-                    : dock == DockingStyle.Left ? DockStyle.Left : dock == DockingStyle.Right ? DockStyle.Right : DockStyle.Fill;
+                panel.Dock = dock;
                 Form.Controls.Add(panel);
             }
             return panel;

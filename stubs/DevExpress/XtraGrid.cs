@@ -11,6 +11,9 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Export;
+using System.IO;
 
 namespace DevExpress.XtraGrid
 {
@@ -43,7 +46,7 @@ namespace DevExpress.XtraGrid
         public void AddRange(BaseView[] views) { foreach (BaseView v in views) Add(v); }
     }
 
-    public partial class GridControl : DataGridView, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
+    public partial class GridControl : DataGridView, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, IExportTableSource
     {
         BaseView mainView;
         bool useNavigator;
@@ -93,6 +96,46 @@ namespace DevExpress.XtraGrid
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { ApplyView(); }
+
+        /// <summary>The visible columns and the rows as the view shows them (its sort and filter order).</summary>
+        public ExportTable GetExportTable()
+        {
+            List<DataGridViewColumn> cols = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn c in Columns) if (c.Visible) cols.Add(c);
+            cols.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            ExportTable t = new ExportTable("", cols.ConvertAll(c => c.HeaderText));
+            foreach (DataGridViewRow r in Rows)
+                if (!r.IsNewRow && r.Visible) t.Rows.Add(cols.ConvertAll(c => r.Cells[c.Index].Value).ToArray());
+            return t;
+        }
+
+        internal void Export(object fileOrStream, ExportOptionsBase options, ExportTarget target)
+        {
+            options = options ?? TableExportWriter.CreateOptions(target);
+            if (fileOrStream is Stream) TableExportWriter.Write(GetExportTable(), (Stream)fileOrStream, options);
+            else TableExportWriter.Write(GetExportTable(), (string)fileOrStream, options);
+        }
+
+        public void ExportToPdf(string file, PdfExportOptions options = null) { Export(file, options, ExportTarget.Pdf); }
+        public void ExportToPdf(Stream stream, PdfExportOptions options = null) { Export(stream, options, ExportTarget.Pdf); }
+        public void ExportToXls(string file, XlsExportOptions options = null) { Export(file, options, ExportTarget.Xls); }
+        public void ExportToXls(Stream stream, XlsExportOptions options = null) { Export(stream, options, ExportTarget.Xls); }
+        public void ExportToXlsx(string file, XlsxExportOptions options = null) { Export(file, options, ExportTarget.Xlsx); }
+        public void ExportToXlsx(Stream stream, XlsxExportOptions options = null) { Export(stream, options, ExportTarget.Xlsx); }
+        public void ExportToHtml(string file, HtmlExportOptions options = null) { Export(file, options, ExportTarget.Html); }
+        public void ExportToHtml(Stream stream, HtmlExportOptions options = null) { Export(stream, options, ExportTarget.Html); }
+        public void ExportToMht(string file, MhtExportOptions options = null) { Export(file, options, ExportTarget.Mht); }
+        public void ExportToMht(Stream stream, MhtExportOptions options = null) { Export(stream, options, ExportTarget.Mht); }
+        public void ExportToRtf(string file, RtfExportOptions options = null) { Export(file, options, ExportTarget.Rtf); }
+        public void ExportToRtf(Stream stream, RtfExportOptions options = null) { Export(stream, options, ExportTarget.Rtf); }
+        public void ExportToText(string file, TextExportOptions options = null) { Export(file, options, ExportTarget.Text); }
+        public void ExportToText(Stream stream, TextExportOptions options = null) { Export(stream, options, ExportTarget.Text); }
+        public void ExportToCsv(string file, CsvExportOptions options = null) { Export(file, options, ExportTarget.Csv); }
+        public void ExportToCsv(Stream stream, CsvExportOptions options = null) { Export(stream, options, ExportTarget.Csv); }
+        public void ExportToXps(string file, XpsExportOptions options = null) { Export(file, options, ExportTarget.Xps); }
+        public void ExportToXps(Stream stream, XpsExportOptions options = null) { Export(stream, options, ExportTarget.Xps); }
+        public void ExportToImage(string file, ImageExportOptions options = null) { Export(file, options, ExportTarget.Image); }
+        public void ExportToImage(Stream stream, ImageExportOptions options = null) { Export(stream, options, ExportTarget.Image); }
 
         /// <summary>Sets the shown columns from the main view and its options.</summary>
         internal void ApplyView()
@@ -354,6 +397,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridView() { }
         public GridView(GridControl grid) { GridControl = grid; }
+        /// <summary>Writes the view's shown rows in the target's format.</summary>
+        public void Export(DevExpress.XtraPrinting.ExportTarget target, System.IO.Stream stream, DevExpress.XtraPrinting.ExportOptionsBase options)
+        {
+            if (GridControl != null) GridControl.Export(stream, options, target);
+        }
         public int BestFitMaxRowCount { get; set; } = -1;
     }
 }

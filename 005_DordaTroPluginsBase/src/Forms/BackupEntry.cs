@@ -11,6 +11,11 @@ namespace DordaTro.Plugins.Base.Forms
 		{
 		}
 
+		public BackupEntry(string fileName)
+		{
+			mFileName = fileName;
+		}
+
 		string mFileName;
 		[XmlStorageProperty(Key = true)]
 		public string FileName
@@ -60,7 +65,15 @@ namespace DordaTro.Plugins.Base.Forms
 			if (string.IsNullOrEmpty(BackupFileName))
 				return false;
 			else
-				return File.Exists(BackupFileName);
+				return File.Exists(BackupFilePath);
+		}
+
+		/// <summary>
+		/// BackupFileName is stored as a bare name inside the backup directory.
+		/// </summary>
+		string BackupFilePath
+		{
+			get { return Path.Combine(DordaTro.Common.Parameters.FilesBackupDirectory, BackupFileName); }
 		}
 
 		public void DeleteBackupFile()
@@ -70,7 +83,7 @@ namespace DordaTro.Plugins.Base.Forms
 			{
 				try
 				{
-					File.Delete(this.BackupFileName);
+					File.Delete(this.BackupFilePath);
 				}
 				catch (Exception)
 				{

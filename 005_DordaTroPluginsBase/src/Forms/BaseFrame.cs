@@ -160,7 +160,7 @@ namespace DordaTro.Plugins.Base.Forms
         protected override void WndProc ( ref Message msg )
         {
             int msgId = msg.Msg;
-            if ( msgId == WM_TIMER )
+            if ( msgId == WM_TIMER && msg.WParam == (IntPtr) TimerId )
             {
                 this.ProcessTimerMessage();
             }
@@ -800,9 +800,9 @@ namespace DordaTro.Plugins.Base.Forms
                     this.SaveToStream( memoryStream );
                     memoryStream.Seek( 0, SeekOrigin.Begin );
                     file.AddEntry( entryFileName, memoryStream );
+                    // The entry is read from the stream while saving, so save before it closes.
+                    file.Save();
                 }
-                
-                file.Save();
             }
         }
         
@@ -967,6 +967,11 @@ namespace DordaTro.Plugins.Base.Forms
             }
 
             string directory = project.Directory;
+            if ( directory == null )
+            {
+                return null;
+            }
+
             string objDirectory = Path.Combine( directory, "obj" );
             Utils.ForceDirectories( objDirectory );
 
@@ -1466,6 +1471,41 @@ namespace DordaTro.Plugins.Base.Forms
         }
 
         /// <summary>
+        /// Applies changed settings to the frame.
+        /// </summary>
+        public void Reinit ()
+        {
+            this.UpdateParameters();
+        }
+
+        /// <summary>
+        /// Gets the template of the files this frame edits.
+        /// </summary>
+        [Browsable( false )]
+        public virtual ItemTemplate DefaultTemplate
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// Gets the title by which the main window finds the frame: its file name.
+        /// </summary>
+        [Browsable( false )]
+        public string Title
+        {
+            get { return this.FileName; }
+        }
+
+        /// <summary>
+        /// Gets value indicating whether the frame's content can be saved.
+        /// </summary>
+        [Browsable( false )]
+        public virtual bool CanSave
+        {
+            get { return true; }
+        }
+
+        /// <summary>
         /// Gets default extension for open/save dialogs.
         /// </summary>
         public virtual string OpenSaveDefaultExtension
@@ -1584,6 +1624,7 @@ namespace DordaTro.Plugins.Base.Forms
                 {
                     entry.BackupFileName = string.Format( "{0:N}.bak", this.ProjectFile != null ? this.ProjectFile.ID : this.backupKey );
                 }
+                entry.DateStamp = DateTime.Now;
 
                 string backupDirectory = Parameters.FilesBackupDirectory;
                 Utils.ForceDirectories( backupDirectory );
@@ -1716,7 +1757,12 @@ namespace DordaTro.Plugins.Base.Forms
                     switch ( (DialogResult) res )
                     {
                         case DialogResult.Yes:
-                            this.SaveUnsavedFile();
+                            // A cancelled save dialog keeps the frame open and its backup.
+                            if ( !this.SaveUnsavedFile() )
+                            {
+                                e.Cancel = true;
+                                return;
+                            }
                             break;
 
                         case DialogResult.No:
@@ -1749,6 +1795,7 @@ namespace DordaTro.Plugins.Base.Forms
         void BaseFrame_Load ( object sender, EventArgs e )
         {
             WinAPI.SetTimer( this, TimerId, TimerTimeOut );
+            this.RegisterFrame();
         }
 
         /// <summary>

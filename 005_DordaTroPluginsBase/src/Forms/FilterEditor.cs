@@ -24,6 +24,12 @@ namespace DordaTro.Plugins.Base.Forms
         private LayoutControl layoutRoot;
         private SimpleButton btnCancel;
         private LayoutControlItem layoutControlCancel;
+        public FilterEditor(System.Data.DataTable table)
+        {
+            InitializeComponent();
+            filterControl.SourceControl = table;
+        }
+
         public string FilterString
         {
             get
@@ -40,7 +46,7 @@ namespace DordaTro.Plugins.Base.Forms
                 {
                     // An expression the filter control rejects is reported as a warning and
                     // replaced by an empty filter, so the dialog still opens instead of throwing.
-                    InfoBox.Show(this, "Error", "Can not edit filter.", ex.Message, InfoBoxIcon.Warning);
+                    InfoBox.Show(this, "Error", "Can not edit filter.", ex.Message, InfoBoxIcon.Warning, InfoBoxButtons.OK);
                     filterControl.FilterString = string.Empty;
                 }
             }

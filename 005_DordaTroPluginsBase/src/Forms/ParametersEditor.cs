@@ -65,6 +65,11 @@ namespace DordaTro.Plugins.Base.Forms
 
 		#endregion
 
+		public ParametersEditor()
+		{
+			InitializeComponent();
+		}
+
 		#region Form event handlers
 
 		private void OnLoad(object sender, EventArgs e)

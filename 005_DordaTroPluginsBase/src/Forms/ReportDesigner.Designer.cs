@@ -19,6 +19,15 @@ namespace DordaTro.Plugins.Base.Forms
 	partial class ReportDesigner
     {
 
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing ) {
+			if( disposing && ( components != null ) )
+				components.Dispose();
+			base.Dispose( disposing );
+		}
+
 		#region Designer generated code
 
 
@@ -29,6 +38,8 @@ namespace DordaTro.Plugins.Base.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.xrDesignPanel = new DevExpress.XtraReports.UserDesigner.XRDesignPanel();
+            this.toolTipSave = new DevExpress.Utils.SuperToolTip();
             this.ribbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.bbSave = new DevExpress.XtraBars.BarButtonItem();
             this.xrDesignRibbonController = new DevExpress.XtraReports.UserDesigner.XRDesignRibbonController();
@@ -51,6 +62,7 @@ namespace DordaTro.Plugins.Base.Forms
             this.printPreviewBarCheckItem = new DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem();
             this.printPreviewBarItem = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.printPreviewStaticItem = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
+            ((System.ComponentModel.ISupportInitialize)(this.xrDesignPanel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).BeginInit();
             this.dockPanelProperties.SuspendLayout();
@@ -86,6 +98,12 @@ namespace DordaTro.Plugins.Base.Forms
             this.bbSave.Name = "bbSave";
             this.bbSave.SuperTip = toolTipSave;
             this.bbSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbSave_ItemClick);
+            // 
+            // xrDesignPanel
+            // 
+            this.xrDesignPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xrDesignPanel.Name = "xrDesignPanel";
+            this.xrDesignPanel.DesignerHostLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(ReportUtils.Report_DesignerHostLoaded);
             // 
             // xrDesignRibbonController
             // 
@@ -253,6 +271,7 @@ namespace DordaTro.Plugins.Base.Forms
             // 
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(789, 562);
+            this.Controls.Add(this.xrDesignPanel);
             this.Controls.Add(this.standaloneBarDockControlPrintPreview);
             this.Controls.Add(this.dockPanelProperties);
             this.Controls.Add(this.dockPanelToolbox);
@@ -262,6 +281,7 @@ namespace DordaTro.Plugins.Base.Forms
             this.Text = "Редактирование отчета";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ReportDesignerFormClosed);
             this.Load += new System.EventHandler(this.ReportDesignerLoad);
+            ((System.ComponentModel.ISupportInitialize)(this.xrDesignPanel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).EndInit();
             this.dockPanelProperties.ResumeLayout(false);
@@ -275,6 +295,9 @@ namespace DordaTro.Plugins.Base.Forms
             this.ResumeLayout(false);
     }
 
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraReports.UserDesigner.XRDesignPanel xrDesignPanel;
+        private DevExpress.Utils.SuperToolTip toolTipSave;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
         private DevExpress.XtraReports.UserDesigner.XRDesignRibbonController xrDesignRibbonController;
         private DevExpress.XtraBars.BarButtonItem bbSave;

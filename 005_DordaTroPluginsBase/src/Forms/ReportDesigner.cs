@@ -30,17 +30,18 @@ namespace DordaTro.Plugins.Base.Forms
 
 			this.InitializeComponent();
 
-			this.Project = this.FileToEdit.Project;
-			this.Project.New += new BaseProject.NewEventHandler( Project_New );
-			// A new file has nothing to load yet and keeps the default window caption.
-			if( !this.FileToEdit.IsNewFile ) {
-				this.Project.Load();
-				this.Text = ( Solution.ProgramName + " - " + this.FileToEdit.DisplayName );
+		}
+
+
+		/// <summary>
+		/// The caller sets the file and opens the report before showing the form, so the caption is
+		/// set here.
+		/// </summary>
+		private void ReportDesignerLoad( object sender, EventArgs e ) {
+			// Without a file (a template being edited) the default window caption stays.
+			if( this.ProjectFile != null ) {
+				this.Text = ( Solution.ProgramName + " - " + this.ProjectFile.Name );
 			}
-
-			this.InitializeDataSources();
-
-
 		}
 
 
@@ -49,8 +50,26 @@ namespace DordaTro.Plugins.Base.Forms
 		/// prompt, so a cancelled close leaves it held.
 		/// </summary>
 		protected override void OnClosing( CancelEventArgs e ) {
-			if( this.CanExitWithoutSaving() )
-				this.Project.Released();
+			if( !this.CanExitWithoutSaving() )
+				e.Cancel = true;
+			base.OnClosing( e );
+		}
+
+
+		/// <summary>
+		/// Runs only for a close that was not cancelled: the design panel lets the report go; the
+		/// caller disposes it.
+		/// </summary>
+		private void ReportDesignerFormClosed( object sender, FormClosedEventArgs e ) {
+			this.xrDesignPanel.CloseReport();
+		}
+
+
+		/// <summary>
+		/// Save works on the design panel's report; with none open there is nothing to save.
+		/// </summary>
+		private void DocumentManagerActiveDocumentChanged( object sender, DevExpress.XtraBars.Docking2010.Views.DocumentEventArgs e ) {
+			this.bbSave.Enabled = this.xrDesignPanel.Report != null;
 		}
 
 
@@ -64,19 +83,25 @@ namespace DordaTro.Plugins.Base.Forms
 		#region Project
 
 
-		protected BaseProject Project { get; private set; }
+		/// <summary>The project file the designed report was made for.</summary>
+		public BaseProjectFile ProjectFile { get; set; }
 
 
-		protected override bool CanExitWithoutSaving() {
+		public void OpenReport( XtraReport report ) {
+			this.xrDesignPanel.OpenReport( report );
+		}
 
-			var changed = this.Project.IsChanged;
-			// With nothing changed no prompt is shown and the base class decides.
+
+		protected bool CanExitWithoutSaving() {
+
+			var changed = this.xrDesignPanel.ReportState == ReportState.Changed;
+			// With nothing changed no prompt is shown.
 			if( !changed )
-				return base.CanExitWithoutSaving();
+				return true;
 
 			var dr = ( DialogResult )InfoBox.Show( this, Resources.UnsavedChangesStillExistFile,
 				Resources.SavingUnavailable, Resources.SaveChangesToFileDisplayName.
-				TrimEnd( '.' ) + "?", DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.WARNING,
+				TrimEnd( '.' ) + "?", DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Warning,
 				DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.YesNoCancel );
 
 			// Yes saves before closing, No closes and drops the changes, and Cancel returns false
@@ -96,8 +121,13 @@ namespace DordaTro.Plugins.Base.Forms
 		/// Does nothing when the project has no unsaved changes.
 		/// </summary>
 		private void SaveChangesToFile() {
-			if( this.Project.IsChanged )
-				this.Project.Save();
+			if( this.xrDesignPanel.ReportState == ReportState.Changed )
+				this.xrDesignPanel.SaveReport();
+		}
+
+
+		private void bbSave_ItemClick( object sender, ItemClickEventArgs e ) {
+			this.xrDesignPanel.SaveReport();
 		}
 
 

@@ -6,7 +6,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraVerticalGrid.Rows;
 using DordaTro.Dialogs;
@@ -19,6 +18,18 @@ namespace DordaTro.Plugins.Base.Forms
     public partial class TasksEditor : BaseForm
         {
         private BaseProjectFile _Project;
+
+        public TasksEditor(BaseProjectFile file)
+            {
+            InitializeComponent();
+            _Project = file;
+            LoadTasks();
+            // Mono's BindingSource raises no CurrentChanged for the first item added, so the
+            // property grid is filled for the current task here as well.
+            bindingSourceTasks_CurrentChanged(this, EventArgs.Empty);
+            InitializeTaskAddPopup();
+            UpdateTaskToolButtonsVisibility();
+            }
 
         /// <summary>
         /// Fill the task list with copies of the template's tasks. 
@@ -231,6 +242,11 @@ namespace DordaTro.Plugins.Base.Forms
         private partial class TaskHolder
             {
             private Task _Task;
+
+            public TaskHolder(Task task)
+                {
+                _Task = task;
+                }
 
             public Task Task
                 {

@@ -164,6 +164,43 @@ namespace DordaTro.Plugins.Base.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap report_design_32 {
+            get {
+                object temp = ResourceManager.GetObject("report_design_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(temp));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string SaveChangesToFileDisplayName {
+            get {
+                return ResourceManager.GetString("SaveChangesToFileDisplayName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string SavingUnavailable {
+            get {
+                return ResourceManager.GetString("SavingUnavailable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string UnsavedChangesStillExistFile {
+            get {
+                return ResourceManager.GetString("UnsavedChangesStillExistFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string.
         /// </summary>
         internal static string SyntaxTextName {

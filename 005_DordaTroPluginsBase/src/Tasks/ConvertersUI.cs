@@ -11,7 +11,6 @@ namespace DordaTro.Plugins.Base.Tasks
     using DordaTro.Common;
     using DordaTro.DataStorage;
     using DordaTro.Plugins.Base.Forms;
-    using DordaTro.Dialogs.Tasks;
 
     #endregion
 

@@ -17,6 +17,11 @@ namespace DordaTro.Plugins.Base.Tasks
     {
         protected CsvExportOptions _Options;
 
+        public ExportToCsvTask()
+        {
+            _Options = new CsvExportOptions();
+        }
+
         public override string Name
         {
             get { return "Export to CSV"; }

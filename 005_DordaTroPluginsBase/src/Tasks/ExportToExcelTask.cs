@@ -12,6 +12,11 @@ namespace DordaTro.Plugins.Base.Tasks
     {
         protected XlsExportOptions _Options;
 
+        public ExportToExcelTask()
+        {
+            _Options = new XlsExportOptions();
+        }
+
         public override string Name
         {
             get { return "Export to Excel (old)"; }

@@ -12,6 +12,11 @@ namespace DordaTro.Plugins.Base.Tasks
     {
         protected XlsxExportOptions _Options;
 
+        public ExportToExcelXTask()
+        {
+            _Options = new XlsxExportOptions();
+        }
+
         public override string Name
         {
             get { return "Export to Excel"; }

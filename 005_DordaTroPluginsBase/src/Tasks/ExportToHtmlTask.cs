@@ -25,6 +25,11 @@ namespace DordaTro.Plugins.Base.Tasks
 		/// </summary>
 		protected HtmlExportOptions _Options;
 
+		public ExportToHtmlTask()
+		{
+			_Options = new HtmlExportOptions();
+		}
+
 		#endregion
 
 		#region Public Properties

@@ -3,12 +3,10 @@ using System.Linq;
 using DordaTro.DataStorage;
 using System.ComponentModel;
 using DevExpress.XtraPrinting;
-using DordaTro.Language;
 using DordaTro.Common;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.IO;
-using DordaTro.Reports;
 
 namespace DordaTro.Plugins.Base.Tasks {
     /// <summary>
@@ -19,6 +17,11 @@ namespace DordaTro.Plugins.Base.Tasks {
         /// Field with Image export options.
         /// </summary>
         protected ImageExportOptions _Options;
+
+        public ExportToImageTask()
+        {
+            _Options = new ImageExportOptions();
+        }
         /// <summary>
         /// Name of the task.
         /// </summary>

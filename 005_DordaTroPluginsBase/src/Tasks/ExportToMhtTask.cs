@@ -21,6 +21,11 @@ namespace DordaTro.Plugins.Base.Tasks
     /// </summary>
     protected MhtExportOptions _Options;
 
+    public ExportToMhtTask()
+    {
+        _Options = new MhtExportOptions();
+    }
+
     #endregion
 
 

@@ -18,6 +18,11 @@ namespace DordaTro.Plugins.Base.Tasks
         /// keeps no copy of its own.
         /// </summary>
         protected PdfExportOptions _Options;
+
+        public ExportToPdfTask()
+        {
+            _Options = new PdfExportOptions();
+        }
         public override string Name
         {
             get

@@ -18,6 +18,11 @@ namespace DordaTro.Plugins.Base.Tasks
 		/// </summary>
 		protected RtfExportOptions _Options;
 
+		public ExportToRtfTask()
+		{
+			_Options = new RtfExportOptions();
+		}
+
 		/// <summary>
 		/// Task's name.
 		/// </summary>

@@ -19,6 +19,11 @@ namespace DordaTro.Plugins.Base.Tasks
     /// </summary>
     protected TextExportOptions _Options;
 
+    public ExportToTextTask()
+    {
+        _Options = new TextExportOptions();
+    }
+
     #endregion
 
 

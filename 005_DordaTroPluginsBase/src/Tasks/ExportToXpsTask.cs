@@ -4,7 +4,6 @@ using DordaTro.DataStorage;
 using System.ComponentModel;
 using DevExpress.XtraPrinting;
 using DordaTro.Common;
-using DordaTro.Language;
 using DevExpress.XtraPrinting.Native;
 
 namespace DordaTro.Plugins.Base.Tasks {
@@ -16,6 +15,11 @@ namespace DordaTro.Plugins.Base.Tasks {
         /// Field with XPS export options.
         /// </summary>
         protected XpsExportOptions _Options;
+
+        public ExportToXpsTask()
+        {
+            _Options = new XpsExportOptions();
+        }
         /// <summary>
         /// Name of the task.
         /// </summary>

@@ -75,7 +75,7 @@ namespace DordaTro.Dialogs
         {
             get
             {
-                return base.ImageIndex;
+                return ImageIndex;
             }
             set
             {

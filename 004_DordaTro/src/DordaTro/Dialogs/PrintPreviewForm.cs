@@ -233,7 +233,10 @@ namespace DordaTro.Dialogs
 			// Only a single RichTextBoxLink is rebuilt on show. Any other link set, or more than
 			// one link, is shown as it stands.
 			if ((printingSystem.Links.Count == 1) && (printingSystem.Links[0] is DevExpress.XtraPrintingLinks.RichTextBoxLink))
+			{
 				CreateDocumentFromLinks();
+				UpdateItemStates();
+			}
 		}
 
 		/// <summary>

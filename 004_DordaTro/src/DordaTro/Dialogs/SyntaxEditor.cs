@@ -167,8 +167,8 @@ namespace DordaTro.Dialogs
 			// Centres the dialog over the editor. Math.Max keeps it from starting above or left of
 			// the editor when it is larger. For example, a client width of 528 and a dialog width
 			// of 400 give an offset of 64.
-			dlg.Left = formThis.Left + pt.X + Math.Max((Memo.ClientWidth - dlg.Width) / 2, 0);
-			dlg.Top = formThis.Top + pt.Y + Math.Max((Memo.ClientHeight - dlg.Height) / 2, 0);
+			dlg.Left = pt.X + Math.Max((Memo.ClientWidth - dlg.Width) / 2, 0);
+			dlg.Top = pt.Y + Math.Max((Memo.ClientHeight - dlg.Height) / 2, 0);
 
 			// Show with an owner makes the find dialog modeless, so it stays open while the user
 			// edits.

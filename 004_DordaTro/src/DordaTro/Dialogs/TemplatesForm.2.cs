@@ -19,6 +19,12 @@ namespace DordaTro.Dialogs
 		private void OnAddTemplateClick(object sender, ItemClickEventArgs e)
 		{
 			TemplateEventArgs te = GetCurrentTemplateArgs(false);
+			FolderNode folder = folderTree.FocusedNode as FolderNode;
+			if (folder == null) return;
+			// The new template goes into the focused folder, whatever card is current.
+			if (te == null) te = new TemplateEventArgs();
+			te.Directory = folder.Name;
+			te.FullPath = folder.FullPath;
 			string name = null;
 			if (InfoBox.InputQuery(
 				this, Parameters.ApplicationName, "Template name", "Please enter template name",

@@ -174,6 +174,9 @@ namespace DordaTro.Dialogs
 
 					//  Copy/move dependent files.
 					string templateFile = template.FullFileName;
+					// Dropped on its own folder: nothing to copy or move.
+					if (string.Equals(Path.GetFullPath(Path.GetDirectoryName(templateFile)).TrimEnd(Path.DirectorySeparatorChar), Path.GetFullPath(destinationFolder).TrimEnd(Path.DirectorySeparatorChar)))
+						continue;
 					// Companion files share the template's base name with any extension, so the
 					// template file itself is included in this list.
 					string[] subDependents = Directory.GetFiles(Path.GetDirectoryName(templateFile), 
@@ -297,12 +300,10 @@ namespace DordaTro.Dialogs
 			//  Add new Name which is unique among the subfolders.
 			string newName = Utils.AddUniqueString(subFolders, sourceNode.Name, false);
 			string newPath = Path.Combine(destinationPath, newName);
-			// The node is renamed before the move, so if the move fails the node keeps the new
-			// name until LoadTemplates rebuilds the tree.
-			sourceNode.SetRawName(newName);
 			try
 			{
 				Directory.Move(sourcePath, newPath);
+				sourceNode.SetRawName(newName);
 			}
 			catch (Exception ex)
 			{
@@ -313,6 +314,7 @@ namespace DordaTro.Dialogs
 			}
 
 			e.Effect = DragDropEffects.Move;
+			RebuildFolderTree();
 			LoadTemplates();
 		}
 

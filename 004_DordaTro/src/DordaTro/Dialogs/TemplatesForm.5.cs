@@ -122,6 +122,8 @@ namespace DordaTro.Dialogs
                     // on disk moves.
                     if (string.Compare(_FileName, value, true) == 0)
                         return;
+                    // A new row (or the default card) has no file on disk yet: only the name is kept.
+                    if (_FileName == null) { _FileName = value; return; }
 
                     // Computed before _FileName is replaced, so it points at the file as it exists
                     // on disk now.

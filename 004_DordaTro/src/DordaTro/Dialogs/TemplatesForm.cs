@@ -292,7 +292,7 @@ namespace DordaTro.Dialogs
 				// tree unchanged and only the error box is shown.
 				Utils.ForceDirectories(newPath);
 				FolderNode node = (FolderNode)folderTree.AppendNode(null, parent);
-				node.Name = name;
+				node.SetRawName(name);
 				// The node is added by hand instead of rebuilding the whole tree, so the focus and
 				// expansion state are kept.
 				folderTree.LayoutChanged();

@@ -22,6 +22,7 @@ namespace DordaTro.Dialogs.DockControls
 		private Dictionary<string, List<DataRow>> _restrictionDataRows;
 
 		private System.ComponentModel.IContainer components;
+		private readonly bool _keepOpen;
 		private DevExpress.XtraEditors.SplitContainerControl splitContainer;
 		private DevExpress.XtraEditors.ListBoxControl listSchemas;
 		private DevExpress.XtraGrid.GridControl gridSchema;
@@ -33,6 +34,8 @@ namespace DordaTro.Dialogs.DockControls
 		public SchemaViewer(DbConnection connection, string databaseName)
 		{
 			_connection = connection;
+			// A connection that comes open belongs to its owner (the SQL editor) and stays open.
+			_keepOpen = connection.State == ConnectionState.Open;
 			_databaseName = databaseName;
 			_restrictionDataRows = new Dictionary<string, List<DataRow>>();
 			InitializeComponent();
@@ -236,7 +239,7 @@ namespace DordaTro.Dialogs.DockControls
 			{
 				// The connection is closed after each load and after each selection, so it is held
 				// open only while metadata is read.
-				_connection.Close();
+				if (!_keepOpen) _connection.Close();
 			}
 		}
 
@@ -304,7 +307,7 @@ namespace DordaTro.Dialogs.DockControls
 			}
 			finally
 			{
-				_connection.Close();
+				if (!_keepOpen) _connection.Close();
 			}
 
 		}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using DordaTro.Common;
+
+namespace DordaTro.Plugins.Base
+{
+    /// <summary>
+    /// Sorts the files of a project by name in natural order ("a2" before "a10"); nulls first.
+    /// </summary>
+    public class ProjectFileComparer : IComparer<ProjectFile>
+    {
+        public int Compare(ProjectFile x, ProjectFile y)
+        {
+            if (x == null || y == null)
+                return (x == null ? 0 : 1) - (y == null ? 0 : 1);
+
+            return StringLogicalComparer.Compare(x.Name, y.Name);
+        }
+    }
+}

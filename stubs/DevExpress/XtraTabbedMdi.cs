@@ -1,0 +1,97 @@
+// Stand-in for DevExpress.XtraTabbedMdi (DevExpress WinForms suite): the manager leaves the MDI
+// children as plain MDI windows and keeps one page per child, the active child's page selected.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraTab
+{
+    public enum ClosePageButtonShowMode { Default, InAllTabPageHeaders, InActiveTabPageHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageAndTabControlHeader, InTabControlHeader }
+}
+
+namespace DevExpress.XtraTabbedMdi
+{
+    public partial class XtraMdiTabPage
+    {
+        internal XtraMdiTabPage(Form child) { MdiChild = child; }
+        public Form MdiChild { get; internal set; }
+        public Image Image { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public string Text { get { return MdiChild != null ? MdiChild.Text : null; } }
+    }
+
+    public partial class XtraMdiTabPageCollection : Collection<XtraMdiTabPage>
+    {
+        public XtraMdiTabPage this[Form child] { get { foreach (XtraMdiTabPage p in this) if (p.MdiChild == child) return p; return null; } }
+    }
+
+    public partial class MdiTabPageEventArgs : EventArgs
+    {
+        public MdiTabPageEventArgs(XtraMdiTabPage page) { Page = page; }
+        public XtraMdiTabPage Page { get; }
+    }
+    public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
+
+    public partial class XtraTabbedMdiManager : Component
+    {
+        Form mdiParent;
+        XtraMdiTabPage selectedPage;
+        public XtraTabbedMdiManager() { }
+        public XtraTabbedMdiManager(IContainer container) { if (container != null) container.Add(this); }
+        public event MdiTabPageEventHandler PageAdded;
+        public event MdiTabPageEventHandler PageRemoved;
+        public event EventHandler SelectedPageChanged;
+        public XtraMdiTabPageCollection Pages { get; } = new XtraMdiTabPageCollection();
+        public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public object Images { get; set; }
+
+        public Form MdiParent
+        {
+            get { return mdiParent; }
+            set
+            {
+                if (mdiParent != null) mdiParent.MdiChildActivate -= OnMdiChildActivate;
+                mdiParent = value;
+                if (mdiParent != null) mdiParent.MdiChildActivate += OnMdiChildActivate;
+            }
+        }
+
+        public XtraMdiTabPage SelectedPage
+        {
+            get { return selectedPage; }
+            set { if (value != null && value.MdiChild != null) value.MdiChild.Activate(); }
+        }
+
+        void OnMdiChildActivate(object sender, EventArgs e)
+        {
+            foreach (Form child in mdiParent.MdiChildren)
+            {
+                if (Pages[child] != null) continue;
+                XtraMdiTabPage page = new XtraMdiTabPage(child);
+                Pages.Add(page);
+                child.FormClosed += OnChildClosed;
+                if (PageAdded != null) PageAdded(this, new MdiTabPageEventArgs(page));
+            }
+            SetSelected(mdiParent.ActiveMdiChild == null ? null : Pages[mdiParent.ActiveMdiChild]);
+        }
+
+        void OnChildClosed(object sender, FormClosedEventArgs e)
+        {
+            XtraMdiTabPage page = Pages[(Form)sender];
+            if (page == null) return;
+            Pages.Remove(page);
+            if (PageRemoved != null) PageRemoved(this, new MdiTabPageEventArgs(page));
+            page.MdiChild = null;
+            if (selectedPage == page) SetSelected(null);
+        }
+
+        void SetSelected(XtraMdiTabPage page)
+        {
+            if (selectedPage == page) return;
+            selectedPage = page;
+            if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty);
+        }
+    }
+}

@@ -6,6 +6,7 @@ using System.IO;
 using Alsing.SourceCode;
 using System.Windows.Forms;
 using DordaTro.Dialogs;
+using DordaTro.Dialogs.DockControls;
 using DordaTro.Dialogs.InfoBoxDialogs;
 using Xunit;
 
@@ -158,6 +159,34 @@ namespace DordaTro.Tests
             OnShown(form => { shown = ((InfoBoxDialog)form).Caption; Click(form, "&OK"); });
             ExceptionHandler.HandleException(new InvalidOperationException("Disk full"));
             Assert.Equal("Disk full", shown);
+        }
+
+        [Fact]
+        public void SchemaViewerListsCollectionsAndLeavesAnOpenConnectionOpen()
+        {
+            using (System.Data.Common.DbConnection connection = System.Data.Common.DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())
+            using (Form form = new Form())
+            {
+                connection.ConnectionString = "Data Source=:memory:";
+                connection.Open();
+                SchemaViewer viewer = new SchemaViewer(connection, connection.Database) { Dock = DockStyle.Fill };
+                form.Controls.Add(viewer);
+                form.Show();
+                Application.DoEvents();
+                Assert.NotEmpty(Find<DevExpress.XtraEditors.ListBoxControl>(viewer).Items);
+                Assert.Equal(System.Data.ConnectionState.Open, connection.State);
+            }
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
     }
 }

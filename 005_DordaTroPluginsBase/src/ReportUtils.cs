@@ -248,6 +248,7 @@ public static partial class ReportUtils
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void LoadReport( XtraReport report, Stream stream )
     {
+        long position = stream.Position;
         try
         {
             report.LoadLayoutFromXml(stream);
@@ -256,6 +257,8 @@ public static partial class ReportUtils
         {
             try
             {
+                // The binary layout is read from where the XML attempt started.
+                stream.Position = position;
                 report.LoadLayout(stream);
             }
             catch ( Exception )

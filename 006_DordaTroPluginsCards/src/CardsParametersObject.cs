@@ -15,6 +15,29 @@ namespace DordaTro.Plugins.Cards
     /// </summary>
     public class CardsParametersObject: ParametersObject
     {
+        public CardsParametersObject()
+        {
+            Clear();
+        }
+
+        /// <summary>
+        /// Load() calls this before it reads the stored values, so a new or unsaved option set
+        /// holds the values the designer gives the view.
+        /// </summary>
+        public override void Clear()
+        {
+            CardCaptionFormat = "Card N {0} of {1}";
+            CardHorzInterval = 2;
+            CardVertInterval = 2;
+            FieldCaptionFormat = "{0}:";
+            CardMinSize = Size.Empty;
+            StretchCardToViewHeight = false;
+            StretchCardToViewWidth = false;
+            CardArrangeRule = default(LayoutCardArrangeRule);
+            CardsAlignment = default(CardsAlignment);
+            ShowCardCaption = true;
+        }
+
         public override string Name
         {
             get { return "Cards"; }

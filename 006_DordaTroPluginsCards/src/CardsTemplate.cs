@@ -143,6 +143,7 @@ namespace DordaTro.Plugins.Cards
             list.Add(new CardsExportExcelXTaskDescriptor());
             list.Add(new CardsExportCsvTaskDescriptor());
             list.Add(new CardsExportImageTaskDescriptor());
+            list.Add(new CardsExportXpsTaskDescriptor());
 
             return list;
         }

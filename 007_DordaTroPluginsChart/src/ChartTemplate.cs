@@ -78,7 +78,7 @@ namespace DordaTro.Plugins.Chart {
 		[XmlStorageProperty]
 		public string ArgumentDataMember { get { return _ArgumentDataMember; } set { _ArgumentDataMember= value; } }
 
-		private List<string> _ValueDataMembers;
+		private List<string> _ValueDataMembers= new List<string>();
 		[Category("Data")]
 		[DisplayName("Values")]
 		[Description("Names of the data fields that contain information on the data values of the series' points.")]
@@ -245,6 +245,7 @@ namespace DordaTro.Plugins.Chart {
 			descriptors.Add(new ChartExportExcelTaskDescriptor());
 			descriptors.Add(new ChartExportExcelXTaskDescriptor());
 			descriptors.Add(new ChartExportImageTaskDescriptor());
+			descriptors.Add(new ChartExportXpsTaskDescriptor());
 
 			return descriptors;
 		}

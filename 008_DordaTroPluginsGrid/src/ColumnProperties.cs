@@ -121,74 +121,25 @@ namespace DordaTro.Plugins.Grid
             {
                 switch (UnboundType)
                 {
-                    case Column.ColumnType.Bit:
-                        {
-                            return UnboundColumnType.Boolean;
-                        }
-                    case Column.ColumnType.BigInt:
-                        {
-                            return UnboundColumnType.Integer;
-                        }
+                    case Column.ColumnType.Boolean:
+                        return UnboundColumnType.Boolean;
+                    case Column.ColumnType.Byte:
+                    case Column.ColumnType.SByte:
+                    case Column.ColumnType.Int16:
+                    case Column.ColumnType.Int32:
+                    case Column.ColumnType.Int64:
+                    case Column.ColumnType.UInt16:
+                    case Column.ColumnType.UInt32:
+                    case Column.ColumnType.UInt64:
+                        return UnboundColumnType.Integer;
                     case Column.ColumnType.DateTime:
-                        {
-                            return UnboundColumnType.DateTime;
-                        }
-                    case Column.ColumnType.Float:
-                        {
-                            return UnboundColumnType.Decimal;
-                        }
+                        return UnboundColumnType.DateTime;
                     case Column.ColumnType.Decimal:
-                        {
-                            return UnboundColumnType.Decimal;
-                        }
-                    case Column.ColumnType.Image:
-                        {
-                            return UnboundColumnType.Object;
-                        }
-                    case Column.ColumnType.Int:
-                        {
-                            return UnboundColumnType.Integer;
-                        }
-                    case Column.ColumnType.SmallInt:
-                        {
-                            return UnboundColumnType.Integer;
-                        }
-                    case Column.ColumnType.Money:
-                        {
-                            return UnboundColumnType.Decimal;
-                        }
-                    case Column.ColumnType.TinyInt:
-                        {
-                            return UnboundColumnType.Integer;
-                        }
-                    case Column.ColumnType.SmallMoney:
-                        {
-                            return UnboundColumnType.Decimal;
-                        }
-                    case Column.ColumnType.NVarChar:
-                        {
-                            return UnboundColumnType.String;
-                        }
-                    case Column.ColumnType.Sql_Variant:
-                        {
-                            return UnboundColumnType.Object;
-                        }
-                    case Column.ColumnType.Timestamp:
-                        {
-                            return UnboundColumnType.Integer;
-                        }
-                    case Column.ColumnType.Numeric:
-                        {
-                            return UnboundColumnType.Decimal;
-                        }
-                    case Column.ColumnType.Real:
-                        {
-                            return UnboundColumnType.Decimal;
-                        }
-                    case Column.ColumnType.Unknown:
-                        {
-                            return UnboundColumnType.Object;
-                        }
+                    case Column.ColumnType.Double:
+                    case Column.ColumnType.Single:
+                        return UnboundColumnType.Decimal;
+                    case Column.ColumnType.String:
+                        return UnboundColumnType.String;
                     default:
                         return UnboundColumnType.Object;
                 }
@@ -200,28 +151,28 @@ namespace DordaTro.Plugins.Grid
                     // Bound and Object have no matching SQL type, so they fall back to NVarChar,
                     // the same type Clear sets.
                     case UnboundColumnType.Bound:
-                        UnboundType = Column.ColumnType.NVarChar;
+                        UnboundType = Column.ColumnType.String;
                         break;
                     case UnboundColumnType.Boolean:
-                        UnboundType = Column.ColumnType.Bit;
+                        UnboundType = Column.ColumnType.Boolean;
                         break;
                     case UnboundColumnType.DateTime:
                         UnboundType = Column.ColumnType.DateTime;
                         break;
                     case UnboundColumnType.Decimal:
-                        UnboundType = Column.ColumnType.Float;
+                        UnboundType = Column.ColumnType.Decimal;
                         break;
                     case UnboundColumnType.Integer:
-                        UnboundType = Column.ColumnType.Numeric;
+                        UnboundType = Column.ColumnType.Int32;
                         break;
                     case UnboundColumnType.Object:
-                        UnboundType = Column.ColumnType.NVarChar;
+                        UnboundType = Column.ColumnType.String;
                         break;
                     case UnboundColumnType.String:
-                        UnboundType = Column.ColumnType.NVarChar;
+                        UnboundType = Column.ColumnType.String;
                         break;
                     default:
-                        UnboundType = Column.ColumnType.NVarChar;
+                        UnboundType = Column.ColumnType.String;
                         break;
                 }
             }
@@ -239,7 +190,7 @@ namespace DordaTro.Plugins.Grid
             _Visible = true;
 
             // unbound
-            _UnboundType = Column.ColumnType.NVarChar;
+            _UnboundType = Column.ColumnType.String;
             _UnboundSize = 0;
             _UnboundExpression = null;
 
@@ -417,6 +368,8 @@ namespace DordaTro.Plugins.Grid
 
             // Type, size and expression are written for every column, and DataTableComputedColumn
             // is always cleared.
+            if (!IsUnbound)
+                return;
             column.DataType = _UnboundType;
             column.DataSize = _UnboundSize;
             column.DataTableComputedColumn = false;

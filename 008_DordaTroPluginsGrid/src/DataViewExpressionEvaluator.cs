@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 
-using DevExpress.Data.Helpers;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;

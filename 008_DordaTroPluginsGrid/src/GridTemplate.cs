@@ -126,6 +126,7 @@ namespace DordaTro.Plugins.Grid
 			result.Add(new DordaTro.Plugins.Grid.Tasks.GridExportExcelXTaskDescriptor());
 			result.Add(new DordaTro.Plugins.Grid.Tasks.GridExportCsvTaskDescriptor());
 			result.Add(new DordaTro.Plugins.Grid.Tasks.GridExportImageTaskDescriptor());
+			result.Add(new DordaTro.Plugins.Grid.Tasks.GridExportXpsTaskDescriptor());
 			return result;
 		}
 

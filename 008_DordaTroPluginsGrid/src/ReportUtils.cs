@@ -17,6 +17,7 @@ using DevExpress.XtraReports.UI;
 using DordaTro.Common;
 
 using DordaTro.Dialogs;
+using InfoBoxDialogs = DordaTro.Dialogs.InfoBoxDialogs;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
 using System.Runtime.CompilerServices;
@@ -459,7 +460,7 @@ namespace DordaTro.Plugins.Grid {
                     // and the report field is then bound to the calculated field's unique name
                     // instead of the column name.
                     var unboundColumn = rootTableProperties.UnboundColumns[field.FieldName];
-                    if (unboundColumn!=null && unboundColumn.DataType != Column.ColumnType.Image && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
+                    if (unboundColumn!=null && unboundColumn.DataType != Column.ColumnType.VarBinary && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
                         var reportField = new ReportColumn(unboundColumn);
                         var calculatedFieldName = "calcfield_" + MakeValidId(reportField.GetBindingName());
                         var calculatedField = new CalculatedField {
@@ -483,7 +484,7 @@ namespace DordaTro.Plugins.Grid {
                     previewField = new ReportColumn(column);
                 } else if (column==null)  {
                     var unboundColumn = rootTableProperties.UnboundColumns[reportLayout.PreviewFieldName];
-                    if (unboundColumn != null && unboundColumn.DataType != Column.ColumnType.Image && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
+                    if (unboundColumn != null && unboundColumn.DataType != Column.ColumnType.VarBinary && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
                         previewField = new ReportColumn(unboundColumn);
                         var calculatedField = new CalculatedField();
                         var calculatedFieldName = "calcfield_" + MakeValidId(previewField.GetBindingName());
@@ -546,7 +547,7 @@ namespace DordaTro.Plugins.Grid {
                         }
                     }
                     foreach (var unboundColumn in childTableProperties.UnboundColumns) {
-                        if (unboundColumn != null && unboundColumn.DataType != Column.ColumnType.Image && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
+                        if (unboundColumn != null && unboundColumn.DataType != Column.ColumnType.VarBinary && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
                             var reportField = new ReportColumn(unboundColumn);
                             var calculatedField = new CalculatedField();
                             var calculatedFieldName = "calcfield_" + MakeValidId(reportField.GetBindingName());
@@ -571,7 +572,7 @@ namespace DordaTro.Plugins.Grid {
                             displayColumn = new ReportColumn(column);
                         } else if (column == null) {
                             var unboundColumn = childTableProperties.UnboundColumns[childTableProperties.PreviewFieldName];
-                            if (unboundColumn != null && unboundColumn.DataType != Column.ColumnType.Image && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
+                            if (unboundColumn != null && unboundColumn.DataType != Column.ColumnType.VarBinary && !string.IsNullOrEmpty(unboundColumn.Name) && !unboundColumn.Name.Contains(".")) {
                                 displayColumn = new ReportColumn(unboundColumn);
                                 var calculatedField = new CalculatedField();
                                 var calculatedFieldName = "calcfield_" + MakeValidId(displayColumn.GetBindingName());
@@ -1184,6 +1185,15 @@ namespace DordaTro.Plugins.Grid {
             public FormatRuleBinding() {
             }
 
+            public FormatRuleBinding(FormattingRule rule) {
+                _rule = rule;
+            }
+
+            public FormatRuleBinding(PythiaFormatCondition condition, FormattingRule rule) {
+                _condition = condition;
+                _rule = rule;
+            }
+
             public PythiaFormatCondition GetFormatCondition() {
                 return _condition;
             }
@@ -1205,6 +1215,14 @@ namespace DordaTro.Plugins.Grid {
             private DataColumn _column;
             private Column _unboundColumn;
             private string _fieldName;
+
+            public ReportColumn(DataColumn column) {
+                _column = column;
+            }
+
+            public ReportColumn(Column column) {
+                _unboundColumn = column;
+            }
 
             public DataColumn GetDataColumn() {
                 return _column;
@@ -1335,7 +1353,7 @@ namespace DordaTro.Plugins.Grid {
                             return FieldType.Decimal;
                         case Column.ColumnType.UInt64:
                             return FieldType.Decimal;
-                        case Column.ColumnType.Image:
+                        case Column.ColumnType.VarBinary:
                             return FieldType.None;
                     }
                 }

@@ -5,7 +5,6 @@ using System.Linq;
 using DordaTro.DataStorage;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraGrid.Rows;
 using System.Drawing;
 using DevExpress.Utils;
 using DevExpress.Utils.Serializing;
@@ -585,7 +584,7 @@ namespace DordaTro.Plugins.Pivot
 				if (BackColor != Color.Empty)
 				{
 					if (sb.Length > 0) sb.Append(";");
-					sb.AppendFormat("backolor={0}", BackColor.ToString());
+					sb.AppendFormat("backcolor={0}", BackColor.ToString());
 				}
 				if (BackColor2 != Color.Empty)
 				{
@@ -612,7 +611,7 @@ namespace DordaTro.Plugins.Pivot
 
 			var cond = string.Format("{0} {1}", forceQuote ? DordaTro.Common.Utils.QuoteString(fieldName, "\"") : fieldName, value);
 			if (sb.Length > 0)
-				return string.Concat(cond, "with ", sb.ToString());
+				return string.Concat(cond, " with ", sb.ToString());
 			return cond;
 		}
 		#endregion

@@ -25,6 +25,12 @@ namespace DordaTro.Plugins.Pivot
         /// </summary>
         private BindingList<DevExpress.Data.PivotGrid.PivotSummaryType> _CustomTotals;
 
+        public PivotFieldWrapper(PivotGridField field, PivotFieldsEditor editor)
+        {
+            _Field = field;
+            _Editor = editor;
+        }
+
         #region private event handlers
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

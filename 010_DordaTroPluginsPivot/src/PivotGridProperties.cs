@@ -31,6 +31,11 @@ namespace DordaTro.Plugins.Pivot
 			throw new Exception("Cannot create PivotGridProperties class that is not referenced to PivotGrid.");
 		}
 
+		public PivotGridProperties(PivotGridControl pivotGrid)
+		{
+			_PivotGrid = pivotGrid;
+		}
+
 		[XmlStorageProperty]
 		[Category("Behaviour")]
 		[DefaultValue(false)]

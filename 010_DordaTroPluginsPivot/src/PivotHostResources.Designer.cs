@@ -47,6 +47,13 @@ namespace DordaTro.Plugins.Pivot {
             }
         }
         
+        internal static System.Drawing.Bitmap bag_32 {
+            get {
+                object obj = ResourceManager.GetObject("bag_32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap atribute_16 {
             get {
                 object obj = ResourceManager.GetObject("atribute_16", resourceCulture);

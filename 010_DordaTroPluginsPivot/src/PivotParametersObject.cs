@@ -13,7 +13,7 @@ namespace DordaTro.Plugins.Pivot
     /// <summary>
     /// Параметры для сводной таблицы.
     /// </summary>
-    public class PivotParametersObject : ParametersObject
+    public partial class PivotParametersObject : ParametersObject
     {
         #region Fields
 
@@ -60,6 +60,8 @@ namespace DordaTro.Plugins.Pivot
             // HorizontalScrolling starts at the enum's zero value unless OnCreated assigns them.
             this.OnCreated();
         }
+
+        partial void OnCreated();
 
         #endregion
 

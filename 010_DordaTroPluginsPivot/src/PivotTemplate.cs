@@ -121,6 +121,7 @@ namespace DordaTro.Plugins.Pivot
 						new PivotExportExcelXTaskDescriptor() ,
 						new PivotExportCsvTaskDescriptor(),
 						new PivotExportImageTaskDescriptor(),
+						new PivotExportXpsTaskDescriptor(),
 					});
 		}
 

@@ -15,7 +15,6 @@ using DordaTro.Plugins.Base.Forms;
 
 using DordaTro.Plugins.Report.Forms;
 using DordaTro.Plugins.Report.Tasks;
-using DordaTro.Plugins.Report.Wizards;
 
 using DordaTro.Common;
 
@@ -196,6 +195,7 @@ namespace DordaTro.Plugins.Report
             Result.Add(new ReportExportExcelXTaskDescriptor());
             Result.Add(new ReportExportCsvTaskDescriptor());
             Result.Add(new ReportExportImageTaskDescriptor());
+            Result.Add(new ReportExportXpsTaskDescriptor());
             return Result;
         }
 

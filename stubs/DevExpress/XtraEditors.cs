@@ -54,7 +54,7 @@ namespace DevExpress.XtraEditors
         /// <summary>With AllowHtmlString the tags are dropped, so the plain label shows the words.</summary>
         public override string Text
         {
-            get { return text; }
+            get { return text ?? ""; }
             set { text = value; base.Text = AllowHtmlString && value != null ? Regex.Replace(value, "<[^>]*>", "") : value; }
         }
     }

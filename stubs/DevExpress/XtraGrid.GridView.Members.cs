@@ -65,7 +65,13 @@ namespace DevExpress.XtraGrid.Columns
 
     public partial class GridColumnCollection
     {
-        protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); if (View != null) View.ColumnsChanged(); }
+        /// <summary>A visible column added without a place goes after the others.</summary>
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            if (item.Visible && item.VisibleIndex < 0) { int last = -1; foreach (GridColumn c in this) if (c.Visible) last = Math.Max(last, c.VisibleIndex); item.VisibleIndex = last + 1; }
+            base.InsertItem(index, item);
+            if (View != null) View.ColumnsChanged();
+        }
         protected override void RemoveItem(int index) { base.RemoveItem(index); if (View != null) View.ColumnsChanged(); }
         protected override void ClearItems() { base.ClearItems(); if (View != null) View.ColumnsChanged(); }
     }
@@ -161,7 +167,7 @@ namespace DevExpress.XtraGrid.Views.Base
             view.Columns.Clear();
             object source = GridControl.DataSource;
             if (source == null) return;
-            PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(source, GridControl.DataMember, null);
+            PropertyDescriptorCollection props = ItemProperties(source, GridControl.DataMember);
             List<GridColumn> columns = new List<GridColumn>();
             foreach (PropertyDescriptor p in props)
             {
@@ -169,6 +175,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 columns.Add(new GridColumn { Name = "col" + p.Name, FieldName = p.Name, Caption = p.DisplayName, Visible = true, VisibleIndex = columns.Count, ColumnType = p.PropertyType });
             }
             view.Columns.AddRange(columns.ToArray());
+        }
+
+        /// <summary>The fields of the list a source and member name (table or relation path) give.</summary>
+        internal static PropertyDescriptorCollection ItemProperties(object source, string member)
+        {
+            object list = source is IListSource ? ((IListSource)source).GetList() : source;
+            ITypedList typed = list as ITypedList;
+            if (typed == null) return list is System.Collections.IList && ((System.Collections.IList)list).Count > 0 ? TypeDescriptor.GetProperties(((System.Collections.IList)list)[0]) : new PropertyDescriptorCollection(null);
+            List<PropertyDescriptor> path = new List<PropertyDescriptor>();
+            if (!string.IsNullOrEmpty(member))
+                foreach (string part in member.Split('.'))
+                {
+                    PropertyDescriptor p = typed.GetItemProperties(path.ToArray()).Find(part, true);
+                    if (p == null) return new PropertyDescriptorCollection(null);
+                    path.Add(p);
+                }
+            return typed.GetItemProperties(path.Count == 0 ? null : path.ToArray());
         }
 
         public void UpdateCurrentRow() { if (GridControl != null) GridControl.EndEdit(); }
@@ -179,9 +202,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnSortEventHandler CustomColumnSort, CustomColumnGroup;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CancelEventHandler ShowingEditor;
-        int changing;
+        internal int changing;
 
-        internal void ColumnsChanged() { if (changing == 0 && GridControl != null && GridControl.MainView == this) GridControl.ApplyView(); }
+        internal void ColumnsChanged()
+        {
+            if (changing != 0 || GridControl == null || GridControl.MainView != this) return;
+            changing++;
+            // Rebinding the shown grid clears its DataMember under Mono; the member is kept.
+            string member = GridControl.DataMember;
+            try { GridControl.ApplyView(); if (GridControl.DataMember != member) GridControl.DataMember = member; } finally { changing--; }
+        }
 
         public GridColumn FocusedColumn
         {
@@ -417,25 +447,26 @@ namespace DevExpress.XtraGrid.Views.Grid
             findText.Text = "";
         }
 
-        /// <summary>Hides the rows whose shown cells do not contain the text (any case).</summary>
+        /// <summary>Hides the rows whose shown cells do not contain the text (any case). The current
+        /// row moves to the first match first, since the current row cannot be hidden.</summary>
         public void ApplyFindFilter(string text)
         {
             GridControl g = GridControl;
             if (g == null) return;
-            CurrencyManager cm = g.DataSource == null || g.BindingContext == null ? null : (CurrencyManager)g.BindingContext[g.DataSource, g.DataMember];
-            if (cm != null) cm.SuspendBinding();
-            try
+            List<DataGridViewRow> hidden = new List<DataGridViewRow>();
+            DataGridViewRow first = null;
+            foreach (DataGridViewRow r in g.Rows)
             {
-                foreach (DataGridViewRow r in g.Rows)
-                {
-                    if (r.IsNewRow) continue;
-                    bool match = string.IsNullOrEmpty(text);
-                    for (int i = 0; !match && i < r.Cells.Count; i++)
-                        match = g.Columns[i].Visible && Convert.ToString(r.Cells[i].FormattedValue).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
-                    r.Visible = match;
-                }
+                if (r.IsNewRow) continue;
+                bool match = string.IsNullOrEmpty(text);
+                for (int i = 0; !match && i < r.Cells.Count; i++)
+                    match = g.Columns[i].Visible && Convert.ToString(r.Cells[i].FormattedValue).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+                if (match) { if (first == null) first = r; r.Visible = true; }
+                else hidden.Add(r);
             }
-            finally { if (cm != null) cm.ResumeBinding(); }
+            if (first != null) FocusedRowHandle = first.Index;
+            foreach (DataGridViewRow r in hidden)
+                if (g.CurrentCell == null || g.CurrentCell.RowIndex != r.Index) r.Visible = false;
         }
 
         protected override void Attach(GridControl g)
@@ -445,6 +476,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g.BindingContext == null) g.BindingContext = new BindingContext();
             g.CellFormatting += OnCellFormatting;
             g.DataBindingComplete += (s, e) => { if (g.MainView == this) FillUnboundColumns(); };
+            g.ColumnWidthChanged += (s, e) => { GridColumn c = ColumnOf(e.Column); if (g.MainView == this && c != null) c.Width = e.Column.Width; };
+            g.ColumnDisplayIndexChanged += (s, e) => { if (g.MainView == this && changing == 0) foreach (DataGridViewColumn dc in g.Columns) { GridColumn c = ColumnOf(dc); if (c != null && c.Visible) c.VisibleIndex = dc.DisplayIndex; } };
             g.CellBeginEdit += (s, e) => { if (g.MainView == this && !RaiseShowingEditor()) e.Cancel = true; };
             g.SortCompare += (s, e) =>
             {

@@ -99,13 +99,15 @@ namespace DevExpress.XtraGrid.Views.Layout
             if (GridControl == null) return;
             if (customizationForm == null)
             {
+                // Restored columns (hidden ones too) are the view's own; generated ones are the grid's.
                 CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
-                foreach (DataGridViewColumn c in GridControl.Columns) list.Items.Add(c.HeaderText, c.Visible);
+                if (Columns.Count > 0) foreach (GridColumn c in Columns) list.Items.Add(c.Caption ?? c.FieldName, c.Visible);
+                else foreach (DataGridViewColumn c in GridControl.Columns) list.Items.Add(c.HeaderText, c.Visible);
                 list.ItemCheck += delegate (object sender, ItemCheckEventArgs e)
                 {
-                    DataGridViewColumn c = GridControl.Columns[e.Index];
-                    c.Visible = e.NewValue == CheckState.Checked;
-                    if (c.Tag is GridColumn) ((GridColumn)c.Tag).Visible = c.Visible;
+                    bool visible = e.NewValue == CheckState.Checked;
+                    if (Columns.Count > 0) { Columns[e.Index].Visible = visible; GridControl.ApplyView(); }
+                    else GridControl.Columns[e.Index].Visible = visible;
                     cards.Invalidate();
                 };
                 customizationForm = new Form { Text = "Customization", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Size = new Size(220, 300), Owner = GridControl.FindForm() };
@@ -122,7 +124,7 @@ namespace DevExpress.XtraGrid.Views.Layout
         static readonly string[] viewOptions = { "CardArrangeRule", "CardsAlignment", "ShowCardCaption" };
         static readonly string[] modeOptions = { "StretchCardToViewHeight", "StretchCardToViewWidth" };
 
-        /// <summary>Writes the columns (as the grid shows them) and the card options.</summary>
+        /// <summary>Writes the columns (the view's own, else those the grid made) and the card options.</summary>
         public void SaveLayoutToStream(Stream stream)
         {
             XmlDocument doc = new XmlDocument();
@@ -131,17 +133,20 @@ namespace DevExpress.XtraGrid.Views.Layout
             Store(root, this, viewProperties);
             Store(root, OptionsView, viewOptions);
             Store(root, OptionsMultiRecordMode, modeOptions);
-            if (GridControl != null)
-                foreach (DataGridViewColumn c in GridControl.Columns)
-                {
-                    XmlElement e = doc.CreateElement("Column");
-                    e.SetAttribute("FieldName", c.DataPropertyName);
-                    e.SetAttribute("Caption", c.HeaderText);
-                    e.SetAttribute("Visible", c.Visible.ToString());
-                    e.SetAttribute("VisibleIndex", c.DisplayIndex.ToString());
-                    e.SetAttribute("Width", c.Width.ToString());
-                    root.AppendChild(e);
-                }
+            Action<string, string, bool, int, int> add = (field, caption, visible, index, width) =>
+            {
+                XmlElement e = doc.CreateElement("Column");
+                e.SetAttribute("FieldName", field);
+                e.SetAttribute("Caption", caption ?? field);
+                e.SetAttribute("Visible", visible.ToString());
+                e.SetAttribute("VisibleIndex", index.ToString());
+                e.SetAttribute("Width", width.ToString());
+                root.AppendChild(e);
+            };
+            if (Columns.Count > 0)
+                foreach (GridColumn c in Columns) add(c.FieldName, c.Caption, c.Visible, c.VisibleIndex, c.Width);
+            else if (GridControl != null)
+                foreach (DataGridViewColumn c in GridControl.Columns) add(c.DataPropertyName, c.HeaderText, c.Visible, c.DisplayIndex, c.Width);
             doc.Save(stream);
         }
 

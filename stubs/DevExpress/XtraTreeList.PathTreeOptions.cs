@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraTreeList and DevExpress.XtraBars (DevExpress WinForms suite): tree list
-// options a table tree sets (column moving, filtering, preview line count) and a standalone bar
-// dock's orientation; the stand-in keeps them.
+// options a table tree sets (column moving, filtering, preview line count), kept; and a standalone
+// bar dock's orientation, which stacks its bar vertically.
 namespace DevExpress.XtraTreeList.Columns
 {
     public partial class TreeListOptionsColumn
@@ -24,8 +24,15 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>A vertical dock stacks its bar's items one under another.</summary>
     public partial class StandaloneBarDockControl
     {
         public bool IsVertical { get; set; }
+        protected override void OnControlAdded(System.Windows.Forms.ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            System.Windows.Forms.ToolStrip strip = e.Control as System.Windows.Forms.ToolStrip;
+            if (IsVertical && strip != null) { strip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow; strip.Dock = System.Windows.Forms.DockStyle.Left; }
+        }
     }
 }

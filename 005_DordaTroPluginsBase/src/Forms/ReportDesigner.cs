@@ -46,8 +46,8 @@ namespace DordaTro.Plugins.Base.Forms
 
 
 		/// <summary>
-		/// The project is released only when the user did not pick Cancel in the unsaved-changes
-		/// prompt, so a cancelled close leaves it held.
+		/// Cancel in the unsaved-changes prompt keeps the window open, so the report is released
+		/// (ReportDesignerFormClosed) only for a close the user let through.
 		/// </summary>
 		protected override void OnClosing( CancelEventArgs e ) {
 			if( !this.CanExitWithoutSaving() )

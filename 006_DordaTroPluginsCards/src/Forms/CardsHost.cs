@@ -13,7 +13,6 @@ using DordaTro.Common;
 using DordaTro.Dialogs;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
-using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.Utils;
 using DordaTro.Dialogs.InfoBoxDialogs;
 

@@ -41,7 +41,7 @@ namespace ChartRendering
                         chart.LoadFromFile(fileName);
                         // Runs after the layout load, so these settings take precedence over
                         // anything the file holds.
-                        ChartHost.SetCommonProperties(chart, task.Template as ChartTemplate, dataView);
+                        ChartHost.LoadChart(chart, task.Template as ChartTemplate, dataView);
                     }
                 }
 

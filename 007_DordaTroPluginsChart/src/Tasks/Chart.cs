@@ -16,10 +16,7 @@ using DevExpress.LookAndFeel;
 using DordaTro.Dialogs;
 using DordaTro.DataStorage;
 using DordaTro.Plugins.Base;
-using DordaTro.Plugins.Base.Exceptions;
 using DordaTro.Plugins.Base.Tasks;
-using DordaTro.Common.Utility;
-using DordaTro.Plugins.Base.Predefined;
 
 using ChartRendering;
 
@@ -35,13 +32,13 @@ namespace DordaTro.Plugins.Chart.Tasks
         [Category("Size")]
         [Description("Width of chart in pixels.")]
         [DefaultValue(600)]
-        public int Width { get; set; }
+        public int Width { get; set; } = 600;
 
         [XmlStorageProperty()]
         [Category("Size")]
         [Description("Height of chart in pixels.")]
         [DefaultValue(400)]
-        public int Height { get; set; }
+        public int Height { get; set; } = 400;
 
         #endregion
 
@@ -96,13 +93,13 @@ namespace DordaTro.Plugins.Chart.Tasks
         [Category("Size")]
         [Description("Width of chart in pixels.")]
         [DefaultValue(600)]
-        public int Width { get; set; }
+        public int Width { get; set; } = 600;
 
         [XmlStorageProperty()]
         [Category("Size")]
         [Description("Height of chart in pixels.")]
         [DefaultValue(400)]
-        public int Height { get; set; }
+        public int Height { get; set; } = 400;
 
         #endregion
 
@@ -154,13 +151,13 @@ namespace DordaTro.Plugins.Chart.Tasks
         [Category("Size")]
         [Description("Width of chart in pixels.")]
         [DefaultValue(600)]
-        public int Width { get; set; }
+        public int Width { get; set; } = 600;
 
         [XmlStorageProperty()]
         [Category("Size")]
         [Description("Height of chart in pixels.")]
         [DefaultValue(400)]
-        public int Height { get; set; }
+        public int Height { get; set; } = 400;
 
         #endregion
 
@@ -214,13 +211,13 @@ namespace DordaTro.Plugins.Chart.Tasks
         [Category("Size")]
         [Description("Width of chart in pixels.")]
         [DefaultValue(600)]
-        public int Width { get; set; }
+        public int Width { get; set; } = 600;
 
         [XmlStorageProperty()]
         [Category("Size")]
         [Description("Height of chart in pixels.")]
         [DefaultValue(400)]
-        public int Height { get; set; }
+        public int Height { get; set; } = 400;
 
         #endregion
 
@@ -274,13 +271,13 @@ namespace DordaTro.Plugins.Chart.Tasks
         [Category("Size")]
         [Description("Width of chart in pixels.")]
         [DefaultValue(600)]
-        public int Width { get; set; }
+        public int Width { get; set; } = 600;
 
         [XmlStorageProperty()]
         [Category("Size")]
         [Description("Height of chart in pixels.")]
         [DefaultValue(400)]
-        public int Height { get; set; }
+        public int Height { get; set; } = 400;
 
         #endregion
 

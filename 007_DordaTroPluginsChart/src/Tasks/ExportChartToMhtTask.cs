@@ -14,9 +14,9 @@ namespace DordaTro.Plugins.Chart.Tasks
     /// </summary>
     public class ExportChartToMhtTask : ExportToMhtTask
     {
-        private int width;
+        private int width = 600;
 
-        private int height;
+        private int height = 400;
 
         public override string Name
         {
@@ -35,8 +35,8 @@ namespace DordaTro.Plugins.Chart.Tasks
         }
 
         /// <summary>
-        /// DefaultValue only guides the property grid and serialization. The field stays 0 until it
-        /// is set or loaded.
+        /// DefaultValue only guides the property grid and serialization. The field starts at the same
+        /// value, 600, so a new task renders a visible chart.
         /// </summary>
         [Description("Width of chart in pixels.")]
         [Category("Size")]

@@ -31,7 +31,6 @@ namespace ExportEngine
 			using (Grid grid = CreateGrid())
 			{
 				grid.DataSource = context.DataSet;
-				grid.DataMember = dataMember;
 				string fileName = task.FileName;
 				// A saved layout is applied only when the file exists; otherwise the grid keeps
 				// its default layout.
@@ -43,6 +42,9 @@ namespace ExportEngine
 						grid.LoadFromFile(fileName);
 					}
 				}
+				// The task's table wins over the layout file's active table.
+				if (!String.IsNullOrEmpty(dataMember))
+					grid.DataMember = dataMember;
 				// The grid is disposed only after the export finishes.
 				task.ExportToFile(context, grid.PrintableInterface);
 			}

@@ -34,7 +34,7 @@ namespace DordaTro.Plugins.Grid.Forms
             table.Load(dataTable);
 
             // initialize columns
-            node.InitializeColumns(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
+            node.LoadGridView(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
         }
 
         /// <summary>
@@ -234,6 +234,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
                     // update all tables
                     UpdateTableProperties(tables);
+                    ReloadGridView();
                 }
 
                 // initialize all columns

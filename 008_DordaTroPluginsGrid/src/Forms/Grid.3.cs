@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
@@ -23,9 +22,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraLayout;
 
 using DordaTro.Common;
-using DordaTro.Common.Extensions;
-using DordaTro.Plugin;
-using DordaTro.Plugin.Forms;
 using DordaTro.Dialogs;
 
 namespace DordaTro.Plugins.Grid.Forms
@@ -46,11 +42,11 @@ namespace DordaTro.Plugins.Grid.Forms
 
             exportItem.Enabled = enabled;
             reloadItem.Enabled = enabled;
-            FeTndseJBS.Enabled = enabled;
+            printPreviewItem.Enabled = enabled;
             clearSortItem.Enabled = enabled;
             printItemA.Enabled = enabled;
             printItemB.Enabled = enabled;
-            JminQ499rn.Enabled = enabled;
+            editInExcelItem.Enabled = enabled;
             exportItemB.Enabled = enabled;
         }
 
@@ -147,7 +143,6 @@ namespace DordaTro.Plugins.Grid.Forms
             view.CustomDrawCell += OnRowCellCustomDraw;
             view.CustomRowCellEdit += OnCustomRowCellEdit;
 
-            view.CustomColumnGroup += new CustomColumnSortEventHandler( OnCustomColumnGroup );
             view.ShowingEditor += new CancelEventHandler( OnShowingEditor );
 
             // The node is found by the DataView's table. Saved layout and rules are loaded only
@@ -168,7 +163,9 @@ namespace DordaTro.Plugins.Grid.Forms
         {
             // This is a direct cast, with no null check and no type check. Each removal below
             // mirrors one of the additions in AttachViewEvents.
-            GridView view = (GridView)e.View;
+            GridView view = e.View as GridView;
+            if( view == null )
+                return;
 
             InitializeColumns( view );
             view.CustomColumnSort -= new CustomColumnSortEventHandler( OnCustomColumnSort );
@@ -176,7 +173,6 @@ namespace DordaTro.Plugins.Grid.Forms
             view.CustomDrawCell -= OnRowCellCustomDraw;
             view.CustomRowCellEdit -= OnCustomRowCellEdit;
 
-            view.CustomColumnGroup -= new CustomColumnSortEventHandler( OnCustomColumnGroup );
             view.ShowingEditor -= new CancelEventHandler( OnShowingEditor );
         }
 
@@ -480,8 +476,8 @@ namespace DordaTro.Plugins.Grid.Forms
             // from the filter-panel flag.
             GridParametersObject parameters = new GridParametersObject();
             parameters.Load();
-            StorageHelper.SaveObject( gridSettings, parameters );
-            isUpdating = parameters.IsFilterPanelVisible;
+            gridSettings.ApplyParamters( parameters );
+            isUpdating = parameters.ExportToOldExcel;
         }
 
         #endregion

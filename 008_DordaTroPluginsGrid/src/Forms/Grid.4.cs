@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DordaTro.Common;
 using DordaTro.Dialogs;
+using InfoBoxDialogs = DordaTro.Dialogs.InfoBoxDialogs;
 using DordaTro.Plugins.Base;
 using DPoint=System.Drawing.Point;
 using DRectangle=System.Drawing.Rectangle;
@@ -58,7 +59,7 @@ namespace DordaTro.Plugins.Grid.Forms
       } catch (Exception ex) {
         InfoBox.Show (this, Solution.ProgramName,
           "Cannot open Excel file.",
-          "Cannot open file \"{0}\": {1}.".Args (outputFile, ex.Msg()),
+          String.Format ("Cannot open file \"{0}\": {1}.", outputFile, ex.Message),
           InfoBoxDialogs.InfoBoxIcon.Error);
       }
     }
@@ -161,7 +162,7 @@ namespace DordaTro.Plugins.Grid.Forms
     void OnBlobConvertEditValue (object sender, ConvertEditValueEventArgs e)
     {
       if (e.Value == null || e.Value == DBNull.Value || !(e.Value is byte[])) {
-        e.Value = GetBlobDisplayText (null);
+        e.Value = null;
         return;
       }
 
@@ -202,8 +203,10 @@ namespace DordaTro.Plugins.Grid.Forms
 
   void OnToggleGridSelection(object sender, ItemClickEventArgs e)
   {
-    if (!gridView.IsEditing) {
-      gridView.SelectAll ();
+    if (gridView.IsFindPanelVisible) {
+      gridView.HideFindPanel ();
+    } else {
+      gridView.ShowFindPanel ();
     }
   }
 
@@ -257,7 +260,7 @@ namespace DordaTro.Plugins.Grid.Forms
     try {
       view.OptionsBehavior.CopyToClipboardWithColumnHeaders = false;
       view.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
-      if (!HasSelectedCells (view) && view.FocusedRowHandle > 0 && view.FocusedColumn != null) {
+      if (!HasSelectedCells (view) && view.IsValidRowHandle (view.FocusedRowHandle) && view.FocusedColumn != null) {
         view.SelectCell (view.FocusedRowHandle, view.FocusedColumn);
       }
       view.CopyToClipboard ();

@@ -97,7 +97,7 @@ namespace DordaTro.Plugins.Grid.Forms
 				declContext.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
 				// Requires FocusedRowHandle > 0, so the first data row (handle 0) and negative
 				// handles such as group rows are never auto-selected here.
-				if (!HasSelectedCells(declContext) && declContext.FocusedRowHandle > 0)
+				if (!HasSelectedCells(declContext) && declContext.IsValidRowHandle(declContext.FocusedRowHandle))
 					if (declContext.FocusedColumn != null)
 						declContext.SelectCell(declContext.FocusedRowHandle, declContext.FocusedColumn);
 				declContext.CopyToClipboard();

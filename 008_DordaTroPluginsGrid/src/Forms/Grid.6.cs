@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DordaTro.Plugins.Base;
 using DordaTro.SqlScript;
-using DordaTro.Utils;
 using Yogesh.ExcelXml;
 using Font = System.Drawing.Font;
 
@@ -30,8 +29,8 @@ namespace DordaTro.Plugins.Grid.Forms
 
             if (e.Condition == PythiaFormatCondition.PythiaFormatConditionEnum.Expression)
             {
-                var filter = evaluators[e];
-                if (filter == null)
+                ExpressionEvaluator filter;
+                if (!evaluators.TryGetValue(e, out filter) || filter == null)
                     return false;
 
                 try
@@ -106,8 +105,8 @@ namespace DordaTro.Plugins.Grid.Forms
                 return false;
             }
 
-            // Any condition value not handled by the switch counts as a match.
-            return true;
+            // Any condition value not handled by the switch counts as no match.
+            return false;
         }
 
         private static void ApplyConditionStyle(PythiaFormatCondition e, Cell o)
@@ -158,7 +157,7 @@ namespace DordaTro.Plugins.Grid.Forms
             {
                 // The grid is detached from its data before the components are disposed.
                 if (gridControl != null)
-                    gridControl.DataSource = null;
+                    DataSource = null;
                 this.components.Dispose();
             }
 

@@ -12,11 +12,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraVerticalGrid.Properties;
 using DordaTro.SqlScript.Parsers.PythiaScript;
 using System.Drawing.Design;
 using System.Data.Common;
@@ -116,6 +114,13 @@ namespace DordaTro.Plugins.Grid.Forms
 
             public override void InitChildNodes()
             {
+                if (_TableProperties == null)
+                {
+                    _TableProperties = new TableProperties();
+                    _TableProperties.Name = Table.TableName;
+                    Table.RowDeleted += Table_RowDeleted;
+                    Table.Columns.CollectionChanged += Columns_CollectionChanged;
+                }
                 base.InitChildNodes();
                 RefreshColumns();
             }
@@ -244,7 +249,9 @@ namespace DordaTro.Plugins.Grid.Forms
                         // Property descriptors come from the table's own list. The script
                         // expression therefore resolves names against this table's columns as they
                         // are at bind time.
-                        c = ((ITypedList)((IListSource)table).GetList()).GetItemProperties(null);
+                        c = new PropertyDescriptorCollection(null);
+                        foreach (DataColumn dataColumn in table.Columns)
+                            c.Add(new ColumnPropertyDescriptor(new ColumnBinding { Column = dataColumn }));
                         // An expression that fails to parse leaves the evaluator null. GetRowValue
                         // then returns null for every row instead of throwing.
                         try
@@ -337,7 +344,7 @@ namespace DordaTro.Plugins.Grid.Forms
                             value = null;
                     }
                     else if (expressionEvaluator != null)
-                        value = expressionEvaluator.Evaluate(row);
+                        value = expressionEvaluator.Evaluate(row is DataRowView ? ((DataRowView)row).Row : row is FormatRow ? ((FormatRow)row).GetRow() : row);
                     else
                         value = null;
                     return value;

@@ -457,7 +457,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
             this.columnsItem.SuperTip = superToolTip6;
-            this.columnsItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand35Click);
+            this.columnsItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand34Click);
             // 
             // importItem
             // 
@@ -471,7 +471,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
             this.importItem.SuperTip = superToolTip7;
-            this.importItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand34Click);
+            this.importItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand33Click);
             // 
             // saveItem
             // 
@@ -485,7 +485,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
             this.saveItem.SuperTip = superToolTip8;
-            this.saveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportPdfClick);
+            this.saveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand29Click);
             // 
             // printItem
             // 
@@ -499,7 +499,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
             this.printItem.SuperTip = superToolTip9;
-            this.printItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand31Click);
+            this.printItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand36Click);
             // 
             // pasteItem
             // 
@@ -513,7 +513,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip10.Items.Add(toolTipTitleItem10);
             superToolTip10.Items.Add(toolTipItem10);
             this.pasteItem.SuperTip = superToolTip10;
-            this.pasteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand32Click);
+            this.pasteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand35Click);
             // 
             // copyItem
             // 
@@ -527,7 +527,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
             this.copyItem.SuperTip = superToolTip11;
-            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand36Click);
+            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand32Click);
             // 
             // expandItem
             // 
@@ -541,7 +541,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip12.Items.Add(toolTipTitleItem12);
             superToolTip12.Items.Add(toolTipItem12);
             this.expandItem.SuperTip = superToolTip12;
-            this.expandItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand37Click);
+            this.expandItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand30Click);
             // 
             // collapseItem
             // 
@@ -555,7 +555,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip13.Items.Add(toolTipTitleItem13);
             superToolTip13.Items.Add(toolTipItem13);
             this.collapseItem.SuperTip = superToolTip13;
-            this.collapseItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand33Click);
+            this.collapseItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand31Click);
             // 
             // cutItem
             // 
@@ -569,7 +569,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip14.Items.Add(toolTipTitleItem14);
             superToolTip14.Items.Add(toolTipItem14);
             this.cutItem.SuperTip = superToolTip14;
-            this.cutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand29Click);
+            this.cutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand37Click);
             // 
             // closeItem
             // 
@@ -629,7 +629,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip17.Items.Add(toolTipTitleItem17);
             superToolTip17.Items.Add(toolTipItem17);
             this.helpItem.SuperTip = superToolTip17;
-            this.helpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand45Click);
+            this.helpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand43Click);
             // 
             // groupItem
             // 
@@ -643,7 +643,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip18.Items.Add(toolTipTitleItem18);
             superToolTip18.Items.Add(toolTipItem18);
             this.groupItem.SuperTip = superToolTip18;
-            this.groupItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand44Click);
+            this.groupItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand42Click);
             // 
             // filterItem
             // 
@@ -657,7 +657,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip19.Items.Add(toolTipTitleItem19);
             superToolTip19.Items.Add(toolTipItem19);
             this.filterItem.SuperTip = superToolTip19;
-            this.filterItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand40Click);
+            this.filterItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand39Click);
             // 
             // sortItem
             // 
@@ -671,7 +671,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip20.Items.Add(toolTipTitleItem20);
             superToolTip20.Items.Add(toolTipItem20);
             this.sortItem.SuperTip = superToolTip20;
-            this.sortItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand41Click);
+            this.sortItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand45Click);
             // 
             // previewItem
             // 
@@ -685,7 +685,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip21.Items.Add(toolTipTitleItem21);
             superToolTip21.Items.Add(toolTipItem21);
             this.previewItem.SuperTip = superToolTip21;
-            this.previewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand42Click);
+            this.previewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand44Click);
             // 
             // findItem
             // 
@@ -699,7 +699,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip22.Items.Add(toolTipTitleItem22);
             superToolTip22.Items.Add(toolTipItem22);
             this.findItem.SuperTip = superToolTip22;
-            this.findItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand46Click);
+            this.findItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand41Click);
             // 
             // selectAllItem
             // 
@@ -713,7 +713,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip23.Items.Add(toolTipTitleItem23);
             superToolTip23.Items.Add(toolTipItem23);
             this.selectAllItem.SuperTip = superToolTip23;
-            this.selectAllItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand43Click);
+            this.selectAllItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand40Click);
             // 
             // zoomItem
             // 
@@ -727,7 +727,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip24.Items.Add(toolTipTitleItem24);
             superToolTip24.Items.Add(toolTipItem24);
             this.zoomItem.SuperTip = superToolTip24;
-            this.zoomItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand39Click);
+            this.zoomItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand46Click);
             // 
             // printItemB
             // 

@@ -182,6 +182,13 @@ namespace DordaTro.Plugins.Grid.Forms {
                 // Assigning the current member again is a no-op. Columns, best-fit and the saved
                 // view are only rebuilt when the table really changes.
                 if (DataMember != value) {
+                    // The tree follows the member: focusing the table's node saves the old
+                    // table's layout and comes back here through SwitchFocusedNode.
+                    DataTable table = (DataSource != null) && (value != null) && DataSource.Tables.Contains(value) ? DataSource.Tables[value] : null;
+                    if ((table != null) && (pathTree.FocusedObject != table) && (pathTree.FindObjectNode(table) != null)) {
+                        pathTree.FocusedObject = table;
+                        return;
+                    }
                     ClearView();
                     gridControl.DataMember = value;
 

@@ -52,6 +52,13 @@ namespace DordaTro.Plugins.Grid.Forms
         private DevExpress.XtraBars.PopupControlContainer popupGridProperties;
         private DordaTro.Dialogs.PropertyGridEx propertyGridProperties;
 
+        public GridHost()
+        {
+            InitializeComponent();
+            gridProperties = new GridProperties(grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
+            propertyGridProperties.SelectedObject = gridProperties;
+        }
+
         public override ItemTemplate DefaultTemplate
         {
             get
@@ -66,6 +73,8 @@ namespace DordaTro.Plugins.Grid.Forms
         /// </summary>
         public override void LoadFromStream(Stream stream)
         {
+            base.LoadFromStream(stream);
+            base.CheckDataSet();
             grid.DataSource = this.DataSet;
             grid.LoadFromStream(stream);
 
@@ -277,6 +286,7 @@ namespace DordaTro.Plugins.Grid.Forms
         public override void UpdateParameters()
         {
             base.UpdateParameters();
+            grid.UpdateParameters();
         }
 
         /// <summary>

@@ -11,7 +11,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Drawing.Design;
 
-using DordaTro.Dialogs.Types;
 using DordaTro.Plugins.Grid;
 
 namespace GridColumnConverters

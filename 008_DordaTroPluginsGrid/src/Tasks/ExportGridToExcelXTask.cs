@@ -19,6 +19,8 @@ namespace DordaTro.Plugins.Grid.Tasks
 			InitializeExcelXTask(this);
 		}
 
+		partial void InitializeExcelXTask(ExportGridToExcelXTask task);
+
 		#endregion
 
 		#region Public properties

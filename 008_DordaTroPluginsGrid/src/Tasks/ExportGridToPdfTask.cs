@@ -18,6 +18,8 @@ namespace DordaTro.Plugins.Grid.Tasks
 			InitializePdfTask(this);
 		}
 
+		partial void InitializePdfTask(ExportGridToPdfTask task);
+
 		#endregion
 
 		#region Public properties

@@ -23,6 +23,8 @@ namespace DordaTro.Plugins.Grid.Tasks
 			// constructed.
 			InitializeDescriptor(this);
 		}
+
+		partial void InitializeDescriptor(GridExportXpsTaskDescriptor descriptor);
 		public override Task CreateTask()
 		{
 			return new ExportGridToXpsTask();

@@ -18,7 +18,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraBars.Ribbon.Gallery;
 using DevExpress.XtraDataLayout;
 
 #endregion
@@ -54,6 +53,12 @@ namespace DordaTro.Plugins.Layout.Forms
         private DevExpress.XtraEditors.DataNavigator dataNavigator;
         private System.Windows.Forms.BindingSource bindingSource;
         private DevExpress.XtraBars.BarButtonItem btnFileSave;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public LayoutHost()
+        {
+            InitializeComponent();
+        }
 
         public override ItemTemplate DefaultTemplate
         {

@@ -10,7 +10,6 @@ using DordaTro.Dialogs;
 using DevExpress.Data;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPivotGrid.Data;
@@ -161,7 +160,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 		private void OnGiveFeedback(object sender, GiveFeedbackEventArgs e)
 		{
 			if ((e.Effect & (DragDropEffects.Copy | DragDropEffects.Link)) != 0)
-				Cursor.Current = Cursors.Hand;
+				Cursor.Current = System.Windows.Forms.Cursors.Hand;
 		}
 
 		private void OnDragEnter(object sender, DragEventArgs e)
@@ -207,7 +206,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 			{
 				// The new field is bound by the column caption, not the column name, and starts in
 				// the filter area.
-				PivotGridField newField = pivotGrid.Fields.Add(dc.Caption, PivotArea.FilterArea);
+				PivotGridField newField = pivotGrid.Fields.Add(dc.ColumnName, PivotArea.FilterArea);
 				newField.Name = PivotFieldPersister.CreateNewPivotFieldName();
 				PivotFieldWrapper pfw = new PivotFieldWrapper(newField, this);
 				int index = fieldBindingSource.Add(pfw);
@@ -268,7 +267,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 		private DataTable GetPivotDataTable()
 		{
 			// The cast throws if the grid's source is not a DataTable.
-			return (DataTable)(pivotGrid.GetDataSource());
+			return GetDataTableSource(pivotGrid);
 		}
 
 		void LoadSummaryOptions()

@@ -36,7 +36,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                     index = w.PivotField.Index - 1;
                     // Updates are suspended around the reorder; the finally block resumes them
                     // even if a move throws.
-                    BeginFieldUpdate();
+                    BeginAutoFilter();
                     try
                     {
                         pivotGrid.Fields.SetFieldIndex(w.PivotField, index);
@@ -57,7 +57,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                     }
                     finally
                     {
-                        EndFieldUpdate();
+                        EndAutoFilter();
                     }
                 }
             }
@@ -74,7 +74,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                 if (w.PivotField.Index < pivotGrid.Fields.Count - 1)
                 {
                     index = w.PivotField.Index + 1;
-                    BeginFieldUpdate();
+                    BeginAutoFilter();
                     try
                     {
                         pivotGrid.Fields.SetFieldIndex(w.PivotField, index);
@@ -92,7 +92,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                     }
                     finally
                     {
-                        EndFieldUpdate();
+                        EndAutoFilter();
                     }
                 }
             }
@@ -126,7 +126,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             {
                 // Reached only when no group, link or item is selected; a selected link whose tag
                 // holds no field does nothing and shows no message.
-                ShowInfo(DordaTro.Plugins.Base.Solution.ProgramName,
+                DordaTro.Dialogs.InfoBox.Show(this, DordaTro.Plugins.Base.Solution.ProgramName,
                     "Group or field is not selected.",
                     "Please select group and field to move.",
                     DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Information,
@@ -155,7 +155,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             }
             else
             {
-                ShowInfo(DordaTro.Plugins.Base.Solution.ProgramName,
+                DordaTro.Dialogs.InfoBox.Show(this, DordaTro.Plugins.Base.Solution.ProgramName,
                     "Group or field is not selected.",
                     "Please select group and field to move.",
                     DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Information,

@@ -203,7 +203,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
             this.addGroupButton.SuperTip = superToolTip1;
-            this.addGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddGroup);
+            this.addGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddGroupItemClick);
             // 
             // deleteGroupButton
             // 
@@ -218,7 +218,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
             this.deleteGroupButton.SuperTip = superToolTip2;
-            this.deleteGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RemoveGroup);
+            this.deleteGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteGroupItemClick);
             // 
             // addFieldButton
             // 
@@ -233,7 +233,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             superToolTip3.Items.Add(toolTipTitleItem3);
             superToolTip3.Items.Add(toolTipItem3);
             this.addFieldButton.SuperTip = superToolTip3;
-            this.addFieldButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddField);
+            this.addFieldButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddCalculatedFieldItemClick);
             // 
             // deleteRowButton
             // 
@@ -248,7 +248,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             superToolTip4.Items.Add(toolTipTitleItem4);
             superToolTip4.Items.Add(toolTipItem4);
             this.deleteRowButton.SuperTip = superToolTip4;
-            this.deleteRowButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RemoveField);
+            this.deleteRowButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteCalculatedFieldItemClick);
             // 
             // moveDownButton
             // 
@@ -597,7 +597,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.displayTypeCombo.Name = "repositoryItemSummary";
             this.displayTypeCombo.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.displayTypeCombo.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertSummaryTypeEditValue);
-            this.displayTypeCombo.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.FormatSummaryTypeEditValue);
+            this.displayTypeCombo.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.repositoryItemComboBox1_ConvertEditValue);
             // 
             // widthColumn
             // 

@@ -60,7 +60,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         private ImageCollection smallImages;
         private BarButtonItem addGroupButton;
         private BarButtonItem deleteGroupButton;
-        private BarButtonItem addRowButton;
+        private BarButtonItem addFieldButton;
         private BarButtonItem deleteRowButton;
         private BarButtonItem refreshButton;
         private RepositoryItemComboBox areaEditor;
@@ -197,7 +197,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         /// counter even if a step throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RefreshFields()
+        internal void RefreshFields()
         {
             BeginAutoFilter();
             try

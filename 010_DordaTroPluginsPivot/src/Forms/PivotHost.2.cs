@@ -9,6 +9,7 @@ using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
 using DordaTro.Common;
 using DordaTro.Dialogs;
+using InfoBoxDialogs = DordaTro.Dialogs.InfoBoxDialogs;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.Plugins.Grid;
@@ -191,12 +192,12 @@ namespace DordaTro.Plugins.Pivot.Forms
         {
             // The wizard edits the chart control directly, so its changes apply to the window's
             // own chart.
-            DevExpress.XtraCharts.Wizard.ChartWizard formWizard = new DevExpress.XtraCharts.Wizard.ChartWizard(cECapOLq5c);
+            DevExpress.XtraCharts.Wizard.ChartWizard formWizard = new DevExpress.XtraCharts.Wizard.ChartWizard(chart);
             formWizard.ShowDialog();
         }
         private void ChartsPreview(object hSender, ItemClickEventArgs eA)
         {
-            Printing.PrintControl(this, cECapOLq5c);
+            Printing.PrintControl(this, chart);
         }
         private void ExecuteChartPrintCommand(object hSender, GalleryItemClickEventArgs eA)
         {
@@ -204,31 +205,31 @@ namespace DordaTro.Plugins.Pivot.Forms
             switch ((string)eA.Item.Tag)
             {
                 case "Excel":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportXlsx);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportXlsx);
                     break;
                 case "Excel (old)":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportXls);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportXls);
                     break;
                 case "PDF":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportPdf);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportPdf);
                     break;
                 case "Text":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportTxt);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportTxt);
                     break;
                 case "CSV":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportCsv);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportCsv);
                     break;
                 case "RTF":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportRtf);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportRtf);
                     break;
                 case "HTML":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportHtm);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportHtm);
                     break;
                 case "MHT":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportMht);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportMht);
                     break;
                 case "Image":
-                    Printing.ExecutePrintCommand(cECapOLq5c, PrintingSystemCommand.ExportGraphic);
+                    Printing.ExecutePrintCommand(chart, PrintingSystemCommand.ExportGraphic);
                     break;
                 default:
                     break;
@@ -281,7 +282,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         private void HidePopups()
         {
             if (fieldPopup.Visible) fieldPopup.HidePopup();
-            if (H0pabvLfFW.Visible) H0pabvLfFW.HidePopup();
+            if (popupDetailsGridProperties.Visible) popupDetailsGridProperties.HidePopup();
         }
         private void OnGridMouseDownHidePopups(object hSender, MouseEventArgs eA)
         {
@@ -316,7 +317,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         #region Report viewer handlers
         private void ShowPivotReport(object hSender, ItemClickEventArgs eA)
         {
-            ReportUtils.ReportGeneratorProperties baseData;
+            DordaTro.Plugins.Grid.ReportUtils.ReportGeneratorProperties baseData;
 
             // Popups are closed first so they are not left open over the report window.
             HidePopups();
@@ -324,7 +325,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             // Scan cross tab data grid
             if (DataView != null)
             {
-                baseData = new ReportUtils.ReportGeneratorProperties();
+                baseData = new DordaTro.Plugins.Grid.ReportUtils.ReportGeneratorProperties();
                 // The root table is the view's underlying table, not the view itself.
                 baseData.RootTable = DataView.Table;
                 SetReportDataSource(baseData, dataGridView.DataSource);
@@ -346,7 +347,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             List<TableProperties> tables = new List<TableProperties>();
             tables.Add(init);
             // The report receives exactly one table's properties, built from the grid.
-            ReportUtils.ShowReport(this, dataGridView, tables, baseData, null);
+            DordaTro.Plugins.Grid.ReportUtils.ShowReport(this, dataGridView, tables, baseData, null);
         }
         #endregion
 
@@ -370,14 +371,14 @@ namespace DordaTro.Plugins.Pivot.Forms
             GridParametersObject gridParameters = new GridParametersObject();
             gridParameters.Load();
 
-            i9msetu5Z9.HorizontalScrolling = pivotParameters.HorizontalScrolling;
-            i9msetu5Z9.CaseSensitive = pivotParameters.CaseSensitive;
-            i9msetu5Z9.ProvideDataByColumns = pivotParameters.ProvideDataByColumns;
-            i9msetu5Z9.ChartSelectionOnly = pivotParameters.ChartSelectionOnly;
+            pivotProperties.HorizontalScrolling = pivotParameters.HorizontalScrolling;
+            pivotProperties.CaseSensitive = pivotParameters.CaseSensitive;
+            pivotProperties.ProvideDataByColumns = pivotParameters.ProvideDataByColumns;
+            pivotProperties.ChartSelectionOnly = pivotParameters.ChartSelectionOnly;
             // Compact layout places row totals in the tree. Without it they go to the far side of
             // the grid.
-            i9msetu5Z9.RowTotalsLocation = pivotParameters.CompactLayout ? PivotRowTotalsLocation.Tree : PivotRowTotalsLocation.Far;
-            i9msetu5Z9.AllowCrossGroupVariation = pivotParameters.AllowCrossGroupVariation;
+            pivotProperties.RowTotalsLocation = pivotParameters.CompactLayout ? PivotRowTotalsLocation.Tree : PivotRowTotalsLocation.Far;
+            pivotProperties.AllowCrossGroupVariation = pivotParameters.AllowCrossGroupVariation;
 
             // This flag is kept in a field and only assigned here, so a settings change takes
             // effect only after this method runs again.

@@ -157,7 +157,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         void OnPopulateDetailsClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // The toggle state is stored before reloading so that LoadData follows it.
-            i9msetu5Z9.PopulateDetails = populateDetailsButton.Down;
+            pivotProperties.PopulateDetails = populateDetailsButton.Down;
             LoadData();
         }
 

@@ -33,7 +33,6 @@ using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.Plugins.Grid;
 using DordaTro.Plugins.Grid.Forms;
-using DordaTro.Plugins.Pivot.Forms.Layout;
 
 
 namespace DordaTro.Plugins.Pivot.Forms
@@ -438,7 +437,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 
 		internal static void SetReportDataSource(object properties, object dataSource)
 		{
-			((ReportUtils.ReportGeneratorProperties)properties).DataSource = dataSource;
+			((DordaTro.Plugins.Grid.ReportUtils.ReportGeneratorProperties)properties).DataSource = dataSource;
 		}
 
 		internal static void SetTablePropertiesName(object properties, object name)
@@ -582,7 +581,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 
 		internal static object GetDefaultCursor()
 		{
-			return Cursors.Default;
+			return System.Windows.Forms.Cursors.Default;
 		}
 
 		/// <summary>

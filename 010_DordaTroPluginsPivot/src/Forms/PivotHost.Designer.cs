@@ -652,7 +652,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
             this.renameButton.SuperTip = superToolTip11;
-            this.renameButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnEditCopyAll_ItemClick);
+            this.renameButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSelectAllClick);
             // 
             // helpButton
             // 
@@ -1139,7 +1139,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             superToolTip40.Items.Add(toolTipTitleItem40);
             superToolTip40.Items.Add(toolTipItem40);
             this.resetButton.SuperTip = superToolTip40;
-            this.resetButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnChartPreview_ItemClick);
+            this.resetButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ChartsPreview);
             // 
             // printGroup
             // 
@@ -1353,7 +1353,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             superToolTip54.Items.Add(toolTipTitleItem54);
             superToolTip54.Items.Add(toolTipItem54);
             this.showRowHeadersCheck.SuperTip = superToolTip54;
-            this.showRowHeadersCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.checkChartColumnCustomTotals_CheckedChanged);
+            this.showRowHeadersCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideColumnCustomTotals);
             // 
             // showFilterAreaCheck
             // 

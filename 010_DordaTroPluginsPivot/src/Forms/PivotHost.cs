@@ -37,11 +37,11 @@ namespace DordaTro.Plugins.Pivot.Forms {
         private BarButtonItem saveButton;
         private BarButtonItem loadButton;
         private RibbonGalleryBarItem chartTypeGallery;
-        private ChartControl chartControl;
+        private ChartControl chart;
         private BarButtonItem exportButton;
         private DockManager dockManager;
         private DockPanel fieldListPanel;
-        private ControlContainer fieldListContainer;
+        private ControlContainer containerChart;
         private DockPanel chartPanel;
         private ControlContainer chartContainer;
         private PopupControlContainer fieldPopup;
@@ -54,17 +54,17 @@ namespace DordaTro.Plugins.Pivot.Forms {
         private RibbonPage chartPage;
         private RibbonPage gridPage;
         private BarButtonItem sortButton;
-        private BarButtonItem customizeButton;
+        private BarButtonItem btnDetailsFormat;
         private BarButtonItem exportExcelButton;
         private RibbonGalleryBarItem layoutGallery;
-        private BarButtonItem layoutButton;
+        private BarButtonItem btnChartWizard;
         private RibbonPageGroup viewGroup;
         private RibbonPageGroup formatGroup;
-        private RibbonPageGroup exportGroup;
+        private RibbonPageGroup ribbonPageGroupChartTools;
         private RibbonPageGroup printGroup;
         private BarButtonItem resetButton;
         private RibbonGalleryBarItem styleGallery;
-        private PopupControlContainer detailPopup;
+        private PopupControlContainer popupDetailsGridProperties;
         private DordaTro.Dialogs.PropertyGridEx detailEditor;
         private BarButtonGroup alignGroup;
         private BarButtonGroup sortGroup;
@@ -77,7 +77,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
         private BarButtonGroup displayGroup;
         private BarCheckItem showDetailsCheck;
         private BarCheckItem showChartCheck;
-        private BarCheckItem showDataHeadersCheck;
+        private BarCheckItem checkChartRowGrandTotals;
         private DevExpress.XtraGrid.GridControl dataGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView dataGridView;
         private PivotGridField selectedField;
@@ -116,12 +116,12 @@ namespace DordaTro.Plugins.Pivot.Forms {
         /// The template's points are cleared first so only bound data is drawn.
         /// </summary>
         private void ConfigureChart() {
-            chartControl.SeriesDataMember = "Series";
-            SeriesBase seriesTemplate = chartControl.SeriesTemplate;
+            chart.SeriesDataMember = "Series";
+            SeriesBase seriesTemplate = chart.SeriesTemplate;
             seriesTemplate.ArgumentDataMember = "Arguments";
             seriesTemplate.Points.Clear();
             seriesTemplate.ValueDataMembers.AddRange(new string[] { "Values" });
-            chartControl.DataSource = pivotGrid;
+            chart.DataSource = pivotGrid;
         }
 
         #endregion
@@ -314,7 +314,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             xmlDoc.Load(stream);
 
             PivotGridProperties properties = LoadPivotSettings(pivotGrid, xmlDoc);
-            populateDetailsButton.Down = properties.PopulateDetails;
+            populateDetailsButton.Down = properties != null && properties.PopulateDetails;
 
             // Applies the pivot bindings before the saved chart layout is loaded.
             ConfigureChart();
@@ -330,7 +330,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
                     using (MemoryStream tmpStream = new MemoryStream()) {
                         Utils.SaveXmlDocument(chartDoc, tmpStream);
                         tmpStream.Seek(0, SeekOrigin.Begin);
-                        chartControl.LoadFromStream(tmpStream);
+                        chart.LoadFromStream(tmpStream);
                     }
                 }
             }

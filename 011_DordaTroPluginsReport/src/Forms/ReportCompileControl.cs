@@ -24,6 +24,11 @@ namespace DordaTro.Plugins.Report.Forms
 		private IContainer components = null;
 		private DevExpress.XtraReports.UserDesigner.XRDesignPanel ReportDesigner;
 
+		public ReportCompileControl()
+		{
+			InitializeComponent();
+		}
+
 		#region ITaskHolder Members
 
 		/// <summary>

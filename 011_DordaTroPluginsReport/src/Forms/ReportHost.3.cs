@@ -101,7 +101,7 @@ namespace DordaTro.Plugins.Report.Forms {
             return PrintRibbonControllerResources.RibbonPrintPreview_Zoom;
         }
 
-        internal static object GetZoomLargeImage() {
+        internal static object GetPreviewZoomLargeImage() {
             return PrintRibbonControllerResources.RibbonPrintPreview_ZoomLarge;
         }
 
@@ -296,10 +296,6 @@ namespace DordaTro.Plugins.Report.Forms {
         // Layout
         internal static void SetAutoScaleDimensions(object control, SizeF dimensions) {
             ((ContainerControl)control).AutoScaleDimensions = dimensions;
-        }
-
-        internal static object GetControls(object control) {
-            return ((Control)control).Controls;
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace DordaTro.Plugins.Report.Forms
         {
             string fileName = null;
 
-            using (OpenFileDialog openDial = (OpenFileDialog)GetOpenSaveFileDialog())
+            using (OpenFileDialog openDial = CreateOpenFileDialog())
             {
                 if (openDial.ShowDialog(this) != DialogResult.OK)
                     return;
@@ -86,7 +86,7 @@ namespace DordaTro.Plugins.Report.Forms
             {
                 string fileName = null;
 
-                using (SaveFileDialog saveDial = (SaveFileDialog)GetOpenSaveFileDialog())
+                using (SaveFileDialog saveDial = CreateSaveFileDialog())
                 {
                     if (saveDial.ShowDialog(this) != DialogResult.OK)
                         return;

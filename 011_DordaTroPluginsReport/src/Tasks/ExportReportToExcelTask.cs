@@ -2,7 +2,6 @@ using System;
 using DevExpress.XtraReports.UI;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Tasks;
-using DordaTro.Plugins.Base.Parameters;
 using DordaTro.Common;
 
 namespace DordaTro.Plugins.Report.Tasks
@@ -12,9 +11,9 @@ namespace DordaTro.Plugins.Report.Tasks
 	/// </summary>
 	public class ExportReportToExcelTask : ExportToExcelTask
 	{
-		public override string Name { get { return "Export to Excel"; } }
+		public override string Name { get { return "Export to Excel (old)"; } }
 		
-		public override string Description { get { return "Export report to Excel."; } }
+		public override string Description { get { return "Export report to Excel (old)."; } }
 
 		public override void Execute(TaskExecutionContext context)
 		{

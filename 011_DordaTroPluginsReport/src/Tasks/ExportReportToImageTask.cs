@@ -2,7 +2,6 @@ using System;
 using DevExpress.XtraReports.UI;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Tasks;
-using DordaTro.Plugins.Base.Parameters;
 using DordaTro.Common;
 
 namespace DordaTro.Plugins.Report.Tasks

@@ -2,7 +2,6 @@ using System;
 using DevExpress.XtraReports.UI;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Tasks;
-using DordaTro.Plugins.Base.Parameters;
 using DordaTro.Common;
 
 namespace DordaTro.Plugins.Report.Tasks
@@ -29,9 +28,8 @@ namespace DordaTro.Plugins.Report.Tasks
 			if (theTemplate._Report == null)
 			    throw new Exception("Report is not prepared.");
 
-			// The output file and options are prepared, but no document is written here.
-			CleanupOutputFile(context);
-			ExpandOptions(context);
+			// Prepare output file and export
+			theTemplate._Report.ExportToXps(CleanupOutputFile(context), ExpandOptions(context));
 	    }
 	}
 }

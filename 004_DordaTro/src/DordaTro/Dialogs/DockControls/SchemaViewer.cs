@@ -69,7 +69,8 @@ namespace DordaTro.Dialogs.DockControls
 			try
 			{
 				_connection.Open();
-				if (!string.IsNullOrEmpty(_databaseName))
+				// Only a different database is switched to (Mono's SQLite provider has no ChangeDatabase).
+				if (!string.IsNullOrEmpty(_databaseName) && _connection.Database != _databaseName)
 					_connection.ChangeDatabase(_databaseName);
 				return true;
 			}
@@ -167,7 +168,7 @@ namespace DordaTro.Dialogs.DockControls
 
 			try
 			{
-				if( !string.IsNullOrEmpty( _databaseName ) )
+				if( !string.IsNullOrEmpty( _databaseName ) && _connection.Database != _databaseName)
 					_connection.ChangeDatabase( _databaseName );
 				// This returns the list of metadata collections the provider offers.
 				DataTable metaData = _connection.GetSchema( );
@@ -257,7 +258,7 @@ namespace DordaTro.Dialogs.DockControls
 				return;
 			try
 			{
-				if (!string.IsNullOrEmpty(_databaseName))
+				if (!string.IsNullOrEmpty(_databaseName) && _connection.Database != _databaseName)
 					_connection.ChangeDatabase(_databaseName);
 
 				// prepare restriction

@@ -46,8 +46,6 @@ namespace DevExpress.XtraGrid.Columns
     public partial class GridSummaryItem
     {
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
     }
 
     public partial class GridColumn
@@ -109,7 +107,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; }
         public string DisplayText { get; set; }
         public AppearanceObjectEx Appearance { get; } = new AppearanceObjectEx();
-        public bool Handled { get; set; }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
@@ -271,8 +268,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return cells.ToArray();
         }
 
-        public void SelectAll() { if (GridControl != null) GridControl.SelectAll(); }
-        public void ClearSelection() { if (GridControl != null) GridControl.ClearSelection(); }
 
         /// <summary>Row selection mode selects whole rows, cell mode single cells.</summary>
         void UseSelectionMode()
@@ -358,7 +353,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public PopupMenuShowingEventArgs(GridHitInfo hitInfo, Point point) { HitInfo = hitInfo; Point = point; }
         public GridHitInfo HitInfo { get; }
         public Point Point { get; }
-        public bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
@@ -366,7 +360,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridMenuItemClickEventArgs(GridColumn column) { Column = column; }
         public GridColumn Column { get; }
-        public bool Handled { get; set; }
     }
     public delegate void GridMenuItemClickEventHandler(object sender, GridMenuItemClickEventArgs e);
 
@@ -569,8 +562,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; internal set; }
         public int RowHandle { get; internal set; } = -1;
         public GridColumn Column { get; internal set; }
-        public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowPreview; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
     }
 }
 

@@ -21,8 +21,6 @@ namespace DevExpress.XtraGrid
         public string Expression { get; set; }
         public GridColumn Column { get; set; }
         public bool ApplyToRow { get; set; }
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
 
         ExpressionEvaluator evaluator; string evaluatorText; PropertyDescriptorCollection evaluatorProps;
 
@@ -31,7 +29,7 @@ namespace DevExpress.XtraGrid
         /// Between excludes its bounds and NotBetween includes them.</summary>
         public virtual bool CheckValue(GridColumn column, object value, object row)
         {
-            if (!Enabled || Condition == FormatConditionEnum.None) return false;
+            if (Condition == FormatConditionEnum.None) return false;
             if (Condition == FormatConditionEnum.Expression)
             {
                 if (string.IsNullOrEmpty(Expression) || row == null) return false;

@@ -48,9 +48,10 @@ namespace DordaTro.Plugins.SqlEditor
         private bool _showWhitespace;
         private bool _showScopeIndicator;
         private bool _splitView;
-        private bool _showGutterMargin;
+        private bool _showGutterMargin = true;
+        private int _gutterWidth = 19;
         private bool _showEOLMarker;
-        private int _tabSize;
+        private int _tabSize = 4;
         private bool _tabsToSpaces;
 
 
@@ -73,6 +74,17 @@ namespace DordaTro.Plugins.SqlEditor
         {
             get { return _showGutterMargin; }
             set { _showGutterMargin = value; }
+        }
+
+        [Category("Appearance")]
+        [DisplayName("Gutter width")]
+        [DefaultValue(19)]
+        [XmlStorageProperty]
+        [Description("Width of the gutter margin in pixels")]
+        public int GutterWidth
+        {
+            get { return _gutterWidth; }
+            set { _gutterWidth = value; }
         }
 
         [Category("Appearance")]
@@ -115,7 +127,7 @@ namespace DordaTro.Plugins.SqlEditor
             set { _showWhitespace = value; }
         }
         #region Scrolling
-        private bool _smoothScroll;
+        private bool _smoothScroll = true;
 
         [Category("Behavior")]
         [DisplayName("Smooth scroll")]
@@ -160,8 +172,8 @@ namespace DordaTro.Plugins.SqlEditor
         }
 
 
-        private bool _folding;
-        private bool _highLightActiveLine;
+        private bool _folding = true;
+        private bool _highLightActiveLine = true;
         /// <summary>
         /// The initial value matches the DefaultValue given on the property.
         /// </summary>

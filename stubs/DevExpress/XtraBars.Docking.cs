@@ -38,6 +38,12 @@ namespace DevExpress.XtraBars.Docking
     {
         public void SaveLayoutToXml(string fileName)
         {
+            using (System.IO.Stream stream = System.IO.File.Create(fileName))
+                SaveLayoutToStream(stream);
+        }
+
+        public void SaveLayoutToStream(System.IO.Stream stream)
+        {
             XmlDocument doc = new XmlDocument();
             XmlElement root = doc.CreateElement("DockLayout");
             doc.AppendChild(root);
@@ -50,13 +56,19 @@ namespace DevExpress.XtraBars.Docking
                 e.SetAttribute("Height", panel.Height.ToString());
                 root.AppendChild(e);
             }
-            doc.Save(fileName);
+            doc.Save(stream);
         }
 
         public void RestoreLayoutFromXml(string fileName)
         {
+            using (System.IO.Stream stream = System.IO.File.OpenRead(fileName))
+                RestoreLayoutFromStream(stream);
+        }
+
+        public void RestoreLayoutFromStream(System.IO.Stream stream)
+        {
             XmlDocument doc = new XmlDocument();
-            doc.Load(fileName);
+            doc.Load(stream);
             foreach (DockPanel panel in Panels())
             {
                 XmlElement e = doc.SelectSingleNode(string.Format("/DockLayout/Panel[@Name='{0}']", panel.Name)) as XmlElement;

@@ -33,6 +33,14 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			set { m_Description = value; }
 		}
 
+		/// <summary>
+		/// The name that choosing the item puts into the script.
+		/// </summary>
+		public virtual string FullName
+		{
+			get { return Caption; }
+		}
+
 		#endregion Properties
 
 

@@ -16,7 +16,6 @@ using DordaTro.Plugins.Grid.Forms;
 using DordaTro.SqlScript;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using DordaTro.Plugins.Base.Forms.Docking;
 
 namespace DordaTro.Plugins.SqlEditor.Forms
 {
@@ -34,25 +33,25 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 		{
 			DestroyDataSet();
 
-			if (_DataSet == null)
+			if (dataSet == null)
 				return;
 
 			_DataSet = dataSet;
 
-			if (NamespaceFile.Namespace != null && ProjectFile.Project != null)
+			if (ProjectFile != null && ProjectFile.Project != null)
 			{
 				// The entry is created before the indexer is used. The data set is cached under
 				// the project file when a namespace and project are set, and otherwise under the
 				// details project.
-				DataCache.Instance.CheckEntry(ProjectFile.ID);
-				DataCache.Instance[ProjectFile.ID].AssignDataSet(_DataSet);
+				DataCache.MainCache.CheckEntry(ProjectFile.ID);
+				DataCache.MainCache[ProjectFile.ID].AssignDataSet(_DataSet);
 			}
 			else
 			{
 				if (DetailsProject != null)
 				{
-					DataCache.Instance.CheckEntry(DetailsProject.ID);
-					DataCache.Instance[DetailsProject.ID].AssignDataSet(_DataSet);
+					DataCache.MainCache.CheckEntry(DetailsProject.ID);
+					DataCache.MainCache[DetailsProject.ID].AssignDataSet(_DataSet);
 				}
 			}
 
@@ -204,7 +203,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 				// The defines are cloned and given a separate configuration so values entered in
 				// the dialog do not change the project's own defines.
 				Define clone = (Define)define.Clone();
-				clone.Configuration = configuration;
+				clone.SetOwner(configuration);
 				clones.Add(clone);
 			}
 
@@ -216,7 +215,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			foreach (DefinePropertyDescriptor descriptor in descriptors)
 			{
-				Define define = configuration.Defines[descriptor.Name];
+				Define define = descriptor.Define;
 
 				if (define == null)
 					continue;
@@ -247,10 +246,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 		{
 			// When checkScriptControl is false the script panel's own state is ignored. Any other
 			// busy worker still blocks the call.
-			bool busy = tR5xTvjllK.IsBusy
-				|| (checkScriptControl && MNZ4COUdvI.IsBusy)
-				|| QuA4Df7kfU.IsBusy
-				|| LrO4T5IRZo.IsBusy;
+			bool busy = executeWorker.IsBusy
+				|| (checkScriptControl && scriptControl.IsBusy)
+				|| saveWorker.IsBusy
+				|| loadWorker.IsBusy;
 
 			if (!busy)
 				return false;
@@ -260,7 +259,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			string caption = "Script is running";
 
-			if (QuA4Df7kfU.IsBusy)
+			if (saveWorker.IsBusy)
 				caption = "Script is saving";
 
 			InfoBox.Show(this, Solution.ProgramName, caption, "Please cancel currently running script or wait until it will finish.", InfoBoxIcon.Warning, InfoBoxButtons.OK);
@@ -289,34 +288,34 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			string text = null;
 
 			if (mode == ScriptRunMode.Auto)
-				mode = !string.IsNullOrEmpty(sdFxRTpWxc.Selection.Text) ? ScriptRunMode.Selection : ScriptRunMode.Unit;
+				mode = !string.IsNullOrEmpty(editor.Selection.Text) ? ScriptRunMode.Selection : ScriptRunMode.Unit;
 
 			// Reset the offset first so Unit mode, which sets none, maps errors from the top of
 			// the script.
-			FVqxmIEsGB.ScriptOffset = new Point(0, 0);
+			parseErrorsDock.ScriptOffset = new Point(0, 0);
 
 			switch (mode)
 			{
 				case ScriptRunMode.Selection:
-					text = sdFxRTpWxc.Selection.Text;
+					text = editor.Selection.Text;
 					// Errors inside a selection are reported relative to the selected text, so the
 					// selection's first column and row are stored to move them back to editor
 					// coordinates.
-					FVqxmIEsGB.ScriptOffset = new Point(sdFxRTpWxc.Selection.Bounds.FirstColumn, sdFxRTpWxc.Selection.Bounds.FirstRow);
+					parseErrorsDock.ScriptOffset = new Point(editor.Selection.Bounds.FirstColumn, editor.Selection.Bounds.FirstRow);
 					break;
 
 				case ScriptRunMode.Unit:
 					List<string> allLines = new List<string>();
 
-					for (int index = 0; index < wL5xCiYZQv.Count; index++)
-						allLines.Add(wL5xCiYZQv[index].Text);
+					for (int index = 0; index < document.Count; index++)
+						allLines.Add(document[index].Text);
 
 					lines = allLines.ToArray();
 					break;
 
 				case ScriptRunMode.ExpandedSelection:
-					int firstRow = sdFxRTpWxc.Selection.Bounds.FirstRow;
-					int lastRow = sdFxRTpWxc.Selection.Bounds.LastRow;
+					int firstRow = editor.Selection.Bounds.FirstRow;
+					int lastRow = editor.Selection.Bounds.LastRow;
 
 					firstRow = Math.Max(firstRow, 0);
 					lastRow = Math.Max(lastRow, 0);
@@ -324,7 +323,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 					// Walk upward from the selection to the nearest GO line. If none is found the
 					// loop ends at -1, so the increment below gives row 0.
 					for (; firstRow >= 0; firstRow--)
-						if (isGo(wL5xCiYZQv[firstRow].Text))
+						if (isGo(document[firstRow].Text))
 							break;
 
 					// Step past the GO line so the separator is not sent as a command. For
@@ -334,20 +333,20 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 					// Walk downward to the next GO line. If none is found, lastRow stops at Count
 					// and the decrement below makes it the last line of the script.
-					for (; lastRow < wL5xCiYZQv.Count; lastRow++)
-						if (isGo(wL5xCiYZQv[lastRow].Text))
+					for (; lastRow < document.Count; lastRow++)
+						if (isGo(document[lastRow].Text))
 							break;
 
 					lastRow--;
 
 					// The block always starts at column 0, so only the row is shifted when parse
 					// error positions are mapped back to the editor.
-					FVqxmIEsGB.ScriptOffset = new Point(0, firstRow);
+					parseErrorsDock.ScriptOffset = new Point(0, firstRow);
 
 					List<string> blockLines = new List<string>();
 
 					for (int row = firstRow; row <= lastRow; row++)
-						blockLines.Add(wL5xCiYZQv[row].Text);
+						blockLines.Add(document[row].Text);
 
 					lines = blockLines.ToArray();
 					break;
@@ -366,7 +365,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			// The grid is unbound before the data set is rebuilt so it never shows the tables of
 			// the previous run.
-			a8exjhGSeD.DataSource = null;
+			grid.DataSource = null;
 			RecreateDataSet();
 
 			SqlPythiaScript script = new SqlPythiaScript();
@@ -374,7 +373,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			script.FileName = ProjectFile != null ? ProjectFile.FileName : null;
 
 			script.LoadIncludedFile += Script_LoadIncludedFile;
-			script.InfoMessage += TtiHV6KFuX;
+			script.InfoMessage += Connection_InfoMessage;
 
 			foreach (KeyValuePair<string, string> define in defines)
 			{
@@ -393,12 +392,12 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 				if (Connection.State != ConnectionState.Open)
 					throw new InvalidOperationException("Can not execute script: Connection is busy.");
 
-				FVqxmIEsGB.Clear();
-				UbKxDxIbag.Clear();
+				parseErrorsDock.Clear();
+				commandOutputDock.Clear();
 
 				ScriptExecutionContext context = new ScriptExecutionContext(Connection, null, DataSet);
-				context.SynchronizationContext = NTGx337aQU;
-				context.BackgroundWorker = tR5xTvjllK;
+				context.SynchronizationContext = this.context;
+				context.BackgroundWorker = executeWorker;
 
 				if (lines != null)
 					script.Parse(context, lines);
@@ -409,20 +408,20 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 				// are disabled, so there is nothing to restore.
 				if (script.Errors.Count > 0)
 				{
-					FVqxmIEsGB.BeginUpdate();
+					parseErrorsDock.BeginUpdate();
 
 					try
 					{
 						foreach (SqlPythiaScript.ParseError error in script.Errors)
-							FVqxmIEsGB.AddError(error);
+							parseErrorsDock.AddError(error);
 					}
 					finally
 					{
-						FVqxmIEsGB.EndUpdate();
+						parseErrorsDock.EndUpdate();
 					}
 
 					InfoBox.Show(this, Solution.ProgramName, "Compilation finished with errors.", script.GetParseErrorsText(), InfoBoxIcon.Warning, InfoBoxButtons.OK);
-					tjQxX3SmjI.ActivePanel = VJFxw57kEI;
+					dockManager.ActivePanel = parseErrorsPanel;
 					return;
 				}
 			}
@@ -434,24 +433,24 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			// The editor and grid stay read-only until the background run finishes, so the script
 			// and results cannot change under it.
-			sdFxRTpWxc.ReadOnly = true;
-			a8exjhGSeD.ReadOnly = true;
+			editor.ReadOnly = true;
+			grid.ReadOnly = true;
 			EnableScriptCommands(false);
 
-			a8exjhGSeD.DataSource = DataSet;
+			grid.DataSource = DataSet;
 
 			// The start tick is kept so the one-second timer can show the elapsed time.
-			whUxPf17dJ = Environment.TickCount;
-			StartTimer(1u, 1000u);
-			wUB2LqKedD();
+			runStartTick = Environment.TickCount;
+			WinAPI.SetTimer(this, 1u, 1000u);
+			UpdateElapsedTime();
 
 			IsRunning = true;
 
 			// Listeners are attached before the worker starts so no message from the run is
 			// missed.
-			UbKxDxIbag.StartListenScript(script);
-			FVqxmIEsGB.StartListenScript(script);
-			tR5xTvjllK.RunWorkerAsync(script);
+			commandOutputDock.StartListenScript(script);
+			parseErrorsDock.StartListenScript(script);
+			executeWorker.RunWorkerAsync(script);
 		}
 
 		/// <summary>
@@ -460,13 +459,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 		/// <param name="enabled">Признак доступности команд</param>
 		private void EnableScriptCommands(bool enabled)
 		{
-			mBY48bohDB.Enabled = enabled;
-			oeTxdKmMPt.Enabled = enabled;
-			Gqr4Hhcb7G.Enabled = enabled;
-			gWc4O5ivo4.Enabled = enabled;
-			DEtxz42ufm.Enabled = enabled;
-			s4T41Ox4Lj.Enabled = enabled;
-			MNZ4COUdvI.CanExecuteScript = enabled;
+			barButtonItem16.Enabled = enabled;
+			barButtonItem17.Enabled = enabled;
+			barButtonItem18.Enabled = enabled;
+			barButtonItem19.Enabled = enabled;
+			barButtonItem33.Enabled = enabled;
+			barButtonItem25.Enabled = enabled;
+			scriptControl.CanExecuteScript = enabled;
 		}
 
 		/// <summary>

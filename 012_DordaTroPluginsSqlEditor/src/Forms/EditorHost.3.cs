@@ -24,7 +24,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             {
                 var connection = cmd.Connection;
                 if (connection != null)
-                    UpdateServerInfo(connection);
+                    ChangeStatusBarButtons(connection);
             }
         }
 
@@ -37,31 +37,31 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         public override void LoadFromStream(Stream stream)
         {
             // This hook runs before the stream is read.
-            BeforeLoadFromStream(this, stream);
-            using (var reader = new StreamReader(stream))
+            base.LoadFromStream(stream);
+            using (var reader = new StreamReader(stream, PlainTextCodePage))
             {
                 //Load the stream set to the editor's Text Property
-                wL5xCiYZQv.Text = reader.ReadToEnd();
+                document.Text = reader.ReadToEnd();
             }
-            if (JTOxZ5GNCE)
+            if (unfoldAllOnLoad)
             {
                 //if loading from file, unfold all markers and set tag to "Loaded"
-                wL5xCiYZQv.Tag = "Loaded";
-                wL5xCiYZQv.UnFoldAll();
+                document.Tag = "Loaded";
+                document.UnFoldAll();
             }
             // The editor is made read-only and shows the wait cursor while the loaded script runs.
             // OnExecuteScript(false) is started right after loading.
-            a8exjhGSeD.ReadOnly = true;
-            a8exjhGSeD.IsModified = true;
-            a8exjhGSeD.Cursor = Cursors.WaitCursor;
-            OnExecuteScript(false);
+            grid.ReadOnly = true;
+            grid.IsModified = true;
+            grid.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            EnableScriptCommands(false);
         }
 
         public override void PostLoadFile()
         {
             base.PostLoadFile();
-            UpdateScriptTable();
-            UpdateSnippets(LrO4T5IRZo);
+            DataSourceChanged();
+            loadWorker.RunWorkerAsync();
         }
 
         public override void SaveToFile(string fileName, bool updateSaved = true)
@@ -81,16 +81,16 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             if (!fileName.StartsWith(Path.GetTempPath()))
                 RegisterScriptMruFile(fileName);
 
-            LoadFavorites(fileName);
+            SaveDocksLayout(fileName);
         }
 
         public override void SaveToStream(Stream stream)
         {
             base.SaveToStream(stream);
-            string value = wL5xCiYZQv.Text;
-            // The text is written with PlainTextCodePage. Disposing the writer also closes the
-            // stream that was passed in.
-            using (var writer = new StreamWriter(stream, PlainTextCodePage))
+            string value = document.Text;
+            // The text is written with PlainTextCodePage, the encoding it is read with; the stream
+            // that was passed in stays open.
+            using (var writer = new StreamWriter(stream, PlainTextCodePage, 1024, true))
             {
                 writer.Write(value);
             }
@@ -110,10 +110,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             }
 
             //Any other row gets the back color of the editor
-            e.Row.BackColor = sdFxRTpWxc.BackColor;
+            e.Row.BackColor = editor.BackColor;
         }
 
-        private static List<BasePopupItem> GetAutocompleteItemsForMetadata(DbConnection connection, List<string> words, List<Portion> listTables)
+        private static List<BasePopupItem> GetAutocompleteItemsForMetadata(DbConnection connection, List<string> words, List<TableEntry> listTables)
         {
             var result = new List<BasePopupItem>();
             // A closed connection yields an empty list, never null. Each schema lookup below is
@@ -189,7 +189,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 try
                 {
                     //find the table, if needed within the specified database
-                    var table = FindTable(listTables, words[0]);
+                    var table = FindEntry(listTables, words[0]);
                     // When no known table matches, the word itself is used as the table name.
                     var tableName = table != null ? table.TableName : words[0];
                     if (!string.IsNullOrEmpty(tableName))
@@ -215,7 +215,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                         }
                         finally
                         {
-                            if (!string.IsNullOrEmpty(database))
+                            if (!string.IsNullOrEmpty(database) && database != connection.Database)
                             {
                                 connection.ChangeDatabase(database);
                             }
@@ -340,7 +340,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 }
                 finally
                 {
-                    if (!string.IsNullOrEmpty(initialDatabase))
+                    // Only a database that was switched is switched back, since not every
+                    // provider can change databases.
+                    if (!string.IsNullOrEmpty(initialDatabase) && initialDatabase != connection.Database)
                     {
                         connection.ChangeDatabase(initialDatabase);
                     }
@@ -353,14 +355,14 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         //handle keyboard action
         private void HandleEditorKeyPressOver(object sender, KeyboardActionEventArgs e)
         {
-            // The key action is always cancelled. If no snippet runs, a message is posted to the
+            // The key action is always cancelled. Unless a script is running, a message is posted to the
             // window so the follow-up work happens after the key event has finished.
             e.Cancel = true;
-            if (ExecuteSnippet(true, true))
+            if (IsScriptBusy(true, true))
             {
                 return;
             }
-            WinAPI.PostMessage(Handle, 1025u, IntPtr.Zero, IntPtr.Zero);
+            WinAPI.PostMessage(Handle, (uint)UserMessage, IntPtr.Zero, IntPtr.Zero);
         }
 
         //handle keyboard action, ctrl+G
@@ -392,7 +394,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 return null;
 
             //make sure to check caret against wrong or negative values
-            if (caretIndex < 0 || caretIndex > line.Length)
+            if (caretIndex < 0 || caretIndex >= line.Length)
                 return null;
 
             int wordEnd = caretIndex;
@@ -628,7 +630,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // The timer is killed first, so this runs once per time the timer is set rather than
             // on every tick.
             WinAPI.KillTimer(this, 2u);
-            UpdateUI(Connection, sdFxRTpWxc);
+            if (CheckConnection(false, true))
+                ShowSchemaPopup(Connection, editor);
         }
     }
 }

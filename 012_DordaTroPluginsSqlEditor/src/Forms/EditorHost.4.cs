@@ -7,15 +7,14 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Alsing.Windows.Forms.SyntaxBox;
-using DordaTro.Dialogs.Common;
 using DordaTro.Dialogs.SyntaxEditorDialogs;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
-using DordaTro.Plugins.Grid.GridControl;
 using DordaTro.SqlScript;
 using DordaTro.Common;
 using Alsing.SourceCode;
 using DordaTro.Dialogs;
+using TextRange = Alsing.SourceCode.TextRange;
 
 namespace DordaTro.Plugins.SqlEditor.Forms
 {
@@ -37,17 +36,17 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			string line = document[position.Y].Text;
 
 			// The name path is read up to the character before the caret.
-			List<string> names = GetObjectNamePath(line, position.X - 1);
+			List<string> names = TokenizeTableFromCreateTableStatement(line, position.X - 1);
 			for (int i = 0; i < names.Count; i++)
-				names[i] = UnquoteName(names[i]);
+				names[i] = StripAnyDelimiters(names[i]);
 
 			List<BasePopupItem> items = null;
 			using (new WaitCursor())
 			{
-				string script = GetEditorContent(document, position.Y);
+				string script = GetQuery(document, position.Y);
 
 				List<TableEntry> entries = ParseEntries(script);
-				items = GetSchemaItems(connection, names, entries);
+				items = GetAutocompleteItemsForMetadata(connection, names, entries);
 			}
 
 			using (SchemaPopupForm popupForm = new SchemaPopupForm(editorControl, items))
@@ -147,25 +146,23 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 		{
 			int msgId = msg.Msg;
 
-			// Timer id 1 starts the connection and timer id 2 opens the schema popup once the
-			// connection check passes.
+			// Timer id 1 shows the elapsed run time and timer id 2 opens the schema popup once.
 			if (msgId == 0x0113) // WM_TIMER
 			{
 				switch ((uint)msg.WParam.ToInt32())
 				{
 					case 1:
-						Connect();
+						UpdateElapsedTime();
 						break;
 
 					case 2:
-						if (CheckConnection(false, true))
-							ShowSchemaPopup();
+						TimerTimer();
 						break;
 				}
 			}
-			else if (msgId == NINxMOwCY2 && CheckConnection(false, true))
+			else if (msgId == UserMessage && CheckConnection(false, true))
 			{
-				ShowSchemaPopup();
+				ShowSchemaPopup(Connection, editor);
 			}
 
 			base.WndProc(ref msg);
@@ -237,7 +234,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 )+)
 \s*(?<alias>\w+)";
 
-			const RegexOptions options = RegexOptions.Multiline | RegexOptions.IgnorePatternWhitespace | RegexOptions.CultureInvariant;
+			const RegexOptions options = RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.IgnorePatternWhitespace | RegexOptions.CultureInvariant;
 			Regex regex = new Regex(sqlTableExpression, options);
 
 			MatchCollection matches = regex.Matches(line);
@@ -327,12 +324,12 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			ScriptExecutionContext context = null;
 
 			// Navigation starts from the first selected row, clamped to zero.
-			firstLine = Math.Max(sdFxRTpWxc.Selection.Bounds.FirstRow, 0);
+			firstLine = Math.Max(editor.Selection.Bounds.FirstRow, 0);
 			lastLine = firstLine;
 
 			// The script is re-parsed from the current editor lines on every call, so command
 			// boundaries follow unsaved edits.
-			FVqxmIEsGB.ScriptOffset = new Point(0, 0);
+			parseErrorsDock.ScriptOffset = new Point(0, 0);
 
 			int commandIndex = -1;
 
@@ -345,21 +342,19 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			};
 
 			script.LoadIncludedFile += 
-				new EventHandler<SqlPythiaScript.LoadIncludedFileEventArgs>(OnLoadIncludedFile);
+				new EventHandler<SqlPythiaScript.LoadIncludedFileEventArgs>(Script_LoadIncludedFile);
 
-			FVqxmIEsGB.Clear();
+			parseErrorsDock.Clear();
 			context = new ScriptExecutionContext(Connection, null, this.DataSet);
 
 			List<string> lines = new List<string>();
 
 			int i;
 
-			for (i = 0; i < wL5xCiYZQv.Count; i++)
-				lines.Add(wL5xCiYZQv[i].Text);
+			for (i = 0; i < document.Count; i++)
+				lines.Add(document[i].Text);
 
-			Lines = lines.ToArray();
-
-			script.Parse(context, Lines);
+			script.Parse(context, lines.ToArray());
 
 			switch (mode)
 			{
@@ -407,31 +402,31 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			}
 
 			firstLine = Math.Max(firstLine, 0);
-			lastLine = Math.Min(lastLine, wL5xCiYZQv.Count - 1);
+			lastLine = Math.Min(lastLine, document.Count - 1);
 
 			// remove empty lines at begin and end
 
-			if (firstLine >= 0 && firstLine < wL5xCiYZQv.Count - 1)
+			if (firstLine >= 0 && firstLine < document.Count - 1)
 			{
-				if (IsEmptyLine(wL5xCiYZQv[firstLine].Text))
+				if (string.IsNullOrWhiteSpace(document[firstLine].Text))
 				{
 					firstLine++;
 				}
 			}
 			
-			if (lastLine > 0 && lastLine < wL5xCiYZQv.Count)
+			if (lastLine > 0 && lastLine < document.Count)
 			{
-				if (string.IsNullOrEmpty(wL5xCiYZQv[lastLine].Text.Trim()))
+				if (string.IsNullOrEmpty(document[lastLine].Text.Trim()))
 				{
 					lastLine--;
 				}
 			}
 
 			// Int32.MaxValue as last column selects whole lines up to their end.
-			sdFxRTpWxc.Selection.Bounds.SetBounds(0, firstLine, Int32.MaxValue, lastLine);
-			sdFxRTpWxc.Caret.SetPos(new TextPoint(0, firstLine));
+			editor.Selection.Bounds.SetBounds(0, firstLine, Int32.MaxValue, lastLine);
+			editor.Caret.SetPos(new TextPoint(0, firstLine));
 
-			sdFxRTpWxc.GenerateFoldingMarkers();
+			editor.GenerateFoldingMarkers();
 		}
 		#endregion
 
@@ -439,45 +434,45 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 		public void Undo()
 		{
-			if (sdFxRTpWxc.CanUndo)
-				sdFxRTpWxc.Undo();
+			if (editor.CanUndo)
+				editor.Undo();
 		}
 
 		public void Redo()
 		{
-			if (sdFxRTpWxc.CanRedo)
-				sdFxRTpWxc.Redo();
+			if (editor.CanRedo)
+				editor.Redo();
 		}
 
 		public void Paste()
 		{
-			if (sdFxRTpWxc.CanPaste)
-				sdFxRTpWxc.Paste();
+			if (editor.CanPaste)
+				editor.Paste();
 		}
 
 		public void Cut()
 		{
-			if (sdFxRTpWxc.CanCopy)
-				sdFxRTpWxc.Cut();
+			if (editor.CanCopy)
+				editor.Cut();
 		}
 
 		private void CopyMaybeAsRtf(bool copyAsRtf)
 		{
-			if (!sdFxRTpWxc.CanCopy)
+			if (!editor.CanCopy)
 				return;
 
 			// The RTF setting is shared editor state, so it is restored in finally even if Copy
 			// throws.
-			bool copyRtf = sdFxRTpWxc.CopyAsRTF;
+			bool copyRtf = editor.CopyAsRTF;
 			try
 			{
-				sdFxRTpWxc.CopyAsRTF = copyAsRtf;
+				editor.CopyAsRTF = copyAsRtf;
 
-				sdFxRTpWxc.Copy();
+				editor.Copy();
 			}
 			finally
 			{
-				sdFxRTpWxc.CopyAsRTF = copyRtf;
+				editor.CopyAsRTF = copyRtf;
 			}
 		}
 		public void Copy()
@@ -492,7 +487,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 		public void ShowFindDialog(bool replace)
 		{
-			if (sdFxRTpWxc.ActiveViewControl == null)
+			if (editor.ActiveViewControl == null)
 				return;
 
 			Form parentForm = FindForm();
@@ -501,7 +496,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			string word = null;
 
-			EditViewControl activeViewControl = sdFxRTpWxc.ActiveViewControl as EditViewControl;
+			EditViewControl activeViewControl = editor.ActiveViewControl as EditViewControl;
 			if (activeViewControl != null)
 			{
 				if(activeViewControl.Selection != null)
@@ -511,13 +506,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 					word = activeViewControl.Caret.CurrentWord.Text;
 			}
 
-			Point ownerLocation = sdFxRTpWxc.PointToScreen(new Point(0, 0));
+			Point ownerLocation = editor.PointToScreen(new Point(0, 0));
 
 			EditorFindReplaceForm form = new EditorFindReplaceForm(activeViewControl, word, replace);
 			// The dialog is centred over the editor, and clamping to zero keeps it from starting
 			// left of or above the editor when it is larger.
-			form.Left = parentForm.Left + ownerLocation.X + Math.Max(((sdFxRTpWxc.Width - form.Width) / 2), 0);
-			form.Top = parentForm.Top + ownerLocation.Y + Math.Max(((sdFxRTpWxc.ClientHeight - form.Height) / 2), 0);
+			form.Left = ownerLocation.X + Math.Max(((editor.Width - form.Width) / 2), 0);
+			form.Top = ownerLocation.Y + Math.Max(((editor.ClientHeight - form.Height) / 2), 0);
 
 			form.Show(this);
 		}

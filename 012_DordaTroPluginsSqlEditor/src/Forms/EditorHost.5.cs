@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.SqlScript;
@@ -12,7 +11,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
 using DordaTro.Common;
 using DordaTro.Dialogs;
 using DordaTro.Dialogs.InfoBoxDialogs;
@@ -22,7 +20,6 @@ using DordaTro.Plugins.Grid.Forms;
 using Alsing.SourceCode;
 using Alsing.Windows.Forms;
 using Alsing.Windows.Forms.SyntaxBox;
-using DordaTro.Plugins.Base.Commands;
 
 namespace DordaTro.Plugins.SqlEditor.Forms
 {
@@ -31,7 +28,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         public void ShowGotoLineDialog()
         {
             // Go-to-line applies only to an edit view; any other active view does nothing.
-            var editView = sdFxRTpWxc.ActiveViewControl as EditViewControl;
+            var editView = editor.ActiveViewControl as EditViewControl;
             if (editView == null)
                 return;
             using (var editorGotoLineForm = new EditorGotoLineForm(editView))
@@ -40,7 +37,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
         private void UpdateGutterMarginColor()
         {
-            sdFxRTpWxc.GutterMarginColor = BackColor;
+            editor.GutterMarginColor = BackColor;
         }
 
         private void EditorHost_BackColorChanged(object sender, EventArgs e)
@@ -50,66 +47,66 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
         public void ToggleBookmark()
         {
-            sdFxRTpWxc.ToggleBookmark();
+            editor.ToggleBookmark();
         }
 
         public void GotoPreviousBookmark()
         {
-            sdFxRTpWxc.GotoPreviousBookmark();
+            editor.GotoPreviousBookmark();
         }
 
         public void GotoNextBookmark()
         {
-            sdFxRTpWxc.GotoNextBookmark();
+            editor.GotoNextBookmark();
         }
 
         public void ClearBookmarks()
         {
             // Clears the bookmark flag on every row, then repaints, because changing the flags
             // does not refresh the view.
-            foreach (Row row in wL5xCiYZQv)
+            foreach (Row row in document)
                 row.Bookmarked = false;
 
-            sdFxRTpWxc.Invalidate();
+            editor.Invalidate();
         }
 
         public void PrintScript()
         {
             // The false argument exports the whole script; the selection variants pass true.
-            var editView = sdFxRTpWxc.ActiveViewControl as EditViewControl;                
+            var editView = editor.ActiveViewControl as EditViewControl;                
             if (editView != null)
                 Printing.PrintRtfText(this, editView.ExportToRTF(false));                    
         }   
 
         public void PrintScriptQuick()
         {
-            var editView = sdFxRTpWxc.ActiveViewControl as EditViewControl;                
+            var editView = editor.ActiveViewControl as EditViewControl;                
             if (editView != null)
                 Printing.ExecutePrintCommandForRtf(editView.ExportToRTF(false), PrintingSystemCommand.PrintDirect);            
         }
 
         public void PrintScriptSelection()
         {
-            var editView = sdFxRTpWxc.ActiveViewControl as EditViewControl;                
+            var editView = editor.ActiveViewControl as EditViewControl;                
             if (editView != null)
                 Printing.PrintRtfText(this, editView.ExportToRTF(true));                       
         }
         
         public void PrintScriptSelectionQuick()
         {
-            var editView = sdFxRTpWxc.ActiveViewControl as EditViewControl;                
+            var editView = editor.ActiveViewControl as EditViewControl;                
             if (editView != null)
                 Printing.ExecutePrintCommandForRtf(editView.ExportToRTF(true), PrintingSystemCommand.PrintDirect);
         }
 
         public void PrintGrid()
         {            
-            a8exjhGSeD.PrintGrid(this);
+            grid.PrintGrid(this);
         }
 
         public void PrintGridQuick()
         {            
-            a8exjhGSeD.QuickPrintGrid(PrintingSystemCommand.PrintDirect);
+            grid.ExecutePrintCommand(PrintingSystemCommand.PrintDirect);
         }
                 
         /// <summary>
@@ -122,10 +119,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // it when Execute throws.
             e.Result = e.Argument;
             var script = (SqlPythiaScript) e.Argument;
-            var connection = GetScriptConnection();
+            var connection = ScriptControl_GetConnection();
             // The running script is held only for the duration of the run; the finally block
             // clears it even if opening the connection or executing fails.
-            QtDxbNNffD = script;
+            pythiaScript = script;
             try
             {                
                 // A connection that is already open is reused as is, not reopened.
@@ -140,13 +137,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                     connection.ChangeDatabase(database);
 
                 var context = new ScriptExecutionContext(connection, null, DataSet);
-                context.UISyncContext = NTGx337aQU;
-                context.BackgroundWorker = tR5xTvjllK;
+                context.SynchronizationContext = this.context;
+                context.BackgroundWorker = executeWorker;
                 script.Execute(context);
             }
             finally
             {
-                QtDxbNNffD = null;
+                pythiaScript = null;
             }
         }
         
@@ -165,51 +162,52 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             {                
                 // The editor is made writable again before anything else, so a failure later in
                 // this handler does not leave it locked.
-                sdFxRTpWxc.ReadOnly = false;
-                a8exjhGSeD.IsModified = false; 
+                editor.ReadOnly = false;
+                grid.IsModified = false; 
                
                 // Both listeners stop listening before the command list is rebuilt, so late
                 // notifications from this script do not reach the cleared list.
-                UbKxDxIbag.StopListenScript(script);
-                FVqxmIEsGB.StopListenScript(script);
+                commandOutputDock.StopListenScript(script);
+                parseErrorsDock.StopListenScript(script);
 
-                SetForm(false);
+                IsRunning = false;
 
                 // The grid is rebound only when it already shows this editor's DataSet and the run
                 // produced at least one table; otherwise the grid keeps its current source.
-                if (a8exjhGSeD.DataSet != null && 
-                    a8exjhGSeD.DataSet == DataSet &&
+                if (grid.DataSource != null && 
+                    grid.DataSource == DataSet &&
                     DataSet.Tables.Count > 0)
                 {
-                    a8exjhGSeD.SetDataSource(DataSet);
+                    grid.DataSource = DataSet;
                     // With no table chosen the first table is selected; otherwise the chosen table
                     // is kept and its view reloaded.
-                    if (string.IsNullOrWhiteSpace(a8exjhGSeD.DataMember))
-                        a8exjhGSeD.DataMember = DataSet.Tables[0].TableName;
+                    if (string.IsNullOrWhiteSpace(grid.DataMember))
+                        grid.DataMember = DataSet.Tables[0].TableName;
                     else
-                        a8exjhGSeD.ReloadGridView();
+                        grid.ReloadGridView();
                 }
 
-                UbKxDxIbag.Clear();
+                commandOutputDock.Clear();
                 // BeginUpdate and EndUpdate batch the additions into one refresh, and the finally
                 // block keeps the list from being left in update mode.
-                UbKxDxIbag.BeginUpdate();
+                commandOutputDock.BeginUpdate();
                 try
                 {
                     foreach (var command in script.Commands)
                     {                        
-                        UbKxDxIbag.AddScriptCommand(command);
+                        commandOutputDock.AddScriptCommand(command);
                     }
                 }
                 finally
                 {
-                    UbKxDxIbag.EndUpdate();
+                    commandOutputDock.EndUpdate();
                 }                
             }
             finally
             {
                 // The follow-up worker is started even if rebuilding the UI throws.
-                QuA4Df7kfU.RunWorkerAsync();
+                if (!saveWorker.IsBusy)
+                    saveWorker.RunWorkerAsync();
             }       
         
             // Without a project file the name stays empty and the notice reads "Script
@@ -218,11 +216,11 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             if (!string.IsNullOrWhiteSpace(fileName))
                 fileName = string.Format("{0} ({1})", Path.GetFileName(fileName), fileName);
 
-            if (script.Result != SqlPythiaScript.ScriptResult.AllSuccess)
+            if (script.Result != SqlPythiaScript.ScriptResult.Success)
             {
                 // When there are errors the errors panel is shown, otherwise the fallback panel.
-                tjQxX3SmjI.ActivePanel = FVqxmIEsGB.ErrorCount > 0 ? VJFxw57kEI : Gqtxtyhwt1;
-                dYG4KhND72.Show(this, "SQL Pythia script",
+                dockManager.ActivePanel = parseErrorsDock.ErrorCount > 0 ? parseErrorsPanel : outputPanel;
+                alertControl.Show(this, "SQL Pythia script",
                                     string.Format("Script {0} finished with error(s):\r\n{1}",
                                                   fileName, script.LastErrorMessage),
                                 EditorHostResources.text_bubble_close_32);
@@ -230,13 +228,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             else
             {
                 // The results panel is shown only when the run produced at least one table.
-                tjQxX3SmjI.ActivePanel = DataSet != null && DataSet.Tables.Count > 0 ? rvixqUA2GB : Gqtxtyhwt1;
-                dYG4KhND72.Show(this, "SQL Pythia script",
+                dockManager.ActivePanel = DataSet != null && DataSet.Tables.Count > 0 ? resultsDockPanel : outputPanel;
+                alertControl.Show(this, "SQL Pythia script",
                                 string.Format("Script {0} finished successfully.", fileName),
                                 EditorHostResources.script_info_32);
             }
-            if (sdFxRTpWxc.CanFocus)
-                sdFxRTpWxc.Focus();
+            if (editor.CanFocus)
+                editor.Focus();
         }
         
         private void UndoItem_ItemClick(object sender, ItemClickEventArgs e)
@@ -310,14 +308,14 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         /// </summary>
         private void PrintGridItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (IsScriptExecuting(false, true))
+            if (IsScriptBusy(false, true))
                 return;
             PrintGrid();
         }
 
         private void PrintGridQuickItem_ItemClick(object sender, ItemClickEventArgs e)
         {            
-            if (IsScriptExecuting(false, true))
+            if (IsScriptBusy(false, true))
                 return;
 
             PrintGridQuick();
@@ -382,16 +380,16 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 OpenConnection(canCreate);
                 // Focus returns to the script editor only after the connection opened
                 // successfully.
-                ActiveControl = sdFxRTpWxc;
+                ActiveControl = editor;
                 return true;
             }
             catch (Exception ex)
             {
                 if (!silent)
                     InfoBox.Show(this,
-                                 Translator.GetString("$Global_Error"),
+                                 Solution.ProgramName,
                                  "Error",
-                                 Translator.GetString(ex),
+                                 ex.Message,
                                  InfoBoxIcon.Error);
                 return false;
             }

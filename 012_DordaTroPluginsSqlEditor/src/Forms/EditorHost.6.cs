@@ -9,15 +9,13 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DordaTro.Common;
 using DordaTro.Common.Data;
-using DordaTro.Common.Data.SqlScript;
 using DordaTro.Dialogs;
 using DordaTro.Dialogs.InfoBoxDialogs;
-using DordaTro.Plugins.Base.Data;
 using DordaTro.Plugins.Base.Properties;
-using DordaTro.Plugins.Grid.Data.Source;
 using DordaTro.Plugins.Grid.Forms;
 using DordaTro.SqlScript;
 using DordaTro.Plugins.Base;
+using TextRange = Alsing.SourceCode.TextRange;
 
 namespace DordaTro.Plugins.SqlEditor.Forms
 {
@@ -29,10 +27,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // Both status captions and hints are cleared first, so a null connection leaves the
             // status bar empty rather than showing details of an earlier connection.
-            this.ISD4murXWE.Caption = string.Empty;
-            this.PqK4te7oiX.Caption = string.Empty;
-            this.ISD4murXWE.Hint = string.Empty;
-            this.PqK4te7oiX.Hint = string.Empty;
+            this.barStaticItem1.Caption = string.Empty;
+            this.barStaticItem2.Caption = string.Empty;
+            this.barStaticItem1.Hint = string.Empty;
+            this.barStaticItem2.Hint = string.Empty;
 
             if (connection == null)
                 return;
@@ -45,13 +43,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             if (factory != null && !string.IsNullOrWhiteSpace(factory.Name))
                 s = factory.Name;
 
-            this.ISD4murXWE.Caption = s;
-            this.PqK4te7oiX.Caption = string.Format("{0}: {1}", connection.DataSource, connection.Database);
+            this.barStaticItem1.Caption = s;
+            this.barStaticItem2.Caption = string.Format("{0}: {1}", connection.DataSource, connection.Database);
 
             // Hints copy the final captions so text cut off in a narrow status bar can still be
             // read in full as a tooltip.
-            this.ISD4murXWE.Hint = this.ISD4murXWE.Caption;
-            this.PqK4te7oiX.Hint = this.PqK4te7oiX.Caption;
+            this.barStaticItem1.Hint = this.barStaticItem1.Caption;
+            this.barStaticItem2.Hint = this.barStaticItem2.Caption;
         }
         //----------------------------------------------------------------------
         private void ReExecuteScript(ScriptRunMode mode)
@@ -63,8 +61,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             try
             {
-                // A true result stops the run, so nothing is executed against an unsaved script.
-                if (CheckOnNotSaved(silent, true))
+                // A true result stops the run, so nothing starts while another run or save is busy.
+                if (IsScriptBusy(silent, true))
                     return;
 
                 try
@@ -112,14 +110,14 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // The script field is read once into a local, so the null check and the Cancel call
             // see the same instance.
-            SqlPythiaScript script = QtDxbNNffD;
+            SqlPythiaScript script = pythiaScript;
 
             if (script != null)
                 script.Cancel();
 
             // The worker is asked to cancel even when no script is running; the run is stopped
             // both at the script and at the background worker.
-            tR5xTvjllK.CancelAsync();
+            executeWorker.CancelAsync();
         }
         //----------------------------------------------------------------------
         private void FirstNavigateBarItemClick(object sender, ItemClickEventArgs e)
@@ -151,9 +149,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             try
             {
-                // The editor opens only after the unsaved check passes, but the finally block
+                // The editor opens only after the busy check passes, but the finally block
                 // below restarts the worker even on this early return and on errors.
-                if (CheckOnNotSaved(false, true))
+                if (IsScriptBusy(false, true))
                     return;
 
                 var dataSet = this.DataSet;
@@ -174,8 +172,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             finally
             {
                 // This runs on every exit path, including cancel and failure. RunWorkerAsync
-                // throws if the worker is still busy.
-                QuA4Df7kfU.RunWorkerAsync();
+                // throws if the worker is still busy, so a busy worker is left to finish.
+                if (!saveWorker.IsBusy)
+                    saveWorker.RunWorkerAsync();
             }
         }
         //----------------------------------------------------------------------
@@ -203,7 +202,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             }
 
             // Opening a standalone file detaches the editor from its project file before loading.
-            this.ProjectFile = null;
+            InitializeFrame(null);
             LoadFromFile(fileName, false);
         }
         //----------------------------------------------------------------------
@@ -236,30 +235,30 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // last line, and below zero it goes to line 0. With an empty document the first clamp
             // gives -1, and the second clamp raises that to 0.
             int i = GetParseErrorAbsoluteLineIndex(e.ParseError);
-            if (i >= wL5xCiYZQv.Count)
+            if (i >= document.Count)
             {
-                i = wL5xCiYZQv.Count - 1;
+                i = document.Count - 1;
             }
 
             if (i < 0)
                 i = 0;
 
             // The column is not clamped, so it may point past the end of the target line.
-            TextRange range = this.sdFxRTpWxc.Selection.Bounds;
+            TextRange range = this.editor.Selection.Bounds;
 
             // An empty range at the error position places a zero-length selection rather than
             // selecting text.
             range.SetBounds(column, i, column, i);
 
-            this.sdFxRTpWxc.Selection.MakeSelection();
+            this.editor.Selection.MakeSelection();
 
             TextPoint textPoint = new TextPoint(column, i);
 
             // The caret moves after the selection is made, and the view scrolls to it before focus
             // returns to the editor.
-            sdFxRTpWxc.Caret.Position = textPoint;
-            sdFxRTpWxc.ScrollIntoView();
-            sdFxRTpWxc.Focus();
+            editor.Caret.Position = textPoint;
+            editor.ScrollIntoView();
+            editor.Focus();
         }
         //----------------------------------------------------------------------
         private void ResultDockDockStateChanged(object sender, EventArgs e)
@@ -269,36 +268,36 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         //----------------------------------------------------------------------
         private void ConfigResultDock()
         {
-            DockingStyle dockingStyle = this.Gqtxtyhwt1.Dock;
+            DockingStyle dockingStyle = this.outputPanel.Dock;
 
             // When the result dock is at the top or bottom it gets the vertical grid, and when it
             // is at the left or right it gets the horizontal grid. Only a floating or filled
             // result dock falls through to follow the content dock's position.
             if (dockingStyle == DockingStyle.Bottom || dockingStyle == DockingStyle.Top)
             {
-                this.UbKxDxIbag.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
+                this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
                 return;
             }
 
             if (dockingStyle == DockingStyle.Left || dockingStyle == DockingStyle.Right)
             {
-                this.UbKxDxIbag.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
+                this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
                 return;
             }
 
             // Any other content-dock style matches no case, and the current view kind is left
             // unchanged.
-            switch (this.u7bxKEsmn2.Dock)
+            switch (this.panelContainer.Dock)
             {
                 case DockingStyle.Bottom:
                 case DockingStyle.Top:
                 case DockingStyle.Float:
                 case DockingStyle.Fill:
-                    this.UbKxDxIbag.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
+                    this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
                     break;
                 case DockingStyle.Left:
                 case DockingStyle.Right:
-                    this.UbKxDxIbag.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
+                    this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
                     break;
             }
         }
@@ -310,34 +309,34 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         //----------------------------------------------------------------------
         private void ConfigErrorDock()
         {
-            DockingStyle erdockingStyle = this.VJFxw57kEI.Dock;
+            DockingStyle erdockingStyle = this.parseErrorsPanel.Dock;
             // Error-dock layout follows the same rule as the result dock. When it floats or fills,
             // it takes its orientation from the content dock.
             switch (erdockingStyle)
             {
                 case DockingStyle.Float:
                 case DockingStyle.Fill:
-                    switch (this.u7bxKEsmn2.Dock)
+                    switch (this.panelContainer.Dock)
                     {
                         case DockingStyle.Float:
                         case DockingStyle.Bottom:
                         case DockingStyle.Top:
                         case DockingStyle.Fill:
-                            this.FVqxmIEsGB.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
+                            this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
                             break;
                         case DockingStyle.Left:
                         case DockingStyle.Right:
-                            this.FVqxmIEsGB.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
+                            this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
                             break;
                     }
                     break;
                 case DockingStyle.Bottom:
                 case DockingStyle.Top:
-                    this.FVqxmIEsGB.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
+                    this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
                     break;
                 case DockingStyle.Left:
                 case DockingStyle.Right:
-                    this.FVqxmIEsGB.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
+                    this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
                     break;
                 // For styles not listed, such as None, the current view kind is left unchanged.
                 default:
@@ -359,18 +358,18 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // cannot interfere with an execution in progress.
             SqlPythiaScript ioScript = new SqlPythiaScript();
             ioScript.ProjectName = this.Project != null ? this.Project.Name : null;
-            ioScript.ProjectFileName = this.ProjectFile != null ? this.ProjectFile.FileName : null;
+            ioScript.FileName = this.ProjectFile != null ? this.ProjectFile.FileName : null;
 
-            ioScript.LoadIncludedFile += IOScriptLoadIncludedFileEvent;
+            ioScript.LoadIncludedFile += Script_LoadIncludedFile;
 
             var context = new ScriptExecutionContext(this.Connection, null, this.DataSet);
             string sourceCode;
             // Only a valid, non-empty selection is analyzed; otherwise the whole document text is
             // used.
-            if (sdFxRTpWxc.Selection.IsValid && sdFxRTpWxc.Selection.SelLength != 0)
-                sourceCode = sdFxRTpWxc.Selection.Text;
+            if (editor.Selection.IsValid && editor.Selection.SelLength != 0)
+                sourceCode = editor.Selection.Text;
             else
-                sourceCode = wL5xCiYZQv.Text;
+                sourceCode = document.Text;
 
             DbConnection connection = context.Connection;
             // Pools are cleared only for a closed connection whose connection string does not
@@ -404,9 +403,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         //----------------------------------------------------------------------
         void ScriptControl_GetConnection(object sender, ScriptControl.GetConnectionEventArgs e)
         {
-            // While the script is unsaved, the requester is handed a null connection; the check
+            // While the editor is busy, the requester is handed a null connection; the check
             // runs silently.
-            e.Connection = CheckOnNotSaved(true, false) ? null : this.ScriptControl_GetConnection();
+            e.Connection = IsScriptBusy(true, false) ? null : this.ScriptControl_GetConnection();
         }
         //----------------------------------------------------------------------
         void ScriptControl_InfoMessage(object sender, SqlPythiaScript.InfoMessageEventArgs e)
@@ -420,10 +419,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         //----------------------------------------------------------------------
         private void ShowReportBarItemClick(object sender, ItemClickEventArgs e)
         {
-            if (CheckOnNotSaved(false, true))
+            if (IsScriptBusy(false, true))
                 return;
 
-            this.a8exjhGSeD.ShowReport();
+            this.grid.ShowReport();
         }
         //----------------------------------------------------------------------
         private void UpdateElapsedTime()
@@ -431,11 +430,11 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             int now = Environment.TickCount;
             // Environment.TickCount wraps after about 24.9 days, but int subtraction still gives
             // the right difference, because the elapsed time always stays under that span.
-            int diff = now - whUxPf17dJ;
+            int diff = now - runStartTick;
             TimeSpan time = TimeSpan.FromMilliseconds(diff);
             // Hours are not limited to 24. For example, a diff of 3,725,000 ms shows "1:02:05",
             // and 90,000,000 ms shows "25:00:00".
-            BSM40XMhb3.Caption = string.Format("{0}:{1:00}:{2:00}", (int)time.TotalHours, time.Minutes, time.Seconds);
+            barStaticItem3.Caption = string.Format("{0}:{1:00}:{2:00}", (int)time.TotalHours, time.Minutes, time.Seconds);
         }
         //----------------------------------------------------------------------
     }

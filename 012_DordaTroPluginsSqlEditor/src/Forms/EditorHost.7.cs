@@ -15,6 +15,8 @@ using DordaTro.Dialogs.DockControls;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.SqlScript;
+using TextRange = Alsing.SourceCode.TextRange;
+using InfoBoxDialogs = DordaTro.Dialogs.InfoBoxDialogs;
 
 namespace DordaTro.Plugins.SqlEditor.Forms
 {
@@ -32,26 +34,26 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 base.UpdateParameters();
                 var parameters = new SqlScriptParametersObject();
                 parameters.Load();
-                sdFxRTpWxc.ShowEOLMarker = parameters.ShowEOLMarker;
-                sdFxRTpWxc.ShowGutterMargin = parameters.ShowGutterMargin;
-                sdFxRTpWxc.ShowLineNumbers = parameters.ShowLineNumbers;
-                sdFxRTpWxc.ShowScopeIndicator = parameters.ShowScopeIndicator;
-                sdFxRTpWxc.ShowTabGuides = parameters.ShowTabGuides;
-                sdFxRTpWxc.ShowWhitespace = parameters.ShowWhitespace;
-                sdFxRTpWxc.GutterWidth = parameters.GutterWidth;
-                sdFxRTpWxc.SplitView = parameters.SplitView;
+                editor.ShowEOLMarker = parameters.ShowEOLMarker;
+                editor.ShowGutterMargin = parameters.ShowGutterMargin;
+                editor.ShowLineNumbers = parameters.ShowLineNumbers;
+                editor.ShowScopeIndicator = parameters.ShowScopeIndicator;
+                editor.ShowTabGuides = parameters.ShowTabGuides;
+                editor.ShowWhitespace = parameters.ShowWhitespace;
+                editor.GutterWidth = parameters.GutterWidth;
+                editor.SplitView = parameters.SplitView;
                 // Clamps the stored tab size into 1..100, so a saved 0 or negative value becomes 1
                 // and anything above 100 becomes 100; for example 0 gives 1, 4 stays 4, 250 gives
                 // 100.
-                sdFxRTpWxc.TabSize = Math.Min(Math.Max(parameters.TabSize, 1), 100);
-                sdFxRTpWxc.TabsToSpaces = parameters.TabsToSpaces;
-                sdFxRTpWxc.HighLightActiveLine = parameters.HighLightActiveLine;
-                sdFxRTpWxc.HighLightedLineColor = parameters.HighLightedLineColor;
-                sdFxRTpWxc.Indent = parameters.IdentStyle;
-                wL5xCiYZQv.Folding = parameters.Folding;
-                JTOxZ5GNCE = parameters.UnfoldAllOnLoad;
-                chKHuuW8qJ();
-                a8exjhGSeD.UpdateParameters();
+                editor.TabSize = Math.Min(Math.Max(parameters.TabSize, 1), 100);
+                editor.TabsToSpaces = parameters.TabsToSpaces;
+                editor.HighLightActiveLine = parameters.HighLightActiveLine;
+                editor.HighLightedLineColor = parameters.HighLightedLineColor;
+                editor.IndentStyle = parameters.IdentStyle;
+                document.Folding = parameters.Folding;
+                unfoldAllOnLoad = parameters.UnfoldRegionsOnLoad;
+                SetupSyntax();
+                grid.UpdateParameters();
             }
             finally
             {
@@ -85,7 +87,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDocumentChanged(object sender, EventArgs e)
         {
-            if (wL5xCiYZQv.Modified)
+            if (document.Modified)
             {
                 IsSaved = false;
             }
@@ -94,7 +96,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExecuteWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            MM72Rk378u();
+            SaveStoredDataSet();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,9 +104,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // After a run the result grid is left read-only and unmodified, so the output is not
             // taken as an edit.
-            a8exjhGSeD.ReadOnly = true;
-            a8exjhGSeD.IsModified = false;
-            R1CHlKbegA(true);
+            grid.ReadOnly = true;
+            grid.IsModified = false;
+            EnableScriptCommands(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -116,23 +118,23 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            a8exjhGSeD.DataSource = DataSet;
-            a8exjhGSeD.Cursor = Cursors.Default;
-            a8exjhGSeD.ReadOnly = true;
-            a8exjhGSeD.IsModified = false;
-            R1CHlKbegA(true);
+            grid.DataSource = DataSet;
+            grid.Cursor = System.Windows.Forms.Cursors.Default;
+            grid.ReadOnly = true;
+            grid.IsModified = false;
+            EnableScriptCommands(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FoldAllItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            wL5xCiYZQv.FoldAll();
+            document.FoldAll();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UnfoldAllItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            wL5xCiYZQv.UnFoldAll();
+            document.UnFoldAll();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,10 +142,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // Only a document tagged "Loaded" is unfolded, and the tag is cleared first, so the
             // unfold happens once per load and not on every later ready event.
-            if (JTOxZ5GNCE && Convert.ToString(wL5xCiYZQv.Tag) == "Loaded")
+            if (unfoldAllOnLoad && Convert.ToString(document.Tag) == "Loaded")
             {
-                wL5xCiYZQv.Tag = null;
-                wL5xCiYZQv.UnFoldAll();
+                document.Tag = null;
+                document.UnFoldAll();
             }
         }
 
@@ -165,13 +167,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSelectionChange(object sender, EventArgs e)
         {
-            TextRange bounds = sdFxRTpWxc.Selection.Bounds;
+            TextRange bounds = editor.Selection.Bounds;
             if (bounds == null)
             {
-                aBO4oIf7ps.Caption = string.Empty;
+                barStaticItem4.Caption = string.Empty;
                 return;
             }
-            aBO4oIf7ps.Caption = string.Format("{0}:{1}", bounds.FirstRow + 1, bounds.FirstColumn + 1);
+            barStaticItem4.Caption = string.Format("{0}:{1}", bounds.FirstRow + 1, bounds.FirstColumn + 1);
         }
 
         #endregion
@@ -181,14 +183,14 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnEditorKeyDown(object sender, KeyEventArgs e)
         {
-            if (EFExaPtWM7)
+            if (dotPressed)
             {
                 // A key press after a '.' cancels the pending timer with id 2 that the dot
                 // started, so the delayed action only runs if no other key follows within the
                 // delay.
                 WinAPI.KillTimer(this, 2U);
             }
-            EFExaPtWM7 = false;
+            dotPressed = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -196,11 +198,11 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // Only the first '.' starts the timer; further dots while the flag is set do not
             // restart it or add a second timer.
-            if (EFExaPtWM7 || e.KeyChar != '.')
+            if (dotPressed || e.KeyChar != '.')
             {
                 return;
             }
-            EFExaPtWM7 = true;
+            dotPressed = true;
             // Timer id 2 fires after 1000 ms; the same id is used when it is killed.
             WinAPI.SetTimer(this, 2U, 1000U);
         }
@@ -210,7 +212,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // The connection is swapped only when no script is running, so a running script keeps
             // the connection it started with.
-            if (as8H9ZMUAZ(false, true))
+            if (IsScriptBusy(false, true))
             {
                 InfoBox.Show(this, Solution.ProgramName, "Script is running", "Connection cannot be changed while script is running.\r\nPlease wait until script will end up or cancel it.", InfoBoxDialogs.InfoBoxIcon.Warning, InfoBoxDialogs.InfoBoxButtons.Ok);
                 return;
@@ -229,7 +231,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 {
                     // The factory is constructed but never stored; only its constructor runs here.
                     new ConnectionFactory(connectionEditor.SelectedFactory, connectionEditor.SelectedFactoryName, connectionEditor.SelectedFactoryInvariantName, connectionEditor.SelectedFactoryDescription);
-                    var connection = new Connection(connectionEditor.SelectedFactoryInvariantName, connectionEditor.SelectedFactory, connectionEditor.Connection);
+                    var connection = new Connection(connectionEditor.SelectedFactoryInvariantName, connectionEditor.SelectedFactory, connectionEditor.SelectedConnection);
                     try
                     {
                         // The underlying connection is created and opened before being assigned,
@@ -253,7 +255,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // Returns with no message while a script runs, unlike the connection change, which
             // warns.
-            if (as8H9ZMUAZ(false, true))
+            if (IsScriptBusy(false, true))
             {
                 return;
             }
@@ -322,10 +324,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 {
                     // The stream is rewound after reading because the entry is written into it and
                     // the position is left at the end.
-                    if (ZipUtils.ReadEntry(path, WEwxsSmGGY, input))
+                    if (ZipUtils.ReadEntry(path, LayoutResourceName, input))
                     {
                         input.Seek(0L, SeekOrigin.Begin);
-                        tjQxX3SmjI.RestoreLayoutFromStream(input);
+                        dockManager.RestoreLayoutFromStream(input);
                     }
                 }
             }
@@ -357,11 +359,11 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
                 using (var memoryStream = new MemoryStream())
                 {
-                    tjQxX3SmjI.SaveLayoutToStream(memoryStream);
+                    dockManager.SaveLayoutToStream(memoryStream);
                     // Rewound so the archive reads the layout from the start instead of from the
                     // end the save left it at.
                     memoryStream.Seek(0L, SeekOrigin.Begin);
-                    ZipUtils.AddToZip(path, WEwxsSmGGY, memoryStream);
+                    ZipUtils.AddToZip(path, LayoutResourceName, memoryStream);
                 }
             }
             catch (Exception)
@@ -374,7 +376,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         #region Losing changes
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void tjQxX3SmjI_DockPanelClosed(object sender, DockPanelEventArgs e)
+        private void dockManager_DockPanelClosed(object sender, DockPanelEventArgs e)
         {
             // Closing, redocking or resizing a panel changes the layout stored with the project,
             // so these mark the frame unsaved.
@@ -382,13 +384,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void tjQxX3SmjI_FloatWindowDockEnding(object sender, EndDockingEventArgs e)
+        private void dockManager_FloatWindowDockEnding(object sender, EndDockingEventArgs e)
         {
             IsSaved = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void tjQxX3SmjI_FloatWindowSizingEnded(object sender, EndSizingEventArgs e)
+        private void dockManager_FloatWindowSizingEnded(object sender, EndSizingEventArgs e)
         {
             IsSaved = false;
         }
@@ -401,7 +403,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // The layout is read again for the new project before the grid is given the new
             // project file.
             LoadDocksLayout();
-            a8exjhGSeD.ProjectFile = ProjectFile;
+            grid.ProjectFile = ProjectFile;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -409,9 +411,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // Disposed here in addition to the base disposal, and only on an explicit dispose, not
             // from a finalizer.
-            if (disposing && L6Vx1SGivQ != null)
+            if (disposing && components != null)
             {
-                L6Vx1SGivQ.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -7,44 +7,54 @@ using DevExpress.Utils;
 
 using DordaTro.Common;
 
-using DordaTro.UIControls.Controls;
-using DordaTro.UIControls.Utils;
-using DordaTro.UIControls.Forms;
-using DordaTro.UIControls.Components;
 
 using DordaTro.Dialogs;
-using DordaTro.Grid;
 using DordaTro.DataStorage;
 
 using DordaTro.SqlScript;
-using DordaTro.SqlScript.Parser;
 
-using DordaTro.Plugins.Base.Utils;
-using DordaTro.Plugins.Base.Parameters;
-using DordaTro.Plugins.Base.Configuration;
-using DordaTro.Plugins.Base.Components;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.Plugins.Base;
-using DordaTro.Plugins.Grid.Components;
 using DordaTro.Plugins.Grid.Forms;
-using DordaTro.Plugins.SqlEditor.Components;
 
 namespace DordaTro.Plugins.SqlEditor.Forms
 {
 	public partial class EditorHost : BaseFrame
 	{
-		private class TableAutoCompleteItem
+		private class TableEntry
 		{
-			public TableAutoCompleteItem()
+			public TableEntry()
 			{
 				m_def_list = new List<string>();
 			}
 
-			public string СatalogName { get; set; }
+			/// <summary>
+			/// A table named in a FROM or JOIN clause; an empty alias adds none.
+			/// </summary>
+			public TableEntry(string catalog, string schema, string table, string alias) : this()
+			{
+				CatalogName = catalog;
+				SchemaName = schema;
+				TableName = table;
+				if (!string.IsNullOrEmpty(alias))
+					m_def_list.Add(alias);
+			}
+
+			public string CatalogName { get; set; }
 			public string SchemaName { get; set; }
 			public string TableName { get; set; }
 
 			public List<string> m_def_list { get; }
+
+			public List<string> GetAliases()
+			{
+				return m_def_list;
+			}
+
+			public string GetDatabaseName()
+			{
+				return CatalogName;
+			}
 
 			public override string ToString()
 			{
@@ -61,7 +71,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 				// With an empty column list s stays null and concatenates as empty, so only the
 				// prefix remains, e.g. "[db].[dbo].[Orders]: "; with columns Id and Name it reads
 				// "[db].[dbo].[Orders]: Id, Name".
-				return string.Format("[{0}].[{1}].[{2}]: ", СatalogName, SchemaName, TableName) + s;
+				return string.Format("[{0}].[{1}].[{2}]: ", CatalogName, SchemaName, TableName) + s;
 			}
 
 			/// <summary>
@@ -69,12 +79,12 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			/// override object.Equals, so hash-based collections and Contains still compare by
 			/// reference.
 			/// </summary>
-			public bool Equals(TableAutoCompleteItem ti)
+			public bool Equals(TableEntry ti)
 			{
 				if (ti == null)
 					return false;
 
-				if (string.Compare(this.СatalogName, ti.СatalogName, ignoreCase: true) == 0 &&
+				if (string.Compare(this.CatalogName, ti.CatalogName, ignoreCase: true) == 0 &&
 					string.Compare(this.SchemaName, ti.SchemaName, ignoreCase: true) == 0 &&
 					string.Compare(this.TableName, ti.TableName, ignoreCase: true) == 0)
 					return true;
@@ -88,7 +98,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			/// </summary>
 			public bool Equals(string catalog, string schema, string table)
 			{
-				if (string.Compare(this.СatalogName, catalog, ignoreCase: true) == 0 &&
+				if (string.Compare(this.CatalogName, catalog, ignoreCase: true) == 0 &&
 					string.Compare(this.SchemaName, schema, ignoreCase: true) == 0 &&
 					string.Compare(this.TableName, table, ignoreCase: true) == 0)
 					return true;

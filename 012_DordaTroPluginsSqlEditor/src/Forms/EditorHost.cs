@@ -1,9 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 
 using DevExpress.XtraBars;
@@ -26,7 +28,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 {
     public partial class EditorHost : BaseFrame
     {
-        internal const int UserMessage = 1025;
+        // WM_APP + 1: Mono uses WM_USER + 1 (1025) for its own mouse-enter message.
+        internal const int UserMessage = 0x8001;
         internal const uint FirstFlag = 1u;
         internal const uint SecondFlag = 2u;
         internal const string LayoutResourceName = "Layout.pythialayout";
@@ -35,6 +38,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
         private readonly SynchronizationContext context = SynchronizationContext.Current;
         private SqlPythiaScript pythiaScript = null;
+
+        private static readonly Encoding PlainTextCodePage = Encoding.UTF8;
+        private static readonly Color SeparatorColor = Color.Gainsboro;
+
+        private bool unfoldAllOnLoad;
+        private bool dotPressed;
+        private int runStartTick;
 
         private int state;
         private bool isLoading;
@@ -127,6 +137,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         public EditorHost()
         {
             InitializeComponent();
+            SetupIcons();
+            SetupSyntax();
         }
 
         #region Inherited
@@ -173,7 +185,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 if (DataSet != null)
                     grid.UpdateTableProperties();
 
-                SaveChanges(grid);
+                grid.SaveToDataSet();
 
                 if (grid.IsModified)
                 {
@@ -217,27 +229,27 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
             KeyboardAction k;
 
-            k = new KeyboardAction(Keys.Space, false, true, false, false, new ActionDelegate(HandleCtrlSpace));
+            k = new KeyboardAction(Keys.Space, false, true, false, false, new ActionDelegate(HandleEditorKeyPressOver));
 
             editor.KeyboardActions.Add(k);
 
-            k = new KeyboardAction(Keys.G, false, true, false, true, new ActionDelegate(HandleCtrlG));
+            k = new KeyboardAction(Keys.G, false, true, false, true, new ActionDelegate(HandleEditorKeypressGo));
 
             editor.KeyboardActions.Add(k);
 
-            k = new KeyboardAction(Keys.F, false, true, false, true, new ActionDelegate(HandleCtrlF));
+            k = new KeyboardAction(Keys.F, false, true, false, true, new ActionDelegate(HandleEditorKeypressFind));
             
             editor.KeyboardActions.Add(k);
 
-            k = new KeyboardAction(Keys.H, false, true, false, true, new ActionDelegate(HandleCtrlH));
+            k = new KeyboardAction(Keys.H, false, true, false, true, new ActionDelegate(HandleEditorKeypressReplace));
 
             editor.KeyboardActions.Add(k);
 
-            InitializeEditor();
+            UpdateParameters();
 
             // Assign special icons:
 
-            editor.GutterIcons.Images[1] = LoadImage(Assembly.GetExecutingAssembly(), "Images.bookmark_17.png");
+            editor.GutterIcons.Images[1] = Utils.GetEmbeddedResourceImage(Assembly.GetExecutingAssembly(), "Images.bookmark_17.png");
         }
 
         private void SetupSyntax()
@@ -453,6 +465,53 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 DataCache.MainCache.RemoveDataSet(DetailsProject.ID);
 
             FireDataSetRecreated();
+        }
+
+        #endregion
+
+        #region Helpers
+
+        /// <summary>
+        /// Hands the editor's connection to the script stick and shows it in the status bar, once
+        /// per connection.
+        /// </summary>
+        private void AttachConnection(DbConnection connection)
+        {
+            if (scriptControl.Connection == connection)
+                return;
+
+            scriptControl.Connection = connection;
+            ChangeStatusBarButtons(connection);
+        }
+
+        /// <summary>
+        /// The editor line of a parse error: errors count lines from the start of the run text,
+        /// which starts ScriptOffset.Y lines down the editor.
+        /// </summary>
+        private int GetParseErrorAbsoluteLineIndex(SqlPythiaScript.ParseError error)
+        {
+            return error.Line + parseErrorsDock.ScriptOffset.Y;
+        }
+
+        /// <summary>
+        /// A name needs brackets when it starts with a digit or holds anything but letters,
+        /// digits and underscores.
+        /// </summary>
+        private static bool RequiresBrackets(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+                return false;
+
+            if (char.IsDigit(name[0]))
+                return true;
+
+            foreach (char c in name)
+            {
+                if (!char.IsLetterOrDigit(c) && c != '_')
+                    return true;
+            }
+
+            return false;
         }
 
         #endregion

@@ -10,6 +10,11 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 {
     public partial class SyntaxParametersForm : BaseForm
     {
+        public SyntaxParametersForm()
+        {
+            InitializeComponent();
+        }
+
         private class TreeListNodeSyntax : TreeListNode
         {
             public TreeListNodeSyntax() : base(0, null)

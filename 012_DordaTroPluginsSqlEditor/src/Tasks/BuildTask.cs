@@ -153,10 +153,10 @@ namespace DordaTro.Plugins.SqlEditor.Tasks
 			switch (uoPythiaScript.Result)
 			{
 				case SqlPythiaScript.ScriptResult.Success:
-					this.State = TaskState.Success;
+					this.State = TaskState.Finished;
 					break;
 				case SqlPythiaScript.ScriptResult.Failure:
-					this.State = TaskState.Failure;
+					this.State = TaskState.Failed;
 					break;
 				case SqlPythiaScript.ScriptResult.Cancelled:
 					this.State = TaskState.Cancelled;
@@ -176,7 +176,7 @@ namespace DordaTro.Plugins.SqlEditor.Tasks
 		    loMessage.DateStamp = e.InfoMessage.Time;
 		    loMessage.ErrorCode = e.InfoMessage.Code;
 		    loMessage.Message = e.InfoMessage.Message;
-		    loMessage.Kind = TaskMessage.MessageKind.Message;
+		    loMessage.Kind = TaskMessage.MessageKind.Info;
 		    base.Messages.Add(loMessage);
 	    }
 

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using DordaTro.SqlPythia.Actions;
 
-using DordaTro.Plugins.Properties;
-using DordaTro.SQLScript;
 
 using DevExpress.Utils;
 
@@ -18,7 +16,6 @@ using DevExpress.XtraEditors.Controls;
 using DordaTro.Plugins.Base;
 using DordaTro.Common;
 using DordaTro.Plugins.Base.Forms;
-using DordaTro.Plugins.Base.Actions;
 
 using DordaTro.Dialogs;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -57,7 +56,7 @@ namespace DordaTro.SqlPythia
 
 					// Project & solution stuff
 					Solution.CurrentSolutionChanged += OnSolutionStateChanged;
-					Solution.SolutionActiveConfigurationChanged += Solution_SolutionActiveConfigurationChanged;
+					Solution.SolutionActiveConfigurationChanged += UpdateSolutionCheckedState;
 					Solution.SolutionConfigurationsChanged += OnActiveSolutionChanged;
 					Project.CurrentProjectChanged += OnProjectListChanged;
 					Project.ProjectActiveConfigurationChanged += UpdateProjectCheckedState;
@@ -137,6 +136,7 @@ namespace DordaTro.SqlPythia
 		{
 			// Restore layout if specified
 			RestoreLayout();
+			RestoreFileBackupsForm.RestoreBackupFiles();
 		}
 
 		private void OpenCommandLineFiles()
@@ -155,7 +155,11 @@ namespace DordaTro.SqlPythia
 					{
 						case '/':
 						case '\\':
-							continue;
+							// Under Unix an absolute path starts with '/' too: only a name that is
+							// no file is a switch.
+							if (!File.Exists(filename))
+								continue;
+							break;
 					}
 					string extension = Path.GetExtension(filename);
 					// A solution is loaded only when none is current. Any later solution argument
@@ -196,7 +200,7 @@ namespace DordaTro.SqlPythia
 		{
 			// Comparison is case-insensitive. Every group is scanned because the same file can
 			// appear in more than one.
-			foreach (DevExpress.XtraNavBar.NavBarItemLink navElement in V2GfKlarBI.ItemLinks)
+			foreach (DevExpress.XtraNavBar.NavBarItemLink navElement in pinnedSolutionsGroup.ItemLinks)
 			{
 				DevExpress.XtraNavBar.NavBarItem item = navElement.Item;
 				if (item == null) continue;
@@ -252,7 +256,7 @@ namespace DordaTro.SqlPythia
 			try
 			{
 				// Saving is skipped when this Tag is nonzero or cannot be converted to a number.
-				if (Convert.ToInt32(V2GfKlarBI.Tag) != 0)
+				if (Convert.ToInt32(pinnedSolutionsGroup.Tag) != 0)
 					return;
 			}
 			catch (Exception)
@@ -266,7 +270,7 @@ namespace DordaTro.SqlPythia
 			int index = 1;
 			int pinned = 0;
 
-			foreach (DevExpress.XtraNavBar.NavBarItemLink navBarGroup in V2GfKlarBI.ItemLinks)
+			foreach (DevExpress.XtraNavBar.NavBarItemLink navBarGroup in pinnedSolutionsGroup.ItemLinks)
 			{
 				DevExpress.XtraNavBar.NavBarItem navBarItem = navBarGroup.Item;
 				if (navBarItem == null)

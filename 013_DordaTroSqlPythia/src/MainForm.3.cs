@@ -11,10 +11,6 @@ using DordaTro.SqlPythia.Editors.Shared.DockControls;
 using DordaTro.SqlPythia.Editors.Shared;
 using DordaTro.Plugins;
 using DordaTro.Common;
-using DordaTro.Plugins.Base.Options;
-using DordaTro.SqlPythia.Options;
-using DordaTro.SqlPythia.WaterMarker;
-using DordaTro.SqlPythia.Workspace;
 using DordaTro.Dialogs;
 using DordaTro.Dialogs.InfoBoxDialogs;
 
@@ -112,10 +108,10 @@ namespace DordaTro.SqlPythia
 				var pref = new CommonParametersObject();
 				UpdateSettings(pref);
 
-				pref.DefaultDbConnectionBank = DordaTro.Dialogs.DockControls.DbExplorer.InitialBank;
+				pref.DefaultDataSourceBank = DordaTro.Dialogs.DockControls.DbExplorer.InitialBank;
 				pref.DefaultSnippetBank = SnippetsExplorer.InitialBank;
 				pref.WindowState = WindowState;
-				pref.WindowPosition = WindowBoundsText();
+				pref.WindowBounds = WindowBoundsText;
 
 				pref.Save();
 
@@ -123,7 +119,7 @@ namespace DordaTro.SqlPythia
 				// The layout is written only after the preferences are saved. If saving the
 				// preferences throws, the outer catch skips the layout as well. A failure saving
 				// the layout is ignored on its own.
-				var file = Program.GetFullFileName(@"DxRibbonLayout");
+				var file = Parameters.LayoutFileName;
 				if (!string.IsNullOrWhiteSpace(file))
 				{
 					try
@@ -462,6 +458,7 @@ namespace DordaTro.SqlPythia
 					var cn = new Connection(dlg.SelectedFactoryInvariantName, dlg.SelectedFactory, dlg.SelectedConnection);
 
 					cn.Close();
+					new System.Data.SqlServerCe.SqlCeEngine(connectionString).CreateDatabase();
 				}
 			}
 		}
@@ -494,6 +491,7 @@ namespace DordaTro.SqlPythia
 					var cn = new Connection(dlg.SelectedFactoryInvariantName, dlg.SelectedFactory, dlg.SelectedConnection);
 
 					cn.Close();
+					new System.Data.SqlServerCe.SqlCeEngine(connectionString).CreateDatabase();
 				}
 			}
 		}

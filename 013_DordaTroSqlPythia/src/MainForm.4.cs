@@ -210,7 +210,7 @@ namespace DordaTro.SqlPythia
 				{
 					using (new WaitCursor())
 					{
-						using (DbConnection connection = solution.GetConnection())
+						using (DbConnection connection = solution.CreateConnection())
 						{
 							connection.Open();
 							connection.Close();
@@ -229,7 +229,7 @@ namespace DordaTro.SqlPythia
 					return;
 
 				// Only the active configuration is updated.
-				solution.ActiveConfiguration.Provider = editor.SelectedFactoryInvariantName;
+				solution.ActiveConfiguration.ProviderInvariantName = editor.SelectedFactoryInvariantName;
 				solution.ActiveConfiguration.ConnectionString = editor.SelectedConnectionString;
 			}
 		}
@@ -271,14 +271,14 @@ namespace DordaTro.SqlPythia
 		}
 
 		/// <summary>
-		/// Looks for the file first in V2GfKlarBI, where a match changes nothing. A match in the
+		/// Looks for the file first in pinnedSolutionsGroup, where a match changes nothing. A match in the
 		/// recent list moves to the top of that list. A match in the pinned list moves to the top
 		/// of the recent list, and its Pinned flag is not changed here. String.Compare is
 		/// case-sensitive, so paths differing only in case count as different files.
 		/// </summary>
 		private void AddToRecentFiles(Solution solution, String fileName)
 		{
-			foreach (NavBarItemLink linkFiles in this.V2GfKlarBI.ItemLinks)
+			foreach (NavBarItemLink linkFiles in this.pinnedSolutionsGroup.ItemLinks)
 			{
 				var item = linkFiles.Item;
 				if (item == null || item.Tag == null || !(item.Tag is MruFile))
@@ -377,7 +377,7 @@ namespace DordaTro.SqlPythia
 						CheckState = CheckState.Checked,
 						Enabled = true
 					};
-					item.SetTag(chkFiles[i]);
+					item.Tag = chkFiles[i];
 
 					chkItems[i] = item;
 				}
@@ -401,7 +401,7 @@ namespace DordaTro.SqlPythia
 							if (listItem.CheckState != CheckState.Checked)
 								continue;
 
-							var doc = listItem.GetTag() as BaseFrame;
+							var doc = listItem.Tag as BaseFrame;
 							if (doc == null)
 								continue;
 

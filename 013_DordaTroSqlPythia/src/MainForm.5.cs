@@ -75,7 +75,7 @@ namespace DordaTro.SqlPythia
             if (null == project)
                 return defines;
 
-            ProjectDefineCollection projectDefines = (ProjectDefineCollection)((null != project) ? project.Defines : null);
+            ProjectDefineCollection projectDefines = (ProjectDefineCollection)((null != project) ? project.CurrentDefines : null);
             // The dialog is skipped only when there are no defines and no runner command. In that
             // case nothing is collected.
             if (null == projectDefines || projectDefines.Count <= 0)
@@ -85,13 +85,13 @@ namespace DordaTro.SqlPythia
             }
 
             ProjectConfiguration projectConfiguration = new ProjectConfiguration();
-            projectConfiguration.Provider = project.Provider;
+            projectConfiguration.ProviderInvariantName = project.Provider;
             projectConfiguration.ConnectionString = project.ConnectionString;
             // Provider and connection string are replaced together, so a blank project provider
             // never pairs with the project's own connection string.
-            if (string.IsNullOrWhiteSpace(projectConfiguration.Provider) && null != project.Solution)
+            if (string.IsNullOrWhiteSpace(projectConfiguration.ProviderInvariantName) && null != project.Solution)
             {
-                projectConfiguration.Provider = project.Solution.Provider;
+                projectConfiguration.ProviderInvariantName = project.Solution.Provider;
                 projectConfiguration.ConnectionString = project.Solution.ConnectionString;
             }
 
@@ -149,7 +149,7 @@ namespace DordaTro.SqlPythia
                 return defines;
 
             SolutionConfiguration solutionConfiguration = new SolutionConfiguration();
-            solutionConfiguration.Provider = solution.Provider;
+            solutionConfiguration.ProviderInvariantName = solution.Provider;
             solutionConfiguration.ConnectionString = solution.ConnectionString;
 
             foreach (SolutionDefine define in solution.CurrentDefines)
@@ -157,7 +157,7 @@ namespace DordaTro.SqlPythia
 
             DefineDescriptorClass descriptor = new DefineDescriptorClass(solutionConfiguration.Defines);
             String provider = ((IConnectionSource)solution).Provider;
-            String connectionString = solution.GetConnectionString();
+            String connectionString = solution.ConnectionString;
 
             // There is no runner command at solution level, so the dialog appears only when there
             // are defines to edit.

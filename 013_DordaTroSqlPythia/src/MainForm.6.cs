@@ -245,7 +245,7 @@ namespace DordaTro.SqlPythia
             }
 
             DataView dataView;
-            Defines defines = BuildProjectDefines(out dataView); 
+            Defines defines = CollectDefines(out dataView); 
             // A null result ends the command without opening the compiler.
             if (defines == null)
                 return;

@@ -222,8 +222,8 @@ namespace DordaTro.SqlPythia
 			}
 	
 			// An unknown file is appended at the end of the group, not inserted at the top.
-			file = new DordaTro.SqlPythia.Actions.MruFile() { FileType = DordaTro.SqlPythia.Actions.MruFile.MruFileType.Script, FileName = fileName, Pinned = false, Created = Solution.UtcNow };
-			file.LastCreated = DateTime.Now;
+			file = new DordaTro.SqlPythia.Actions.MruFile() { FileType = DordaTro.SqlPythia.Actions.MruFile.MruFileType.Script, FileName = fileName, Pinned = false, Created = DateTime.UtcNow };
+			file.LastUsed = DateTime.Now;
 			item = new NavBarItem() { Caption = Path.GetFileName(file.FileName), Hint = file.FileName, Tag = file };
 			item.LinkClicked += new NavBarLinkEventHandler(OnRecentFileLinkClicked);
 			otherFilesGroup.ItemLinks.Add(item);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Bars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
@@ -26,7 +25,6 @@ using DordaTro.SqlPythia.Actions;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.SqlPythia.Editors.Shared.DockControls;
-using DordaTro.Plugins.DataStorage;
 
 namespace DordaTro.SqlPythia
 {
@@ -170,7 +168,7 @@ namespace DordaTro.SqlPythia
         {
             try
             {
-                BaseFrame frame = this.GetCurrentFrame<BaseFrame>(false);
+                BaseFrame frame = this.GetActiveFrame<BaseFrame>(false);
                 if (frame != null)
                 {
                     // A frame that handles its own help takes precedence. Otherwise, or with no

@@ -7,15 +7,11 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DordaTro.Common;
-using DordaTro.DataStorage.Forms;
 using DordaTro.Dialogs;
 using DordaTro.Dialogs.InfoBoxDialogs;
 using DordaTro.Plugins.Base;
-using DordaTro.Plugins.Base.Docking;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.SqlScript;
-using DordaTro.SqlScript.Synchro;
-using DordaTro.SqlScript.Transformation;
 using Utils = DordaTro.Common.Utils;
 
 namespace DordaTro.SqlPythia
@@ -34,7 +30,7 @@ namespace DordaTro.SqlPythia
                 if (string.IsNullOrWhiteSpace(keyFileName) || !File.Exists(keyFileName))
                     return false;
 
-                License license;
+                DordaTro.Common.License license;
                 byte[] decodedKey;
 
                 using (var reader = new FileStream(keyFileName, FileMode.Open))
@@ -45,7 +41,7 @@ namespace DordaTro.SqlPythia
                 }
 
                 using (var reader = new MemoryStream(decodedKey))
-                    license = Utils.DeserializeObject<License>(reader);
+                    license = Utils.DeserializeObject<DordaTro.Common.License>(reader);
 
                 var checker = new Licensing(license);
                 checker.UpdateHardwareID();
@@ -90,11 +86,11 @@ namespace DordaTro.SqlPythia
                     decodedKey = Utils.DecodeAndDecrypt(memoEditor.Text);
                 }
 
-                License license;
+                DordaTro.Common.License license;
                 using (var reader = new MemoryStream(decodedKey))
                 {
                     reader.Seek(0, SeekOrigin.Begin);
-                    license = Utils.DeserializeObject<License>(reader);
+                    license = Utils.DeserializeObject<DordaTro.Common.License>(reader);
                 }
 
                 var checker = new Licensing(license);

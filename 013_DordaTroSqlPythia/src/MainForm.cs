@@ -168,7 +168,7 @@ namespace DordaTro.SqlPythia
                     return;
                 }
 
-                if (InfoBox.Show(this, Parameters.ApplicationName, "Connection is not configured. Do you want to configure it?", "Connection is not configured or configuration is not complete. Do you want to configure it?", InfoBoxIcon.Question, InfoBoxButtons.YesNo) != DialogResult.Yes)
+                if (InfoBox.Show(this, Parameters.ApplicationName, "Connection is not configured. Do you want to configure it?", "Connection is not configured or configuration is not complete. Do you want to configure it?", InfoBoxIcon.Question, InfoBoxButtons.YesNo) != (int)DialogResult.Yes)
                 {
                     return;
                 }

@@ -13,6 +13,7 @@ using DordaTro.Plugins.Report;
 using DordaTro.Plugins.Report.Forms;
 using DordaTro.Plugins.Cards;
 using DordaTro.Plugins.Grid;
+using DordaTro.Plugins.Layout;
 using DordaTro.SqlScript;
 using DordaTro.SqlScript.UI;
 using DevExpress.XtraGrid.Localization;
@@ -106,6 +107,11 @@ namespace DordaTro.SqlPythia
             get { return "DordaTro Sql Pythia"; }
         }
 
+        internal static DataCache DataCache
+        {
+            get { return DataCache.MainCache; }
+        }
+
         internal static string GetUserDataFolder()
         {
             string result = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -131,6 +137,7 @@ namespace DordaTro.SqlPythia
 		       ItemTemplate.RegisterTemplateType(typeof(ChartTemplate));
 		       ItemTemplate.RegisterTemplateType(typeof(PivotTemplate));
 		       ItemTemplate.RegisterTemplateType(typeof(CardsTemplate));
+		       ItemTemplate.RegisterTemplateType(typeof(LayoutTemplate));
 		   }
 
         internal static void RegisterCommonParameters()

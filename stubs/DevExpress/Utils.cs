@@ -101,7 +101,7 @@ namespace DevExpress.Utils
         public ImageCollection() { list.ColorDepth = ColorDepth.Depth32Bit; }
         public ImageCollection(IContainer container) : this() { if (container != null) container.Add(this); }
         public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
-        public ImageList.ImageCollection Images { get { return list.Images; } }
+        public ImageCollectionImages Images { get { return new ImageCollectionImages(list.Images); } }
         public ImageList ImageList { get { return list; } }
         /// <summary>Takes the streamer's images; a missing stream (no resource) leaves the list as it is.</summary>
         public ImageCollectionStreamer ImageStream
@@ -129,5 +129,21 @@ namespace DevExpress.LookAndFeel
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public void SetSkinStyle(string skinName) { SkinName = skinName; }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public partial class ImageCollectionImages : System.Collections.IEnumerable
+    {
+        readonly System.Windows.Forms.ImageList.ImageCollection images;
+        internal ImageCollectionImages(System.Windows.Forms.ImageList.ImageCollection images) { this.images = images; }
+        public int Count { get { return images.Count; } }
+        public System.Drawing.Image this[int index] { get { return images[index]; } }
+        public int Add(System.Drawing.Image image) { images.Add(image); return images.Count - 1; }
+        public void AddRange(System.Drawing.Image[] range) { images.AddRange(range); }
+        public void Clear() { images.Clear(); }
+        public void SetKeyName(int index, string name) { images.SetKeyName(index, name); }
+        public System.Collections.IEnumerator GetEnumerator() { return images.GetEnumerator(); }
     }
 }

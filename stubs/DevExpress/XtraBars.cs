@@ -177,8 +177,17 @@ namespace DevExpress.XtraBars
         object editValue;
         public RepositoryItem Edit { get; set; }
         public int EditHeight { get; set; }
-        public object EditValue { get { return editValue; } set { editValue = value; UpdateViews(); } }
-        internal override ToolStripItem CreateView(BarItemLink link, bool asMenu) { return new ToolStripLabel(); }
+        public object EditValue { get { return editValue; } set { if (Equals(editValue, value)) return; editValue = value; UpdateViews(); RaiseEditValueChanged(); } }
+        internal override ToolStripItem CreateView(BarItemLink link, bool asMenu)
+        {
+            DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit lookup = Edit as DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit;
+            if (lookup == null)
+                return new ToolStripLabel();
+            ToolStripComboBox combo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDown, AutoSize = false, Width = 160 };
+            combo.DropDown += delegate { combo.Items.Clear(); System.Collections.IEnumerable rows = lookup.DataSource as System.Collections.IEnumerable; if (rows != null) foreach (object row in rows) { System.ComponentModel.PropertyDescriptor p = string.IsNullOrEmpty(lookup.ValueMember) ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[lookup.ValueMember]; combo.Items.Add(p == null ? row : p.GetValue(row)); } };
+            combo.SelectedIndexChanged += delegate { if (combo.SelectedItem != null) EditValue = combo.SelectedItem; };
+            return combo;
+        }
         internal override void UpdateView(ToolStripItem v) { base.UpdateView(v); if (editValue != null) v.Text = Convert.ToString(editValue); }
     }
 
@@ -311,6 +320,7 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public void ShowPopup(Point screenPoint)
         {
+            if (RaiseBeforePopup()) return;
             ContextMenuStrip menu = new ContextMenuStrip();
             ItemLinks.Fill(menu.Items, true);
             menu.Closed += delegate { foreach (BarItemLink l in ItemLinks) l.View = null; };

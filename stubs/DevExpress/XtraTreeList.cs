@@ -288,7 +288,7 @@ namespace DevExpress.XtraTreeList
             get { return focused; }
             set { SetFocus(value); }
         }
-        public void SetFocusedNode(TreeListNode node) { SetFocus(node); }
+        public int SetFocusedNode(TreeListNode node) { SetFocus(node); return node == null ? -1 : node.Id; }
 
         void SetFocus(TreeListNode node)
         {

@@ -1,7 +1,6 @@
 using System;
 
 using DordaTro.DataStorage;
-using DordaTro.Common.FolderAccess;
 
 namespace DordaTro.SqlPythia.Actions
 {

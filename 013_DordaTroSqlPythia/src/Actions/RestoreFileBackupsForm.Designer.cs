@@ -138,7 +138,7 @@ namespace DordaTro.SqlPythia.Actions
 			// colDateStamp
 			// 
 			this.colDateStamp.Caption = "Date";
-			this.colDateStamp.FieldName = "Date";
+			this.colDateStamp.FieldName = "DateStamp";
 			this.colDateStamp.Name = "colDateStamp";
 			this.colDateStamp.Visible = true;
 			this.colDateStamp.VisibleIndex = 1;

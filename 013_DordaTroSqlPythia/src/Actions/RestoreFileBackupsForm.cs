@@ -15,6 +15,11 @@ namespace DordaTro.SqlPythia.Actions
 {
 	public partial class RestoreFileBackupsForm : global::DordaTro.Dialogs.BaseForm
 	{
+		public RestoreFileBackupsForm()
+		{
+			InitializeComponent();
+		}
+
 		public static void RestoreBackupFiles()
 		{
 			// The dialog opens only when at least one catalogued backup file still exists.

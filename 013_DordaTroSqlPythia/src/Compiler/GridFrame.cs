@@ -9,7 +9,6 @@ namespace DordaTro.SqlPythia.Compiler
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using App.Core;
     using DordaTro.Plugins.Grid.Forms;
 
     public partial class GridFrame : XtraUserControl
@@ -22,10 +21,6 @@ namespace DordaTro.SqlPythia.Compiler
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GridFrame()
         {
-            Bootstrap.Initialize();
-            // Runs before InitializeComponent, so the registered instance still has null grid, bar
-            // and image fields. Nothing reached from this call may use them.
-            RegisterInstance(this);
             InitializeComponent();
         }
 

@@ -44,6 +44,12 @@ namespace DordaTro.SqlPythia.Editors.Data
         {
             _XmlName = value;
         }
+        /// <summary>
+        /// A row appended in the banks grid; the editor names it and creates its file.
+        /// </summary>
+        public SnippetBank() : this(string.Empty)
+        {
+        }
         public SnippetBank(string name)
         {
             _Name = name;

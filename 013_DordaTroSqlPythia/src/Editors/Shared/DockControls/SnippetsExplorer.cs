@@ -302,9 +302,9 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             if (string.IsNullOrEmpty(bank))
                 bank = DefaultBank;
 
-            // InitialBank receives the value computed by InitialActiveBank, and RefreshBanks reads
-            // it back as the bank to select.
-            InitialBank = bank;
+            // InitialBank receives the bank's name, and RefreshBanks reads it back as the bank to
+            // select.
+            InitialBank = CurrentBankName;
 
             // InitialActiveBank already returns the full ".bank" file path, so the storage is
             // opened on that file rather than on a bare bank name.
@@ -319,7 +319,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             {
                 foreach (SortableSnippet snippet in snippets)
                 {
-                    treeSnippets.AddObject(snippet, snippet.Name);
+                    treeSnippets.DataSource.Add(new SnippetNode(snippet, snippet.Name));
                 }
             }
             finally
@@ -396,7 +396,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         /// <summary>
         /// Called when add snippet button clicked
         /// </summary>
-        void mnuSnippetAdd_ItemClick(object sender, ItemClickEventArgs e)
+        internal void mnuSnippetAdd_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The storage stays null until a bank has been loaded by RefreshTree.
             if (storage == null)
@@ -427,7 +427,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 if (te.ShowDialog(this) == DialogResult.OK)
                 {
                     storage.SaveObject(snippet);
-                    treeSnippets.UpdateObjectPath(snippet, (string)snippet.Name);
+                    treeSnippets.DataSource.Add(new SnippetNode(snippet, snippet.Name));
                 }
             }
         }
@@ -435,7 +435,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         /// <summary>
         /// Called when edit snippet button clicked
         /// </summary>
-        void mnuSnippetEdit_ItemClick(object sender, ItemClickEventArgs e)
+        internal void mnuSnippetEdit_ItemClick(object sender, ItemClickEventArgs e)
         {
             SortableSnippet snippet = treeSnippets.FocusedObject as SortableSnippet;
 
@@ -450,7 +450,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                     // The node is removed and added again so the tree files it under the possibly
                     // changed name.
                     treeSnippets.RemoveObject(snippet);
-                    treeSnippets.AddObject(snippet, snippet.Name);
+                    treeSnippets.DataSource.Add(new SnippetNode(snippet, snippet.Name));
                 }
             }
         }
@@ -458,7 +458,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         /// <summary>
         /// Called when remove snippet button clicked
         /// </summary>
-        void mnuSnippetRemove_ItemClick(object sender, ItemClickEventArgs e)
+        internal void mnuSnippetRemove_ItemClick(object sender, ItemClickEventArgs e)
         {
             SortableSnippet snippet = treeSnippets.FocusedObject as SortableSnippet;
             if (snippet == null)

@@ -416,7 +416,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                     return;
 
                 var projectFile = new DordaTro.Plugins.Base.ProjectFile();
-                projectFile.AssignTemplate((DordaTro.Plugins.Base.ItemTemplate)theDialog.Template);
+                projectFile.AssignTemplate((DordaTro.Plugins.Base.ItemTemplate)theDialog.SelectedTemplate);
 
                 projectFile.Template.CreateDefaultTasks();
                 projectFile.Name = theDialog.SelectedName;

@@ -10,6 +10,7 @@ using DordaTro.Plugins.Base.Forms;
 using DordaTro.Common;
 using DevExpress.XtraEditors;
 using Contracts;
+using InfoBoxDialogs = DordaTro.Dialogs.InfoBoxDialogs;
 
 namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 {
@@ -45,12 +46,12 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             string extension = Path.GetExtension(newName);
             newName = Path.ChangeExtension(newName, null);
 
-            DialogResult result;
+            int result;
             result = InfoBox.InputQuery(this, Solution.ProgramName, "New name:", "Please enter new item name (without extension).",
                 InfoBoxDialogs.InfoBoxIcon.QuestionMarkBlue, InfoBoxDialogs.InfoBoxButtons.OKCancel, null,
-                DialogResult.OK, DialogResult.Cancel, ref newName);
+                1, 2, ref newName);
 
-            if (result != DialogResult.OK)
+            if (result != (int)DialogResult.OK)
                 return;
 
             // The original extension is put back, so "summary" becomes "summary.sql". A name that
@@ -192,7 +193,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
             if (InfoBox.Show(this, Program.Name, string.Format("Do you want to delete item \"{0}\"", focusedFile.Name),
                 "Please confirm delete of selected item.",
-                InfoBoxDialogs.InfoBoxIcon.Question, InfoBoxDialogs.InfoBoxButtons.OKCancel) != DialogResult.OK)
+                InfoBoxDialogs.InfoBoxIcon.Question, InfoBoxDialogs.InfoBoxButtons.OKCancel) != (int)DialogResult.OK)
                 return;
 
             // The full path is read before the file leaves the tree and project, because it is
@@ -247,7 +248,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 Project project = SelectedProject;
                 if (project == null)
                     return null;
-                return project.FullPath;
+                return project.Directory;
             }
         }
 

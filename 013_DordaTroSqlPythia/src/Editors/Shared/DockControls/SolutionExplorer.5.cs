@@ -13,26 +13,17 @@ using DordaTro.Plugins.Base.Forms;
 using DordaTro.SqlPythia.Editors.Shared.Solutions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers.Docking;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.Utils;
 using System.IO;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
-using DevExpress.XtraTreeList.Nodes.Operations;
-using App.Core;
 using Contracts;
 
 namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 {
     public partial class SolutionExplorer : XtraUserControl, INodeImageProvider
     {
-        internal static void RunDeferredStartup()
-        {
-            Bootstrap.Initialize();
-        }
-
         /// <summary>
         /// Every helper below casts its object arguments to a fixed type. Passing another type
         /// throws InvalidCastException. A null passes the cast but throws NullReferenceException at
@@ -76,7 +67,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             return ((IEnumerator)enumerator).MoveNext();
         }
 
-        internal static object GetMainCache()
+        internal static DataCache GetMainCache()
         {
             return DataCache.MainCache;
         }
@@ -325,7 +316,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             return ZipUtils.HasEntry((string)zipPath, (string)entryName);
         }
 
-        internal static object GetProjectFileTemplateName(object file)
+        internal static string GetProjectFileTemplateName(object file)
         {
             return ((BaseProjectFile)file).TemplateName;
         }
@@ -418,7 +409,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
         internal static void DisposeUserControl(object control, bool disposing)
         {
-            ((XtraUserControl)control).Dispose(disposing);
+            ((SolutionExplorer)control).Dispose(disposing);
         }
 
         /// <summary>

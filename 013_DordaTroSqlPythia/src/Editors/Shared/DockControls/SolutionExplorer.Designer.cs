@@ -62,7 +62,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.rightDock = new DevExpress.XtraBars.BarDockControl();
             this.openItem = new DevExpress.XtraBars.BarButtonItem();
             this.removeItem = new DevExpress.XtraBars.BarButtonItem();
-            this.popupProjectDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.projectActionItem = new DevExpress.XtraBars.BarButtonItem();
             this.addButton2 = new DevExpress.XtraBars.BarButtonItem();
             this.deleteFileItem = new DevExpress.XtraBars.BarButtonItem();
             this.openButton = new DevExpress.XtraBars.BarButtonItem();
@@ -110,7 +110,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.openItem,
             this.removeItem,
-            this.popupProjectDelete,
+            this.projectActionItem,
             this.addButton2,
             this.deleteFileItem,
             this.saveItem,
@@ -272,7 +272,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
             this.openFileButton.SuperTip = superToolTip7;
-            this.openFileButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCollapseTreeItemClick);
+            this.openFileButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleEditClick);
             // 
             // copyItem
             // 
@@ -287,7 +287,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
             this.copyItem.SuperTip = superToolTip8;
-            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExpandAllClick);
+            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleDeleteClick);
             // 
             // fileActionButton
             // 
@@ -302,7 +302,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
             this.fileActionButton.SuperTip = superToolTip9;
-            this.fileActionButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCollapseAllClick);
+            this.fileActionButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRemoveClick);
             // 
             // rightDock
             // 
@@ -415,7 +415,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             // 
             this.treeContextMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.openItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.popupProjectDelete),
+            new DevExpress.XtraBars.LinkPersistInfo(this.projectActionItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.removeItem, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.setStartupItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.exploreItem, true)});
@@ -446,10 +446,10 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             // 
             // popupProjectDelete
             // 
-            this.popupProjectDelete.Caption = "&Delete project";
-            this.popupProjectDelete.Id = 2;
-            this.popupProjectDelete.Name = "popupProjectDelete";
-            this.popupProjectDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteProjectClick);
+            this.projectActionItem.Caption = "&Delete project";
+            this.projectActionItem.Id = 2;
+            this.projectActionItem.Name = "popupProjectDelete";
+            this.projectActionItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteProjectClick);
             // 
             // exploreItem
             // 
@@ -484,7 +484,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.openButton.Caption = "&Edit item ...";
             this.openButton.Id = 14;
             this.openButton.Name = "popupItemEdit";
-            this.openButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleExpandClick);
+            this.openButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleEditClick);
             // 
             // cutItem
             // 

@@ -31,6 +31,15 @@ namespace DordaTro.SqlPythia.Editors.Shared.Forms {
         private DbConnection connection;
         private object configuration;
 
+        public ScriptParametersEditor(DefineDescriptorClass defineDescriptor, string providerName, string connectionString, string scriptText, object configuration) {
+            InitializeComponent();
+            this.defineDescriptor = defineDescriptor;
+            this.providerName = providerName;
+            this.connectionString = connectionString;
+            this.scriptText = scriptText;
+            this.configuration = configuration;
+        }
+
         #region Properties/DataSource
         public DataView DataSource {
             get { return (gridRunner.DataSource as DataView); }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
+using System.Data.SqlServerCe;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -36,6 +37,15 @@ namespace DordaTro.SqlPythia.Editors.Shared.Solutions
         
 
         private bool mSolutionSettingsModified = false;
+
+        public NewSolutionEditor()
+        {
+            InitializeComponent();
+            // Both start with their single "Default" configuration.
+            mSolution = new DordaTro.Plugins.Base.Solution();
+            mProject = new Project();
+            LoadRepositories();
+        }
 
         private void LoadProvisionProviders(object sender, EventArgs e)
         {

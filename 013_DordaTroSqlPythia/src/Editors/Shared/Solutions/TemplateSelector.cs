@@ -26,6 +26,18 @@ namespace DordaTro.SqlPythia.Editors.Shared.Solutions
             this.project = project;
         }
 
+        /// <summary>
+        /// path is the folder a new item goes to; dataSet is the schema the templates are offered
+        /// for.
+        /// </summary>
+        public TemplateSelector(Project project, string path, DataSet dataSet)
+            : this(project)
+        {
+            this.path = path;
+            this.dataSet = dataSet;
+            gridTemplates.DataSource = ItemTemplate.ListTemplates(dataSet);
+        }
+
         private void TemplateSelector_Load(Object sender, EventArgs e)
         {
             ActiveControl = edName;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraDataLayout;
 using DordaTro.Common;
+using DordaTro.Dialogs;
 using DordaTro.Plugins.Base;
 using DordaTro.Plugins.Base.Forms;
 using DordaTro.Plugins.Base.Tasks;
@@ -97,6 +98,21 @@ namespace DordaTro.Tests
                     return found;
             }
             return null;
+        }
+
+        [Fact]
+        public void TemplatesManagerListsTheSavedTemplatesWhenItOpens()
+        {
+            string dir = Temp("");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Landscape.previewx"), "<PrintPreview />");
+            using (TemplatesForm form = new TemplatesForm(dir, ".previewx"))
+            {
+                form.Show();
+                Application.DoEvents();
+                // The default template and the saved one, without a click on the root folder first.
+                Assert.Equal(2, ((BindingSource)Find<DevExpress.XtraGrid.GridControl>(form).DataSource).Count);
+            }
         }
 
         [Fact]

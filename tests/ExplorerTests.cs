@@ -107,7 +107,8 @@ namespace DordaTro.Tests
 
             Task build = script.Template.Tasks[0];
             Assert.Equal(TaskState.Failed, build.State);
-            Assert.NotEmpty(build.ErrorMessage);
+            // The build task keeps the script's messages, the failing command's error among them, as Info.
+            Assert.Contains(build.Messages, m => m.Message.Contains("missing_table"));
         }
 
         [Fact]

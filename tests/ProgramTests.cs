@@ -1,10 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
+using DevExpress.XtraNavBar;
 using DordaTro.Common;
+using DordaTro.DataStorage;
+using DordaTro.Dialogs;
+using DordaTro.Plugins.Base.Forms;
 using DordaTro.SqlPythia;
+using DordaTro.SqlPythia.Actions;
+using DordaTro.SqlPythia.Editors.Data;
+using DordaTro.SqlPythia.Editors.Shared.DockControls;
 using Xunit;
 
 namespace DordaTro.Tests
@@ -79,6 +88,143 @@ namespace DordaTro.Tests
                 restore.Invoke(form, new object[] { "-100000;20;610;420" });
                 Assert.Equal(new System.Drawing.Rectangle(10, 20, 600, 400), form.Bounds);
             }
+        }
+
+        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        static object Call(object target, string name, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            return type.GetMethod(name, Hidden).Invoke(target is Type ? null : target, args);
+        }
+
+        static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, Hidden).GetValue(target);
+        }
+
+        /// <summary>Runs the body with the user's settings in a new empty folder.</summary>
+        static void InNewHome(Action body)
+        {
+            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "pythia-home-" + Guid.NewGuid()));
+            try
+            {
+                body();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved);
+            }
+        }
+
+        [Fact]
+        public void SnippetOfTheStoredBankIsShownGivesItsTextAndIsDeleted()
+        {
+            InNewHome(() =>
+            {
+                string bank = (string)Call(typeof(SnippetsExplorer), "GetBankFilePath", "Default");
+                Utils.ForceDirectories(Path.GetDirectoryName(bank));
+                new XmlStorage<SnippetItem>(bank).SaveObject(new SnippetItem("Queries\\Top", "first row", "", "SELECT 1"));
+                SnippetsExplorer.InitialBank = null;
+
+                using (var form = new Form())
+                {
+                    var explorer = new SnippetsExplorer { Dock = DockStyle.Fill, Parent = form };
+                    form.Show();
+                    var tree = (PathTree)Field(explorer, "treeSnippets");
+                    tree.FocusedObject = tree.FindObject("Queries\\Top");
+                    Assert.Equal("SELECT 1", explorer.GetType().GetProperty("FocusedSnippetText", Hidden).GetValue(explorer));
+
+                    Call(explorer, "mnuSnippetRemove_ItemClick", null, null);
+                    Assert.Null(tree.FindObject("Queries\\Top"));
+                    Assert.Empty(new XmlStorage<SnippetItem>(bank).LoadObjects());
+                }
+            });
+        }
+
+        [Fact]
+        public void WithoutDefaultBankTheFirstBankOpens()
+        {
+            InNewHome(() =>
+            {
+                foreach (string name in new[] { "Work", "Archive" })
+                {
+                    string bank = (string)Call(typeof(SnippetsExplorer), "GetBankFilePath", name);
+                    Utils.ForceDirectories(Path.GetDirectoryName(bank));
+                    new XmlStorage<SnippetItem>(bank).SaveObject(new SnippetItem(name, "", "", name));
+                }
+                SnippetsExplorer.InitialBank = null;
+
+                using (var form = new Form())
+                {
+                    var explorer = new SnippetsExplorer { Parent = form };
+                    form.Show();
+                    Assert.Equal("Archive", explorer.CurrentBankName);
+                    Assert.Equal("Archive", SnippetsExplorer.InitialBank);
+                }
+            });
+        }
+
+        [Fact]
+        public void RecentScriptsAreKeptPinnedFirstThenNewestFirst()
+        {
+            InNewHome(() =>
+            {
+                Utils.ForceDirectories((string)Call(typeof(MainForm).Assembly.GetType("DordaTro.SqlPythia.Program"), "GetUserDataFolder"));
+                Func<MainForm, string, string[]> captions = (form, group) => ((NavBarGroup)Field(form, group)).ItemLinks.Cast<NavBarItemLink>().Select(l => l.Item.Caption).ToArray();
+                using (var form = new MainForm())
+                {
+                    foreach (string name in new[] { "old", "new", "pinned" })
+                    {
+                        form.RegisterScriptMruFile("/s/" + name + ".sql");
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    var other = (NavBarGroup)Field(form, "otherFilesGroup");
+                    form.GetType().GetField("mruContextItem", Hidden).SetValue(form, other.ItemLinks[2].Item);
+                    Call(form, "SetMruFilePinned", true);
+                    Assert.Equal(new[] { "old.sql", "new.sql" }, captions(form, "otherFilesGroup"));
+                    Call(form, "RebuildMruFiles");
+                }
+
+                using (var form = new MainForm())
+                {
+                    Call(form, "LoadMruFiles");
+                    Assert.Equal(new[] { "pinned.sql" }, captions(form, "favoriteFilesGroup"));
+                    Assert.Equal(new[] { "new.sql", "old.sql" }, captions(form, "otherFilesGroup"));
+                }
+            });
+        }
+
+        [Fact]
+        public void ClosingClearsTheCataloguedBackupsAndTheCatalogue()
+        {
+            InNewHome(() =>
+            {
+                Utils.ForceDirectories(Parameters.FilesBackupDirectory);
+                string backup = Path.Combine(Parameters.FilesBackupDirectory, "a.bak");
+                File.WriteAllText(backup, "SELECT 1");
+                new XmlStorage<BackupEntry>(Parameters.FilesBackupCatalogFileName).SaveObject(new BackupEntry("/s/a.sql") { BackupFileName = "a.bak", DateStamp = DateTime.Now });
+
+                RestoreFileBackupsForm.ClearBackupFiles();
+                Assert.False(File.Exists(backup));
+                Assert.False(File.Exists(Parameters.FilesBackupCatalogFileName));
+            });
+        }
+
+        [Fact]
+        public void CommonSettingsAreKeptAndTheSkinApplied()
+        {
+            InNewHome(() =>
+            {
+                Utils.ForceDirectories(Parameters.ApplicationDataFolder);
+                new CommonParametersObject { SkinName = "Liquid Sky", WindowBounds = "10;20;610;420" }.Save();
+                var loaded = new CommonParametersObject();
+                loaded.Load();
+                Assert.Equal("10;20;610;420", loaded.WindowBounds);
+                loaded.ApplyParameters();
+                Assert.Equal("Liquid Sky", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
+            });
         }
     }
 }

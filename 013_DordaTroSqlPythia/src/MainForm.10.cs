@@ -54,14 +54,13 @@ namespace DordaTro.SqlPythia
 		private void ProcessSettings(IWin32Window owner)
 		{
 			// The common settings are stored from the window first, so the editor starts from
-			// what is in use; on OK it saves and applies every page.
+			// what is in use; on OK it saves and applies every page, and the open documents take them.
 			var parameters = new CommonParametersObject();
 			parameters.Load();
 			UpdateSettings(parameters);
 			parameters.Save();
 
-			using (var editor = new ParametersEditor())
-				editor.ShowDialog(owner);
+			OnEditParametersClick(owner, null);
 		}
 
 		private void UpdateSettings(CommonParametersObject parameters)
@@ -89,6 +88,23 @@ namespace DordaTro.SqlPythia
 		private void OnShowSnippetsClick(object sender, ItemClickEventArgs e)
 		{
 			snippetsExplorerPanel.Visible = true;
+		}
+
+		private void OnNewSnippetClick(object sender, ItemClickEventArgs e) { snippetsExplorer.mnuSnippetAdd_ItemClick(sender, e); }
+
+		private void OnEditSnippetClick(object sender, ItemClickEventArgs e) { snippetsExplorer.mnuSnippetEdit_ItemClick(sender, e); }
+
+		private void OnDeleteSnippetClick(object sender, ItemClickEventArgs e) { snippetsExplorer.mnuSnippetRemove_ItemClick(sender, e); }
+
+		/// <summary>
+		/// Inserts the focused snippet's text at the caret line of the active SQL editor.
+		/// </summary>
+		private void OnInsertSnippetClick(object sender, ItemClickEventArgs e)
+		{
+			EditorHost host = GetActiveFrame<EditorHost>(true);
+			string text = snippetsExplorer.FocusedSnippetText;
+			if (host != null && text != null)
+				host.InsertLine(host.CaretPosition.Y, text);
 		}
 
 		/// <summary>

@@ -213,6 +213,8 @@ namespace DordaTro.SqlPythia
                     this.CloseProjectFrames();
 
                 this.solutionExplorer.CloseSolution();
+                // A closed solution is no longer current, so a later save cannot rewrite it from the emptied explorer.
+                Solution.Current = null;
                 Common.Utils.CollectGarbage();
                 this.RefreshSolutionConfigurations();
                 return true;

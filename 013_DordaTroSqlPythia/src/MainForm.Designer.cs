@@ -175,11 +175,11 @@ namespace DordaTro.SqlPythia
 
             // Snippets
             snippetItem = CreateItem("Snippets explorer", SqlPythiaResources.knowledge_base_16, SqlPythiaResources.knowledge_base_32, OnShowSnippetsClick);
-            newSnippetItem = CreateItem("New snippet", SqlPythiaResources.book_new_16, SqlPythiaResources.book_new_32, null);
-            insertSnippetItem = CreateItem("Insert snippet", SqlPythiaResources.book_open_16, SqlPythiaResources.book_open_32, null);
-            editSnippetItem = CreateItem("Edit snippet", SqlPythiaResources.book_config_16, SqlPythiaResources.book_config_32, null);
-            deleteSnippetItem = CreateItem("Delete snippet", SqlPythiaResources.trash_16, SqlPythiaResources.trash_32, null);
-            renameSnippetItem = CreateItem("Rename snippet", SqlPythiaResources.book_16, SqlPythiaResources.book_32, null);
+            newSnippetItem = CreateItem("New snippet", SqlPythiaResources.book_new_16, SqlPythiaResources.book_new_32, OnNewSnippetClick);
+            insertSnippetItem = CreateItem("Insert snippet", SqlPythiaResources.book_open_16, SqlPythiaResources.book_open_32, OnInsertSnippetClick);
+            editSnippetItem = CreateItem("Edit snippet", SqlPythiaResources.book_config_16, SqlPythiaResources.book_config_32, OnEditSnippetClick);
+            deleteSnippetItem = CreateItem("Delete snippet", SqlPythiaResources.trash_16, SqlPythiaResources.trash_32, OnDeleteSnippetClick);
+            renameSnippetItem = CreateItem("Rename snippet", SqlPythiaResources.book_16, SqlPythiaResources.book_32, OnEditSnippetClick);
 
             // Recent files: the links' context menu
             openFileItem = CreateItem("Open", SqlPythiaResources.folder_16, SqlPythiaResources.folder_32, OnOpenMruFileClick);
@@ -280,6 +280,7 @@ namespace DordaTro.SqlPythia
 
             // Dock panels
             dockManager.Form = this;
+            DordaTro.Dialogs.BaseForm.MainDockManager = dockManager;
             solutionPanel = CreateDockPanel(DockingStyle.Left, "solutionPanel", "Solution Explorer", defaultSplitterWidth);
             dbExplorerPanel = CreateDockPanel(DockingStyle.Right, "dbExplorerPanel", "Database Explorer", defaultSplitterWidth);
             snippetsExplorerPanel = CreateDockPanel(DockingStyle.Bottom, "snippetsExplorerPanel", "Snippets", 160);

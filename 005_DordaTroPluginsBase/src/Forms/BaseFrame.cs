@@ -1296,7 +1296,9 @@ namespace DordaTro.Plugins.Base.Forms
         {
             try
             {
-                dataSet.RemotingFormat = SerializationFormat.Binary;
+                // Mono's System.Data cannot write a column's SimpleType (set with MaxLength, as FillSchema does
+                // for text columns) in the binary remoting format, so there the data set goes as XML.
+                dataSet.RemotingFormat = Type.GetType( "Mono.Runtime" ) == null ? SerializationFormat.Binary : SerializationFormat.Xml;
                 dataSet.SchemaSerializationMode = SchemaSerializationMode.IncludeSchema;
 
                 using ( FileStream fileStream = new FileStream( fileName, FileMode.Create ) )

@@ -77,6 +77,8 @@ namespace DordaTro.Plugins.Base.Forms
             // The new task becomes current, which selects it in the property grid through
             // CurrentChanged.
             _bndTasks.Position = index;
+            // On Mono the first task added raises no CurrentChanged (see the constructor).
+            bindingSourceTasks_CurrentChanged(this, EventArgs.Empty);
             // Update buttons. 
             UpdateTaskToolButtonsVisibility();
             }

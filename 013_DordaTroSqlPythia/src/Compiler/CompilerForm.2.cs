@@ -268,7 +268,7 @@ namespace DordaTro.SqlPythia.Compiler
             SplitContainer main = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             main.Panel1.Controls.Add(top);
             main.Panel2.Controls.Add(gridFrame);
-            Panel bottom = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            Panel bottom = new Panel { Dock = DockStyle.Bottom, Size = new Size(710, 36) };
             labelStatus = new Label { Location = new Point(12, 11), AutoSize = true };
             btnStop = new Button { Text = "Stop", Location = new Point(542, 6), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             btnStop.Click += OnStopClick;
@@ -277,8 +277,8 @@ namespace DordaTro.SqlPythia.Compiler
             ClientSize = new Size(710, 520);
             Controls.Add(main);
             Controls.Add(bottom);
-            top.SplitterDistance = 220;
-            main.SplitterDistance = 300;
+            // The splitters are placed once the form has its size; before that they have none.
+            Shown += delegate { top.SplitterDistance = 220; main.SplitterDistance = 300; };
             CancelButton = btnClose;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;

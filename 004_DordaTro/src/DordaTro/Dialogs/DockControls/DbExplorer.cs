@@ -46,7 +46,10 @@ namespace DordaTro.Dialogs.DockControls
             btnEdit = new ToolStripButton("Edit", null, (s, e) => EditServer()) { ToolTipText = "Edit server" };
             btnRemove = new ToolStripButton("Remove", null, (s, e) => RemoveServer()) { ToolTipText = "Remove server" };
             btnBanks = new ToolStripButton("Banks", null, (s, e) => EditBanks()) { ToolTipText = "Edit server banks" };
-            toolbar = new ToolStrip(cboBanks, btnConnect, btnAdd, btnEdit, btnRemove, btnBanks) { GripStyle = ToolStripGripStyle.Hidden };
+            // Items are added after construction and wrap in rows: Mono paints no item handed to the
+            // ToolStrip constructor, and its overflow menu stays empty in a narrow dock panel.
+            toolbar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
+            toolbar.Items.AddRange(new ToolStripItem[] { cboBanks, btnConnect, btnAdd, btnEdit, btnRemove, btnBanks });
             Controls.Add(tree);
             Controls.Add(toolbar);
             currentBankName = InitialBank;

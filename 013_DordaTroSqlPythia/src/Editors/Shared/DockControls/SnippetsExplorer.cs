@@ -432,6 +432,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             }
         }
 
+        internal string FocusedSnippetText { get { SortableSnippet snippet = treeSnippets.FocusedObject as SortableSnippet; return snippet == null ? null : snippet.Text; } }
+
         /// <summary>
         /// Called when edit snippet button clicked
         /// </summary>

@@ -180,6 +180,9 @@ namespace DordaTro.Tests
 
         [XmlStorageProperty]
         public List<string> Values { get; set; } = new List<string>();
+
+        [XmlStorageProperty]
+        public string Separator { get; set; }
     }
 
     public class DataStorageTests
@@ -189,11 +192,12 @@ namespace DordaTro.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             var storage = new XmlStorage<StoredItem>(file);
-            storage.SaveObjects(new List<StoredItem> { new StoredItem { Name = "a", Values = { "1", "2" } }, new StoredItem { Name = "b" } });
+            storage.SaveObjects(new List<StoredItem> { new StoredItem { Name = "a", Values = { "1", "2" }, Separator = "\t" }, new StoredItem { Name = "b" } });
 
             List<StoredItem> loaded = new XmlStorage<StoredItem>(file).LoadObjects();
             Assert.Equal(new[] { "a", "b" }, loaded.Select(i => i.Name));
             Assert.Equal(new[] { "1", "2" }, loaded[0].Values);
+            Assert.Equal("\t", loaded[0].Separator);
             Assert.Contains("<Root>", File.ReadAllText(file));
         }
     }

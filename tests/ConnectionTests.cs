@@ -87,6 +87,98 @@ namespace DordaTro.Tests
             finally { File.Delete(file); }
         }
 
+        static void InNewHome(Action body)
+        {
+            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", TempFile(""));
+            try { body(); }
+            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved); }
+        }
+
+        [Fact]
+        public void AccessCommandsReachTheComStandInsThroughComWrapper()
+        {
+            // Under Mono there is no COM registry: ComWrapper falls back to the class named after
+            // the ProgID in the assembly named after its first part.
+            Type wrapper = typeof(DordaTro.SqlPythia.MainForm).Assembly.GetType("DordaTro.SqlPythia.ComWrapper");
+            string source = TempFile(".mdb"), compacted = TempFile(".mdb");
+            try
+            {
+                object catalog = Activator.CreateInstance(wrapper, new object[] { "ADOX.Catalog" });
+                wrapper.GetMethod("CallMethod").Invoke(catalog, new object[] { "Create", new object[] { "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + source } });
+                Assert.True(File.Exists(source));
+
+                object engine = Activator.CreateInstance(wrapper, new object[] { "JRO.JetEngine" });
+                wrapper.GetMethod("CallMethod").Invoke(engine, new object[] { "CompactDatabase", new object[] { "Data Source=" + source, "Data Source=" + compacted } });
+                Assert.True(File.Exists(compacted));
+            }
+            finally { File.Delete(source); File.Delete(compacted); }
+        }
+
+        [Fact]
+        public void DatabaseExplorerShowsTablesAndColumnsOfAStoredServer()
+        {
+            string file = TempFile(".db");
+            InNewHome(() =>
+            {
+                try
+                {
+                    using (DbConnection connection = DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())
+                    {
+                        connection.ConnectionString = "Data Source=" + file;
+                        connection.Open();
+                        Scalar(connection, "create table customers (id int, name text)");
+                    }
+                    var storage = new DordaTro.DataStorage.XmlStorage<DordaTro.Dialogs.Data.ServerItem>(DordaTro.Dialogs.DockControls.DbExplorer.GetBankFile("Work"));
+                    Utils.ForceDirectories(Path.GetDirectoryName(DordaTro.Dialogs.DockControls.DbExplorer.GetBankFile("Work")));
+                    storage.CreateStorageFile();
+                    storage.SaveObject(new DordaTro.Dialogs.Data.ServerItem { Name = "Local", Factory = "Mono.Data.Sqlite", ConnectionString = "Data Source=" + file });
+
+                    DordaTro.Dialogs.DockControls.DbExplorer.InitialBank = "Work";
+                    using (Form form = new Form())
+                    {
+                        var explorer = new DordaTro.Dialogs.DockControls.DbExplorer { Dock = DockStyle.Fill };
+                        form.Controls.Add(explorer);
+                        form.Show();
+                        TreeView tree = (TreeView)typeof(DordaTro.Dialogs.DockControls.DbExplorer).GetField("tree", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(explorer);
+                        TreeNode server = tree.Nodes[0];
+                        server.Expand();
+                        server.Nodes[0].Expand();
+                        TreeNode table = server.Nodes[0].Nodes[0];
+                        table.Expand();
+                        Assert.Equal("Local/main/customers", server.Text + "/" + server.Nodes[0].Text + "/" + table.Text);
+                        Assert.Equal(new[] { "id", "name" }, new[] { table.Nodes[0].Text, table.Nodes[1].Text });
+                    }
+                }
+                finally
+                {
+                    DordaTro.Dialogs.DockControls.DbExplorer.InitialBank = "Default";
+                    File.Delete(file);
+                }
+            });
+        }
+
+        [Fact]
+        public void ChosenServerBankIsSavedAndReadAtTheNextStart()
+        {
+            InNewHome(() =>
+            {
+                try
+                {
+                    System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    using (var form = new DordaTro.SqlPythia.MainForm())
+                    {
+                        DordaTro.Dialogs.DockControls.DbExplorer.InitialBank = "Work";
+                        typeof(DordaTro.SqlPythia.MainForm).GetMethod("SaveSettings", hidden).Invoke(form, null);
+                        DordaTro.Dialogs.DockControls.DbExplorer.InitialBank = "Default";
+                        typeof(DordaTro.SqlPythia.MainForm).GetMethod("InitializeDbExplorer", hidden).Invoke(form, null);
+                    }
+                    Assert.Equal("Work", DordaTro.Dialogs.DockControls.DbExplorer.InitialBank);
+                }
+                finally { DordaTro.Dialogs.DockControls.DbExplorer.InitialBank = "Default"; }
+            });
+        }
+
         class TimerForm : Form
         {
             public readonly List<int> Messages = new List<int>();

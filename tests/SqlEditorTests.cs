@@ -156,6 +156,24 @@ namespace DordaTro.Tests
         }
 
         [Fact]
+        public void SchemaViewerOpensFromTheEditorInTheMainWindowsDockManager()
+        {
+            using (var main = new DordaTro.SqlPythia.MainForm())
+            using (DbConnection connection = OpenSqlite())
+            using (EditorHost editor = NewEditor(connection, "select 1"))
+            {
+                int before = Application.OpenForms.Count;
+                typeof(EditorHost).GetMethod("SchemaViewerItem_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, null });
+
+                Form floating = Application.OpenForms.Cast<Form>().Last();
+                Assert.Equal(before + 1, Application.OpenForms.Count);
+                Assert.IsType<DordaTro.Dialogs.DockControls.SchemaViewer>(floating.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Control>()).Single());
+                Assert.Equal(ConnectionState.Open, connection.State);
+                floating.Close();
+            }
+        }
+
+        [Fact]
         public void FromAndJoinClausesGiveTablesByAlias()
         {
             IList entries = (IList)Call("ParseEntries", "SELECT * FROM Orders o\r\nJOIN dbo.Customers c ON c.id = o.id\r\nleft join Items i on i.id = o.id");

@@ -611,6 +611,9 @@ namespace DordaTro.DataStorage
 						{
 							XmlElement valueElement=FindElementByPath(el,xpath,true);
 							valueElement.InnerText=s;
+							// A value of white space only (a tab separator) is kept on load.
+							if (s.Length>0 && s.Trim().Length==0)
+								valueElement.SetAttribute("space","http://www.w3.org/XML/1998/namespace","preserve");
 							el.AppendChild(valueElement);
 						}
 					}

@@ -191,6 +191,9 @@ namespace DordaTro.SqlPythia
             }
 
             Defines defines = BuildSolutionDefines();
+            // Null defines means the user cancelled the parameters dialog, so the compiler is not started.
+            if (defines == null)
+                return;
 
             using (CompilerForm compilerForm = (projects == null) ? new CompilerForm(Solution.Current) : new CompilerForm(projects))
             {

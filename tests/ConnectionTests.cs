@@ -179,6 +179,23 @@ namespace DordaTro.Tests
             });
         }
 
+        [Fact]
+        public void ProviderCommandsPropertyBrowserShowsTheConnectionPropertiesBelowTheText()
+        {
+            using (var box = new DordaTro.Dialogs.InfoBoxDialogs.PropertyBrowserInfoBox { SelectedObject = new DbConnectionStringBuilder() })
+            {
+                box.Show();
+                Application.DoEvents();
+                Control content = null, grid = null;
+                foreach (Control c in box.Controls)
+                {
+                    if (c is RichTextBox) content = c;
+                    else if (c.Controls.Count > 0 && c.Controls[0] is DordaTro.Dialogs.PropertyGridEx) grid = c;
+                }
+                Assert.True(content.Bottom <= grid.Top, content.Bounds + " covers " + grid.Bounds);
+            }
+        }
+
         class TimerForm : Form
         {
             public readonly List<int> Messages = new List<int>();

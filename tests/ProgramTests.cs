@@ -197,6 +197,26 @@ namespace DordaTro.Tests
         }
 
         [Fact]
+        public void RestoreFormListsTheCataloguedBackupsThatStillExist()
+        {
+            InNewHome(() =>
+            {
+                Utils.ForceDirectories(Parameters.FilesBackupDirectory);
+                File.WriteAllText(Path.Combine(Parameters.FilesBackupDirectory, "a.bak"), "SELECT 1");
+                var catalogue = new XmlStorage<BackupEntry>(Parameters.FilesBackupCatalogFileName);
+                catalogue.SaveObject(new BackupEntry("/s/a.sql") { BackupFileName = "a.bak", DateStamp = DateTime.Now });
+                catalogue.SaveObject(new BackupEntry("/s/gone.sql") { BackupFileName = "gone.bak", DateStamp = DateTime.Now });
+
+                using (var form = new RestoreFileBackupsForm())
+                {
+                    form.Show();
+                    var grid = (DataGridView)Field(form, "gridBackups");
+                    Assert.Equal(new object[] { "a.sql" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value).ToArray());
+                }
+            });
+        }
+
+        [Fact]
         public void ClosingClearsTheCataloguedBackupsAndTheCatalogue()
         {
             InNewHome(() =>

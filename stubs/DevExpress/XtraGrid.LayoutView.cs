@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.Utils;
@@ -16,7 +17,14 @@ namespace DevExpress.XtraGrid
 {
     public partial class GridControl
     {
-        internal void RaiseMouseDown(MouseEventArgs e) { OnMouseDown(e); }
+        // The cards' mouse events reach the grid's handlers at a point outside its cells, so the
+        // hidden rows underneath never take the focus or the selection.
+        internal void RaiseMouse(MouseEventArgs e, bool down)
+        {
+            MouseEventArgs outside = new MouseEventArgs(e.Button, e.Clicks, -1, -1, e.Delta);
+            if (down) OnMouseDown(outside); else OnMouseUp(outside);
+        }
+        internal void RaiseDoubleClick(EventArgs e) { OnDoubleClick(e); }
     }
 }
 
@@ -205,20 +213,51 @@ namespace DevExpress.XtraGrid.Views.Layout
 
             GridControl Grid { get { return view.GridControl; } }
 
-            List<DataGridViewColumn> VisibleColumns()
+            /// <summary>The shown fields (caption or null, field name): the view's visible columns but
+            /// the hidden items, else the columns the grid made.</summary>
+            List<KeyValuePair<string, string>> Fields()
             {
-                List<DataGridViewColumn> cols = new List<DataGridViewColumn>();
-                foreach (DataGridViewColumn c in Grid.Columns) if (c.Visible) cols.Add(c);
-                cols.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
-                return cols;
+                List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
+                if (view.Columns.Count > 0)
+                {
+                    List<GridColumn> cols = new List<GridColumn>();
+                    foreach (GridColumn c in view.Columns)
+                    {
+                        LayoutViewColumn lc = c as LayoutViewColumn;
+                        if (c.Visible && (lc == null || lc.LayoutViewField == null || !view.HiddenItems.Contains(lc.LayoutViewField))) cols.Add(c);
+                    }
+                    cols.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+                    foreach (GridColumn c in cols)
+                    {
+                        LayoutViewColumn lc = c as LayoutViewColumn;
+                        bool text = lc == null || lc.LayoutViewField == null || lc.LayoutViewField.TextVisible;
+                        fields.Add(new KeyValuePair<string, string>(text ? c.Caption ?? c.FieldName : null, c.FieldName));
+                    }
+                    return fields;
+                }
+                List<DataGridViewColumn> gridCols = new List<DataGridViewColumn>();
+                foreach (DataGridViewColumn c in Grid.Columns) if (c.Visible) gridCols.Add(c);
+                gridCols.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+                foreach (DataGridViewColumn c in gridCols) fields.Add(new KeyValuePair<string, string>(c.HeaderText, c.DataPropertyName));
+                return fields;
+            }
+
+            /// <summary>A field's line height: an image's height (from the first row) or a text line.</summary>
+            List<int> Heights(List<KeyValuePair<string, string>> fields)
+            {
+                return fields.ConvertAll(f =>
+                {
+                    Image image = RowCount > 0 ? view.GetRowCellValue(0, f.Value) as Image : null;
+                    return image != null ? image.Height + 4 : Font.Height + 4;
+                });
             }
 
             /// <summary>The cards' places (before scrolling), from the view's sizes, intervals, stretch and alignment.</summary>
-            List<Rectangle> Arrange(int count, int fields)
+            List<Rectangle> Arrange(int count, List<int> heights)
             {
                 int line = Font.Height + 4, h = Math.Max(view.CardHorzInterval, 0) + 4, v = Math.Max(view.CardVertInterval, 0) + 4;
                 int width = Math.Max(view.CardMinSize.Width, 220);
-                int height = Math.Max(view.CardMinSize.Height, (view.OptionsView.ShowCardCaption ? line + 4 : 0) + fields * line + 8);
+                int height = Math.Max(view.CardMinSize.Height, (view.OptionsView.ShowCardCaption ? line + 4 : 0) + heights.Sum() + 8);
                 if (view.OptionsMultiRecordMode.StretchCardToViewWidth) width = Math.Max(ClientSize.Width - 2 * h, 40);
                 if (view.OptionsMultiRecordMode.StretchCardToViewHeight) height = Math.Max(height, ClientSize.Height - 2 * v);
                 int perLine = Math.Max(1, (ClientSize.Width - h) / (width + h));
@@ -238,9 +277,10 @@ namespace DevExpress.XtraGrid.Views.Layout
             {
                 base.OnPaint(e);
                 if (Grid == null) return;
-                List<DataGridViewColumn> cols = VisibleColumns();
+                List<KeyValuePair<string, string>> fields = Fields();
+                List<int> heights = Heights(fields);
                 int count = RowCount, line = Font.Height + 4;
-                List<Rectangle> places = Arrange(count, cols.Count);
+                List<Rectangle> places = Arrange(count, heights);
                 int focused = Grid.CurrentCell == null ? -1 : Grid.CurrentCell.RowIndex;
                 using (Font bold = new Font(Font, FontStyle.Bold))
                     for (int i = 0; i < count; i++)
@@ -253,19 +293,28 @@ namespace DevExpress.XtraGrid.Views.Layout
                         int y = r.Y + 4;
                         if (view.OptionsView.ShowCardCaption)
                         {
+                            // {0} is the record's number, {1} the record count, {2} on the values of the view's columns.
+                            List<object> args = new List<object> { i + 1, count };
+                            foreach (GridColumn c in view.Columns) args.Add(view.GetRowCellValue(i, c.FieldName));
                             Rectangle cap = new Rectangle(r.X + 1, r.Y + 1, r.Width - 2, line + 2);
                             e.Graphics.FillRectangle(i == focused ? SystemBrushes.Highlight : SystemBrushes.Control, cap);
-                            TextRenderer.DrawText(e.Graphics, Format(view.CardCaptionFormat, i + 1, count), bold, cap, i == focused ? SystemColors.HighlightText : SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                            TextRenderer.DrawText(e.Graphics, Format(view.CardCaptionFormat, args.ToArray()), bold, cap, i == focused ? SystemColors.HighlightText : SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                             y += line + 4;
                         }
-                        foreach (DataGridViewColumn c in cols)
+                        for (int f = 0; f < fields.Count; f++)
                         {
-                            string caption = Format(view.FieldCaptionFormat, c.HeaderText);
-                            int captionWidth = Math.Min(TextRenderer.MeasureText(caption, bold).Width, r.Width / 2);
-                            TextRenderer.DrawText(e.Graphics, caption, bold, new Rectangle(r.X + 4, y, captionWidth, line), SystemColors.ControlText, TextFormatFlags.EndEllipsis);
-                            DataGridViewCell cell = Grid.Rows[i].Cells[c.Index];
-                            TextRenderer.DrawText(e.Graphics, Convert.ToString(cell.FormattedValue ?? cell.Value), Font, new Rectangle(r.X + 8 + captionWidth, y, r.Width - 12 - captionWidth, line), SystemColors.WindowText, TextFormatFlags.EndEllipsis);
-                            y += line;
+                            int captionWidth = 0;
+                            if (fields[f].Key != null)
+                            {
+                                string caption = Format(view.FieldCaptionFormat, fields[f].Key);
+                                captionWidth = Math.Min(TextRenderer.MeasureText(caption, bold).Width, r.Width / 2);
+                                TextRenderer.DrawText(e.Graphics, caption, bold, new Rectangle(r.X + 4, y, captionWidth, line), SystemColors.ControlText, TextFormatFlags.EndEllipsis);
+                            }
+                            object value = view.GetRowCellValue(i, fields[f].Value);
+                            Rectangle box = new Rectangle(r.X + 8 + captionWidth, y, r.Width - 12 - captionWidth, heights[f]);
+                            if (value is Image) e.Graphics.DrawImage((Image)value, box.X, box.Y + 2, ((Image)value).Width, ((Image)value).Height);
+                            else TextRenderer.DrawText(e.Graphics, Convert.ToString(value), Font, box, SystemColors.WindowText, TextFormatFlags.EndEllipsis);
+                            y += heights[f];
                         }
                     }
             }
@@ -281,13 +330,16 @@ namespace DevExpress.XtraGrid.Views.Layout
             {
                 base.OnMouseDown(e);
                 if (Grid == null) return;
-                List<Rectangle> places = Arrange(RowCount, VisibleColumns().Count);
+                List<Rectangle> places = Arrange(RowCount, Heights(Fields()));
                 Point p = new Point(e.X - AutoScrollPosition.X, e.Y - AutoScrollPosition.Y);
                 int hit = places.FindIndex(r => r.Contains(p));
                 if (hit >= 0) view.FocusedRowHandle = hit;
                 Invalidate();
-                Grid.RaiseMouseDown(e);
+                Grid.RaiseMouse(e, true);
             }
+
+            protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); if (Grid != null) Grid.RaiseMouse(e, false); }
+            protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); if (Grid != null) Grid.RaiseDoubleClick(e); }
         }
     }
 }

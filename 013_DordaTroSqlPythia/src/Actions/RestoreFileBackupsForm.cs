@@ -18,6 +18,8 @@ namespace DordaTro.SqlPythia.Actions
 		public RestoreFileBackupsForm()
 		{
 			InitializeComponent();
+			// The list is typed before its first entry, so the grid binds its columns to BackupEntry.
+			vbBackups.DataSource = typeof( BackupEntry );
 		}
 
 		public static void RestoreBackupFiles()

@@ -111,6 +111,8 @@ namespace DordaTro.Dialogs.InfoBoxDialogs
             editor.Dock = DockStyle.Fill;
             editorPanel.Controls.Add(editor);
             editorPanel.Height = height + editorPanel.Padding.Vertical;
+            // The content keeps its height, so it does not grow over the editor below it.
+            txtContent.Anchor &= ~AnchorStyles.Bottom;
             ClientSize = new Size(ClientSize.Width, ClientSize.Height + editorPanel.Height);
         }
 

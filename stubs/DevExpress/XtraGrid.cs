@@ -59,6 +59,22 @@ namespace DevExpress.XtraGrid
             RowHeadersWidth = 24;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             BackgroundColor = SystemColors.Window;
+            // Mono's DataGridView new row breaks on a bound list, so the navigator's Append is
+            // the "+" corner cell and the Insert key, which add through the list's AddNew.
+            MouseClick += (s, e) => { if (HitTest(e.X, e.Y).Type == DataGridViewHitTestType.TopLeftHeader) AppendRow(); };
+            KeyDown += (s, e) => { if (e.KeyCode == Keys.Insert && !IsCurrentCellInEditMode) { AppendRow(); e.Handled = true; } };
+        }
+
+        bool appendable;
+        void AppendRow()
+        {
+            if (!appendable || DataSource == null) return;
+            CurrencyManager cm = (CurrencyManager)BindingContext[DataSource, DataMember];
+            cm.AddNew();
+            cm.EndCurrentEdit();
+            if (cm.Position >= 0)
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible) { CurrentCell = this[c.Index, cm.Position]; BeginEdit(true); return; }
         }
 
         public BaseView MainView
@@ -143,7 +159,8 @@ namespace DevExpress.XtraGrid
             ColumnView view = mainView as ColumnView;
             bool editable = view == null || view.OptionsBehavior.Editable;
             ReadOnly = !editable;
-            AllowUserToAddRows = editable && useNavigator && EmbeddedNavigator.Buttons.Append.Visible;
+            appendable = editable && useNavigator && EmbeddedNavigator.Buttons.Append.Visible;
+            TopLeftHeaderCell.Value = appendable ? "+" : null;
             AllowUserToDeleteRows = editable && useNavigator && EmbeddedNavigator.Buttons.Remove.Visible;
             if (view == null) return;
             MultiSelect = view.MultiSelectEnabled;

@@ -35,6 +35,9 @@ namespace DordaTro.Dialogs
         /// </summary>
         public bool AutoGenerateRows { get; set; }
 
+        // Mono scales the inner grid view past the grid's width, hiding the drop-down buttons.
+        protected override bool ScaleChildren { get { return false; } }
+
         /// <summary>Reloads the rows from the selected object(s).</summary>
         public void RetrieveFields()
         {

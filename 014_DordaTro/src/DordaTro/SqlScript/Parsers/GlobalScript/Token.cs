@@ -1,49 +1,12 @@
-using System.Collections.Generic;
-using System.Xml.Serialization;
-
 namespace DordaTro.SqlScript.Parsers.GlobalScript
 {
 	/// <summary>
-	/// One scanned token: its type, text and the span of the input it covers.
+	/// One scanned token of this script language (see TokenBase).
 	/// </summary>
-	public class Token
+	public class Token : TokenBase<TokenType, Token>
 	{
-		private int startpos;
-		private int endpos;
-
-		public int StartPos { get { return startpos; } set { startpos = value; } }
-		public int EndPos { get { return endpos; } set { endpos = value; } }
-		public int Length { get { return endpos - startpos; } }
-		public string Text;
-		/// <summary>
-		/// Tokens of the skip list (white space, comments) passed over just before this one.
-		/// </summary>
-		public List<Token> Skipped;
-		[XmlAttribute]
-		public TokenType Type;
-
 		public Token() : this(0, 0) { }
 
-		public Token(int start, int end)
-		{
-			Type = TokenType._UNDETERMINED_;
-			startpos = start;
-			endpos = end;
-			Text = "";
-		}
-
-		/// <summary>
-		/// Widens this token's span so that it also covers the given token.
-		/// </summary>
-		public void UpdateRange(Token token)
-		{
-			if (token.StartPos < startpos) startpos = token.StartPos;
-			if (token.EndPos > endpos) endpos = token.EndPos;
-		}
-
-		public override string ToString()
-		{
-			return Text != null ? Type.ToString() + " '" + Text + "'" : Type.ToString();
-		}
+		public Token(int start, int end) : base(start, end, TokenType._UNDETERMINED_) { }
 	}
 }

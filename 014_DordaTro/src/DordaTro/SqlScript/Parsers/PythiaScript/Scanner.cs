@@ -1,37 +1,15 @@
 namespace DordaTro.SqlScript.Parsers.PythiaScript
 {
-    using System.Collections.Generic;
-    using System.Text.RegularExpressions;
-
     /// <summary>
-    /// Splits the input into tokens for the parser. LookAhead tries only the token types the
-    /// parser expects at that point (plus the skip list), takes the longest match and, on equal
-    /// length, the type declared first in TokenType.
+    /// The scanner of this script language: its skip list and token patterns (see ScannerBase).
     /// </summary>
-    public class Scanner
+    public class Scanner : ScannerBase<TokenType, Token>
     {
-        public string Input;
-        public int StartPos;
-        public int EndPos;
-
-        public List<Token> Skipped;
-
-        public Dictionary<TokenType, Regex> Patterns;
-
-        private Token LookAheadToken;
-        private List<TokenType> AllTokenList;
-        private List<TokenType> SkipList;
-
         public Scanner()
         {
-            Patterns = new Dictionary<TokenType, Regex>();
-            AllTokenList = new List<TokenType>();
-            Skipped = new List<Token>();
-            SkipList = new List<TokenType>();
             SkipList.Add(TokenType.WHITESPACE);
             SkipList.Add(TokenType.COMMENTLINE);
             SkipList.Add(TokenType.COMMENTBLOCK);
-
             Add(TokenType.EOF, @"\z");
             Add(TokenType.WHITESPACE, @"\s+");
             Add(TokenType.COMMENTLINE, @"--[^\r\n]*");
@@ -92,96 +70,6 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
             Add(TokenType.DEFAULT, @"(?i)default\b");
             Add(TokenType.NULL, @"(?i)null\b");
             Add(TokenType.PRAGMA, @"(?i)pragma\b");
-        }
-
-        private void Add(TokenType type, string pattern)
-        {
-            // Every pattern is anchored with \G, so it can only match where the scan stands.
-            Patterns.Add(type, new Regex(@"\G(?:" + pattern + ")"));
-            AllTokenList.Add(type);
-        }
-
-        public void Init(string input)
-        {
-            StartPos = 0;
-            EndPos = 0;
-            LookAheadToken = null;
-            Skipped = new List<Token>();
-            Input = input;
-        }
-
-        public Token GetToken(TokenType type)
-        {
-            Token t = new Token(StartPos, EndPos);
-            t.Type = type;
-            return t;
-        }
-
-        public Token Scan(params TokenType[] expectedtokens)
-        {
-            Token currenttoken = LookAhead(expectedtokens);
-            LookAheadToken = null;
-            StartPos = currenttoken.EndPos;
-            EndPos = currenttoken.EndPos;
-            return currenttoken;
-        }
-
-        public Token LookAhead(params TokenType[] expectedtokens)
-        {
-            if (LookAheadToken != null && LookAheadToken.Type != TokenType._UNDETERMINED_ && LookAheadToken.Type != TokenType._NONE_)
-                return LookAheadToken;
-
-            List<TokenType> expectedlist = AllTokenList;
-            if (expectedtokens.Length > 0)
-            {
-                expectedlist = new List<TokenType>(expectedtokens);
-                expectedlist.AddRange(SkipList);
-            }
-
-            int startpos = StartPos;
-            Token currenttoken;
-            do
-            {
-                int length = -1;
-                TokenType tokentype = TokenType._UNDETERMINED_;
-                currenttoken = new Token(startpos, startpos);
-                foreach (TokenType type in expectedlist)
-                {
-                    Match match = Patterns[type].Match(Input, startpos);
-                    if (match.Success && (match.Length > length || (match.Length == length && type < tokentype)))
-                    {
-                        length = match.Length;
-                        tokentype = type;
-                    }
-                }
-
-                if (length >= 0)
-                {
-                    currenttoken.EndPos = startpos + length;
-                    currenttoken.Text = Input.Substring(startpos, length);
-                    currenttoken.Type = tokentype;
-                }
-                else if (startpos < Input.Length)
-                {
-                    // Nothing expected matches: the next character is kept for the error message.
-                    currenttoken.Text = Input.Substring(startpos, 1);
-                }
-
-                if (SkipList.Contains(currenttoken.Type))
-                {
-                    startpos = currenttoken.EndPos;
-                    Skipped.Add(currenttoken);
-                }
-                else
-                {
-                    currenttoken.Skipped = Skipped;
-                    Skipped = new List<Token>();
-                }
-            }
-            while (SkipList.Contains(currenttoken.Type));
-
-            LookAheadToken = currenttoken;
-            return currenttoken;
         }
     }
 }

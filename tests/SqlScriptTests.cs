@@ -10,6 +10,7 @@ using Xunit;
 using Directive = DordaTro.SqlScript.Parsers.DirectiveScript;
 using Pythia = DordaTro.SqlScript.Parsers.PythiaScript;
 using ColumnParser = DordaTro.SqlScript.Parsers.ColumnScript;
+using FormatConditionScript = DordaTro.SqlScript.Parsers.FormatConditionScript;
 
 namespace DordaTro.Tests
 {
@@ -222,6 +223,55 @@ namespace DordaTro.Tests
             Assert.False(parsed.IsBoundToDataTable);
 
             Assert.NotEmpty(new ColumnParser.Parser(new ColumnParser.Scanner()).Parse("COLUMN x VARCHAR").Errors);
+        }
+
+        [Fact]
+        public void ScriptCommandsRunInTheContextTransaction()
+        {
+            using (DbConnection connection = OpenSqlite())
+            using (DbTransaction transaction = connection.BeginTransaction())
+            {
+                SqlPythiaScript script = new SqlPythiaScript();
+                DbTransaction seen = null;
+                script.TableAdded += (s, e) => seen = script.Commands[0].ExecutingCommand.Transaction;
+                ScriptExecutionContext context = new ScriptExecutionContext(connection, transaction, new DataSet());
+                script.Parse(context, "SELECT 1 AS x\n");
+                script.Execute(context);
+                Assert.Equal(SqlPythiaScript.ScriptResult.Success, script.Result);
+                Assert.Same(transaction, seen);
+            }
+        }
+
+        [Fact]
+        public void CancelWhileTheDatabaseIsBusyEndsAsCancelled()
+        {
+            SqlPythiaScript script = new SqlPythiaScript();
+            List<ScriptInfoMessage> messages = new List<ScriptInfoMessage>();
+            script.InfoMessage += (s, e) => messages.Add(e.InfoMessage);
+            using (DbConnection connection = OpenSqlite())
+            {
+                ScriptExecutionContext context = new ScriptExecutionContext(connection, null, new DataSet());
+                script.Parse(context, "WITH RECURSIVE c(x) AS (SELECT 1 UNION ALL SELECT x + 1 FROM c WHERE x < 10000000) SELECT count(*) FROM c\n");
+                System.Threading.Tasks.Task.Delay(300).ContinueWith(t => script.Cancel());
+                script.Execute(context);
+            }
+            Assert.Equal(SqlPythiaScript.ScriptResult.Cancelled, script.Result);
+            Assert.Equal(SqlPythiaScriptCommand.CommandState.Cancelled, script.Commands[0].State);
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ComparisonFormatConditionReadsBackAsWritten()
+        {
+            FormatCondition condition = new FormatCondition("Big", new FormatFilter("Amount", Pythia.ConditionOperator.Between, "1", "10"));
+            condition.Properties.Add(new Property("BackColor", "Red"));
+            string text = condition.ToString();
+
+            FormatConditionScript.ParseTree tree = new FormatConditionScript.Parser(new FormatConditionScript.Scanner()).Parse(text);
+            Assert.Empty(tree.Errors);
+            FormatCondition parsed = (FormatCondition)tree.Eval();
+            Assert.Equal("Amount between \"1\" and \"10\"", parsed.Filter.Value);
+            Assert.Equal(text, parsed.ToString());
         }
     }
 }

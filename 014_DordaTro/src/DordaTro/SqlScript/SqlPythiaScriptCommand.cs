@@ -635,6 +635,7 @@ namespace DordaTro.SqlScript
                         startTickCount = Environment.TickCount;
                         updateTickCount = startTickCount;
                         executingCommand = (DbCommand)CreateCommand2(context.Connection);
+                        executingCommand.Transaction = context.Transaction;
                         try
                         {
                             executingCommand.CommandTimeout = GetCommandTimeout(Owner);
@@ -806,6 +807,11 @@ namespace DordaTro.SqlScript
                 // A pause is not a failure. Pending lets the caller run Execute again and resume
                 // from the saved directive.
                 State = CommandState.Pending;
+            }
+            catch (Exception) when ((State == CommandState.Cancelled) || (Owner.Result == SqlPythiaScript.ScriptResult.Cancelled))
+            {
+                // The provider's error for a cancelled call (or the missing reader) is the cancel itself.
+                State = CommandState.Cancelled;
             }
             catch (Exception ex)
             {

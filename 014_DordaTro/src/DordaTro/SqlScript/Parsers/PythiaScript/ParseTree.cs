@@ -329,7 +329,8 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
             // nothing to the output.
             string v2 = between ? " and " + DordaTro.Common.Utils.QuoteString(Value2, "\"") : string.Empty;
 
-            return string.Format("{0} {1} {2}{3}", Name, o, v, v2);
+            // The grammar reads a filter only as one quoted string, so the comparison is written as one.
+            return DordaTro.Common.Utils.QuoteString(string.Format("{0} {1} {2}{3}", Name, o, v, v2), "\"");
         }
     }
 

@@ -9,6 +9,7 @@ using DordaTro.Dialogs;
 using DordaTro.Dialogs.DockControls;
 using DordaTro.Dialogs.InfoBoxDialogs;
 using Xunit;
+using static DordaTro.Tests.TestDocuments;
 
 namespace DordaTro.Tests
 {
@@ -176,17 +177,6 @@ namespace DordaTro.Tests
                 Assert.NotEmpty(Find<DevExpress.XtraEditors.ListBoxControl>(viewer).Items);
                 Assert.Equal(System.Data.ConnectionState.Open, connection.State);
             }
-        }
-
-        private static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
     }
 }

@@ -21,6 +21,7 @@ using DordaTro.Plugins.Report;
 using DordaTro.Plugins.Report.Forms;
 using DordaTro.Plugins.Report.Tasks;
 using Xunit;
+using static DordaTro.Tests.TestDocuments;
 
 namespace DordaTro.Tests
 {
@@ -40,22 +41,12 @@ namespace DordaTro.Tests
             return dataSet;
         }
 
-        private static string Temp(string extension)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
-        }
-
         /// <summary>Puts the template's document in a project whose cached result is the Sales table,
         /// as the solution explorer finds it after a compile.</summary>
         private static ProjectFile InProject(ItemDataTemplate template, string fileName)
         {
-            Project project = new Project { ID = Guid.NewGuid() };
-            DataCache.MainCache.SetDataSet(project.ID, Data());
             template.TableName = "Sales";
-            ProjectFile file = new ProjectFile { Name = fileName ?? Temp(".doc") };
-            file.Template = template;
-            project.AddFile(file);
-            return file;
+            return TestDocuments.InProject(template, Data(), fileName ?? Temp(".doc"));
         }
 
         /// <summary>Opens the document's frame as the main window does.</summary>
@@ -87,17 +78,6 @@ namespace DordaTro.Tests
             {
                 template.EndExecute(context);
             }
-        }
-
-        private static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child as T ?? Find<T>(child);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
 
         [Fact]

@@ -16,6 +16,7 @@ using DordaTro.Plugins.Pivot;
 using DordaTro.Plugins.Pivot.Tasks;
 using DordaTro.SqlScript.Parsers.PythiaScript;
 using Xunit;
+using static DordaTro.Tests.TestDocuments;
 
 namespace DordaTro.Tests
 {
@@ -41,21 +42,6 @@ namespace DordaTro.Tests
             return dataSet;
         }
 
-        private static string Temp(string extension)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
-        }
-
-        private static ProjectFile InProject(ItemTemplate template, DataSet data, string fileName)
-        {
-            Project project = new Project { ID = Guid.NewGuid() };
-            DataCache.MainCache.SetDataSet(project.ID, data);
-            ProjectFile file = new ProjectFile { Name = fileName };
-            file.Template = template;
-            project.AddFile(file);
-            return file;
-        }
-
         private static BaseFrame Open(ItemTemplate template, DataSet data, string fileName)
         {
             BaseFrame frame = template.CreateEditor();
@@ -64,17 +50,6 @@ namespace DordaTro.Tests
             frame.Show();
             Application.DoEvents();
             return frame;
-        }
-
-        private static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child as T ?? Find<T>(child);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
 
         /// <summary>The back colour a shown cell is painted with.</summary>

@@ -78,6 +78,26 @@ namespace DordaTro.Tests
         }
 
         [Fact]
+        public void F5InTheEditorOfTheMainWindowRunsTheScript()
+        {
+            using (var main = new DordaTro.SqlPythia.MainForm())
+            using (DbConnection connection = OpenSqlite())
+            using (EditorHost editor = NewEditor(connection, "create table Pressed(id int)"))
+            {
+                editor.MdiParent = main;
+                editor.Show();
+                Control text = Field<Control>(editor, "editor");
+                Message keyDown = Message.Create(text.Handle, 0x100, (IntPtr)Keys.F5, IntPtr.Zero);
+                text.PreProcessMessage(ref keyDown);
+                RunAndWait(editor, EditorHost.ScriptRunMode.Unit, false);
+
+                DbCommand command = connection.CreateCommand();
+                command.CommandText = "select count(*) from sqlite_master where name = 'Pressed'";
+                Assert.Equal(1L, command.ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void FailingStatementLandsInErrorsPanelOnItsEditorLine()
         {
             using (DbConnection connection = OpenSqlite())

@@ -8,6 +8,7 @@ namespace DevExpress.XtraBars.Docking
     public partial class DockPanel
     {
         DockPanel activeChild;
+        int wantedSize = -1, shownSize = -1;
 
         /// <summary>Docks the panel to that side of its parent (Float leaves it undocked).</summary>
         public new DockingStyle Dock
@@ -28,6 +29,21 @@ namespace DevExpress.XtraBars.Docking
         {
             get { return activeChild; }
             set { activeChild = value; if (value != null) value.BringToFront(); }
+        }
+
+        /// <summary>A panel docked to a side of a form takes at most a third of it, so that the form's
+        /// fill area stays in sight in a small window; it keeps the size asked for when there is room.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            bool across = DockStyle == DockingStyle.Top || DockStyle == DockingStyle.Bottom;
+            if (Parent is Form && (across || DockStyle == DockingStyle.Left || DockStyle == DockingStyle.Right))
+            {
+                int size = across ? height : width;
+                if (size != shownSize) wantedSize = size;
+                shownSize = System.Math.Min(wantedSize, (across ? Parent.ClientSize.Height : Parent.ClientSize.Width) / 3);
+                if (across) height = shownSize; else width = shownSize;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
         }
 
         protected override void OnControlAdded(ControlEventArgs e)

@@ -21,6 +21,33 @@ namespace DevExpress.XtraBars.Ribbon
         RibbonControl ribbon;
         public RibbonControl Ribbon { get { return ribbon; } set { ribbon = value; if (value != null) value.Dock = DockStyle.Top; } }
         public RibbonStatusBar StatusBar { get; set; }
+
+        /// <summary>A key that is the shortcut of an enabled, visible item on the active document's
+        /// ribbon, or else on this form's, raises that item's ItemClick.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            RibbonForm document = ActiveMdiChild as RibbonForm;
+            if ((document != null && document.PerformShortcut(keyData)) || PerformShortcut(keyData))
+                return true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        bool PerformShortcut(Keys keys)
+        {
+            foreach (Control control in Controls)
+            {
+                RibbonControl ribbonControl = control as RibbonControl;
+                if (ribbonControl == null) continue;
+                foreach (BarItem item in ribbonControl.Items)
+                    if (item.ItemShortcut != null && item.ItemShortcut.Key == keys && item.Enabled
+                        && item.Visibility != BarItemVisibility.Never && item.Visibility != BarItemVisibility.OnlyInCustomizing)
+                    {
+                        item.PerformClick();
+                        return true;
+                    }
+            }
+            return false;
+        }
     }
 
     public partial class RibbonPageGroup : Component
@@ -141,6 +168,8 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; Build(); }
         protected override void OnCreateControl() { base.OnCreateControl(); if (!built) Build(); }
+        /// <summary>Keeps the height that the menu strip and the page tabs need, whatever a designer sets.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) { base.SetBoundsCore(x, y, width, 110, specified); }
         internal void OnChanged() { if (built && !initializing) Build(); }
 
         /// <summary>Rebuilds the menu strip and the page tabs from the pages, groups and links.</summary>

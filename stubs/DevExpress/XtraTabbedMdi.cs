@@ -1,5 +1,5 @@
-// Stand-in for DevExpress.XtraTabbedMdi (DevExpress WinForms suite): the manager leaves the MDI
-// children as plain MDI windows and keeps one page per child, the active child's page selected.
+// Stand-in for DevExpress.XtraTabbedMdi (DevExpress WinForms suite): the manager keeps one page per
+// MDI child, shows one tab per page above the document area and makes each child fill that area.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -20,6 +20,7 @@ namespace DevExpress.XtraTabbedMdi
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public string Text { get { return MdiChild != null ? MdiChild.Text : null; } }
+        internal TabPage Tab;
     }
 
     public partial class XtraMdiTabPageCollection : Collection<XtraMdiTabPage>
@@ -38,8 +39,13 @@ namespace DevExpress.XtraTabbedMdi
     {
         Form mdiParent;
         XtraMdiTabPage selectedPage;
-        public XtraTabbedMdiManager() { }
-        public XtraTabbedMdiManager(IContainer container) { if (container != null) container.Add(this); }
+        MdiClient client;
+        readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 24, Visible = false };
+        public XtraTabbedMdiManager()
+        {
+            tabs.SelectedIndexChanged += delegate { if (tabs.SelectedTab != null) SelectedPage = (XtraMdiTabPage)tabs.SelectedTab.Tag; };
+        }
+        public XtraTabbedMdiManager(IContainer container) : this() { if (container != null) container.Add(this); }
         public event MdiTabPageEventHandler PageAdded;
         public event MdiTabPageEventHandler PageRemoved;
         public event EventHandler SelectedPageChanged;
@@ -66,15 +72,44 @@ namespace DevExpress.XtraTabbedMdi
 
         void OnMdiChildActivate(object sender, EventArgs e)
         {
+            if (client == null) AddTabs();
             foreach (Form child in mdiParent.MdiChildren)
             {
                 if (Pages[child] != null) continue;
                 XtraMdiTabPage page = new XtraMdiTabPage(child);
                 Pages.Add(page);
+                page.Tab = new TabPage(child.Text) { Tag = page };
+                tabs.TabPages.Add(page.Tab);
+                tabs.Visible = true;
+                child.TextChanged += delegate { page.Tab.Text = child.Text; };
                 child.FormClosed += OnChildClosed;
+                FitChildren();
                 if (PageAdded != null) PageAdded(this, new MdiTabPageEventArgs(page));
             }
             SetSelected(mdiParent.ActiveMdiChild == null ? null : Pages[mdiParent.ActiveMdiChild]);
+            if (selectedPage != null) tabs.SelectedTab = selectedPage.Tab;
+        }
+
+        /// <summary>Puts the tabs above the document area: docked last, as the document area takes
+        /// the space that the docked controls leave.</summary>
+        void AddTabs()
+        {
+            foreach (Control control in mdiParent.Controls)
+                if (control is MdiClient) client = (MdiClient)control;
+            if (client == null) return;
+            mdiParent.Controls.Add(tabs);
+            tabs.BringToFront();
+            client.SizeChanged += delegate { FitChildren(); };
+        }
+
+        void FitChildren()
+        {
+            if (client == null) return;
+            foreach (Form child in mdiParent.MdiChildren)
+            {
+                child.WindowState = FormWindowState.Normal;
+                child.Bounds = client.ClientRectangle;
+            }
         }
 
         void OnChildClosed(object sender, FormClosedEventArgs e)
@@ -82,6 +117,8 @@ namespace DevExpress.XtraTabbedMdi
             XtraMdiTabPage page = Pages[(Form)sender];
             if (page == null) return;
             Pages.Remove(page);
+            tabs.TabPages.Remove(page.Tab);
+            tabs.Visible = Pages.Count > 0;
             if (PageRemoved != null) PageRemoved(this, new MdiTabPageEventArgs(page));
             page.MdiChild = null;
             if (selectedPage == page) SetSelected(null);

@@ -89,6 +89,17 @@ namespace DordaTro.Plugins.Chart {
 
 
 
+		/// <summary>
+		/// Takes the series, argument and value members that the chart wizard set on the chart, as
+		/// LoadChart applies the template's members.
+		/// </summary>
+		internal void AssignDataMembers(ChartControl chart)
+		{
+			SeriesDataMember= chart.SeriesDataMember;
+			ArgumentDataMember= chart.SeriesTemplate.ArgumentDataMember;
+			ValueDataMembers= new List<string>(chart.SeriesTemplate.ValueDataMembers);
+		}
+
 		public override BaseFrame CreateEditor()
 		{
 			return new ChartHost();
@@ -126,6 +137,7 @@ namespace DordaTro.Plugins.Chart {
 
 				if(wizard.ShowDialog() == DialogResult.OK)
 				{
+					AssignDataMembers(chart);
 					chart.SaveToStream(stream);
 				}
 				else

@@ -9,6 +9,7 @@ namespace DordaTro.Plugins.SqlEditor
 	/// <summary>
 	/// Stored styles of one syntax highlighter, matched to the definition's styles by name.
 	/// </summary>
+	[XmlStorageType]
 	public class SyntaxHighlighterParameters
 	{
 		private readonly SyntaxStyleParameterList styles = new SyntaxStyleParameterList();

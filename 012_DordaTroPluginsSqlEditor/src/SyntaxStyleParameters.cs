@@ -8,6 +8,7 @@ namespace DordaTro.Plugins.SqlEditor
 	/// <summary>
 	/// Stored colours and font style of one style of a syntax highlighter (keywords, comments …).
 	/// </summary>
+	[XmlStorageType]
 	public class SyntaxStyleParameters : ICloneable
 	{
 		[ReadOnly(true)]

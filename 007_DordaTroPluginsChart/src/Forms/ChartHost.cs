@@ -248,8 +248,9 @@ namespace DordaTro.Plugins.Chart.Forms
 			// Show Wizard
 			var wizard = new ChartWizard(chart);
 
-			// Display wizard
-			wizard.ShowDialog();
+			// Display wizard; the members chosen go to the file's template
+			if (wizard.ShowDialog() == DialogResult.OK && ProjectFile != null && ProjectFile.Template is ChartTemplate)
+				((ChartTemplate)ProjectFile.Template).AssignDataMembers(chart);
 
 			// Update chart
 			InitializeChart();

@@ -102,9 +102,13 @@ namespace DordaTro.Plugins.Pivot.Forms {
             get { return PivotTemplate.DefaultTemplate; }
         }
 
+        /// <summary>
+        /// The Chart and Details docks have no close button, so they are auto-hidden on load (as the
+        /// SQL editor's script panel) rather than hidden with no way to show them again.
+        /// </summary>
         private void HideDockPanels(object sender, EventArgs e) {
-            fieldListPanel.Visibility = DockVisibility.Hidden;
-            chartPanel.Visibility = DockVisibility.Hidden;
+            fieldListPanel.Visibility = DockVisibility.AutoHide;
+            chartPanel.Visibility = DockVisibility.AutoHide;
         }
 
         #endregion

@@ -136,6 +136,12 @@ namespace DordaTro.SqlPythia.Compiler
                 return;
             dataSets[project] = dataSet;
             DataCache.MainCache.SetDataSet(project.ID, dataSet);
+            // The project's open documents read the new data set.
+            MainForm mainForm = Solution.MainForm as MainForm;
+            if (mainForm != null)
+                foreach (ProjectFile file in project.Files)
+                    if (!file.Template.HasOwnDataSet)
+                        mainForm.NotifyProjectFileChanged(file);
             try
             {
                 BaseFrame.SaveDataSet(project, dataSet);

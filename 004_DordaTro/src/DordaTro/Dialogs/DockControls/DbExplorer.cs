@@ -40,7 +40,9 @@ namespace DordaTro.Dialogs.DockControls
             tree.NodeMouseDoubleClick += (s, e) => OnConnect();
             tree.AfterSelect += (s, e) => UpdateButtons();
             cboBanks = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, AutoSize = false, Width = 90 };
-            cboBanks.SelectedIndexChanged += (s, e) => { if (cboBanks.SelectedItem != null) CurrentBankName = cboBanks.SelectedItem.ToString(); };
+            // The bank chosen in the explorer panel (which shows databases) is the one that
+            // explorers created later show; the connection editor's list of servers leaves it.
+            cboBanks.SelectedIndexChanged += (s, e) => { if (cboBanks.SelectedItem != null) CurrentBankName = cboBanks.SelectedItem.ToString(); if (showDatabases) InitialBank = currentBankName; };
             btnConnect = new ToolStripButton("Connect", null, (s, e) => OnConnect()) { ToolTipText = "Connect to the selected server" };
             btnAdd = new ToolStripButton("Add", null, (s, e) => AddServer()) { ToolTipText = "Add server" };
             btnEdit = new ToolStripButton("Edit", null, (s, e) => EditServer()) { ToolTipText = "Edit server" };
@@ -111,7 +113,6 @@ namespace DordaTro.Dialogs.DockControls
                 if (string.IsNullOrEmpty(value) || value == currentBankName && tree.Nodes.Count > 0)
                     return;
                 currentBankName = value;
-                InitialBank = value;
                 LoadServers();
             }
         }

@@ -172,11 +172,12 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 return;
             }
 
-            // Only the tree node is removed here. The solution file is saved only when a solution
-            // is open.
+            // The tree node and the solution's project are removed. The solution file is saved only
+            // when a solution is open.
             this.solutionTree.RemoveObject(project);
             if (DordaTro.Plugins.Base.Solution.Current != null)
             {
+                DordaTro.Plugins.Base.Solution.Current.Projects.Remove(project);
                 DordaTro.Plugins.Base.Solution.Current.SaveToFile();
             }
         }

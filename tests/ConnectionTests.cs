@@ -159,7 +159,7 @@ namespace DordaTro.Tests
         }
 
         [Fact]
-        public void ChosenServerBankIsSavedAndReadAtTheNextStart()
+        public void BankChosenInTheExplorerPanelIsSavedPastAConnectionEditorAndReadAtTheNextStart()
         {
             InNewHome(() =>
             {
@@ -168,7 +168,12 @@ namespace DordaTro.Tests
                     System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                     using (var form = new DordaTro.SqlPythia.MainForm())
                     {
-                        DordaTro.Dialogs.DockControls.DbExplorer.InitialBank = "Work";
+                        typeof(DordaTro.SqlPythia.MainForm).GetMethod("InitializeDbExplorer", hidden).Invoke(form, null);
+                        object panel = typeof(DordaTro.SqlPythia.MainForm).GetField("dbExplorer", hidden).GetValue(form);
+                        var banks = (ToolStripComboBox)panel.GetType().GetField("cboBanks", hidden).GetValue(panel);
+                        banks.Items.Add("Work");
+                        banks.SelectedItem = "Work";
+                        using (new DordaTro.Dialogs.ConnectionEditor()) { }
                         typeof(DordaTro.SqlPythia.MainForm).GetMethod("SaveSettings", hidden).Invoke(form, null);
                         DordaTro.Dialogs.DockControls.DbExplorer.InitialBank = "Default";
                         typeof(DordaTro.SqlPythia.MainForm).GetMethod("InitializeDbExplorer", hidden).Invoke(form, null);

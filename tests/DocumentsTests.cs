@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraDataLayout;
 using DordaTro.Common;
@@ -143,6 +144,29 @@ namespace DordaTro.Tests
                     Execute(template, descriptor.CreateTask(), output);
                     Assert.True(File.Exists(output) && new FileInfo(output).Length > 0, template.Name + ": " + descriptor.Name);
                 }
+        }
+
+        [Fact]
+        public void MembersChosenInTheWizardOfANewChartReachItsTemplate()
+        {
+            ChartTemplate template = new ChartTemplate();
+            InProject(template, null);
+            EventHandler answer = null;
+            answer = (sender, e) =>
+            {
+                Form wizard = Application.OpenForms.OfType<DevExpress.XtraCharts.Wizard.ChartWizard>().FirstOrDefault();
+                if (wizard == null)
+                    return;
+                Application.Idle -= answer;
+                Find<TableLayoutPanel>(wizard).Controls.OfType<ComboBox>().Last().Text = "Region";
+                Find<TextBox>(wizard).Text = "Amount";
+                ((Button)wizard.AcceptButton).PerformClick();
+            };
+            Application.Idle += answer;
+            template.CreateNewFile(Temp(".pythiachart"));
+
+            Assert.Equal("Region", template.ArgumentDataMember);
+            Assert.Equal(new[] { "Amount" }, template.ValueDataMembers);
         }
 
         [Fact]

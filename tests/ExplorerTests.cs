@@ -86,6 +86,93 @@ namespace DordaTro.Tests
             Assert.Contains("Bob", File.ReadAllText(Path.Combine(dir, "early.csv")));
         }
 
+        const System.Reflection.BindingFlags Hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        [Fact]
+        public void CompileShowsTheNewRowsInTheProjectsOpenDocument()
+        {
+            string db = Path.Combine(dir, "sales.db");
+            using (DbConnection connection = DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())
+            {
+                connection.ConnectionString = "Data Source=" + db;
+                connection.Open();
+                DbCommand command = connection.CreateCommand();
+                command.CommandText = "CREATE TABLE t (id INTEGER); INSERT INTO t VALUES (1); INSERT INTO t VALUES (2);";
+                command.ExecuteNonQuery();
+            }
+            var solution = new Solution { Name = "Sales" };
+            solution.Configurations[0].ProviderInvariantName = "Mono.Data.Sqlite";
+            solution.Configurations[0].ConnectionString = "Data Source=" + db;
+            var project = new Project { Name = "Core" };
+            solution.Projects.Add(project);
+            solution.SaveToFile(Path.Combine(dir, "Sales" + Solution.DefaultExtension));
+            Directory.CreateDirectory(project.Directory);
+            var script = new ProjectFile { Name = "q.pythiasql" };
+            script.AssignTemplate(new SqlScriptTemplate());
+            script.Template.CreateDefaultTasks();
+            project.AddFile(script);
+            File.WriteAllText(script.GetFullPath(), "SELECT id FROM t");
+            var grid = new ProjectFile { Name = "g.pythiagrid" };
+            grid.AssignTemplate(new GridTemplate());
+            project.AddFile(grid);
+            File.WriteAllText(grid.GetFullPath(), "");
+
+            using (var main = new DordaTro.SqlPythia.MainForm())
+            {
+                Solution.MainForm = main;
+                try
+                {
+                    typeof(DordaTro.SqlPythia.MainForm).GetMethod("InitializeSolutionExplorer", Hidden).Invoke(main, null);
+                    var document = (BaseFrame)typeof(DordaTro.SqlPythia.MainForm).GetMethod("OpenDocument", Hidden).Invoke(main, new object[] { grid.Template, grid.GetFullPath(), grid });
+                    var shown = TestDocuments.Find<DevExpress.XtraGrid.GridControl>(document);
+                    Assert.Equal(0, shown.Rows.Count);
+
+                    using (var compiler = new CompilerForm(project))
+                        compiler.Run();
+
+                    Assert.Equal(2, shown.Rows.Count);
+                }
+                finally
+                {
+                    Solution.MainForm = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void DeletedProjectIsNoLongerInTheSolutionFile()
+        {
+            var solution = new Solution { Name = "Two" };
+            solution.Projects.Add(new Project { Name = "Kept" });
+            solution.Projects.Add(new Project { Name = "Gone" });
+            string file = Path.Combine(dir, "Two" + Solution.DefaultExtension);
+            solution.SaveToFile(file);
+
+            using (var main = new DordaTro.SqlPythia.MainForm())
+            {
+                try
+                {
+                    typeof(DordaTro.SqlPythia.MainForm).GetMethod("InitializeSolutionExplorer", Hidden).Invoke(main, null);
+                    object explorer = typeof(DordaTro.SqlPythia.MainForm).GetField("solutionExplorer", Hidden).GetValue(main);
+                    var loaded = new Solution();
+                    loaded.LoadFromFile(file);
+                    explorer.GetType().GetMethod("OpenSolution").Invoke(explorer, new object[] { loaded });
+                    Solution.Current = loaded;
+                    var tree = (DordaTro.Dialogs.PathTree)explorer.GetType().GetField("solutionTree", Hidden).GetValue(explorer);
+                    tree.FocusedObject = Solution.Current.Projects.Cast<Project>().Single(p => p.Name == "Gone");
+                    explorer.GetType().GetMethod("OnDeleteProjectClick", Hidden).Invoke(explorer, new object[] { null, null });
+                }
+                finally
+                {
+                    Solution.Current = null;
+                }
+            }
+
+            var saved = new Solution();
+            saved.LoadFromFile(file);
+            Assert.Equal(new[] { "Kept" }, saved.Projects.Cast<Project>().Select(p => p.Name));
+        }
+
         [Fact]
         public void CompileOfAScriptThatFailsMarksItsTaskFailedWithTheError()
         {

@@ -2,8 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data.PivotGrid;
+using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPivotGrid;
 using DordaTro.Common;
@@ -148,6 +150,52 @@ namespace DordaTro.Tests
                     written++;
                 }
             Assert.Equal(20, written);
+        }
+
+        [Fact]
+        public void PivotSavedFromItsRibbonReopensWithItsFieldsAndItsCsvTaskWritesTheRows()
+        {
+            string pivotFile = Temp(".pythiapivot");
+            File.WriteAllText(pivotFile, "");
+            Func<PivotTemplate, BaseFrame> open = template =>
+            {
+                BaseFrame frame = template.CreateEditor();
+                frame.InitializeFrame(InProject(template, Data(), pivotFile));
+                frame.LoadFromFile(pivotFile, true);
+                frame.Show();
+                return frame;
+            };
+            using (BaseFrame host = open(new PivotTemplate { TableName = "Sales" }))
+            {
+                Assert.All(host.Controls.OfType<DockPanel>(), dock => Assert.NotEqual(DockVisibility.Hidden, dock.Visibility));
+                PivotGridControl pivot = Find<PivotGridControl>(host);
+                pivot.Fields["Region"].Area = PivotArea.RowArea;
+                pivot.Fields["Amount"].Area = PivotArea.DataArea;
+                host.Controls.OfType<DevExpress.XtraBars.Ribbon.RibbonControl>().Single().Items.Single(i => i.Name == "btnFileSave").PerformClick();
+            }
+            using (BaseFrame host = open(new PivotTemplate { TableName = "Sales" }))
+            {
+                PivotGridControl pivot = Find<PivotGridControl>(host);
+                Assert.Equal(PivotArea.RowArea, pivot.Fields["Region"].Area);
+                Assert.Equal(PivotArea.DataArea, pivot.Fields["Amount"].Area);
+            }
+
+            PivotTemplate exported = new PivotTemplate { TableName = "Sales" };
+            InProject(exported, Data(), pivotFile);
+            string csv = Temp(".csv");
+            ExportPivotToCsvTask task = new ExportPivotToCsvTask { OutputFileName = csv };
+            exported.Tasks.Add(task);
+            TaskExecutionContext context = new TaskExecutionContext(Data(), null);
+            exported.BeginExecute(context);
+            try
+            {
+                task.Execute(context);
+            }
+            finally
+            {
+                exported.EndExecute(context);
+            }
+            Assert.Contains("North,200", File.ReadAllText(csv));
         }
 
         [Fact]

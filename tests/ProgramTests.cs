@@ -233,6 +233,27 @@ namespace DordaTro.Tests
         }
 
         [Fact]
+        public void ChangedSyntaxStyleIsStoredAndComesBack()
+        {
+            InNewHome(() =>
+            {
+                Utils.ForceDirectories(Parameters.ApplicationDataFolder);
+                var syntax = new DordaTro.Plugins.SqlEditor.SyntaxHighlighterParameters { Name = "PL/SQL" };
+                syntax.Styles.Add(new DordaTro.Plugins.SqlEditor.SyntaxStyleParameters { Name = "Keyword", Italic = true, ForeColor = System.Drawing.Color.Red });
+                var settings = new DordaTro.Plugins.SqlEditor.SqlScriptParametersObject();
+                settings.Syntaxes.Add(syntax);
+                settings.Save();
+
+                var loaded = new DordaTro.Plugins.SqlEditor.SqlScriptParametersObject();
+                loaded.Load();
+                var style = loaded.Syntaxes.Single(h => h.Name == "PL/SQL").Styles.Single();
+                Assert.Equal("Keyword", style.Name);
+                Assert.True(style.Italic);
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), style.ForeColor.ToArgb());
+            });
+        }
+
+        [Fact]
         public void CommonSettingsAreKeptAndTheSkinApplied()
         {
             InNewHome(() =>

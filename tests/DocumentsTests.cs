@@ -67,18 +67,8 @@ namespace DordaTro.Tests
         private static void Execute(ItemDataTemplate template, Task task, string outputFile)
         {
             template.TableName = "Sales";
-            template.Tasks.Add(task);
             ((ExportTask)task).OutputFileName = outputFile;
-            TaskExecutionContext context = new TaskExecutionContext(Data(), null);
-            template.BeginExecute(context);
-            try
-            {
-                task.Execute(context);
-            }
-            finally
-            {
-                template.EndExecute(context);
-            }
+            TestDocuments.Execute(template, task, Data());
         }
 
         [Fact]

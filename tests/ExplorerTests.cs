@@ -38,8 +38,9 @@ namespace DordaTro.Tests
             return new ExportGridToCsvTask { TaskName = name, OutputFileName = file, OverwriteOutputFile = true, Priority = priority, TableName = "Table1" };
         }
 
-        [Fact]
-        public void CompileStoresTheScriptTablesAndRunsTheTasksInPriorityOrder()
+        /// <summary>A solution on a new SQLite database whose table t holds two rows, with one
+        /// project holding a script that selects them and a grid.</summary>
+        Project SalesProject(out ProjectFile script, out ProjectFile grid)
         {
             string db = Path.Combine(dir, "sales.db");
             using (DbConnection connection = DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())
@@ -58,16 +59,24 @@ namespace DordaTro.Tests
             solution.SaveToFile(Path.Combine(dir, "Sales" + Solution.DefaultExtension));
             Directory.CreateDirectory(project.Directory);
 
-            var script = new ProjectFile { Name = "q.pythiasql" };
+            script = new ProjectFile { Name = "q.pythiasql" };
             script.AssignTemplate(new SqlScriptTemplate());
             script.Template.CreateDefaultTasks();
             project.AddFile(script);
             File.WriteAllText(script.GetFullPath(), "SELECT id, name FROM t");
-            var grid = new ProjectFile { Name = "g.pythiagrid" };
+            grid = new ProjectFile { Name = "g.pythiagrid" };
             grid.AssignTemplate(new GridTemplate());
+            project.AddFile(grid);
+            return project;
+        }
+
+        [Fact]
+        public void CompileStoresTheScriptTablesAndRunsTheTasksInPriorityOrder()
+        {
+            ProjectFile script, grid;
+            Project project = SalesProject(out script, out grid);
             grid.Template.Tasks.Add(CsvTask("late", Path.Combine(dir, "late.csv"), 20));
             grid.Template.Tasks.Add(CsvTask("early", Path.Combine(dir, "early.csv"), 10));
-            project.AddFile(grid);
 
             var order = new List<string>();
             foreach (ProjectFile file in project.Files)
@@ -91,30 +100,8 @@ namespace DordaTro.Tests
         [Fact]
         public void CompileShowsTheNewRowsInTheProjectsOpenDocument()
         {
-            string db = Path.Combine(dir, "sales.db");
-            using (DbConnection connection = DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())
-            {
-                connection.ConnectionString = "Data Source=" + db;
-                connection.Open();
-                DbCommand command = connection.CreateCommand();
-                command.CommandText = "CREATE TABLE t (id INTEGER); INSERT INTO t VALUES (1); INSERT INTO t VALUES (2);";
-                command.ExecuteNonQuery();
-            }
-            var solution = new Solution { Name = "Sales" };
-            solution.Configurations[0].ProviderInvariantName = "Mono.Data.Sqlite";
-            solution.Configurations[0].ConnectionString = "Data Source=" + db;
-            var project = new Project { Name = "Core" };
-            solution.Projects.Add(project);
-            solution.SaveToFile(Path.Combine(dir, "Sales" + Solution.DefaultExtension));
-            Directory.CreateDirectory(project.Directory);
-            var script = new ProjectFile { Name = "q.pythiasql" };
-            script.AssignTemplate(new SqlScriptTemplate());
-            script.Template.CreateDefaultTasks();
-            project.AddFile(script);
-            File.WriteAllText(script.GetFullPath(), "SELECT id FROM t");
-            var grid = new ProjectFile { Name = "g.pythiagrid" };
-            grid.AssignTemplate(new GridTemplate());
-            project.AddFile(grid);
+            ProjectFile script, grid;
+            Project project = SalesProject(out script, out grid);
             File.WriteAllText(grid.GetFullPath(), "");
 
             using (var main = new DordaTro.SqlPythia.MainForm())

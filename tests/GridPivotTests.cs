@@ -97,17 +97,7 @@ namespace DordaTro.Tests
             InProject(template, Data(), Temp(".pythiagrid"));
             string csv = Temp(".csv");
             ExportGridToCsvTask task = new ExportGridToCsvTask { TableName = "Sales", OutputFileName = csv };
-            template.Tasks.Add(task);
-            TaskExecutionContext context = new TaskExecutionContext(Data(), null);
-            template.BeginExecute(context);
-            try
-            {
-                task.Execute(context);
-            }
-            finally
-            {
-                template.EndExecute(context);
-            }
+            Execute(template, task, Data());
             string text = File.ReadAllText(csv);
             Assert.Contains("Coffee", text);
             Assert.Contains("240", text);
@@ -135,17 +125,7 @@ namespace DordaTro.Tests
                     var tableName = task.GetType().GetProperty("TableName");
                     if (tableName != null)
                         tableName.SetValue(task, "Sales");
-                    template.Tasks.Add(task);
-                    TaskExecutionContext context = new TaskExecutionContext(Data(), null);
-                    template.BeginExecute(context);
-                    try
-                    {
-                        task.Execute(context);
-                    }
-                    finally
-                    {
-                        template.EndExecute(context);
-                    }
+                    Execute(template, task, Data());
                     Assert.True(File.Exists(output) && new FileInfo(output).Length > 0, template.GetType().Name + ": " + descriptor.Name);
                     written++;
                 }
@@ -184,17 +164,7 @@ namespace DordaTro.Tests
             InProject(exported, Data(), pivotFile);
             string csv = Temp(".csv");
             ExportPivotToCsvTask task = new ExportPivotToCsvTask { OutputFileName = csv };
-            exported.Tasks.Add(task);
-            TaskExecutionContext context = new TaskExecutionContext(Data(), null);
-            exported.BeginExecute(context);
-            try
-            {
-                task.Execute(context);
-            }
-            finally
-            {
-                exported.EndExecute(context);
-            }
+            Execute(exported, task, Data());
             Assert.Contains("North,200", File.ReadAllText(csv));
         }
 
@@ -215,17 +185,7 @@ namespace DordaTro.Tests
             }
 
             ExportPivotToDataTableTask task = new ExportPivotToDataTableTask { TableName = "SalesSummary" };
-            template.Tasks.Add(task);
-            TaskExecutionContext context = new TaskExecutionContext(data, null);
-            template.BeginExecute(context);
-            try
-            {
-                task.Execute(context);
-            }
-            finally
-            {
-                template.EndExecute(context);
-            }
+            Execute(template, task, data);
             DataTable summary = data.Tables["SalesSummary"];
             Assert.Equal(3, summary.Rows.Count);
             Assert.Equal(120m, Convert.ToDecimal(summary.Select("Region = 'North' AND Product = 'Tea'")[0]["Amount"]));

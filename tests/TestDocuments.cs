@@ -28,6 +28,22 @@ namespace DordaTro.Tests
             return file;
         }
 
+        /// <summary>Adds the task to the template and runs it on the data, as a compile does.</summary>
+        internal static void Execute(ItemTemplate template, Task task, DataSet data)
+        {
+            template.Tasks.Add(task);
+            TaskExecutionContext context = new TaskExecutionContext(data, null);
+            template.BeginExecute(context);
+            try
+            {
+                task.Execute(context);
+            }
+            finally
+            {
+                template.EndExecute(context);
+            }
+        }
+
         internal static T Find<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls)

@@ -133,7 +133,7 @@ namespace DordaTro.Tests
         }
 
         [Fact]
-        public void PivotSavedFromItsRibbonReopensWithItsFieldsAndItsCsvTaskWritesTheRows()
+        public void PivotSavedFromItsRibbonReopensWithItsFieldsAndPopulateDetailsAndItsCsvTaskWritesTheRows()
         {
             string pivotFile = Temp(".pythiapivot");
             File.WriteAllText(pivotFile, "");
@@ -158,6 +158,9 @@ namespace DordaTro.Tests
                 PivotGridControl pivot = Find<PivotGridControl>(host);
                 Assert.Equal(PivotArea.RowArea, pivot.Fields["Region"].Area);
                 Assert.Equal(PivotArea.DataArea, pivot.Fields["Amount"].Area);
+                // Populate details was never touched, so it is still down and a cell fills the details.
+                pivot.Cells.MultiSelection.SetSelection(new[] { new Point(0, 0) });
+                Assert.Equal(2, ((DataTable)Find<GridControl>(host).DataSource).Rows.Count);
             }
 
             PivotTemplate exported = new PivotTemplate { TableName = "Sales" };

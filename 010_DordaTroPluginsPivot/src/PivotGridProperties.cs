@@ -87,7 +87,7 @@ namespace DordaTro.Plugins.Pivot
 		public bool PopulateDetails
 		{
 			get; set;
-		}
+		} = true;
 
 		[XmlStorageProperty]
 		[Category("Chart data")]

@@ -135,6 +135,8 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(menu);
             Dock = DockStyle.Top;
             Height = 110;
+            // An overflow item that changes the page leaves its drop-down open under Mono.
+            tabs.Deselected += (s, e) => { foreach (Control c in e.TabPage.Controls) if (c is ToolStrip) ((ToolStrip)c).OverflowButton.HideDropDown(); };
             tabs.SelectedIndexChanged += delegate
             {
                 selectedPage = tabs.SelectedTab == null ? null : (RibbonPage)tabs.SelectedTab.Tag;
@@ -197,7 +199,7 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 TabPage tab = new TabPage(page.Text) { Tag = page };
                 page.Tab = tab;
-                ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(16, 16) };
+                ToolStrip strip = new PageStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(16, 16) };
                 foreach (RibbonPageGroup g in page.Groups)
                 {
                     if (!g.Visible) continue;
@@ -209,6 +211,13 @@ namespace DevExpress.XtraBars.Ribbon
             }
             if (selected != null) SelectedPage = selected;
         }
+    }
+
+    /// <summary>A page's items. Mono's ToolStrip leaves an item that comes back from the overflow at its
+    /// overflow bounds until the next layout, so each layout runs twice.</summary>
+    class PageStrip : ToolStrip
+    {
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); base.OnLayout(e); }
     }
 
     public partial class RibbonStatusBar : StatusStrip

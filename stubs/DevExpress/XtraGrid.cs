@@ -65,6 +65,14 @@ namespace DevExpress.XtraGrid
             KeyDown += (s, e) => { if (e.KeyCode == Keys.Insert && !IsCurrentCellInEditMode) { AppendRow(); e.Handled = true; } };
         }
 
+        // Mono's DataGridView reads its first column for a horizontal scroll bar whenever its row
+        // headers are wider than the grid, so a grid with no columns yet paints its background alone then.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (ColumnCount == 0 && RowHeadersVisible && RowHeadersWidth > ClientSize.Width) e.Graphics.Clear(BackgroundColor);
+            else base.OnPaint(e);
+        }
+
         bool appendable;
         void AppendRow()
         {

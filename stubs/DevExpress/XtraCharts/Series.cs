@@ -34,7 +34,8 @@ namespace DevExpress.XtraCharts
     /// <summary>Names of the data fields whose values the series' points take.</summary>
     public partial class ValueDataMemberCollection : Collection<string>
     {
-        public void AddRange(string[] members) { foreach (string m in members) Add(m); }
+        /// <summary>Sets the given members: a member that the series already draws is not added again.</summary>
+        public void AddRange(string[] members) { foreach (string m in members) if (!Contains(m)) Add(m); }
     }
 
     /// <summary>A point given by hand rather than read from the data source.</summary>

@@ -119,6 +119,9 @@ namespace DevExpress.XtraBars
             return v;
         }
 
+        /// <summary>Whether the item's visibility lets it show outside customization.</summary>
+        internal bool Shown { get { return visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing; } }
+
         internal void UpdateViews()
         {
             foreach (BarItemLink link in Links)
@@ -126,7 +129,7 @@ namespace DevExpress.XtraBars
                 ToolStripItem v = link.View;
                 if (v == null) continue;
                 UpdateView(v);
-                v.Visible = link.Visible && visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+                v.Visible = link.Visible && Shown;
             }
         }
 

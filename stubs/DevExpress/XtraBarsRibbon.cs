@@ -39,8 +39,7 @@ namespace DevExpress.XtraBars.Ribbon
                 RibbonControl ribbonControl = control as RibbonControl;
                 if (ribbonControl == null) continue;
                 foreach (BarItem item in ribbonControl.Items)
-                    if (item.ItemShortcut != null && item.ItemShortcut.Key == keys && item.Enabled
-                        && item.Visibility != BarItemVisibility.Never && item.Visibility != BarItemVisibility.OnlyInCustomizing)
+                    if (item.ItemShortcut != null && item.ItemShortcut.Key == keys && item.Enabled && item.Shown)
                     {
                         item.PerformClick();
                         return true;

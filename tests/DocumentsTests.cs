@@ -5,7 +5,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraDataLayout;
+using DevExpress.XtraPrinting.Control;
 using DordaTro.Common;
 using DordaTro.Dialogs;
 using DordaTro.Plugins.Base;
@@ -221,6 +223,18 @@ namespace DordaTro.Tests
             string text = File.ReadAllText(csv);
             Assert.Contains("North", text);
             Assert.Contains("120", text);
+        }
+
+        [Fact]
+        public void ReportPrintPreviewTabBuildsThePreview()
+        {
+            using (ReportHost host = (ReportHost)Open(new ReportTemplate()))
+            {
+                host.Show();
+                host.ribbon.SelectedPage = host.ribbon.PageCategories[0].Pages.Cast<RibbonPage>().Single(p => p.Text == "Print Preview");
+                PrintControl preview = host.Controls.OfType<PrintControl>().Single();
+                Assert.True(preview.PrintingSystem.Document.PageCount > 0);
+            }
         }
     }
 }

@@ -254,6 +254,7 @@ namespace DordaTro.Plugins.Report.Forms
             SetControlSize(ribbon, new Size(834, 148));
             ribbon.PageCategories.AddRange(new RibbonPageCategory[] { ribbonPageCategoryReport });
             ribbon.SelectedPage = ribbonPageDesigner;
+            ribbon.SelectedPageChanged += Ribbon_SelectedPageChanged;
             // 
             // ReportHost
             // 

@@ -117,6 +117,16 @@ namespace DordaTro.Plugins.Report.Forms
         }
 
         /// <summary>
+        /// The designer and preview page tabs show their view, as the Preview and Close Preview items do.
+        /// </summary>
+        private void Ribbon_SelectedPageChanged(object sender, EventArgs e)
+        {
+            bool preview = ribbon.SelectedPage == ribbonPagePreview;
+            if ((preview || ribbon.SelectedPage == ribbonPageDesigner) && preview != printControl.Visible)
+                ShowPreview(preview);
+        }
+
+        /// <summary>
         /// The preview builds the designed report on the current data and shows its pages in
         /// place of the design surface.
         /// </summary>
@@ -127,14 +137,12 @@ namespace DordaTro.Plugins.Report.Forms
                 XtraReport report = (XtraReport)GetDesignPanelReport(ReportDesignPanel);
                 report.CreateDocument();
                 printControl.PrintingSystem = report.PrintingSystem;
-                ribbon.SelectedPage = ribbonPagePreview;
             }
-            else
-                ribbon.SelectedPage = ribbonPageDesigner;
 
             printControl.Visible = preview;
             ReportDesignPanel.Visible = !preview;
             SetItemEnabled(btnPreview, !preview);
+            ribbon.SelectedPage = preview ? ribbonPagePreview : ribbonPageDesigner;
         }
     }
 }

@@ -151,7 +151,7 @@ namespace DordaTro.Tests
                 PivotGridControl pivot = Find<PivotGridControl>(host);
                 pivot.Fields["Region"].Area = PivotArea.RowArea;
                 pivot.Fields["Amount"].Area = PivotArea.DataArea;
-                host.Controls.OfType<DevExpress.XtraBars.Ribbon.RibbonControl>().Single().Items.Single(i => i.Name == "btnFileSave").PerformClick();
+                host.ribbon.Items.Single(i => i.Name == "btnFileSave").PerformClick();
             }
             using (BaseFrame host = open(new PivotTemplate { TableName = "Sales" }))
             {

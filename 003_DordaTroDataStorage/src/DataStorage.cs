@@ -113,9 +113,9 @@ namespace DordaTro.DataStorage
                 {
                     PropertyInfo info = (PropertyInfo)member;
                     object value = info.GetValue(obj, null);
-                    // Only a null member becomes DBNull here. NullValue markers are not applied on
-                    // this path, so a member holding the marker value is sent as is.
-                    if (value == null)
+                    // A null member or a member holding the column's NullValue marker becomes
+                    // DBNull here, matching how values are loaded.
+                    if (value == null || value.Equals(storageParam.Column.NullValue))
                     {
                         value = DBNull.Value;
                     }
@@ -125,7 +125,7 @@ namespace DordaTro.DataStorage
                 {
                     FieldInfo info = (FieldInfo)member;
                     object value = info.GetValue(obj);
-                    if (value == null)
+                    if (value == null || value.Equals(storageParam.Column.NullValue))
                     {
                         value = DBNull.Value;
                     }

@@ -100,6 +100,7 @@ namespace DordaTro.DataStorage
 					XmlNode n=Document.SelectSingleNode(xpath);
 					if (n!=null && n.NodeType==XmlNodeType.Element)
 						return result;
+					Utils.BackupFile(FilePath);
 				}
 				catch (Exception)
 				{
@@ -267,6 +268,15 @@ namespace DordaTro.DataStorage
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void SetListMember(object obj,MemberInfo m,object val)
+		{
+			if (m is FieldInfo)
+				((FieldInfo)m).SetValue(obj,val);
+			else
+				((PropertyInfo)m).SetValue(obj,val,null);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ApplyXmlToMember(object obj,XmlStoragePropertyAttribute prop,XmlNode node,bool throwOnError)
 		{
 			MemberInfo m=prop.GetMember();
@@ -308,7 +318,7 @@ namespace DordaTro.DataStorage
 			}
 			else
 			{
-				if (el!=null && m is PropertyInfo)
+				if (el!=null)
 				{
 					System.Type lit=mt.GetInterface("System.Collections.Generic.IList`1");
 					System.Type[] args=lit!=null ? lit.GetGenericArguments() : null;
@@ -316,7 +326,13 @@ namespace DordaTro.DataStorage
 					{
 						// IList - storable object collection
 						System.Type it=args[0];
-						IList items=mt.IsArray ? new List<object>() : ((PropertyInfo)m).GetValue(obj,null) as IList;
+						IList items=mt.IsArray ? new List<object>() : GetMemberValue(obj,m) as IList;
+						bool created=false;
+						if (items==null && !mt.IsAbstract && mt.GetConstructor(Type.EmptyTypes)!=null && (m is FieldInfo || ((PropertyInfo)m).CanWrite))
+						{
+							items=Activator.CreateInstance(mt) as IList;
+							created=true;
+						}
 						if (items!=null)
 						{
 							items.Clear();
@@ -335,7 +351,13 @@ namespace DordaTro.DataStorage
 									object item=null;
 									if (Type.GetTypeCode(newtype)!=TypeCode.Object || (TypeDescriptor.GetConverter(newtype).CanConvertFrom(typeof(string))))
 									{
-										item=Convert.ChangeType(element.InnerText,newtype);
+										if (newtype.IsEnum)
+											item=Enum.Parse(newtype,element.InnerText);
+										else
+										if (Type.GetTypeCode(newtype)!=TypeCode.Object)
+											item=Convert.ChangeType(element.InnerText,newtype,CultureInfo.InvariantCulture);
+										else
+											item=TypeDescriptor.GetConverter(newtype).ConvertFromInvariantString(element.InnerText);
 									}
 									else
 									{
@@ -351,8 +373,11 @@ namespace DordaTro.DataStorage
 								// copy list items into array
 								Array array=Array.CreateInstance(it,items.Count);
 								items.CopyTo(array,0);
-								((PropertyInfo)m).SetValue(obj,array,null); // copy array to property in the instance
+								SetListMember(obj,m,array); // copy array to the member in the instance
 							}
+							else
+							if (created)
+								SetListMember(obj,m,items);
 							return;
 						}
 					}
@@ -366,7 +391,7 @@ namespace DordaTro.DataStorage
 				{
 					// structure/class type - load its XML from the child XmlElement
 					bool populate=true;
-					bool assign=false;
+					bool assign=mt.IsValueType;
 					// is the element marked as binary-serialized?
 					if (el!=null && String.Compare(el.GetAttribute("BinarySerialized"),"true",StringComparison.InvariantCultureIgnoreCase)==0)
 					{
@@ -938,11 +963,19 @@ namespace DordaTro.DataStorage
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddObjects(List<T> list)
 		{
-			// find the list element
-			XmlElement elList=GetListElement(true);
-			if (elList==null)
-				throw new InvalidOperationException("Xml storage has no valid list.");
-			AddObjects(list,elList);
+			BeginUpdate();
+			try
+			{
+				// find the list element
+				XmlElement elList=GetListElement(true);
+				if (elList==null)
+					throw new InvalidOperationException("Xml storage has no valid list.");
+				AddObjects(list,elList);
+			}
+			finally
+			{
+				EndUpdate(true);
+			}
 		}
 
 		// ---------------------------------------------------------------

@@ -163,6 +163,36 @@ namespace DordaTro.Tests
         }
 
         [Fact]
+        public void BankRenamedToATakenNameGetsItsNameBackSoDeletingItSparesTheOtherBank()
+        {
+            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Temp(""));
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(DbExplorer.GetBankFile("Alpha")));
+                foreach (string name in new[] { "Alpha", "Beta" })
+                    new DordaTro.DataStorage.XmlStorage<DordaTro.Dialogs.Data.ServerItem>(DbExplorer.GetBankFile(name)).CreateStorageFile();
+                using (BanksEditor editor = new BanksEditor())
+                {
+                    editor.Show();
+                    DataGridView grid = Find<DataGridView>(editor);
+                    int nameColumn = 0;
+                    foreach (DataGridViewColumn column in grid.Columns)
+                        if (column.DataPropertyName == "Name")
+                            nameColumn = column.Index;
+                    OnShown(form => Click(form, "&OK"));
+                    grid[nameColumn, 1].Value = "Alpha";
+                    Assert.Equal("Beta", grid[nameColumn, 1].Value);
+
+                    ((System.Collections.IList)grid.DataSource).RemoveAt(1);
+                }
+                Assert.True(File.Exists(DbExplorer.GetBankFile("Alpha")));
+                Assert.False(File.Exists(DbExplorer.GetBankFile("Beta")));
+            }
+            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved); }
+        }
+
+        [Fact]
         public void SchemaViewerListsCollectionsAndLeavesAnOpenConnectionOpen()
         {
             using (System.Data.Common.DbConnection connection = System.Data.Common.DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())

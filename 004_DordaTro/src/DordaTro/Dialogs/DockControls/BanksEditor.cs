@@ -59,6 +59,10 @@ namespace DordaTro.Dialogs.DockControls
                 if (System.IO.File.Exists(newFile))
                 {
                     InfoBox.Show(this, Parameters.ApplicationName, "Bank with this name already exists.", "Please select another name for bank.", InfoBoxDialogs.InfoBoxIcon.Warning, InfoBoxDialogs.InfoBoxButtons.OK);
+                    bank.Name = bank.InitialName;
+                    int index = bankList.IndexOf(bank);
+                    if (index >= 0)
+                        bankList.ResetItem(index);
                     return;
                 }
 

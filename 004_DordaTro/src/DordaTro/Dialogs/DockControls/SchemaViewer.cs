@@ -201,7 +201,7 @@ namespace DordaTro.Dialogs.DockControls
 					// ignored
 				}
 
-				int defaultSchemaIndex = -1;
+				string defaultSchemaItem = null;
 				listSchemas.BeginUpdate();
 				try
 				{
@@ -221,8 +221,8 @@ namespace DordaTro.Dialogs.DockControls
 
 						listSchemas.Items.Add( metaDataCollection );
 						// Only the first case-insensitive match with the default name is kept.
-						if( ( defaultSchemaIndex < 0 ) && !string.IsNullOrEmpty( _defaultSchemaName ) && ( string.Compare( metaDataCollection, _defaultSchemaName, true ) == 0 ) )
-							defaultSchemaIndex = listSchemas.Items.Count - 1;
+						if( ( defaultSchemaItem == null ) && !string.IsNullOrEmpty( _defaultSchemaName ) && ( string.Compare( metaDataCollection, _defaultSchemaName, true ) == 0 ) )
+							defaultSchemaItem = metaDataCollection;
 					}
 				}
 				finally
@@ -234,7 +234,12 @@ namespace DordaTro.Dialogs.DockControls
 
 				// select default schema
 				if( listSchemas.Items.Count > 0 )
-					this.listSchemas.SelectedIndex = Math.Max( defaultSchemaIndex, 0 );
+				{
+					if( defaultSchemaItem != null )
+						this.listSchemas.SelectedItem = defaultSchemaItem;
+					else
+						this.listSchemas.SelectedIndex = 0;
+				}
 			}
 			finally
 			{

@@ -341,8 +341,8 @@ namespace DordaTro.Dialogs
 
 		private void OnTemplateDragOver(object sender, DragEventArgs e)
 		{
-			// An effect already chosen is kept; only a None effect is replaced here.
-			if (e.Effect != DragDropEffects.None) { return; }
+			// The effect is recomputed on every drag-over, starting from None.
+			e.Effect = DragDropEffects.None;
 			if (e.Data.GetDataPresent(typeof(List<Template>)))
 			{
 				TreeListHitInfo hitInfo = folderTree.CalcHitInfo(folderTree.PointToClient(new Point(e.X, e.Y)));

@@ -214,6 +214,11 @@ namespace DordaTro.Dialogs
 								case YesToAllResult:
 									if (move)
 									{
+										// A file already in the destination folder stays where it is.
+										if (String.Equals(Path.GetFullPath(subDependent), Path.GetFullPath(destFileName),
+										                  StringComparison.OrdinalIgnoreCase))
+											break;
+
 										// An existing destination file is replaced.
 										if (File.Exists(destFileName))
 											File.Delete(destFileName);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -86,6 +87,28 @@ namespace DordaTro.Tests
                 // The default template and the saved one, without a click on the root folder first.
                 Assert.Equal(2, ((BindingSource)Find<DevExpress.XtraGrid.GridControl>(form).DataSource).Count);
             }
+        }
+
+        [Fact]
+        public void TemplateRenamedInTheManagerTakesOnlyItsOwnFilesAlong()
+        {
+            string dir = Temp("");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Landscape.previewx"), "<PrintPreview />");
+            File.WriteAllText(Path.Combine(dir, "Landscape.v2.previewx"), "<PrintPreview />");
+            using (TemplatesForm form = new TemplatesForm(dir, ".previewx"))
+            {
+                form.Show();
+                Application.DoEvents();
+                foreach (object template in (BindingSource)Find<DevExpress.XtraGrid.GridControl>(form).DataSource)
+                {
+                    PropertyDescriptor name = TypeDescriptor.GetProperties(template)["Name"];
+                    if ((string)name.GetValue(template) == "Landscape")
+                        name.SetValue(template, "Wide");
+                }
+            }
+            Assert.True(File.Exists(Path.Combine(dir, "Wide.previewx")));
+            Assert.True(File.Exists(Path.Combine(dir, "Landscape.v2.previewx")));
         }
 
         [Fact]

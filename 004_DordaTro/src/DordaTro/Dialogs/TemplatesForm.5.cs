@@ -150,6 +150,8 @@ namespace DordaTro.Dialogs
                     {
                         if (string.Compare(fileName, origName, true) == 0)
                             continue;
+                        if (string.Compare(Path.GetFileNameWithoutExtension(fileName), origNameBase, true) != 0)
+                            continue;
 
                         string extension = Path.GetExtension(fileName);
                         // Each companion keeps its own extension under the new base name, e.g.

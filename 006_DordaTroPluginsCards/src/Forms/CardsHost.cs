@@ -222,8 +222,9 @@ namespace DordaTro.Plugins.Cards.Forms
                 cards._View.RestoreLayoutFromStream(stream, OptionsLayoutBase.FullLayout);
             else
             {
-                // This branch refreshes and builds columns from whatever source the grid holds at
-                // this point, because the new dataView is assigned only below.
+                // This branch binds the new dataView first, so the refresh and the generated
+                // columns come from it.
+                cards._GridControl.DataSource = dataView;
                 cards._GridControl.RefreshDataSource();
                 cards._View.PopulateColumns();
             }

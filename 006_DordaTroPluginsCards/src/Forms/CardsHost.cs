@@ -377,9 +377,16 @@ namespace DordaTro.Plugins.Cards.Forms
 
             // The frame is reset only after the user confirms a file, since Cancel returns before
             // this point. The dialog is already disposed, and only its file name is kept.
-            InitializeFrame(null);
+            try
+            {
+                InitializeFrame(null);
 
-            LoadFromFile(fileName, false);
+                LoadFromFile(fileName, false);
+            }
+            catch (Exception ex)
+            {
+                InfoBox.Show(this, Solution.ProgramName, "Can not load file.", ex.Message, InfoBoxIcon.Error, InfoBoxButtons.OK);
+            }
         }
 
         /// <summary>

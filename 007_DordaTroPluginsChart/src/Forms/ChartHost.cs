@@ -212,8 +212,15 @@ namespace DordaTro.Plugins.Chart.Forms
 			}
 
 			// The frame is reset with no project file before the imported file is read.
-			InitializeFrame((ProjectFile)null);
-			LoadFromFile(fileName, false);
+			try
+			{
+				InitializeFrame((ProjectFile)null);
+				LoadFromFile(fileName, false);
+			}
+			catch (Exception ex)
+			{
+				InfoBox.Show(this, Solution.ProgramName, "Can not load file.", ex.Message, InfoBoxIcon.Error, InfoBoxButtons.OK);
+			}
 		}
 
 		private void OnExport(object sender, ItemClickEventArgs e)

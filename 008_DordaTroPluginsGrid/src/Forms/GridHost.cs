@@ -120,10 +120,16 @@ namespace DordaTro.Plugins.Grid.Forms
             // The frame is reinitialised before loading so the imported file does not merge with
             // the current grid state; if the dialog is cancelled the handler returns first and
             // nothing is reset.
-            InitializeFrame(null);
+            try
+            {
+                InitializeFrame(null);
 
-            // Unlike Save and Export, import errors are not caught here and reach the caller.
-            this.LoadFromFile(filename, false);
+                this.LoadFromFile(filename, false);
+            }
+            catch (Exception x)
+            {
+                InfoBox.Show(this, Solution.ProgramName, "Can not load file.", x.Message, InfoBoxIcon.Error, InfoBoxButtons.OK);
+            }
         }
 
         void btnFileExport_ItemClick(object e, ItemClickEventArgs o)

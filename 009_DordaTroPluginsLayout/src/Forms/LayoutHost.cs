@@ -127,8 +127,15 @@ namespace DordaTro.Plugins.Layout.Forms
             }
             // The frame is reset before loading, so nothing from the current layout carries into
             // the imported one.
-            InitializeFrame(null);
-            LoadFromFile(fileName, false);
+            try
+            {
+                InitializeFrame(null);
+                LoadFromFile(fileName, false);
+            }
+            catch (Exception ex)
+            {
+                InfoBox.Show(this, Solution.ProgramName, "Can not load file.", ex.Message, InfoBoxIcon.Error, InfoBoxButtons.OK);
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -139,7 +139,14 @@ namespace DordaTro.Plugins.Pivot.Forms
                     return;
                 fileName = dialog.FileName;
             }
-            LoadFromFile(fileName, false);
+            try
+            {
+                LoadFromFile(fileName, false);
+            }
+            catch (Exception ex)
+            {
+                InfoBox.Show(this, Solution.ProgramName, "Can not load file.", ex.Message, InfoBoxIcon.Error, InfoBoxButtons.OK);
+            }
         }
 
         void btnFileExport_ItemClick(object sender, ItemClickEventArgs e)

@@ -196,7 +196,7 @@ namespace DordaTro.Plugins.Grid.Forms
         public void LoadFromFile(string fileName)
         {
             // FileMode.Open throws if the file does not exist.
-            using (System.IO.FileStream stream = new System.IO.FileStream(fileName, System.IO.FileMode.Open))
+            using (System.IO.FileStream stream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 LoadFromStream(stream);
         }
 

@@ -274,7 +274,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
         /// </summary>
         public static void LoadPivotGrid(PivotGridControl pivotGrid, string fileName, DataView dataView) {
             pivotGrid.DataSource = dataView;
-            using (FileStream savedStream = new FileStream(fileName, FileMode.Open)) {
+            using (FileStream savedStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read)) {
                 // An empty file loads only the data source's columns instead of a saved layout.
                 if (savedStream.Length > 0 && savedStream.Length > savedStream.Position) {
                     XmlDocument savedObject = new XmlDocument();

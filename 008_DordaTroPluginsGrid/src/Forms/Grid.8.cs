@@ -102,7 +102,7 @@ namespace DordaTro.Plugins.Grid.Forms
             public virtual System.ComponentModel.PropertyDescriptorCollection GetProperties()
             {
                 return (System.ComponentModel.PropertyDescriptorCollection)
-                    System.ComponentModel.TypeDescriptor.GetProperties(this, true);
+                    GetProperties(null);
             }
             /// <summary>
             /// Every column descriptor is answered against this object, so values are read through

@@ -581,9 +581,9 @@ namespace DordaTro.Plugins.Grid {
                                 displayColumn.SetBindingName(DordaTro.Common.Utils.AddUniqueKey(reportControls, calculatedFieldName, calculatedField));
                                 calculatedField.Name = displayColumn.GetBindingName();
                                 calculatedField.Expression = unboundColumn.Expression;
-                                // GetDataMember joins the relation and binding names with a dot
-                                // and skips empty parts.
-                                calculatedField.DataMember = GetDataMember(relation.RelationName, displayColumn.GetBindingName());
+                                // The calculated field is scoped to the relation, so its
+                                // expression is evaluated against child rows.
+                                calculatedField.DataMember = relation.RelationName;
                                 report.CalculatedFields.Add(calculatedField);
                             }
                         }
@@ -823,7 +823,7 @@ namespace DordaTro.Plugins.Grid {
                 var displayColumnCell = new XRTableCell();
                 displayColumnCell.Width = reportWidth;
                 row.Cells.Add(displayColumnCell);
-                var dataField = (!string.IsNullOrEmpty(relationName) ? (relationName + ".") : string.Empty) + displayField.GetColumnName();
+                var dataField = (!string.IsNullOrEmpty(relationName) ? (relationName + ".") : string.Empty) + displayField.GetBindingName();
                 if (properties.BindToLabels) {
                     var label = new XRLabel();
                     label.Name = DordaTro.Common.Utils.AddUniqueKey(reportControls, "label_" + MakeValidId(displayField.GetColumnName()), label);

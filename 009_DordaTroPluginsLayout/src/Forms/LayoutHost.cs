@@ -163,7 +163,7 @@ namespace DordaTro.Plugins.Layout.Forms
         {
             // The button toggles the form. Only opening it marks the frame unsaved, because edits
             // may follow.
-            if (DataLayout.CustomizationForm.Visible) DataLayout.HideCustomizationForm();
+            if (DataLayout.CustomizationForm != null && DataLayout.CustomizationForm.Visible) DataLayout.HideCustomizationForm();
             else
             {
                 DataLayout.ShowCustomizationForm();

@@ -81,7 +81,11 @@ namespace DevExpress.XtraNavBar
 
     public partial class NavItemCollection : Collection<NavBarItem>
     {
+        readonly NavBarControl owner;
+        internal NavItemCollection(NavBarControl owner) { this.owner = owner; }
         public void AddRange(NavBarItem[] items) { foreach (NavBarItem i in items) Add(i); }
+        /// <summary>A removed item takes its links out of every group.</summary>
+        protected override void RemoveItem(int index) { NavBarItem item = this[index]; base.RemoveItem(index); foreach (NavBarGroup g in owner.Groups) g.ItemLinks.Remove(item); }
     }
 
     public partial class NavBarHitInfo
@@ -98,11 +102,12 @@ namespace DevExpress.XtraNavBar
         public NavBarControl()
         {
             Groups = new NavBarGroupCollection(this);
+            Items = new NavItemCollection(this);
             Controls.Add(view);
             view.MouseUp += delegate (object s, MouseEventArgs e) { OnMouseUp(e); };
         }
         public NavBarGroupCollection Groups { get; }
-        public NavItemCollection Items { get; } = new NavItemCollection();
+        public NavItemCollection Items { get; }
         public NavBarGroup ActiveGroup { get; set; }
         public event NavBarLinkEventHandler LinkClicked;
         public void BeginUpdate() { updateCount++; }

@@ -322,6 +322,9 @@ namespace DordaTro.Plugins.Pivot.Forms
                         // The field stays out of its old group even if CanAdd then rejects it for
                         // the new one.
                         f.Group.Remove(f);
+                        for (int i = navBar.Items.Count - 1; i >= 0; i--)
+                            if (ReferenceEquals(navBar.Items[i].Tag, f))
+                                navBar.Items.RemoveAt(i);
                     }
                     if (g.CanAdd(f))
                     {

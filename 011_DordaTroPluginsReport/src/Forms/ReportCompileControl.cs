@@ -55,7 +55,7 @@ namespace DordaTro.Plugins.Report.Forms
 					{
 						// FileMode.Open throws if the file does not exist, which lands in the
 						// empty catch.
-						using (FileStream s = new FileStream(reportPath, FileMode.Open))
+						using (FileStream s = new FileStream(reportPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 						{
 							ReportUtils.LoadReport(report, s);
 							// The report is opened while the stream is still open, inside the

@@ -159,7 +159,7 @@ namespace DordaTro.Plugins.Report
 
                 // The layout file is read under the lock and the stream is closed before data
                 // binding starts.
-                using (FileStream fs = new FileStream(path, FileMode.Open))
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {                    
                     ReportUtils.LoadReport(_Report, fs);
                 }

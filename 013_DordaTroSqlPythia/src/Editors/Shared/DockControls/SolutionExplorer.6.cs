@@ -67,7 +67,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         internal class ProjectFileNode : ObjectPathNode
         {
             private bool? hasChilds;
-            private int _ImageIndex;
+            private int _ImageIndex = -1;
 
             public ProjectFile File
             {

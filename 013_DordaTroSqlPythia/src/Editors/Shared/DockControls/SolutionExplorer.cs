@@ -199,9 +199,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             }
             project.Initialize();
             // Clearing above has just set Project.Current to null, so it must be assigned after
-            // that. It takes the solution tree's focused object, which need not be the project
-            // passed in.
-            Project.Current = this.solutionTree.FocusedObject as Project;
+            // that. It takes the project passed in, which is the one shown in the projects tree.
+            Project.Current = project;
             this.projectsTree.BeginUpdate();
             try
             {

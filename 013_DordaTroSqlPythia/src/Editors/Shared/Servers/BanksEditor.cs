@@ -48,7 +48,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.Servers
             #region BindingList
 
             /// <summary>
-            /// Deletes the bank's file, looked up by its current name, before the row leaves the
+            /// Deletes the bank's file, looked up by the name it is stored under, before the row leaves the
             /// list, while this[index] still refers to it.
             /// </summary>
             protected override void RemoveItem(int index)
@@ -118,6 +118,11 @@ namespace DordaTro.SqlPythia.Editors.Shared.Servers
                     if (File.Exists(newFile))
                     {
                         InfoBox.Show(Program.MainForm, Program.Name, "Bank with this name already exists.", "Please select another name for bank.", InfoBoxDialogs.InfoBoxIcon.Information, InfoBoxDialogs.InfoBoxButtons.OK);
+                        if (!string.IsNullOrEmpty(bank.InitialName))
+                        {
+                            bank.Name = bank.InitialName;
+                            GridView.RefreshRow(e.RowHandle);
+                        }
                         return;
                     }
                     else if (oldFile != null && File.Exists(oldFile))
@@ -149,7 +154,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.Servers
 
         private void RemoveItemAtIndex(ServerBank item)
         {
-            string configFile = DbExplorer.GetBankFile(item.Name);
+            string configFile = DbExplorer.GetBankFile(!string.IsNullOrEmpty(item.InitialName) ? item.InitialName : item.Name);
             if (File.Exists(configFile))
             {
                 File.Delete(configFile);

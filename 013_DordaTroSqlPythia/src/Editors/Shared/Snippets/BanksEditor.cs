@@ -88,7 +88,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.Snippets {
         }
 
         private void DeleteBankFile(SnippetBank bank) {
-            string path = SnippetsExplorer.GetBankFilePath(bank.Name);
+            string path = SnippetsExplorer.GetBankFilePath(string.IsNullOrEmpty(bank.GetLabel()) ? bank.Name : bank.GetLabel());
             if (File.Exists(path))
                 File.Delete(path);
         }

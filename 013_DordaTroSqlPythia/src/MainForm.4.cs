@@ -399,7 +399,10 @@ namespace DordaTro.SqlPythia
 						{
 							var listItem = (CheckedListItem)item;
 							if (listItem.CheckState != CheckState.Checked)
+							{
+								chkFiles.Remove(listItem.Tag as BaseFrame);
 								continue;
+							}
 
 							var doc = listItem.Tag as BaseFrame;
 							if (doc == null)
@@ -410,7 +413,7 @@ namespace DordaTro.SqlPythia
 								return false;
 						}
 
-						// Every frame listed is marked saved, including those the user unchecked.
+						// Every frame the user left checked is marked saved.
 						foreach (var doc in chkFiles)
 						{
 							doc.IsSaved = true;

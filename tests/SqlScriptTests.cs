@@ -138,6 +138,14 @@ namespace DordaTro.Tests
         }
 
         [Fact]
+        public void AlterTableDropsAComputedColumn()
+        {
+            Run run = Execute("<# CREATE TABLE T (a DOUBLE, d DOUBLE AS 'a * 2') TABLE T #>\nSELECT 1.0 AS a\nGO\n<# ALTER TABLE T DROP COLUMN d #>\nSELECT 1 AS x\n");
+            Assert.Equal(SqlPythiaScript.ScriptResult.Success, run.Script.Result);
+            Assert.False(run.DataSet.Tables["T"].ExtendedProperties.ContainsKey("SqlPythia\\ComputedColumns\\d"));
+        }
+
+        [Fact]
         public void SeparatorsAndDirectivesAreOnlyRecognisedOnTheirOwnLines()
         {
             SqlPythiaScript script = new SqlPythiaScript();

@@ -158,7 +158,14 @@ namespace DordaTro.SqlScript.Parsers.PythiaScript
 				switch (drop.ObjecType)
 				{
 					case DropTableObject.DropObjectType.Column:
-						table.Columns.Remove(drop.Name);
+						if (!table.Columns.Contains(drop.Name) && table.ExtendedProperties.ContainsKey("SqlPythia\\ComputedColumns\\" + drop.Name))
+						{
+							table.ExtendedProperties.Remove("SqlPythia\\ComputedColumns\\" + drop.Name);
+						}
+						else
+						{
+							table.Columns.Remove(drop.Name);
+						}
 						break;
 					case DropTableObject.DropObjectType.Constraint:
 						table.Constraints.Remove(drop.Name);

@@ -496,7 +496,7 @@ namespace DordaTro.SqlScript {
 			if (this.dataView == null) {
 				return null;
 			}
-			return this.dataView as System.Collections.IEnumerator;
+			return this.dataView.GetEnumerator();
 		}
 		public override Type GetFieldType(int ordinal) {
 			return this.columns[ordinal].PropertyType;

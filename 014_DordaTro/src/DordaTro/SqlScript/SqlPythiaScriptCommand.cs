@@ -749,7 +749,14 @@ namespace DordaTro.SqlScript
                             {
                                 // The reader must be closed before the command is disposed.
                                 // Clearing the field stops Cancel from touching a closed reader.
-                                this._ExecutingReader.Dispose();
+                                if (this._ExecutingReader != null)
+                                {
+                                    this._ExecutingReader.Dispose();
+                                }
+                                else
+                                {
+                                    reader.Dispose();
+                                }
                                 this._ExecutingReader = null;
                             }
                         }

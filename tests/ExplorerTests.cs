@@ -145,7 +145,7 @@ namespace DordaTro.Tests
                     loaded.LoadFromFile(file);
                     explorer.GetType().GetMethod("OpenSolution").Invoke(explorer, new object[] { loaded });
                     Solution.Current = loaded;
-                    var tree = (DordaTro.Dialogs.PathTree)explorer.GetType().GetField("solutionTree", Hidden).GetValue(explorer);
+                    var tree = (DordaTro.Dialogs.PathTree)explorer.GetType().GetField("treeSolution", Hidden).GetValue(explorer);
                     tree.FocusedObject = Solution.Current.Projects.Cast<Project>().Single(p => p.Name == "Gone");
                     explorer.GetType().GetMethod("OnDeleteProjectClick", Hidden).Invoke(explorer, new object[] { null, null });
                 }

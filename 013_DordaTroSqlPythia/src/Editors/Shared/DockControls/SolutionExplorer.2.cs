@@ -35,7 +35,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             }
 
             var path = string.Empty;
-            var groupNode = solutionTree.FocusedPathNode as GroupPathNode;
+            var groupNode = treeSolution.FocusedPathNode as GroupPathNode;
             if (groupNode != null)
             {
                 // The trailing backslash lets the editor use this path as a prefix for the project
@@ -48,7 +48,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             {
                 // The check runs after the editor closes, so a name taken by any node in the tree
                 // rejects the new project before it touches the solution.
-                if (solutionTree.FindObject(project.Name) != null)
+                if (treeSolution.FindObject(project.Name) != null)
                 {
                     InfoBox.Show((IWin32Window)this, Program.Name, "Project with this name already exists.", "Please select another name for new project.", DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Warning, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.OK);
                     return;
@@ -69,7 +69,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
                 // The tree node, the project file and the solution file are only written once both
                 // checks pass. The project file is saved before the solution file that lists it.
-                solutionTree.AddObject(project, project.Name);
+                treeSolution.AddObject(project, project.Name);
                 project.SaveToFile();
 
                 Solution.Current.SaveToFile();
@@ -80,7 +80,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         #region EditProject
         private void EditProject()
         {
-            var project = solutionTree.FocusedObject as Project;
+            var project = treeSolution.FocusedObject as Project;
             if (project == null)
             {
                 InfoBox.Show((IWin32Window)this, Program.Name, "Project is not selected.", "Please select project to edit.", DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Warning, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.OK);
@@ -94,7 +94,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 // project file is saved on any confirmed edit.
                 if (project.Name != oldName)
                 {
-                    solutionTree.UpdateObjectPath(project, project.Name);
+                    treeSolution.UpdateObjectPath(project, project.Name);
                 }
 
                 project.SaveToFile();
@@ -105,7 +105,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         #region RenameItem
         void RenameItem()
         {
-            var node = this.solutionTree.FocusedNode as PathTreeNode;
+            var node = this.treeSolution.FocusedNode as PathTreeNode;
             if (node == null)
             {
                 InfoBox.Show((IWin32Window)this, Program.Name, "Item is not selected.", "Please select item to delete.", DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Warning, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.OK);
@@ -140,7 +140,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                     node.Value = name;
                     // Focus is reassigned after the value changes so the tree keeps the renamed
                     // node selected.
-                    AssignFocusedNode(solutionTree, node);
+                    AssignFocusedNode(treeSolution, node);
 
                     // Save project file
                     if (Project.Current != null)
@@ -148,7 +148,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                         Project.Current.SaveToFile();
                     }
 
-                    solutionTree.LayoutChanged();
+                    treeSolution.LayoutChanged();
 
                     // Inform all open BaseFrame, that project was renamed
                     foreach (BaseFrame frame in BaseFrame.ActiveFrames)
@@ -165,7 +165,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         #region DeleteProject
         private void DeleteProject()
         {
-            var project = this.solutionTree.FocusedObject as DordaTro.Plugins.Base.Project;
+            var project = this.treeSolution.FocusedObject as DordaTro.Plugins.Base.Project;
             if (project == null)
             {
                 InfoBox.Show((IWin32Window)this, Program.Name, "Project is not selected.", "Please select project to delete.", DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Warning, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.OK);
@@ -174,7 +174,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
             // The tree node and the solution's project are removed. The solution file is saved only
             // when a solution is open.
-            this.solutionTree.RemoveObject(project);
+            this.treeSolution.RemoveObject(project);
             if (DordaTro.Plugins.Base.Solution.Current != null)
             {
                 DordaTro.Plugins.Base.Solution.Current.Projects.Remove(project);
@@ -186,7 +186,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         #region OpenProjectDirectory
         private void OpenProjectDirectory()
         {
-            var project = this.solutionTree.FocusedObject as DordaTro.Plugins.Base.Project;
+            var project = this.treeSolution.FocusedObject as DordaTro.Plugins.Base.Project;
             if (project == null)
             {
                 InfoBox.Show((IWin32Window)this, Program.Name, "Project is not selected.", "Please select project to delete.", DordaTro.Dialogs.InfoBoxDialogs.InfoBoxIcon.Warning, DordaTro.Dialogs.InfoBoxDialogs.InfoBoxButtons.OK);
@@ -264,7 +264,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
             // The tree is the source of the project list. The solution's list is cleared and
             // rebuilt in the tree's order, then saved.
-            var allProjects = this.solutionTree.ListObjects<Project>();
+            var allProjects = this.treeSolution.ListObjects<Project>();
 
             Solution.Current.Projects.Clear();
 
@@ -282,14 +282,14 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         /// <param name="project"></param>
         public void UpdateProject(Project project)
         {
-            this.solutionTree.UpdateObjectPath(project, project.Name);
+            this.treeSolution.UpdateObjectPath(project, project.Name);
         }
         #endregion // UpdateProject
 
         #region GetProjectFiles2
         private List<ProjectFile> GetProjectFiles2()
         {
-            var name = projectsTree.ListObjects<DordaTro.Plugins.Base.ProjectFile>();
+            var name = treeProject.ListObjects<DordaTro.Plugins.Base.ProjectFile>();
             return name;
         }
         #endregion // GetProjectFiles2
@@ -301,7 +301,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             {
                 // Control.MousePosition is in screen coordinates, so the popup opens at the
                 // cursor.
-                this.contextMenu.ShowPopup(Control.MousePosition);
+                this.popupMenuProject.ShowPopup(Control.MousePosition);
             }
         }
         #endregion // OnTreeMouseUp2
@@ -318,12 +318,12 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         #region OnPopupOpening
         private void OnPopupOpening(object sender, CancelEventArgs e)
         {
-            object selectedObject = solutionTree.FocusedObject;
+            object selectedObject = treeSolution.FocusedObject;
             var selectedProject = selectedObject as DordaTro.Plugins.Base.Project;
-            bool isDetailsSelected = tabControl.SelectedTabPage == detailsPage;
+            bool isDetailsSelected = tabProjects.SelectedTabPage == pageDetailsProject;
             // Which file is selected depends on the active tab: the details tree or the projects
             // tree.
-            PathTree tree = isDetailsSelected ? detailsTree : projectsTree;
+            PathTree tree = isDetailsSelected ? treeDetails : treeProject;
             var selectedFile = tree.FocusedObject as DordaTro.Plugins.Base.BaseProjectFile;
 
             var solutionExists = DordaTro.Plugins.Base.Solution.Current != null;
@@ -334,13 +334,13 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             var frame = Program.MainForm != null ? Program.MainForm.ActiveFrame : null;
             // && binds tighter than ||. Add is allowed when a solution is open and a project is
             // selected, or on the details page when the active frame's template can be a parent.
-            this.addButton2.Enabled = solutionExists && projectSelected || 
+            this.popupItemAdd.Enabled = solutionExists && projectSelected || 
                 (isDetailsSelected && frame != null && frame.ProjectFile != null && frame.ProjectFile.Template != null && frame.ProjectFile.Template.CanBeParent);
 
-            deleteFileItem.Enabled = isFileSelected;
+            popupItemDelete.Enabled = isFileSelected;
             // Opening needs a template, so a selected file without one cannot be opened.
-            openButton.Enabled = isFileSelected && selectedFile.Template != null;
-            deleteButton.Enabled = selectedTreeNode;
+            popupItemEdit.Enabled = isFileSelected && selectedFile.Template != null;
+            popupItemRename.Enabled = selectedTreeNode;
         }
         #endregion // OnPopupOpening
 
@@ -379,14 +379,14 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         {
             bool isProjectSelected;
             PathTree tree;
-            if (tabControl.SelectedTabPage == detailsPage)
+            if (tabProjects.SelectedTabPage == pageDetailsProject)
             {
-                tree = detailsTree;
+                tree = treeDetails;
                 isProjectSelected = true;
             }
             else
             {
-                tree = projectsTree;
+                tree = treeProject;
                 isProjectSelected = false;
             }
 

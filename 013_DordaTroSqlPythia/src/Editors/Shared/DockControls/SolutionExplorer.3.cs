@@ -20,8 +20,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         {
             // The tree and the project follow the active tab, so a rename on the details page
             // saves Project.CurrentDetails rather than the project focused in the solution tree.
-            bool details = tabControl.SelectedTabPage == detailsPage;
-            PathTree pathTree = details ? detailsTree : projectsTree;
+            bool details = tabProjects.SelectedTabPage == pageDetailsProject;
+            PathTree pathTree = details ? treeDetails : treeProject;
             Project contextProject = details ? Project.CurrentDetails : SelectedProject;
 
             BasePathNode focusedNode = pathTree.FocusedPathNode;
@@ -130,8 +130,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
         private void EditSelectedTemplate()
         {
-            bool details = tabControl.SelectedTabPage == detailsPage;
-            PathTree pathTree = details ? detailsTree : projectsTree;
+            bool details = tabProjects.SelectedTabPage == pageDetailsProject;
+            PathTree pathTree = details ? treeDetails : treeProject;
             Project contextProject = details ? Project.CurrentDetails : SelectedProject;
 
             BaseProjectFile focusedFile = (pathTree.FocusedObject as BaseProjectFile);
@@ -179,8 +179,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
         private void ShowDeleteDialog(bool deleteFromDisk)
         {
-            PathTree pathTree = tabControl.SelectedTabPage == detailsPage ? detailsTree : projectsTree;
-            Project contextProject = pathTree == detailsTree ?
+            PathTree pathTree = tabProjects.SelectedTabPage == pageDetailsProject ? treeDetails : treeProject;
+            Project contextProject = pathTree == treeDetails ?
                 Project.CurrentDetails : SelectedProject;
 
             BaseProjectFile focusedFile = (pathTree.FocusedObject as BaseProjectFile);
@@ -233,7 +233,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
         public Project SelectedProject
         {
-            get { return (solutionTree.FocusedObject as Project); }
+            get { return (treeSolution.FocusedObject as Project); }
         }
 
         public Project SelectedDetailsProject
@@ -254,12 +254,12 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
         public BaseProjectFile SelectedFile
         {
-            get { return (projectsTree.FocusedObject as BaseProjectFile); }
+            get { return (treeProject.FocusedObject as BaseProjectFile); }
         }
 
         public BaseProjectFile SelectedDetailsFIle
         {
-            get { return (detailsTree.FocusedObject as BaseProjectFile); }
+            get { return (treeDetails.FocusedObject as BaseProjectFile); }
         }
 
         public string SelectedFilePath
@@ -283,17 +283,17 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         void OnProjectFocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
             bool itemSelected = e.Node != null;
-            editButton.Enabled = itemSelected;
-            addButton.Enabled = itemSelected;
+            btnSolutionEdit.Enabled = itemSelected;
+            btnSolutionRemove.Enabled = itemSelected;
 
             UpdateToolbarState();
 
-            // The previous project's file list is read from projectsTree before that tree is
+            // The previous project's file list is read from treeProject before that tree is
             // cleared and refilled, so this must run before SaveAndClearProjects and
             // PopulateProjects.
             if (e.OldNode != null)
             {
-                Project project = (solutionTree.GetNodeObject(e.OldNode) as Project);
+                Project project = (treeSolution.GetNodeObject(e.OldNode) as Project);
                 if (project != null)
                 {
                     project.UpdateFiles(GetProjectFiles());
@@ -306,7 +306,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
             if (itemSelected)
             {
-                Project newProject = (solutionTree.GetNodeObject(e.Node) as Project);
+                Project newProject = (treeSolution.GetNodeObject(e.Node) as Project);
                 if (newProject == null)
                     return;
 
@@ -319,7 +319,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
         private List<ProjectFile> GetProjectFiles()
         {
-            List<ProjectFile> files = projectsTree.ListObjects<ProjectFile>();
+            List<ProjectFile> files = treeProject.ListObjects<ProjectFile>();
             return files;
         }
 
@@ -330,8 +330,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
 
         private void UpdateToolbarState()
         {
-            bool details = tabControl.SelectedTabPage == detailsPage;
-            PathTree pathTree = details ? detailsTree : projectsTree;
+            bool details = tabProjects.SelectedTabPage == pageDetailsProject;
+            PathTree pathTree = details ? treeDetails : treeProject;
             BasePathNode focusedNode = pathTree.FocusedPathNode;
             bool isFile = (focusedNode != null && (focusedNode is ProjectFileNode));
             bool isGroup = (focusedNode != null && (focusedNode is GroupPathNode));
@@ -339,23 +339,23 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             BaseFrame activeFrame = Program.MainForm == null ? null : Program.MainForm.ActiveFrame;
             // && binds tighter than ||, so any focused solution node enables the button regardless
             // of the active tab or frame.
-            propertiesButton.Enabled = details
+            btnProjectAdd.Enabled = details
                 && activeFrame != null
                 && activeFrame.DefaultTemplate != null
                 && CanTemplateBeParent(activeFrame.DefaultTemplate)
-                || solutionTree.FocusedNode != null;
-            detailsButton.Enabled = propertiesButton.Enabled;
-            groupButton.Enabled = isGroup;
-            openFileButton.Enabled = isFile;
+                || treeSolution.FocusedNode != null;
+            btnProjectAddFolder.Enabled = btnProjectAdd.Enabled;
+            btnProjectRemoveFolder.Enabled = isGroup;
+            btnProjectEdit.Enabled = isFile;
 
-            copyItem.Enabled = isFile;
-            fileActionButton.Enabled = isFile;
+            btnProjectRemove.Enabled = isFile;
+            btnProjectExclude.Enabled = isFile;
         }
 
         void OnFileSelectionChanged(object sender, EventArgs e)
         {
             ProjectFile projectFile;
-            projectFile = (projectsTree.FocusedObject as ProjectFile);
+            projectFile = (treeProject.FocusedObject as ProjectFile);
 
             // Only ProjectFile objects are opened; groups and other node types are ignored.
             if (projectFile == null)

@@ -37,8 +37,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         private void AddProjectFolder(object sender, ItemClickEventArgs e)
         {
             // The active tab decides which tree and which project the command works on.
-            bool isDetails = (tabControl.SelectedTabPage == detailsPage);
-            PathTree tree = isDetails ? detailsTree : projectsTree;
+            bool isDetails = (tabProjects.SelectedTabPage == pageDetailsProject);
+            PathTree tree = isDetails ? treeDetails : treeProject;
             Project project = isDetails ? (Project)GetCurrentProjectDetails() : SelectedProject;
             if (project == null)
             {
@@ -106,8 +106,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         private void RemoveProjectFolder(object sender, ItemClickEventArgs e)
         {
             // The active tab decides which tree and which project the command works on.
-            bool isDetails = (tabControl.SelectedTabPage == detailsPage);
-            PathTree tree = isDetails ? detailsTree : projectsTree;
+            bool isDetails = (tabProjects.SelectedTabPage == pageDetailsProject);
+            PathTree tree = isDetails ? treeDetails : treeProject;
             Project project = isDetails ? (Project)GetCurrentProjectDetails() : SelectedProject;
             if (project == null)
             {
@@ -198,11 +198,11 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                                  InfoBoxIcon.Exclamation, InfoBoxButtons.OK);
                     continue;
                 }
-                GroupPathNode parentNode = solutionTree.FocusedPathNode as GroupPathNode;
+                GroupPathNode parentNode = treeSolution.FocusedPathNode as GroupPathNode;
                 // The new folder nests under the focused group, or goes at the root when no group
                 // has focus.
                 string folderPath = parentNode != null ? Path.Combine(parentNode.Path, folderName) : folderName;
-                GroupPathNode folderNode = solutionTree.GetGroupNode(folderPath, false);
+                GroupPathNode folderNode = treeSolution.GetGroupNode(folderPath, false);
                 if (folderNode != null)
                 {
                     InfoBox.Show(this, Solution.ProgramName, "Folder already exist.",
@@ -212,10 +212,10 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 }
                 // The lookup above passed false and found nothing. Passing true here adds the
                 // node.
-                solutionTree.GetGroupNode(folderPath, true);
+                treeSolution.GetGroupNode(folderPath, true);
                 solution.Directories.Add(new SolutionDirectory(folderPath));
-                solutionTree.LayoutChanged();
-                solutionTree.Invalidate();
+                treeSolution.LayoutChanged();
+                treeSolution.Invalidate();
                 solution.SaveToFile();
                 return;
             }
@@ -229,7 +229,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                              InfoBoxIcon.Warning, InfoBoxButtons.OK);
                 return;
             }
-            GroupPathNode groupNode = solutionTree.FocusedPathNode as GroupPathNode;
+            GroupPathNode groupNode = treeSolution.FocusedPathNode as GroupPathNode;
             if (groupNode == null)
             {
                 InfoBox.Show(this, Solution.ProgramName, "Group is not selected.", "Please select group node.",
@@ -245,7 +245,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             // Projects anywhere under the folder are removed from solution.Projects. This method
             // deletes nothing on disk.
             List<ObjectPathNode> objectNodes = new List<ObjectPathNode>();
-            solutionTree.ListObjectNodes(groupNode, objectNodes);
+            treeSolution.ListObjectNodes(groupNode, objectNodes);
             foreach (ObjectPathNode objectNode in objectNodes)
             {
                 Project project = objectNode.Object as Project;
@@ -254,7 +254,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                     solution.Projects.Remove(project);
                 }
             }
-            solutionTree.Nodes.Remove(groupNode.TreeNode);
+            treeSolution.Nodes.Remove(groupNode.TreeNode);
             // The separator is appended so that only entries nested inside the folder match. A
             // sibling whose name merely begins with the same text does not.
             string prefix = string.Concat(groupNode.Path, Parameters.DefaultSeparator);
@@ -279,14 +279,14 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             }
             // The solution is saved after both its projects and its directories have been pruned.
             solution.SaveToFile();
-            solutionTree.LayoutChanged();
-            solutionTree.Invalidate();
+            treeSolution.LayoutChanged();
+            treeSolution.Invalidate();
         }
         private void OpenSelectedFile(object sender, EventArgs e)
         {
             // Only file nodes in the details tree open. Focus on a group or on nothing does
             // nothing.
-            ProjectFile file = detailsTree.FocusedObject as ProjectFile;
+            ProjectFile file = treeDetails.FocusedObject as ProjectFile;
             if (file == null)
             {
                 return;
@@ -303,7 +303,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             {
                 // Control.MousePosition is in screen coordinates, which the popup takes.
                 // e.Location would be relative to the tree.
-                contextMenu.ShowPopup(Control.MousePosition);
+                popupMenuProject.ShowPopup(Control.MousePosition);
             }
         }
         private void OnTabPageChanged(object sender, TabPageChangedEventArgs e)

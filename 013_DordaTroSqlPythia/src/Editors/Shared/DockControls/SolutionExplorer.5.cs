@@ -190,9 +190,9 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             ((Solution)solution).SaveToFile();
         }
 
-        internal static object GetSelectedTabPage(object tabControl)
+        internal static object GetSelectedTabPage(object tabProjects)
         {
-            return ((XtraTabControl)tabControl).SelectedTabPage;
+            return ((XtraTabControl)tabProjects).SelectedTabPage;
         }
 
         internal static object GetFrameProjectFile(object frame)

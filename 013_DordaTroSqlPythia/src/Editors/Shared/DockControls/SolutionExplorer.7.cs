@@ -15,7 +15,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         {
             InitializeComponent();
             // File trees make ProjectFileNode records, which rename and the toolbar look for.
-            projectsTree.ObjectNodeType = detailsTree.ObjectNodeType = typeof(ProjectFileNode);
+            treeProject.ObjectNodeType = treeDetails.ObjectNodeType = typeof(ProjectFileNode);
             LoadTemplateImages();
             Project.ProjectModified += OnProjectChanged;
             Project.CurrentDetailsProjectChanged += OnDetailsChanged;
@@ -29,13 +29,13 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         {
             BaseProjectFile file = frame == null ? null : frame.ProjectFile;
             if (file != null)
-                (projectsTree.FindObjectNode(file) != null ? projectsTree : detailsTree).FocusedObject = file;
+                (treeProject.FindObjectNode(file) != null ? treeProject : treeDetails).FocusedObject = file;
             UpdateToolbarState();
         }
 
         private PathTree ActiveFileTree
         {
-            get { return tabControl.SelectedTabPage == detailsPage ? detailsTree : projectsTree; }
+            get { return tabProjects.SelectedTabPage == pageDetailsProject ? treeDetails : treeProject; }
         }
 
         private void CollapseTree()
@@ -63,7 +63,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         /// </summary>
         private void HandleEditClick(object sender, ItemClickEventArgs e)
         {
-            if (ActiveFileTree == detailsTree)
+            if (ActiveFileTree == treeDetails)
                 OpenSelectedFile(sender, e);
             else
                 OnFileSelectionChanged(sender, e);

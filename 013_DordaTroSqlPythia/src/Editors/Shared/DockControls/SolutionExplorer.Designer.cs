@@ -43,57 +43,57 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             DevExpress.Utils.ToolTipItem toolTipItem11 = new DevExpress.Utils.ToolTipItem();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.mainBar = new DevExpress.XtraBars.Bar();
-            this.closeItem = new DevExpress.XtraBars.BarButtonItem();
-            this.helpItem = new DevExpress.XtraBars.BarButtonItem();
-            this.saveItem = new DevExpress.XtraBars.BarButtonItem();
-            this.addButton = new DevExpress.XtraBars.BarButtonItem();
-            this.editButton = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSolutionFolderAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSolutionFolderRemove = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSolutionAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSolutionRemove = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSolutionEdit = new DevExpress.XtraBars.BarButtonItem();
             this.toolBar = new DevExpress.XtraBars.Bar();
-            this.detailsButton = new DevExpress.XtraBars.BarButtonItem();
-            this.groupButton = new DevExpress.XtraBars.BarButtonItem();
-            this.propertiesButton = new DevExpress.XtraBars.BarButtonItem();
-            this.openFileButton = new DevExpress.XtraBars.BarButtonItem();
-            this.copyItem = new DevExpress.XtraBars.BarButtonItem();
-            this.fileActionButton = new DevExpress.XtraBars.BarButtonItem();
-            this.standaloneDock = new DevExpress.XtraBars.StandaloneBarDockControl();
+            this.btnProjectAddFolder = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProjectRemoveFolder = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProjectAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProjectEdit = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProjectRemove = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProjectExclude = new DevExpress.XtraBars.BarButtonItem();
+            this.barDockProject = new DevExpress.XtraBars.StandaloneBarDockControl();
             this.topDock = new DevExpress.XtraBars.BarDockControl();
             this.bottomDock = new DevExpress.XtraBars.BarDockControl();
             this.leftDock = new DevExpress.XtraBars.BarDockControl();
             this.rightDock = new DevExpress.XtraBars.BarDockControl();
-            this.openItem = new DevExpress.XtraBars.BarButtonItem();
-            this.removeItem = new DevExpress.XtraBars.BarButtonItem();
-            this.projectActionItem = new DevExpress.XtraBars.BarButtonItem();
-            this.addButton2 = new DevExpress.XtraBars.BarButtonItem();
-            this.deleteFileItem = new DevExpress.XtraBars.BarButtonItem();
-            this.openButton = new DevExpress.XtraBars.BarButtonItem();
-            this.cutItem = new DevExpress.XtraBars.BarButtonItem();
-            this.importItem = new DevExpress.XtraBars.BarButtonItem();
-            this.deleteButton = new DevExpress.XtraBars.BarButtonItem();
-            this.setStartupItem = new DevExpress.XtraBars.BarButtonItem();
-            this.exploreItem = new DevExpress.XtraBars.BarButtonItem();
+            this.popupProjectAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.popupProjectEdit = new DevExpress.XtraBars.BarButtonItem();
+            this.popupProjectDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.popupItemAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.popupItemDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.popupItemEdit = new DevExpress.XtraBars.BarButtonItem();
+            this.popupItemExclude = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProjectTasks = new DevExpress.XtraBars.BarButtonItem();
+            this.popupItemRename = new DevExpress.XtraBars.BarButtonItem();
+            this.popupProjectRename = new DevExpress.XtraBars.BarButtonItem();
+            this.popupProjectOpenInExplorer = new DevExpress.XtraBars.BarButtonItem();
             this.splitContainer = new DevExpress.XtraEditors.SplitContainerControl();
-            this.solutionTree = new DordaTro.Dialogs.PathTree();
+            this.treeSolution = new DordaTro.Dialogs.PathTree();
             this.imageList = new DevExpress.Utils.ImageCollection(this.components);
-            this.tabControl = new DevExpress.XtraTab.XtraTabControl();
-            this.projectsPage = new DevExpress.XtraTab.XtraTabPage();
-            this.projectsTree = new DordaTro.Dialogs.PathTree();
-            this.detailsPage = new DevExpress.XtraTab.XtraTabPage();
-            this.detailsTree = new DordaTro.Dialogs.PathTree();
-            this.treeContextMenu = new DevExpress.XtraBars.PopupMenu(this.components);
-            this.contextMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.tabProjects = new DevExpress.XtraTab.XtraTabControl();
+            this.pageSolutionProject = new DevExpress.XtraTab.XtraTabPage();
+            this.treeProject = new DordaTro.Dialogs.PathTree();
+            this.pageDetailsProject = new DevExpress.XtraTab.XtraTabPage();
+            this.treeDetails = new DordaTro.Dialogs.PathTree();
+            this.popupMenuSolution = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.popupMenuProject = new DevExpress.XtraBars.PopupMenu(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).BeginInit();
             this.splitContainer.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.solutionTree)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.treeSolution)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageList)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
-            this.tabControl.SuspendLayout();
-            this.projectsPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.projectsTree)).BeginInit();
-            this.detailsPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.detailsTree)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.treeContextMenu)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contextMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tabProjects)).BeginInit();
+            this.tabProjects.SuspendLayout();
+            this.pageSolutionProject.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.treeProject)).BeginInit();
+            this.pageDetailsProject.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.treeDetails)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenuSolution)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenuProject)).BeginInit();
             this.SuspendLayout();
             // 
             // barManager
@@ -105,31 +105,31 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.barManager.DockControls.Add(this.bottomDock);
             this.barManager.DockControls.Add(this.leftDock);
             this.barManager.DockControls.Add(this.rightDock);
-            this.barManager.DockControls.Add(this.standaloneDock);
+            this.barManager.DockControls.Add(this.barDockProject);
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.openItem,
-            this.removeItem,
-            this.projectActionItem,
-            this.addButton2,
-            this.deleteFileItem,
-            this.saveItem,
-            this.addButton,
-            this.editButton,
-            this.propertiesButton,
-            this.openFileButton,
-            this.copyItem,
-            this.openButton,
-            this.cutItem,
-            this.fileActionButton,
-            this.importItem,
-            this.deleteButton,
-            this.detailsButton,
-            this.groupButton,
-            this.closeItem,
-            this.helpItem,
-            this.setStartupItem,
-            this.exploreItem});
+            this.popupProjectAdd,
+            this.popupProjectEdit,
+            this.popupProjectDelete,
+            this.popupItemAdd,
+            this.popupItemDelete,
+            this.btnSolutionAdd,
+            this.btnSolutionRemove,
+            this.btnSolutionEdit,
+            this.btnProjectAdd,
+            this.btnProjectEdit,
+            this.btnProjectRemove,
+            this.popupItemEdit,
+            this.popupItemExclude,
+            this.btnProjectExclude,
+            this.btnProjectTasks,
+            this.popupItemRename,
+            this.btnProjectAddFolder,
+            this.btnProjectRemoveFolder,
+            this.btnSolutionFolderAdd,
+            this.btnSolutionFolderRemove,
+            this.popupProjectRename,
+            this.popupProjectOpenInExplorer});
             this.barManager.MaxItemId = 28;
             // 
             // mainBar
@@ -139,11 +139,11 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.mainBar.DockRow = 0;
             this.mainBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.mainBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.closeItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.helpItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.saveItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.addButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.editButton, true)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnSolutionFolderAdd),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnSolutionFolderRemove),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnSolutionAdd, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnSolutionRemove),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnSolutionEdit, true)});
             this.mainBar.OptionsBar.AllowQuickCustomization = false;
             this.mainBar.OptionsBar.DisableClose = true;
             this.mainBar.OptionsBar.DisableCustomization = true;
@@ -151,51 +151,51 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.mainBar.OptionsBar.UseWholeRow = true;
             this.mainBar.Text = "Main menu";
             // 
-            // saveItem
+            // btnSolutionAdd
             // 
-            this.saveItem.Caption = "Add";
-            this.saveItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionAdd.Glyph")));
-            this.saveItem.Id = 6;
-            this.saveItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionAdd.LargeGlyph")));
-            this.saveItem.Name = "btnSolutionAdd";
+            this.btnSolutionAdd.Caption = "Add";
+            this.btnSolutionAdd.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionAdd.Glyph")));
+            this.btnSolutionAdd.Id = 6;
+            this.btnSolutionAdd.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionAdd.LargeGlyph")));
+            this.btnSolutionAdd.Name = "btnSolutionAdd";
             toolTipTitleItem1.Text = "Add project";
             toolTipItem1.LeftIndent = 6;
             toolTipItem1.Text = "Add new project.";
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
-            this.saveItem.SuperTip = superToolTip1;
-            this.saveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddProjectMenuClick);
+            this.btnSolutionAdd.SuperTip = superToolTip1;
+            this.btnSolutionAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddProjectMenuClick);
             // 
-            // addButton
+            // btnSolutionRemove
             // 
-            this.addButton.Caption = "Remove";
-            this.addButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionRemove.Glyph")));
-            this.addButton.Id = 9;
-            this.addButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionRemove.LargeGlyph")));
-            this.addButton.Name = "btnSolutionRemove";
+            this.btnSolutionRemove.Caption = "Remove";
+            this.btnSolutionRemove.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionRemove.Glyph")));
+            this.btnSolutionRemove.Id = 9;
+            this.btnSolutionRemove.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionRemove.LargeGlyph")));
+            this.btnSolutionRemove.Name = "btnSolutionRemove";
             toolTipTitleItem2.Text = "Remove project";
             toolTipItem2.LeftIndent = 6;
             toolTipItem2.Text = "Remove existing project.";
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
-            this.addButton.SuperTip = superToolTip2;
-            this.addButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteProjectMenuClick);
+            this.btnSolutionRemove.SuperTip = superToolTip2;
+            this.btnSolutionRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteProjectMenuClick);
             // 
-            // editButton
+            // btnSolutionEdit
             // 
-            this.editButton.Caption = "Edit";
-            this.editButton.Enabled = false;
-            this.editButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionEdit.Glyph")));
-            this.editButton.Id = 8;
-            this.editButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionEdit.LargeGlyph")));
-            this.editButton.Name = "btnSolutionEdit";
+            this.btnSolutionEdit.Caption = "Edit";
+            this.btnSolutionEdit.Enabled = false;
+            this.btnSolutionEdit.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionEdit.Glyph")));
+            this.btnSolutionEdit.Id = 8;
+            this.btnSolutionEdit.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionEdit.LargeGlyph")));
+            this.btnSolutionEdit.Name = "btnSolutionEdit";
             toolTipTitleItem3.Text = "Edit project";
             toolTipItem3.LeftIndent = 6;
             toolTipItem3.Text = "Modify project properties.";
             superToolTip3.Items.Add(toolTipTitleItem3);
             superToolTip3.Items.Add(toolTipItem3);
-            this.editButton.SuperTip = superToolTip3;
-            this.editButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditProjectMenuClick);
+            this.btnSolutionEdit.SuperTip = superToolTip3;
+            this.btnSolutionEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditProjectMenuClick);
             // 
             // toolBar
             // 
@@ -205,104 +205,104 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.toolBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Standalone;
             this.toolBar.FloatLocation = new System.Drawing.Point(306, 259);
             this.toolBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.detailsButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.groupButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.propertiesButton, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.openFileButton, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.copyItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.fileActionButton)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProjectAddFolder),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProjectRemoveFolder),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProjectAdd, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProjectEdit, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProjectRemove, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProjectExclude)});
             this.toolBar.OptionsBar.AllowQuickCustomization = false;
             this.toolBar.OptionsBar.DrawDragBorder = false;
             this.toolBar.OptionsBar.UseWholeRow = true;
-            this.toolBar.StandaloneBarDockControl = this.standaloneDock;
+            this.toolBar.StandaloneBarDockControl = this.barDockProject;
             this.toolBar.Text = "Project";
             // 
-            // detailsButton
+            // btnProjectAddFolder
             // 
-            this.detailsButton.Caption = "Add folder";
-            this.detailsButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectAddFolder.Glyph")));
-            this.detailsButton.Id = 22;
-            this.detailsButton.Name = "btnProjectAddFolder";
+            this.btnProjectAddFolder.Caption = "Add folder";
+            this.btnProjectAddFolder.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectAddFolder.Glyph")));
+            this.btnProjectAddFolder.Id = 22;
+            this.btnProjectAddFolder.Name = "btnProjectAddFolder";
             toolTipTitleItem4.Text = "Add folder";
             toolTipItem4.LeftIndent = 6;
             toolTipItem4.Text = "Add new folder.";
             superToolTip4.Items.Add(toolTipTitleItem4);
             superToolTip4.Items.Add(toolTipItem4);
-            this.detailsButton.SuperTip = superToolTip4;
-            this.detailsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddProjectFolder);
+            this.btnProjectAddFolder.SuperTip = superToolTip4;
+            this.btnProjectAddFolder.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddProjectFolder);
             // 
-            // groupButton
+            // btnProjectRemoveFolder
             // 
-            this.groupButton.Caption = "Remove folder";
-            this.groupButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectRemoveFolder.Glyph")));
-            this.groupButton.Id = 23;
-            this.groupButton.Name = "btnProjectRemoveFolder";
+            this.btnProjectRemoveFolder.Caption = "Remove folder";
+            this.btnProjectRemoveFolder.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectRemoveFolder.Glyph")));
+            this.btnProjectRemoveFolder.Id = 23;
+            this.btnProjectRemoveFolder.Name = "btnProjectRemoveFolder";
             toolTipTitleItem5.Text = "Remove folder";
             toolTipItem5.LeftIndent = 6;
             toolTipItem5.Text = "Remove existing folder.";
             superToolTip5.Items.Add(toolTipTitleItem5);
             superToolTip5.Items.Add(toolTipItem5);
-            this.groupButton.SuperTip = superToolTip5;
-            this.groupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RemoveProjectFolder);
+            this.btnProjectRemoveFolder.SuperTip = superToolTip5;
+            this.btnProjectRemoveFolder.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RemoveProjectFolder);
             // 
-            // propertiesButton
+            // btnProjectAdd
             // 
-            this.propertiesButton.Caption = "Add";
-            this.propertiesButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectAdd.Glyph")));
-            this.propertiesButton.Id = 10;
-            this.propertiesButton.Name = "btnProjectAdd";
+            this.btnProjectAdd.Caption = "Add";
+            this.btnProjectAdd.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectAdd.Glyph")));
+            this.btnProjectAdd.Id = 10;
+            this.btnProjectAdd.Name = "btnProjectAdd";
             toolTipTitleItem6.Text = "Add item";
             toolTipItem6.LeftIndent = 6;
             toolTipItem6.Text = "Add new project item.";
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
-            this.propertiesButton.SuperTip = superToolTip6;
-            this.propertiesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRefreshClick);
+            this.btnProjectAdd.SuperTip = superToolTip6;
+            this.btnProjectAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRefreshClick);
             // 
-            // openFileButton
+            // btnProjectEdit
             // 
-            this.openFileButton.Caption = "Edit";
-            this.openFileButton.Enabled = false;
-            this.openFileButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectEdit.Glyph")));
-            this.openFileButton.Id = 11;
-            this.openFileButton.Name = "btnProjectEdit";
+            this.btnProjectEdit.Caption = "Edit";
+            this.btnProjectEdit.Enabled = false;
+            this.btnProjectEdit.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectEdit.Glyph")));
+            this.btnProjectEdit.Id = 11;
+            this.btnProjectEdit.Name = "btnProjectEdit";
             toolTipTitleItem7.Text = "Edit";
             toolTipItem7.LeftIndent = 6;
             toolTipItem7.Text = "Edit project item.";
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
-            this.openFileButton.SuperTip = superToolTip7;
-            this.openFileButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleEditClick);
+            this.btnProjectEdit.SuperTip = superToolTip7;
+            this.btnProjectEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleEditClick);
             // 
-            // copyItem
+            // btnProjectRemove
             // 
-            this.copyItem.Caption = "Remove";
-            this.copyItem.Enabled = false;
-            this.copyItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectRemove.Glyph")));
-            this.copyItem.Id = 12;
-            this.copyItem.Name = "btnProjectRemove";
+            this.btnProjectRemove.Caption = "Remove";
+            this.btnProjectRemove.Enabled = false;
+            this.btnProjectRemove.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectRemove.Glyph")));
+            this.btnProjectRemove.Id = 12;
+            this.btnProjectRemove.Name = "btnProjectRemove";
             toolTipTitleItem8.Text = "Remove item";
             toolTipItem8.LeftIndent = 6;
             toolTipItem8.Text = "Remove project item.";
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
-            this.copyItem.SuperTip = superToolTip8;
-            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleDeleteClick);
+            this.btnProjectRemove.SuperTip = superToolTip8;
+            this.btnProjectRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleDeleteClick);
             // 
-            // fileActionButton
+            // btnProjectExclude
             // 
-            this.fileActionButton.Caption = "Exclude";
-            this.fileActionButton.Enabled = false;
-            this.fileActionButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectExclude.Glyph")));
-            this.fileActionButton.Id = 16;
-            this.fileActionButton.Name = "btnProjectExclude";
+            this.btnProjectExclude.Caption = "Exclude";
+            this.btnProjectExclude.Enabled = false;
+            this.btnProjectExclude.Glyph = ((System.Drawing.Image)(resources.GetObject("btnProjectExclude.Glyph")));
+            this.btnProjectExclude.Id = 16;
+            this.btnProjectExclude.Name = "btnProjectExclude";
             toolTipTitleItem9.Text = "Exclude";
             toolTipItem9.LeftIndent = 6;
             toolTipItem9.Text = "Exclude item from project.";
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
-            this.fileActionButton.SuperTip = superToolTip9;
-            this.fileActionButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRemoveClick);
+            this.btnProjectExclude.SuperTip = superToolTip9;
+            this.btnProjectExclude.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRemoveClick);
             // 
             // rightDock
             // 
@@ -325,193 +325,193 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.leftDock.Location = new System.Drawing.Point(0, 25);
             this.leftDock.Size = new System.Drawing.Size(0, 610);
             // 
-            // standaloneDock
+            // barDockProject
             // 
-            this.standaloneDock.CausesValidation = false;
-            this.standaloneDock.Dock = System.Windows.Forms.DockStyle.Top;
-            this.standaloneDock.Location = new System.Drawing.Point(0, 0);
-            this.standaloneDock.Name = "barDockProject";
-            this.standaloneDock.Size = new System.Drawing.Size(240, 23);
-            this.standaloneDock.Text = "standaloneBarDockControl1";
+            this.barDockProject.CausesValidation = false;
+            this.barDockProject.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockProject.Location = new System.Drawing.Point(0, 0);
+            this.barDockProject.Name = "barDockProject";
+            this.barDockProject.Size = new System.Drawing.Size(240, 23);
+            this.barDockProject.Text = "standaloneBarDockControl1";
             // 
-            // tabControl
+            // tabProjects
             // 
-            this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl.Location = new System.Drawing.Point(0, 23);
-            this.tabControl.Name = "tabProjects";
-            this.tabControl.SelectedTabPage = this.projectsPage;
-            this.tabControl.Size = new System.Drawing.Size(240, 424);
-            this.tabControl.TabIndex = 2;
-            this.tabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
-            this.projectsPage,
-            this.detailsPage});
-            this.tabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.OnTabPageChanged);
+            this.tabProjects.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabProjects.Location = new System.Drawing.Point(0, 23);
+            this.tabProjects.Name = "tabProjects";
+            this.tabProjects.SelectedTabPage = this.pageSolutionProject;
+            this.tabProjects.Size = new System.Drawing.Size(240, 424);
+            this.tabProjects.TabIndex = 2;
+            this.tabProjects.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.pageSolutionProject,
+            this.pageDetailsProject});
+            this.tabProjects.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.OnTabPageChanged);
             // 
-            // projectsPage
+            // pageSolutionProject
             // 
-            this.projectsPage.Controls.Add(this.projectsTree);
-            this.projectsPage.Name = "pageSolutionProject";
-            this.projectsPage.Size = new System.Drawing.Size(232, 396);
-            this.projectsPage.Text = "Project files";
+            this.pageSolutionProject.Controls.Add(this.treeProject);
+            this.pageSolutionProject.Name = "pageSolutionProject";
+            this.pageSolutionProject.Size = new System.Drawing.Size(232, 396);
+            this.pageSolutionProject.Text = "Project files";
             // 
-            // projectsTree
+            // treeProject
             // 
-            this.projectsTree.AllowDrop = true;
-            this.projectsTree.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.projectsTree.FocusedObject = null;
-            this.projectsTree.GroupImageIndex = -1;
-            this.projectsTree.Location = new System.Drawing.Point(0, 0);
-            this.projectsTree.Name = "treeProject";
-            this.projectsTree.ObjectImageIndex = -1;
-            this.projectsTree.OptionsBehavior.AllowIncrementalSearch = true;
-            this.projectsTree.OptionsBehavior.Editable = false;
-            this.projectsTree.OptionsMenu.EnableColumnMenu = false;
-            this.projectsTree.OptionsMenu.EnableFooterMenu = false;
-            this.projectsTree.OptionsSelection.InvertSelection = true;
-            this.projectsTree.OptionsView.ShowColumns = false;
-            this.projectsTree.OptionsView.ShowHorzLines = false;
-            this.projectsTree.OptionsView.ShowIndicator = false;
-            this.projectsTree.OptionsView.ShowVertLines = false;
-            this.projectsTree.SelectImageList = this.imageList;
-            this.projectsTree.Size = new System.Drawing.Size(232, 396);
-            this.projectsTree.TabIndex = 0;
-            this.projectsTree.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnDetailsFocusedNodeChanged);
-            this.projectsTree.DoubleClick += new System.EventHandler(this.OnFileSelectionChanged);
-            this.projectsTree.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp2);
+            this.treeProject.AllowDrop = true;
+            this.treeProject.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeProject.FocusedObject = null;
+            this.treeProject.GroupImageIndex = -1;
+            this.treeProject.Location = new System.Drawing.Point(0, 0);
+            this.treeProject.Name = "treeProject";
+            this.treeProject.ObjectImageIndex = -1;
+            this.treeProject.OptionsBehavior.AllowIncrementalSearch = true;
+            this.treeProject.OptionsBehavior.Editable = false;
+            this.treeProject.OptionsMenu.EnableColumnMenu = false;
+            this.treeProject.OptionsMenu.EnableFooterMenu = false;
+            this.treeProject.OptionsSelection.InvertSelection = true;
+            this.treeProject.OptionsView.ShowColumns = false;
+            this.treeProject.OptionsView.ShowHorzLines = false;
+            this.treeProject.OptionsView.ShowIndicator = false;
+            this.treeProject.OptionsView.ShowVertLines = false;
+            this.treeProject.SelectImageList = this.imageList;
+            this.treeProject.Size = new System.Drawing.Size(232, 396);
+            this.treeProject.TabIndex = 0;
+            this.treeProject.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnDetailsFocusedNodeChanged);
+            this.treeProject.DoubleClick += new System.EventHandler(this.OnFileSelectionChanged);
+            this.treeProject.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp2);
             // 
-            // detailsPage
+            // pageDetailsProject
             // 
-            this.detailsPage.Controls.Add(this.detailsTree);
-            this.detailsPage.Name = "pageDetailsProject";
-            this.detailsPage.Size = new System.Drawing.Size(232, 396);
-            this.detailsPage.Text = "Detail files";
+            this.pageDetailsProject.Controls.Add(this.treeDetails);
+            this.pageDetailsProject.Name = "pageDetailsProject";
+            this.pageDetailsProject.Size = new System.Drawing.Size(232, 396);
+            this.pageDetailsProject.Text = "Detail files";
             // 
-            // detailsTree
+            // treeDetails
             // 
-            this.detailsTree.AllowDrop = true;
-            this.detailsTree.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.detailsTree.FocusedObject = null;
-            this.detailsTree.GroupImageIndex = -1;
-            this.detailsTree.Location = new System.Drawing.Point(0, 0);
-            this.detailsTree.Name = "treeDetails";
-            this.detailsTree.ObjectImageIndex = -1;
-            this.detailsTree.OptionsBehavior.AllowIncrementalSearch = true;
-            this.detailsTree.OptionsBehavior.Editable = false;
-            this.detailsTree.OptionsMenu.EnableColumnMenu = false;
-            this.detailsTree.OptionsMenu.EnableFooterMenu = false;
-            this.detailsTree.OptionsSelection.InvertSelection = true;
-            this.detailsTree.OptionsView.ShowColumns = false;
-            this.detailsTree.OptionsView.ShowHorzLines = false;
-            this.detailsTree.OptionsView.ShowIndicator = false;
-            this.detailsTree.OptionsView.ShowVertLines = false;
-            this.detailsTree.SelectImageList = this.imageList;
-            this.detailsTree.Size = new System.Drawing.Size(232, 396);
-            this.detailsTree.TabIndex = 0;
-            this.detailsTree.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnFocusedNodeChanged);
-            this.detailsTree.DoubleClick += new System.EventHandler(this.OpenSelectedFile);
-            this.detailsTree.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp);
+            this.treeDetails.AllowDrop = true;
+            this.treeDetails.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeDetails.FocusedObject = null;
+            this.treeDetails.GroupImageIndex = -1;
+            this.treeDetails.Location = new System.Drawing.Point(0, 0);
+            this.treeDetails.Name = "treeDetails";
+            this.treeDetails.ObjectImageIndex = -1;
+            this.treeDetails.OptionsBehavior.AllowIncrementalSearch = true;
+            this.treeDetails.OptionsBehavior.Editable = false;
+            this.treeDetails.OptionsMenu.EnableColumnMenu = false;
+            this.treeDetails.OptionsMenu.EnableFooterMenu = false;
+            this.treeDetails.OptionsSelection.InvertSelection = true;
+            this.treeDetails.OptionsView.ShowColumns = false;
+            this.treeDetails.OptionsView.ShowHorzLines = false;
+            this.treeDetails.OptionsView.ShowIndicator = false;
+            this.treeDetails.OptionsView.ShowVertLines = false;
+            this.treeDetails.SelectImageList = this.imageList;
+            this.treeDetails.Size = new System.Drawing.Size(232, 396);
+            this.treeDetails.TabIndex = 0;
+            this.treeDetails.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnFocusedNodeChanged);
+            this.treeDetails.DoubleClick += new System.EventHandler(this.OpenSelectedFile);
+            this.treeDetails.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp);
             // 
-            // treeContextMenu
+            // popupMenuSolution
             // 
-            this.treeContextMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.openItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.projectActionItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.removeItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.setStartupItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exploreItem, true)});
-            this.treeContextMenu.Manager = this.barManager;
-            this.treeContextMenu.Name = "popupMenuSolution";
-            this.treeContextMenu.BeforePopup += new System.ComponentModel.CancelEventHandler(this.UpdateItemStates);
+            this.popupMenuSolution.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupProjectAdd),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupProjectDelete),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupProjectEdit, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupProjectRename),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupProjectOpenInExplorer, true)});
+            this.popupMenuSolution.Manager = this.barManager;
+            this.popupMenuSolution.Name = "popupMenuSolution";
+            this.popupMenuSolution.BeforePopup += new System.ComponentModel.CancelEventHandler(this.UpdateItemStates);
             // 
-            // openItem
+            // popupProjectAdd
             // 
-            this.openItem.Caption = "&Add project";
-            this.openItem.Id = 0;
-            this.openItem.Name = "popupProjectAdd";
-            this.openItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddProjectClick);
+            this.popupProjectAdd.Caption = "&Add project";
+            this.popupProjectAdd.Id = 0;
+            this.popupProjectAdd.Name = "popupProjectAdd";
+            this.popupProjectAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddProjectClick);
             // 
-            // setStartupItem
+            // popupProjectRename
             // 
-            this.setStartupItem.Caption = "Rename project";
-            this.setStartupItem.Id = 26;
-            this.setStartupItem.Name = "popupProjectRename";
-            this.setStartupItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRenameItemClick);
+            this.popupProjectRename.Caption = "Rename project";
+            this.popupProjectRename.Id = 26;
+            this.popupProjectRename.Name = "popupProjectRename";
+            this.popupProjectRename.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRenameItemClick);
             // 
-            // removeItem
+            // popupProjectEdit
             // 
-            this.removeItem.Caption = "&Edit project";
-            this.removeItem.Id = 1;
-            this.removeItem.Name = "popupProjectEdit";
-            this.removeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditProjectClick);
+            this.popupProjectEdit.Caption = "&Edit project";
+            this.popupProjectEdit.Id = 1;
+            this.popupProjectEdit.Name = "popupProjectEdit";
+            this.popupProjectEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditProjectClick);
             // 
             // popupProjectDelete
             // 
-            this.projectActionItem.Caption = "&Delete project";
-            this.projectActionItem.Id = 2;
-            this.projectActionItem.Name = "popupProjectDelete";
-            this.projectActionItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteProjectClick);
+            this.popupProjectDelete.Caption = "&Delete project";
+            this.popupProjectDelete.Id = 2;
+            this.popupProjectDelete.Name = "popupProjectDelete";
+            this.popupProjectDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteProjectClick);
             // 
-            // exploreItem
+            // popupProjectOpenInExplorer
             // 
-            this.exploreItem.Caption = "Open in Explorer";
-            this.exploreItem.Id = 27;
-            this.exploreItem.Name = "popupProjectOpenInExplorer";
-            this.exploreItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOpenDirectoryClick);
+            this.popupProjectOpenInExplorer.Caption = "Open in Explorer";
+            this.popupProjectOpenInExplorer.Id = 27;
+            this.popupProjectOpenInExplorer.Name = "popupProjectOpenInExplorer";
+            this.popupProjectOpenInExplorer.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOpenDirectoryClick);
             // 
-            // addButton2
+            // popupItemAdd
             // 
-            this.addButton2.Caption = "Add &new item ...";
-            this.addButton2.Id = 4;
-            this.addButton2.Name = "popupItemAdd";
-            this.addButton2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleAddClick);
+            this.popupItemAdd.Caption = "Add &new item ...";
+            this.popupItemAdd.Id = 4;
+            this.popupItemAdd.Name = "popupItemAdd";
+            this.popupItemAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleAddClick);
             // 
-            // deleteFileItem
+            // popupItemDelete
             // 
-            this.deleteFileItem.Caption = "&Delete item";
-            this.deleteFileItem.Id = 5;
-            this.deleteFileItem.Name = "popupItemDelete";
-            this.deleteFileItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleDeleteClick);
+            this.popupItemDelete.Caption = "&Delete item";
+            this.popupItemDelete.Id = 5;
+            this.popupItemDelete.Name = "popupItemDelete";
+            this.popupItemDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleDeleteClick);
             // 
-            // deleteButton
+            // popupItemRename
             // 
-            this.deleteButton.Caption = "Rename item ...";
-            this.deleteButton.Id = 19;
-            this.deleteButton.Name = "popupItemRename";
-            this.deleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRenameClick);
+            this.popupItemRename.Caption = "Rename item ...";
+            this.popupItemRename.Id = 19;
+            this.popupItemRename.Name = "popupItemRename";
+            this.popupItemRename.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRenameClick);
             // 
-            // openButton
+            // popupItemEdit
             // 
-            this.openButton.Caption = "&Edit item ...";
-            this.openButton.Id = 14;
-            this.openButton.Name = "popupItemEdit";
-            this.openButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleEditClick);
+            this.popupItemEdit.Caption = "&Edit item ...";
+            this.popupItemEdit.Id = 14;
+            this.popupItemEdit.Name = "popupItemEdit";
+            this.popupItemEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleEditClick);
             // 
-            // cutItem
+            // popupItemExclude
             // 
-            this.cutItem.Caption = "E&xclude item";
-            this.cutItem.Id = 15;
-            this.cutItem.Name = "popupItemExclude";
-            this.cutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRemoveClick);
+            this.popupItemExclude.Caption = "E&xclude item";
+            this.popupItemExclude.Id = 15;
+            this.popupItemExclude.Name = "popupItemExclude";
+            this.popupItemExclude.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRemoveClick);
             // 
-            // importItem
+            // btnProjectTasks
             // 
-            this.importItem.Caption = "Tasks ...";
-            this.importItem.Id = 18;
-            this.importItem.Name = "btnProjectTasks";
-            this.importItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRefreshItemClick);
+            this.btnProjectTasks.Caption = "Tasks ...";
+            this.btnProjectTasks.Id = 18;
+            this.btnProjectTasks.Name = "btnProjectTasks";
+            this.btnProjectTasks.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRefreshItemClick);
             // 
-            // contextMenu
+            // popupMenuProject
             // 
-            this.contextMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.addButton2, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.openButton, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.deleteButton, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.importItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.deleteFileItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.cutItem)});
-            this.contextMenu.Manager = this.barManager;
-            this.contextMenu.Name = "popupMenuProject";
-            this.contextMenu.BeforePopup += new System.ComponentModel.CancelEventHandler(this.OnPopupOpening);
+            this.popupMenuProject.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupItemAdd, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupItemEdit, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupItemRename, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProjectTasks),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupItemDelete, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.popupItemExclude)});
+            this.popupMenuProject.Manager = this.barManager;
+            this.popupMenuProject.Name = "popupMenuProject";
+            this.popupMenuProject.BeforePopup += new System.ComponentModel.CancelEventHandler(this.OnPopupOpening);
             // 
             // topDock
             // 
@@ -524,35 +524,35 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             // 
             this.imageList.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("Images.ImageStream")));
             // 
-            // closeItem
+            // btnSolutionFolderAdd
             // 
-            this.closeItem.Caption = "Add folder";
-            this.closeItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderAdd.Glyph")));
-            this.closeItem.Id = 24;
-            this.closeItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderAdd.LargeGlyph")));
-            this.closeItem.Name = "btnSolutionFolderAdd";
+            this.btnSolutionFolderAdd.Caption = "Add folder";
+            this.btnSolutionFolderAdd.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderAdd.Glyph")));
+            this.btnSolutionFolderAdd.Id = 24;
+            this.btnSolutionFolderAdd.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderAdd.LargeGlyph")));
+            this.btnSolutionFolderAdd.Name = "btnSolutionFolderAdd";
             toolTipTitleItem10.Text = "Add folder";
             toolTipItem10.LeftIndent = 6;
             toolTipItem10.Text = "Add new folder.";
             superToolTip10.Items.Add(toolTipTitleItem10);
             superToolTip10.Items.Add(toolTipItem10);
-            this.closeItem.SuperTip = superToolTip10;
-            this.closeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddSolutionFolder);
+            this.btnSolutionFolderAdd.SuperTip = superToolTip10;
+            this.btnSolutionFolderAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddSolutionFolder);
             // 
-            // helpItem
+            // btnSolutionFolderRemove
             // 
-            this.helpItem.Caption = "Remove folder";
-            this.helpItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderRemove.Glyph")));
-            this.helpItem.Id = 25;
-            this.helpItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderRemove.LargeGlyph")));
-            this.helpItem.Name = "btnSolutionFolderRemove";
+            this.btnSolutionFolderRemove.Caption = "Remove folder";
+            this.btnSolutionFolderRemove.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderRemove.Glyph")));
+            this.btnSolutionFolderRemove.Id = 25;
+            this.btnSolutionFolderRemove.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSolutionFolderRemove.LargeGlyph")));
+            this.btnSolutionFolderRemove.Name = "btnSolutionFolderRemove";
             toolTipTitleItem11.Text = "Remove folder";
             toolTipItem11.LeftIndent = 6;
             toolTipItem11.Text = "Remove existing folder.";
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
-            this.helpItem.SuperTip = superToolTip11;
-            this.helpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RemoveSolutionFolder);
+            this.btnSolutionFolderRemove.SuperTip = superToolTip11;
+            this.btnSolutionFolderRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RemoveSolutionFolder);
             // 
             // splitContainer
             // 
@@ -563,39 +563,39 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             // 
             // splitContainer.Panel1
             // 
-            this.splitContainer.Panel1.Controls.Add(this.solutionTree);
+            this.splitContainer.Panel1.Controls.Add(this.treeSolution);
             this.splitContainer.Panel1.Text = "Panel1";
             // 
             // splitContainer.Panel2
             // 
-            this.splitContainer.Panel2.Controls.Add(this.tabControl);
-            this.splitContainer.Panel2.Controls.Add(this.standaloneDock);
+            this.splitContainer.Panel2.Controls.Add(this.tabProjects);
+            this.splitContainer.Panel2.Controls.Add(this.barDockProject);
             this.splitContainer.Panel2.Text = "Panel2";
             this.splitContainer.Size = new System.Drawing.Size(240, 610);
             this.splitContainer.SplitterPosition = 155;
             this.splitContainer.TabIndex = 4;
             this.splitContainer.Text = "splitContainerControl1";
             // 
-            // solutionTree
+            // treeSolution
             // 
-            this.solutionTree.AllowDrop = true;
-            this.solutionTree.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.solutionTree.FocusedObject = null;
-            this.solutionTree.GroupImageIndex = 1;
-            this.solutionTree.Location = new System.Drawing.Point(0, 0);
-            this.solutionTree.Name = "treeSolution";
-            this.solutionTree.ObjectImageIndex = 0;
-            this.solutionTree.OptionsBehavior.Editable = false;
-            this.solutionTree.OptionsSelection.InvertSelection = true;
-            this.solutionTree.OptionsView.ShowColumns = false;
-            this.solutionTree.OptionsView.ShowHorzLines = false;
-            this.solutionTree.OptionsView.ShowIndicator = false;
-            this.solutionTree.OptionsView.ShowVertLines = false;
-            this.solutionTree.SelectImageList = this.imageList;
-            this.solutionTree.Size = new System.Drawing.Size(240, 155);
-            this.solutionTree.TabIndex = 0;
-            this.solutionTree.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnProjectFocusedNodeChanged);
-            this.solutionTree.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp3);
+            this.treeSolution.AllowDrop = true;
+            this.treeSolution.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeSolution.FocusedObject = null;
+            this.treeSolution.GroupImageIndex = 1;
+            this.treeSolution.Location = new System.Drawing.Point(0, 0);
+            this.treeSolution.Name = "treeSolution";
+            this.treeSolution.ObjectImageIndex = 0;
+            this.treeSolution.OptionsBehavior.Editable = false;
+            this.treeSolution.OptionsSelection.InvertSelection = true;
+            this.treeSolution.OptionsView.ShowColumns = false;
+            this.treeSolution.OptionsView.ShowHorzLines = false;
+            this.treeSolution.OptionsView.ShowIndicator = false;
+            this.treeSolution.OptionsView.ShowVertLines = false;
+            this.treeSolution.SelectImageList = this.imageList;
+            this.treeSolution.Size = new System.Drawing.Size(240, 155);
+            this.treeSolution.TabIndex = 0;
+            this.treeSolution.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnProjectFocusedNodeChanged);
+            this.treeSolution.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp3);
             // 
             // SolutionExplorer
             // 
@@ -611,16 +611,16 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();
             this.splitContainer.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.solutionTree)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.treeSolution)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageList)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
-            this.tabControl.ResumeLayout(false);
-            this.projectsPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.projectsTree)).EndInit();
-            this.detailsPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.detailsTree)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.treeContextMenu)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contextMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tabProjects)).EndInit();
+            this.tabProjects.ResumeLayout(false);
+            this.pageSolutionProject.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.treeProject)).EndInit();
+            this.pageDetailsProject.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.treeDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenuSolution)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenuProject)).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -34,39 +34,39 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         private DevExpress.XtraBars.BarDockControl leftDock;
         private DevExpress.XtraBars.BarDockControl rightDock;
         private DevExpress.XtraEditors.SplitContainerControl splitContainer;
-        private DordaTro.Dialogs.PathTree solutionTree;
+        private DordaTro.Dialogs.PathTree treeSolution;
         private DevExpress.Utils.ImageCollection imageList;
-        private DevExpress.XtraBars.PopupMenu treeContextMenu;
-        private DevExpress.XtraBars.BarButtonItem openItem;
-        private DevExpress.XtraBars.BarButtonItem removeItem;
-        private DevExpress.XtraBars.BarButtonItem projectActionItem;
-        private DevExpress.XtraBars.PopupMenu contextMenu;
-        private DevExpress.XtraBars.BarButtonItem addButton2;
-        private DevExpress.XtraBars.BarButtonItem deleteFileItem;
-        private DevExpress.XtraBars.StandaloneBarDockControl standaloneDock;
+        private DevExpress.XtraBars.PopupMenu popupMenuSolution;
+        private DevExpress.XtraBars.BarButtonItem popupProjectAdd;
+        private DevExpress.XtraBars.BarButtonItem popupProjectEdit;
+        private DevExpress.XtraBars.BarButtonItem popupProjectDelete;
+        private DevExpress.XtraBars.PopupMenu popupMenuProject;
+        private DevExpress.XtraBars.BarButtonItem popupItemAdd;
+        private DevExpress.XtraBars.BarButtonItem popupItemDelete;
+        private DevExpress.XtraBars.StandaloneBarDockControl barDockProject;
         private DevExpress.XtraBars.Bar toolBar;
-        private DevExpress.XtraBars.BarButtonItem saveItem;
-        private DevExpress.XtraBars.BarButtonItem editButton;
-        private DevExpress.XtraBars.BarButtonItem addButton;
-        private DevExpress.XtraBars.BarButtonItem propertiesButton;
-        private DevExpress.XtraBars.BarButtonItem openFileButton;
-        private DevExpress.XtraBars.BarButtonItem copyItem;
-        private DevExpress.XtraBars.BarButtonItem openButton;
-        private DevExpress.XtraBars.BarButtonItem cutItem;
-        private DevExpress.XtraBars.BarButtonItem fileActionButton;
-        private DevExpress.XtraBars.BarButtonItem importItem;
-        private DevExpress.XtraBars.BarButtonItem deleteButton;
-        private DevExpress.XtraBars.BarButtonItem detailsButton;
-        private DevExpress.XtraBars.BarButtonItem groupButton;
-        private DevExpress.XtraBars.BarButtonItem closeItem;
-        private DevExpress.XtraBars.BarButtonItem helpItem;
-        private DevExpress.XtraBars.BarButtonItem setStartupItem;
-        private DevExpress.XtraBars.BarButtonItem exploreItem;
-        private DevExpress.XtraTab.XtraTabControl tabControl;
-        private DevExpress.XtraTab.XtraTabPage projectsPage;
-        private DordaTro.Dialogs.PathTree projectsTree;
-        private DevExpress.XtraTab.XtraTabPage detailsPage;
-        private DordaTro.Dialogs.PathTree detailsTree;
+        private DevExpress.XtraBars.BarButtonItem btnSolutionAdd;
+        private DevExpress.XtraBars.BarButtonItem btnSolutionEdit;
+        private DevExpress.XtraBars.BarButtonItem btnSolutionRemove;
+        private DevExpress.XtraBars.BarButtonItem btnProjectAdd;
+        private DevExpress.XtraBars.BarButtonItem btnProjectEdit;
+        private DevExpress.XtraBars.BarButtonItem btnProjectRemove;
+        private DevExpress.XtraBars.BarButtonItem popupItemEdit;
+        private DevExpress.XtraBars.BarButtonItem popupItemExclude;
+        private DevExpress.XtraBars.BarButtonItem btnProjectExclude;
+        private DevExpress.XtraBars.BarButtonItem btnProjectTasks;
+        private DevExpress.XtraBars.BarButtonItem popupItemRename;
+        private DevExpress.XtraBars.BarButtonItem btnProjectAddFolder;
+        private DevExpress.XtraBars.BarButtonItem btnProjectRemoveFolder;
+        private DevExpress.XtraBars.BarButtonItem btnSolutionFolderAdd;
+        private DevExpress.XtraBars.BarButtonItem btnSolutionFolderRemove;
+        private DevExpress.XtraBars.BarButtonItem popupProjectRename;
+        private DevExpress.XtraBars.BarButtonItem popupProjectOpenInExplorer;
+        private DevExpress.XtraTab.XtraTabControl tabProjects;
+        private DevExpress.XtraTab.XtraTabPage pageSolutionProject;
+        private DordaTro.Dialogs.PathTree treeProject;
+        private DevExpress.XtraTab.XtraTabPage pageDetailsProject;
+        private DordaTro.Dialogs.PathTree treeDetails;
 
         public void OpenSolution(Solution solution)
         {
@@ -81,30 +81,30 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 return;
             }
 
-            this.solutionTree.BeginUpdate();
+            this.treeSolution.BeginUpdate();
             try
             {
                 foreach (SolutionDirectory directory in solution.Directories)
                 {
-                    this.solutionTree.GetGroupNode(directory.Name, true);
+                    this.treeSolution.GetGroupNode(directory.Name, true);
                 }
                 foreach (Project project in solution.Projects)
                 {
-                    this.solutionTree.AddObject(project, project.Name);
+                    this.treeSolution.AddObject(project, project.Name);
                 }
             }
             finally
             {
                 // EndUpdate runs in finally so an exception while adding nodes cannot leave the
                 // tree stuck in update mode.
-                this.solutionTree.EndUpdate();
+                this.treeSolution.EndUpdate();
             }
-            this.solutionTree.LayoutChanged();
+            this.treeSolution.LayoutChanged();
 
-            this.solutionTree.Invalidate();
+            this.treeSolution.Invalidate();
             // Only a focused Project fills the project tab. A focused folder or no focus leaves
             // that tab empty.
-            if ((activeProject = this.solutionTree.GetNodeObject(this.solutionTree.FocusedNode) as Project) != null)
+            if ((activeProject = this.treeSolution.GetNodeObject(this.treeSolution.FocusedNode) as Project) != null)
             {
                 PopulateProjects(activeProject);
             }
@@ -115,9 +115,9 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         {
             using (new WaitCursor())
             {
-                this.solutionTree.SetFocusedNode(null);
+                this.treeSolution.SetFocusedNode(null);
                 this.ClearProjects();
-                this.solutionTree.ClearData();
+                this.treeSolution.ClearData();
                 // This frees the cached data sets of Solution.Current, not of the solution about
                 // to be opened, so OpenSolution has to run this before the new solution becomes
                 // current.
@@ -201,22 +201,22 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             // Clearing above has just set Project.Current to null, so it must be assigned after
             // that. It takes the project passed in, which is the one shown in the projects tree.
             Project.Current = project;
-            this.projectsTree.BeginUpdate();
+            this.treeProject.BeginUpdate();
             try
             {
                 foreach (ProjectDirectory directory in project.Directories)
                 {
-                    this.projectsTree.GetGroupNode(directory.Name, true);
+                    this.treeProject.GetGroupNode(directory.Name, true);
                 }
                 foreach (ProjectFile file in project.Files)
                 {
-                    ObjectPathNode node = this.projectsTree.AddObject(file, file.Name);
+                    ObjectPathNode node = this.treeProject.AddObject(file, file.Name);
                     node.ImageIndex = this.GetImageIndex(file.TemplateName);
                 }
             }
             finally
             {
-                this.projectsTree.EndUpdate();
+                this.treeProject.EndUpdate();
             }
         }
 
@@ -226,13 +226,13 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         }
         private void SaveAndClearProjects(bool save)
         {
-            this.projectsTree.SetFocusedNode(null);
+            this.treeProject.SetFocusedNode(null);
             Project project = this.SelectedProject;
             if ((null != project) && save)
             {
                 project.SaveToFile();
             }
-            this.projectsTree.ClearData();
+            this.treeProject.ClearData();
             Project.Current = null;
         }
         #endregion
@@ -246,22 +246,22 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 return;
             }
             project.Initialize();
-            this.detailsTree.BeginUpdate();
+            this.treeDetails.BeginUpdate();
             try
             {
                 foreach (ProjectDirectory directory in project.Directories)
                 {
-                    this.detailsTree.GetGroupNode(directory.Name, true);
+                    this.treeDetails.GetGroupNode(directory.Name, true);
                 }
                 foreach (ProjectFile file in project.Files)
                 {
-                    ObjectPathNode node = this.detailsTree.AddObject(file, file.Name);
+                    ObjectPathNode node = this.treeDetails.AddObject(file, file.Name);
                     node.ImageIndex = this.GetImageIndex(file.TemplateName);
                 }
             }
             finally
             {
-                this.detailsTree.EndUpdate();
+                this.treeDetails.EndUpdate();
             }
         }
         private void ClearDetails()
@@ -270,13 +270,13 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         }
         private void SaveAndClearDetails(bool save)
         {
-            this.detailsTree.SetFocusedNode(null);
+            this.treeDetails.SetFocusedNode(null);
             Project project = this.SelectedDetailsProject;
             if ((null != project) && save)
             {
                 project.SaveToFile();
             }
-            this.detailsTree.ClearData();
+            this.treeDetails.ClearData();
         }
         #endregion
 
@@ -313,7 +313,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             {
                 // Control.MousePosition is in screen coordinates, so the menu opens at the cursor
                 // wherever the tree sits.
-                this.treeContextMenu.ShowPopup(Control.MousePosition);
+                this.popupMenuSolution.ShowPopup(Control.MousePosition);
             }
         }
 
@@ -323,16 +323,16 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         /// </summary>
         private void UpdateItemStates(object sender, CancelEventArgs e)
         {
-            object focused = this.solutionTree.FocusedObject;
+            object focused = this.treeSolution.FocusedObject;
             Project project = focused as Project;
             bool hasSolution = Solution.Current != null;
             bool hasProject = project != null;
 
-            this.openItem.Enabled = hasSolution;
-            this.removeItem.Enabled = hasSolution && hasProject;
-            this.projectActionItem.Enabled = hasSolution && hasProject;
-            this.setStartupItem.Enabled = hasSolution;
-            this.exploreItem.Enabled = hasSolution && hasProject;
+            this.popupProjectAdd.Enabled = hasSolution;
+            this.popupProjectEdit.Enabled = hasSolution && hasProject;
+            this.popupProjectDelete.Enabled = hasSolution && hasProject;
+            this.popupProjectRename.Enabled = hasSolution;
+            this.popupProjectOpenInExplorer.Enabled = hasSolution && hasProject;
         }
     }
 }

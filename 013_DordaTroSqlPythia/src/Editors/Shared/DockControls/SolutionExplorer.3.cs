@@ -172,7 +172,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             AddFile();
         }
 
-        void HandleRefreshClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void HandleProjectAddClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             AddFile();
         }

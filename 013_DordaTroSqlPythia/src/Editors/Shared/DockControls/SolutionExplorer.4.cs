@@ -30,7 +30,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         {
             SetNodesExpanded(false);
         }
-        private void OnRefreshItemClick(object sender, ItemClickEventArgs e)
+        private void OnTasksItemClick(object sender, ItemClickEventArgs e)
         {
             EditSelectedTemplate();
         }

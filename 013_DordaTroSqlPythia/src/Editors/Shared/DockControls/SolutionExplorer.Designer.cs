@@ -257,7 +257,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
             this.btnProjectAdd.SuperTip = superToolTip6;
-            this.btnProjectAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRefreshClick);
+            this.btnProjectAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleProjectAddClick);
             // 
             // btnProjectEdit
             // 
@@ -498,7 +498,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.btnProjectTasks.Caption = "Tasks ...";
             this.btnProjectTasks.Id = 18;
             this.btnProjectTasks.Name = "btnProjectTasks";
-            this.btnProjectTasks.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRefreshItemClick);
+            this.btnProjectTasks.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTasksItemClick);
             // 
             // popupMenuProject
             // 

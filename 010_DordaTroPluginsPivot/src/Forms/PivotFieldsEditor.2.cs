@@ -115,7 +115,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 			currentBounds = new Rectangle(new Point(e.X - (dragSize.Width / 2), e.Y - (dragSize.Height / 2)), dragSize);
 			// The row under the cursor becomes the current data field, so the drag that follows
 			// carries that column. Indexes outside the source are ignored.
-			VGridHitInfo hitInfo = propertiesGrid.CalcHitInfo(e.Location);
+			VGridHitInfo hitInfo = gridDataFields.CalcHitInfo(e.Location);
 			int idx = hitInfo.RecordIndex;
 
 			if ((idx < 0) || (idx >= dataFieldsSource.Count))
@@ -140,7 +140,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 			if (dfw.Column == null) return;
 			// The DataColumn itself is the drag payload. OnDragEnter accepts it only if it belongs
 			// to the pivot's table.
-			propertiesGrid.DoDragDrop(dfw.Column, DragDropEffects.Copy | DragDropEffects.Link);
+			gridDataFields.DoDragDrop(dfw.Column, DragDropEffects.Copy | DragDropEffects.Link);
 		}
 
 		private void OnRetrieveFieldsClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -235,8 +235,8 @@ namespace DordaTro.Plugins.Pivot.Forms
 			if (pivotGroup.Contains(field))
 				pivotGroup.Remove(field);
 			navGroup.ItemLinks.Remove(link);
-			if (navBar.Items.IndexOf(link.Item) >= 0)
-				navBar.Items.Remove(link.Item);
+			if (navGroups.Items.IndexOf(link.Item) >= 0)
+				navGroups.Items.Remove(link.Item);
 		}
 
 		/// <summary>
@@ -278,17 +278,17 @@ namespace DordaTro.Plugins.Pivot.Forms
 				if (dt != null)
 				{
 					foreach (DataColumn dc in dt.Columns)
-						areaEditor.Items.Add(dc.Caption);
+						repositoryItemFieldName.Items.Add(dc.Caption);
 				}
 			}
 
 			// Custom is left out because it needs a custom summary handler.
 			foreach (String item in Enum.GetNames(typeof(DevExpress.Data.PivotGrid.PivotSummaryType)))
 				if (item != DevExpress.Data.PivotGrid.PivotSummaryType.Custom.ToString())
-					displayTypeCombo.Items.Add(item);
+					repositoryItemSummary.Items.Add(item);
 			string[] names = Enum.GetNames(typeof(DevExpress.Data.PivotGrid.PivotSummaryDisplayType));
 			foreach (String item in names)
-				sortEditor.Items.Add(DordaTro.Common.Utils.DecorateDisplayText(item));
+				repositoryItemDisplay.Items.Add(DordaTro.Common.Utils.DecorateDisplayText(item));
 		}
 
 		private void repositoryItemComboBox1_ConvertEditValue(object sender, ConvertEditValueEventArgs e)

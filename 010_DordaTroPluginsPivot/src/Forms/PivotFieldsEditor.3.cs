@@ -173,7 +173,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 
         private void ShowSelectedFieldProperties(object sender, EventArgs e)
         {
-            propertyGrid.SelectedObject = fieldBindingSource.Current;
+            propPivotField.SelectedObject = fieldBindingSource.Current;
         }
 
         #region Drag&drop events
@@ -228,7 +228,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 
                         // Adds a matching nav bar item, so the list mirrors the pivot group. Its
                         // link is moved to the same insert position.
-                        NavBarItem item = navBar.Items.Add();
+                        NavBarItem item = navGroups.Items.Add();
                         item.Caption = field.FieldName;
                         item.Tag = field;
                         item.LargeImageIndex = FieldImageIndex;
@@ -284,7 +284,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                 return;
             }
 
-            NavBarGroup group = navBar.ActiveGroup;
+            NavBarGroup group = navGroups.ActiveGroup;
             if (group == null)
             {
                 Dialogs.InfoBox.Show(this, Solution.ProgramName,
@@ -322,15 +322,15 @@ namespace DordaTro.Plugins.Pivot.Forms
                         // The field stays out of its old group even if CanAdd then rejects it for
                         // the new one.
                         f.Group.Remove(f);
-                        for (int i = navBar.Items.Count - 1; i >= 0; i--)
-                            if (ReferenceEquals(navBar.Items[i].Tag, f))
-                                navBar.Items.RemoveAt(i);
+                        for (int i = navGroups.Items.Count - 1; i >= 0; i--)
+                            if (ReferenceEquals(navGroups.Items[i].Tag, f))
+                                navGroups.Items.RemoveAt(i);
                     }
                     if (g.CanAdd(f))
                     {
                         g.Add(f);
 
-                        NavBarItem item = navBar.Items.Add();
+                        NavBarItem item = navGroups.Items.Add();
                         item.Caption = f.FieldName;
                         item.Tag = f;
                         item.LargeImageIndex = FieldImageIndex;

@@ -104,10 +104,10 @@ namespace DordaTro.Plugins.Pivot.Forms
         /// </summary>
         private void MoveFieldUpInGroup(object sender, ItemClickEventArgs e)
         {
-            NavBarGroup group = navBar.ActiveGroup;
+            NavBarGroup group = navGroups.ActiveGroup;
             if (group != null && group.SelectedLink != null && group.SelectedLink.Item != null)
             {
-                NavBarItemLink link = navBar.ActiveGroup.SelectedLink;
+                NavBarItemLink link = navGroups.ActiveGroup.SelectedLink;
                 NavBarItem item = link.Item;
                 PivotGridField field = ((NavElement)item).Tag as PivotGridField;
                 if (field != null)
@@ -136,10 +136,10 @@ namespace DordaTro.Plugins.Pivot.Forms
 
         private void MoveFieldDownInGroup(object sender, ItemClickEventArgs e)
         {
-            NavBarGroup group = navBar.ActiveGroup;
+            NavBarGroup group = navGroups.ActiveGroup;
             if (group != null && group.SelectedLink != null && group.SelectedLink.Item != null)
             {
-                NavBarItemLink link = navBar.ActiveGroup.SelectedLink;
+                NavBarItemLink link = navGroups.ActiveGroup.SelectedLink;
                 NavBarItem item = link.Item;
                 PivotGridField field = ((NavElement)item).Tag as PivotGridField;
                 if (field != null)

@@ -48,17 +48,17 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.captionRowProperties = new DevExpress.XtraVerticalGrid.Rows.MultiEditorRowProperties();
             this.barManager = new DevExpress.XtraBars.BarManager();
             this.mainBar = new DevExpress.XtraBars.Bar();
-            this.addGroupButton = new DevExpress.XtraBars.BarButtonItem();
-            this.deleteGroupButton = new DevExpress.XtraBars.BarButtonItem();
-            this.addFieldButton = new DevExpress.XtraBars.BarButtonItem();
-            this.deleteRowButton = new DevExpress.XtraBars.BarButtonItem();
-            this.moveDownButton = new DevExpress.XtraBars.BarButtonItem();
-            this.expandAllButton = new DevExpress.XtraBars.BarButtonItem();
-            this.refreshButton = new DevExpress.XtraBars.BarButtonItem();
-            this.applyButton = new DevExpress.XtraBars.BarButtonItem();
-            this.moveUpButton = new DevExpress.XtraBars.BarButtonItem();
-            this.collapseAllButton = new DevExpress.XtraBars.BarButtonItem();
-            this.clearButton = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGroupAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGroupDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.btnFieldAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.btnFieldDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMoveFieldUp = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMoveFieldDown = new DevExpress.XtraBars.BarButtonItem();
+            this.btnRetrieveFields = new DevExpress.XtraBars.BarButtonItem();
+            this.btnClearFields = new DevExpress.XtraBars.BarButtonItem();
+            this.btnAddFieldToGroup = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGroupFieldMoveUp = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGroupFieldMoveDown = new DevExpress.XtraBars.BarButtonItem();
             this.secondaryBar = new DevExpress.XtraBars.Bar();
             this.topDock = new DevExpress.XtraBars.BarDockControl();
             this.bottomDock = new DevExpress.XtraBars.BarDockControl();
@@ -66,66 +66,66 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.rightDock = new DevExpress.XtraBars.BarDockControl();
             this.smallImages = new DevExpress.Utils.ImageCollection();
             this.layoutControl = new DevExpress.XtraLayout.LayoutControl();
-            this.propertyGrid = new DordaTro.Dialogs.PropertyGridEx();
-            this.fieldsGrid = new DevExpress.XtraGrid.GridControl();
+            this.propPivotField = new DordaTro.Dialogs.PropertyGridEx();
+            this.gridPivotFields = new DevExpress.XtraGrid.GridControl();
             this.fieldBindingSource = new System.Windows.Forms.BindingSource();
-            this.columnsView = new DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView();
-            this.columnBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.nameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.areaEditor = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.visibleColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.typeEditor = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.orderColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.formatEditor = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.formatColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.widthEditor = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
-            this.captionColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.displayTypeCombo = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.widthColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.sortEditor = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.navBar = new DevExpress.XtraNavBar.NavBarControl();
+            this.viewPivotFields = new DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView();
+            this.bandPivotFields = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.colFieldName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemFieldName = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.colGroupName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemGroupName = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.colArea = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemArea = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.colAreaIndex = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemAreaIndex = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
+            this.colSummaryType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemSummary = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.colSummaryDisplayType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemDisplay = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.navGroups = new DevExpress.XtraNavBar.NavBarControl();
             this.largeImages = new DevExpress.Utils.ImageCollection();
-            this.propertiesGrid = new DevExpress.XtraVerticalGrid.VGridControl();
+            this.gridDataFields = new DevExpress.XtraVerticalGrid.VGridControl();
             this.dataFieldsSource = new System.Windows.Forms.BindingSource();
-            this.editorRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
-            this.multiValueRow = new DevExpress.XtraVerticalGrid.Rows.MultiEditorRow();
-            this.captionRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
-            this.valueRow = new DevExpress.XtraVerticalGrid.Rows.MultiEditorRow();
+            this.rowColumnName = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.rowColumnType = new DevExpress.XtraVerticalGrid.Rows.MultiEditorRow();
+            this.rowDistinctCount = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.rowMinVaxValues = new DevExpress.XtraVerticalGrid.Rows.MultiEditorRow();
             this.valueRowProperties = new DevExpress.XtraVerticalGrid.Rows.MultiEditorRowProperties();
             this.areaRowProperties = new DevExpress.XtraVerticalGrid.Rows.MultiEditorRowProperties();
             this.rootGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            this.gridLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.fieldsLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.groupsLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.propertyLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.firstSplitter = new DevExpress.XtraLayout.SplitterItem();
-            this.secondSplitter = new DevExpress.XtraLayout.SplitterItem();
-            this.thirdSplitter = new DevExpress.XtraLayout.SplitterItem();
+            this.layoutGroups = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutPivotFields = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutGridDataFields = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutPropPivotField = new DevExpress.XtraLayout.LayoutControlItem();
+            this.splColumns = new DevExpress.XtraLayout.SplitterItem();
+            this.splGroups = new DevExpress.XtraLayout.SplitterItem();
+            this.splProperties = new DevExpress.XtraLayout.SplitterItem();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.smallImages)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).BeginInit();
             this.layoutControl.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.fieldsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridPivotFields)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.fieldBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.columnsView)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.areaEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.typeEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.widthEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.displayTypeCombo)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sortEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.navBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.viewPivotFields)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemFieldName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGroupName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemArea)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemAreaIndex)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemSummary)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDisplay)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.navGroups)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.largeImages)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.propertiesGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridDataFields)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataFieldsSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rootGroup)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridLayoutItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fieldsLayoutItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupsLayoutItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.propertyLayoutItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.firstSplitter)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.secondSplitter)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.thirdSplitter)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutGroups)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutPivotFields)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutGridDataFields)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutPropPivotField)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splColumns)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splGroups)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splProperties)).BeginInit();
             this.SuspendLayout();
             // 
             // sortRowProperties
@@ -154,17 +154,17 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.barManager.Form = this;
             this.barManager.Images = this.smallImages;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.addGroupButton,
-            this.deleteGroupButton,
-            this.addFieldButton,
-            this.deleteRowButton,
-            this.refreshButton,
-            this.moveUpButton,
-            this.moveDownButton,
-            this.expandAllButton,
-            this.collapseAllButton,
-            this.clearButton,
-            this.applyButton});
+            this.btnGroupAdd,
+            this.btnGroupDelete,
+            this.btnFieldAdd,
+            this.btnFieldDelete,
+            this.btnRetrieveFields,
+            this.btnAddFieldToGroup,
+            this.btnMoveFieldUp,
+            this.btnMoveFieldDown,
+            this.btnGroupFieldMoveUp,
+            this.btnGroupFieldMoveDown,
+            this.btnClearFields});
             this.barManager.MaxItemId = 14;
             this.barManager.StatusBar = this.secondaryBar;
             // 
@@ -175,185 +175,185 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.mainBar.DockRow = 0;
             this.mainBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.mainBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.addGroupButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.deleteGroupButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.addFieldButton, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.deleteRowButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.moveDownButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.expandAllButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.refreshButton, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.applyButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.moveUpButton, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.collapseAllButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.clearButton)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGroupAdd),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGroupDelete),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnFieldAdd, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnFieldDelete),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMoveFieldUp),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMoveFieldDown),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnRetrieveFields, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnClearFields),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnAddFieldToGroup, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGroupFieldMoveUp),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGroupFieldMoveDown)});
             this.mainBar.OptionsBar.AllowQuickCustomization = false;
             this.mainBar.OptionsBar.UseWholeRow = true;
             this.mainBar.Text = "Tools";
             // 
-            // addGroupButton
+            // btnGroupAdd
             // 
-            this.addGroupButton.Caption = "Add group";
-            this.addGroupButton.Hint = "Add new group.";
-            this.addGroupButton.Id = 0;
-            this.addGroupButton.ImageIndex = 0;
-            this.addGroupButton.Name = "btnGroupAdd";
+            this.btnGroupAdd.Caption = "Add group";
+            this.btnGroupAdd.Hint = "Add new group.";
+            this.btnGroupAdd.Id = 0;
+            this.btnGroupAdd.ImageIndex = 0;
+            this.btnGroupAdd.Name = "btnGroupAdd";
             toolTipTitleItem1.Text = "Add group";
             toolTipItem1.LeftIndent = 6;
             toolTipItem1.Text = "Add new group.\r\n\r\nWhen group is created - drag fields into group. Ctrl+drag field to add it to Pivot Grid.";
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
-            this.addGroupButton.SuperTip = superToolTip1;
-            this.addGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddGroupItemClick);
+            this.btnGroupAdd.SuperTip = superToolTip1;
+            this.btnGroupAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddGroupItemClick);
             // 
-            // deleteGroupButton
+            // btnGroupDelete
             // 
-            this.deleteGroupButton.Caption = "Remove group";
-            this.deleteGroupButton.Hint = "Remove existing group.";
-            this.deleteGroupButton.Id = 1;
-            this.deleteGroupButton.ImageIndex = 1;
-            this.deleteGroupButton.Name = "btnGroupDelete";
+            this.btnGroupDelete.Caption = "Remove group";
+            this.btnGroupDelete.Hint = "Remove existing group.";
+            this.btnGroupDelete.Id = 1;
+            this.btnGroupDelete.ImageIndex = 1;
+            this.btnGroupDelete.Name = "btnGroupDelete";
             toolTipTitleItem2.Text = "Remove group";
             toolTipItem2.LeftIndent = 6;
             toolTipItem2.Text = "Remove existing group.";
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
-            this.deleteGroupButton.SuperTip = superToolTip2;
-            this.deleteGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteGroupItemClick);
+            this.btnGroupDelete.SuperTip = superToolTip2;
+            this.btnGroupDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteGroupItemClick);
             // 
-            // addFieldButton
+            // btnFieldAdd
             // 
-            this.addFieldButton.Caption = "Add field";
-            this.addFieldButton.Hint = "Add new field.";
-            this.addFieldButton.Id = 2;
-            this.addFieldButton.ImageIndex = 2;
-            this.addFieldButton.Name = "btnFieldAdd";
+            this.btnFieldAdd.Caption = "Add field";
+            this.btnFieldAdd.Hint = "Add new field.";
+            this.btnFieldAdd.Id = 2;
+            this.btnFieldAdd.ImageIndex = 2;
+            this.btnFieldAdd.Name = "btnFieldAdd";
             toolTipTitleItem3.Text = "Add field";
             toolTipItem3.LeftIndent = 6;
             toolTipItem3.Text = "Add new field.\r\n\r\nDrag field to add it into existing group. Ctrl+drag field to add it to Pivot Grid.";
             superToolTip3.Items.Add(toolTipTitleItem3);
             superToolTip3.Items.Add(toolTipItem3);
-            this.addFieldButton.SuperTip = superToolTip3;
-            this.addFieldButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddCalculatedFieldItemClick);
+            this.btnFieldAdd.SuperTip = superToolTip3;
+            this.btnFieldAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddCalculatedFieldItemClick);
             // 
-            // deleteRowButton
+            // btnFieldDelete
             // 
-            this.deleteRowButton.Caption = "Remove field";
-            this.deleteRowButton.Hint = "Remove existing field.";
-            this.deleteRowButton.Id = 3;
-            this.deleteRowButton.ImageIndex = 3;
-            this.deleteRowButton.Name = "btnFieldDelete";
+            this.btnFieldDelete.Caption = "Remove field";
+            this.btnFieldDelete.Hint = "Remove existing field.";
+            this.btnFieldDelete.Id = 3;
+            this.btnFieldDelete.ImageIndex = 3;
+            this.btnFieldDelete.Name = "btnFieldDelete";
             toolTipTitleItem4.Text = "Remove field";
             toolTipItem4.LeftIndent = 6;
             toolTipItem4.Text = "Remove existing field.";
             superToolTip4.Items.Add(toolTipTitleItem4);
             superToolTip4.Items.Add(toolTipItem4);
-            this.deleteRowButton.SuperTip = superToolTip4;
-            this.deleteRowButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteCalculatedFieldItemClick);
+            this.btnFieldDelete.SuperTip = superToolTip4;
+            this.btnFieldDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteCalculatedFieldItemClick);
             // 
-            // moveDownButton
+            // btnMoveFieldUp
             // 
-            this.moveDownButton.Caption = "Move field up";
-            this.moveDownButton.Hint = "Move field up.";
-            this.moveDownButton.Id = 9;
-            this.moveDownButton.ImageIndex = 10;
-            this.moveDownButton.Name = "btnMoveFieldUp";
+            this.btnMoveFieldUp.Caption = "Move field up";
+            this.btnMoveFieldUp.Hint = "Move field up.";
+            this.btnMoveFieldUp.Id = 9;
+            this.btnMoveFieldUp.ImageIndex = 10;
+            this.btnMoveFieldUp.Name = "btnMoveFieldUp";
             toolTipTitleItem5.Text = "Move field up";
             toolTipItem5.LeftIndent = 6;
             toolTipItem5.Text = "Move field up.";
             superToolTip5.Items.Add(toolTipTitleItem5);
             superToolTip5.Items.Add(toolTipItem5);
-            this.moveDownButton.SuperTip = superToolTip5;
-            this.moveDownButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldUp);
+            this.btnMoveFieldUp.SuperTip = superToolTip5;
+            this.btnMoveFieldUp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldUp);
             // 
-            // expandAllButton
+            // btnMoveFieldDown
             // 
-            this.expandAllButton.Caption = "Move field down";
-            this.expandAllButton.Hint = "Move field down.";
-            this.expandAllButton.Id = 10;
-            this.expandAllButton.ImageIndex = 11;
-            this.expandAllButton.Name = "btnMoveFieldDown";
+            this.btnMoveFieldDown.Caption = "Move field down";
+            this.btnMoveFieldDown.Hint = "Move field down.";
+            this.btnMoveFieldDown.Id = 10;
+            this.btnMoveFieldDown.ImageIndex = 11;
+            this.btnMoveFieldDown.Name = "btnMoveFieldDown";
             toolTipTitleItem6.Text = "Move field down";
             toolTipItem6.LeftIndent = 6;
             toolTipItem6.Text = "Move field down.";
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
-            this.expandAllButton.SuperTip = superToolTip6;
-            this.expandAllButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldDown);
+            this.btnMoveFieldDown.SuperTip = superToolTip6;
+            this.btnMoveFieldDown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldDown);
             // 
-            // refreshButton
+            // btnRetrieveFields
             // 
-            this.refreshButton.Caption = "Retrieve Fields";
-            this.refreshButton.Hint = "Retrieve fields from source table.";
-            this.refreshButton.Id = 4;
-            this.refreshButton.ImageIndex = 6;
-            this.refreshButton.Name = "btnRetrieveFields";
+            this.btnRetrieveFields.Caption = "Retrieve Fields";
+            this.btnRetrieveFields.Hint = "Retrieve fields from source table.";
+            this.btnRetrieveFields.Id = 4;
+            this.btnRetrieveFields.ImageIndex = 6;
+            this.btnRetrieveFields.Name = "btnRetrieveFields";
             toolTipTitleItem7.Text = "Retrieve fields";
             toolTipItem7.LeftIndent = 6;
             toolTipItem7.Text = "Retrieve fields from source table.";
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
-            this.refreshButton.SuperTip = superToolTip7;
-            this.refreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRetrieveFieldsClick);
+            this.btnRetrieveFields.SuperTip = superToolTip7;
+            this.btnRetrieveFields.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRetrieveFieldsClick);
             // 
-            // applyButton
+            // btnClearFields
             // 
-            this.applyButton.Caption = "Clear fields";
-            this.applyButton.Hint = "Remove all fields.";
-            this.applyButton.Id = 13;
-            this.applyButton.ImageIndex = 16;
-            this.applyButton.Name = "btnClearFields";
+            this.btnClearFields.Caption = "Clear fields";
+            this.btnClearFields.Hint = "Remove all fields.";
+            this.btnClearFields.Id = 13;
+            this.btnClearFields.ImageIndex = 16;
+            this.btnClearFields.Name = "btnClearFields";
             toolTipTitleItem8.Text = "Clear fields";
             toolTipItem8.LeftIndent = 6;
             toolTipItem8.Text = "Remove all fields.";
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
-            this.applyButton.SuperTip = superToolTip8;
-            this.applyButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearFieldsClick);
+            this.btnClearFields.SuperTip = superToolTip8;
+            this.btnClearFields.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearFieldsClick);
             // 
-            // moveUpButton
+            // btnAddFieldToGroup
             // 
-            this.moveUpButton.Caption = "Add field to group";
-            this.moveUpButton.Hint = "Add field to group.";
-            this.moveUpButton.Id = 6;
-            this.moveUpButton.ImageIndex = 17;
-            this.moveUpButton.Name = "btnAddFieldToGroup";
+            this.btnAddFieldToGroup.Caption = "Add field to group";
+            this.btnAddFieldToGroup.Hint = "Add field to group.";
+            this.btnAddFieldToGroup.Id = 6;
+            this.btnAddFieldToGroup.ImageIndex = 17;
+            this.btnAddFieldToGroup.Name = "btnAddFieldToGroup";
             toolTipTitleItem9.Text = "Add field to group";
             toolTipItem9.LeftIndent = 6;
             toolTipItem9.Text = "Add field to group.";
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
-            this.moveUpButton.SuperTip = superToolTip9;
-            this.moveUpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddFieldToGroup);
+            this.btnAddFieldToGroup.SuperTip = superToolTip9;
+            this.btnAddFieldToGroup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddFieldToGroup);
             // 
-            // collapseAllButton
+            // btnGroupFieldMoveUp
             // 
-            this.collapseAllButton.Caption = "Move group field up";
-            this.collapseAllButton.Hint = "Move group field up.";
-            this.collapseAllButton.Id = 11;
-            this.collapseAllButton.ImageIndex = 12;
-            this.collapseAllButton.Name = "btnGroupFieldMoveUp";
+            this.btnGroupFieldMoveUp.Caption = "Move group field up";
+            this.btnGroupFieldMoveUp.Hint = "Move group field up.";
+            this.btnGroupFieldMoveUp.Id = 11;
+            this.btnGroupFieldMoveUp.ImageIndex = 12;
+            this.btnGroupFieldMoveUp.Name = "btnGroupFieldMoveUp";
             toolTipTitleItem10.Text = "Move group field up";
             toolTipItem10.LeftIndent = 6;
             toolTipItem10.Text = "Move group field up.";
             superToolTip10.Items.Add(toolTipTitleItem10);
             superToolTip10.Items.Add(toolTipItem10);
-            this.collapseAllButton.SuperTip = superToolTip10;
-            this.collapseAllButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldUpInGroup);
+            this.btnGroupFieldMoveUp.SuperTip = superToolTip10;
+            this.btnGroupFieldMoveUp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldUpInGroup);
             // 
-            // clearButton
+            // btnGroupFieldMoveDown
             // 
-            this.clearButton.Caption = "Move group field down";
-            this.clearButton.Hint = "Move group field down.";
-            this.clearButton.Id = 12;
-            this.clearButton.ImageIndex = 13;
-            this.clearButton.Name = "btnGroupFieldMoveDown";
+            this.btnGroupFieldMoveDown.Caption = "Move group field down";
+            this.btnGroupFieldMoveDown.Hint = "Move group field down.";
+            this.btnGroupFieldMoveDown.Id = 12;
+            this.btnGroupFieldMoveDown.ImageIndex = 13;
+            this.btnGroupFieldMoveDown.Name = "btnGroupFieldMoveDown";
             toolTipTitleItem11.Text = "Move group field down";
             toolTipItem11.LeftIndent = 6;
             toolTipItem11.Text = "Move group field down.";
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
-            this.clearButton.SuperTip = superToolTip11;
-            this.clearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldDownInGroup);
+            this.btnGroupFieldMoveDown.SuperTip = superToolTip11;
+            this.btnGroupFieldMoveDown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoveFieldDownInGroup);
             // 
             // secondaryBar
             // 
@@ -404,10 +404,10 @@ namespace DordaTro.Plugins.Pivot.Forms
             // 
             // layoutControl
             // 
-            this.layoutControl.Controls.Add(this.propertyGrid);
-            this.layoutControl.Controls.Add(this.fieldsGrid);
-            this.layoutControl.Controls.Add(this.navBar);
-            this.layoutControl.Controls.Add(this.propertiesGrid);
+            this.layoutControl.Controls.Add(this.propPivotField);
+            this.layoutControl.Controls.Add(this.gridPivotFields);
+            this.layoutControl.Controls.Add(this.navGroups);
+            this.layoutControl.Controls.Add(this.gridDataFields);
             this.layoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl.Location = new System.Drawing.Point(0, 33);
             this.layoutControl.Name = "LayoutControl";
@@ -415,40 +415,40 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.layoutControl.Size = new System.Drawing.Size(735, 439);
             this.layoutControl.TabIndex = 4;
             // 
-            // propertyGrid
+            // propPivotField
             // 
-            this.propertyGrid.Location = new System.Drawing.Point(479, 153);
-            this.propertyGrid.Name = "propPivotField";
-            this.propertyGrid.SelectedObject = null;
-            this.propertyGrid.SelectedObjects = new object[0];
-            this.propertyGrid.Size = new System.Drawing.Size(244, 274);
-            this.propertyGrid.TabIndex = 7;
+            this.propPivotField.Location = new System.Drawing.Point(479, 153);
+            this.propPivotField.Name = "propPivotField";
+            this.propPivotField.SelectedObject = null;
+            this.propPivotField.SelectedObjects = new object[0];
+            this.propPivotField.Size = new System.Drawing.Size(244, 274);
+            this.propPivotField.TabIndex = 7;
             // 
-            // fieldsGrid
+            // gridPivotFields
             // 
-            this.fieldsGrid.AllowDrop = true;
-            this.fieldsGrid.DataSource = this.fieldBindingSource;
-            this.fieldsGrid.EmbeddedNavigator.Buttons.NextPage.Visible = false;
-            this.fieldsGrid.EmbeddedNavigator.Buttons.PrevPage.Visible = false;
-            this.fieldsGrid.EmbeddedNavigator.TextLocation = DevExpress.XtraEditors.NavigatorButtonsTextLocation.None;
-            this.fieldsGrid.EmbeddedNavigator.TextStringFormat = "Field {0} of {1}";
-            this.fieldsGrid.Location = new System.Drawing.Point(137, 153);
-            this.fieldsGrid.MainView = this.columnsView;
-            this.fieldsGrid.Name = "gridPivotFields";
-            this.fieldsGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.areaEditor,
-            this.displayTypeCombo,
-            this.sortEditor,
-            this.typeEditor,
-            this.formatEditor,
-            this.widthEditor});
-            this.fieldsGrid.Size = new System.Drawing.Size(330, 274);
-            this.fieldsGrid.TabIndex = 6;
-            this.fieldsGrid.UseEmbeddedNavigator = true;
-            this.fieldsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.columnsView});
-            this.fieldsGrid.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnDragDrop);
-            this.fieldsGrid.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDragEnter);
+            this.gridPivotFields.AllowDrop = true;
+            this.gridPivotFields.DataSource = this.fieldBindingSource;
+            this.gridPivotFields.EmbeddedNavigator.Buttons.NextPage.Visible = false;
+            this.gridPivotFields.EmbeddedNavigator.Buttons.PrevPage.Visible = false;
+            this.gridPivotFields.EmbeddedNavigator.TextLocation = DevExpress.XtraEditors.NavigatorButtonsTextLocation.None;
+            this.gridPivotFields.EmbeddedNavigator.TextStringFormat = "Field {0} of {1}";
+            this.gridPivotFields.Location = new System.Drawing.Point(137, 153);
+            this.gridPivotFields.MainView = this.viewPivotFields;
+            this.gridPivotFields.Name = "gridPivotFields";
+            this.gridPivotFields.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemFieldName,
+            this.repositoryItemSummary,
+            this.repositoryItemDisplay,
+            this.repositoryItemGroupName,
+            this.repositoryItemArea,
+            this.repositoryItemAreaIndex});
+            this.gridPivotFields.Size = new System.Drawing.Size(330, 274);
+            this.gridPivotFields.TabIndex = 6;
+            this.gridPivotFields.UseEmbeddedNavigator = true;
+            this.gridPivotFields.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.viewPivotFields});
+            this.gridPivotFields.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnDragDrop);
+            this.gridPivotFields.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDragEnter);
             // 
             // fieldBindingSource
             // 
@@ -456,234 +456,234 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.fieldBindingSource.CurrentChanged += new System.EventHandler(this.ShowSelectedFieldProperties);
             this.fieldBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.OnSourceListChanged);
             // 
-            // columnsView
+            // viewPivotFields
             // 
-            this.columnsView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
-            this.columnBand});
-            this.columnsView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.nameColumn,
-            this.visibleColumn,
-            this.captionColumn,
-            this.widthColumn,
-            this.orderColumn,
-            this.formatColumn});
-            this.columnsView.GridControl = this.fieldsGrid;
-            this.columnsView.Name = "viewPivotFields";
-            this.columnsView.OptionsBehavior.AllowIncrementalSearch = true;
-            this.columnsView.OptionsDetail.ShowDetailTabs = false;
-            this.columnsView.OptionsView.EnableAppearanceEvenRow = true;
-            this.columnsView.OptionsView.EnableAppearanceOddRow = true;
-            this.columnsView.OptionsView.ShowColumnHeaders = false;
-            this.columnsView.OptionsView.ShowGroupPanel = false;
-            this.columnsView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnFieldListMouseDown);
-            this.columnsView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnFieldListMouseUp);
-            this.columnsView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnFieldListMouseMove);
+            this.viewPivotFields.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
+            this.bandPivotFields});
+            this.viewPivotFields.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
+            this.colFieldName,
+            this.colGroupName,
+            this.colSummaryType,
+            this.colSummaryDisplayType,
+            this.colArea,
+            this.colAreaIndex});
+            this.viewPivotFields.GridControl = this.gridPivotFields;
+            this.viewPivotFields.Name = "viewPivotFields";
+            this.viewPivotFields.OptionsBehavior.AllowIncrementalSearch = true;
+            this.viewPivotFields.OptionsDetail.ShowDetailTabs = false;
+            this.viewPivotFields.OptionsView.EnableAppearanceEvenRow = true;
+            this.viewPivotFields.OptionsView.EnableAppearanceOddRow = true;
+            this.viewPivotFields.OptionsView.ShowColumnHeaders = false;
+            this.viewPivotFields.OptionsView.ShowGroupPanel = false;
+            this.viewPivotFields.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnFieldListMouseDown);
+            this.viewPivotFields.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnFieldListMouseUp);
+            this.viewPivotFields.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnFieldListMouseMove);
             // 
-            // columnBand
+            // bandPivotFields
             // 
-            this.columnBand.Caption = "Pivot fields:";
-            this.columnBand.Columns.Add(this.nameColumn);
-            this.columnBand.Columns.Add(this.visibleColumn);
-            this.columnBand.Columns.Add(this.orderColumn);
-            this.columnBand.Columns.Add(this.formatColumn);
-            this.columnBand.Columns.Add(this.captionColumn);
-            this.columnBand.Columns.Add(this.widthColumn);
-            this.columnBand.Name = "bandPivotFields";
-            this.columnBand.Width = 280;
+            this.bandPivotFields.Caption = "Pivot fields:";
+            this.bandPivotFields.Columns.Add(this.colFieldName);
+            this.bandPivotFields.Columns.Add(this.colGroupName);
+            this.bandPivotFields.Columns.Add(this.colArea);
+            this.bandPivotFields.Columns.Add(this.colAreaIndex);
+            this.bandPivotFields.Columns.Add(this.colSummaryType);
+            this.bandPivotFields.Columns.Add(this.colSummaryDisplayType);
+            this.bandPivotFields.Name = "bandPivotFields";
+            this.bandPivotFields.Width = 280;
             // 
-            // nameColumn
+            // colFieldName
             // 
-            this.nameColumn.Caption = "Column";
-            this.nameColumn.ColumnEdit = this.areaEditor;
-            this.nameColumn.FieldName = "FieldName";
-            this.nameColumn.Name = "colFieldName";
-            this.nameColumn.Visible = true;
-            this.nameColumn.Width = 164;
+            this.colFieldName.Caption = "Column";
+            this.colFieldName.ColumnEdit = this.repositoryItemFieldName;
+            this.colFieldName.FieldName = "FieldName";
+            this.colFieldName.Name = "colFieldName";
+            this.colFieldName.Visible = true;
+            this.colFieldName.Width = 164;
             // 
-            // areaEditor
+            // repositoryItemFieldName
             // 
-            this.areaEditor.AutoHeight = false;
-            this.areaEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemFieldName.AutoHeight = false;
+            this.repositoryItemFieldName.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.areaEditor.Name = "repositoryItemFieldName";
-            this.areaEditor.PopupSizeable = true;
-            this.areaEditor.Sorted = true;
+            this.repositoryItemFieldName.Name = "repositoryItemFieldName";
+            this.repositoryItemFieldName.PopupSizeable = true;
+            this.repositoryItemFieldName.Sorted = true;
             // 
-            // visibleColumn
+            // colGroupName
             // 
-            this.visibleColumn.Caption = "Group";
-            this.visibleColumn.ColumnEdit = this.typeEditor;
-            this.visibleColumn.FieldName = "GroupName";
-            this.visibleColumn.Name = "colGroupName";
-            this.visibleColumn.Visible = true;
-            this.visibleColumn.Width = 116;
+            this.colGroupName.Caption = "Group";
+            this.colGroupName.ColumnEdit = this.repositoryItemGroupName;
+            this.colGroupName.FieldName = "GroupName";
+            this.colGroupName.Name = "colGroupName";
+            this.colGroupName.Visible = true;
+            this.colGroupName.Width = 116;
             // 
-            // typeEditor
+            // repositoryItemGroupName
             // 
-            this.typeEditor.AutoHeight = false;
-            this.typeEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemGroupName.AutoHeight = false;
+            this.repositoryItemGroupName.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.typeEditor.Name = "repositoryItemGroupName";
-            this.typeEditor.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.FillGroupNamesCombo);
+            this.repositoryItemGroupName.Name = "repositoryItemGroupName";
+            this.repositoryItemGroupName.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.FillGroupNamesCombo);
             // 
-            // orderColumn
+            // colArea
             // 
-            this.orderColumn.Caption = "Area";
-            this.orderColumn.ColumnEdit = this.formatEditor;
-            this.orderColumn.FieldName = "Area";
-            this.orderColumn.Name = "colArea";
-            this.orderColumn.RowIndex = 1;
-            this.orderColumn.Visible = true;
-            this.orderColumn.Width = 68;
+            this.colArea.Caption = "Area";
+            this.colArea.ColumnEdit = this.repositoryItemArea;
+            this.colArea.FieldName = "Area";
+            this.colArea.Name = "colArea";
+            this.colArea.RowIndex = 1;
+            this.colArea.Visible = true;
+            this.colArea.Width = 68;
             // 
-            // formatEditor
+            // repositoryItemArea
             // 
-            this.formatEditor.AutoHeight = false;
-            this.formatEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemArea.AutoHeight = false;
+            this.repositoryItemArea.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.formatEditor.Items.AddRange(new object[] {
+            this.repositoryItemArea.Items.AddRange(new object[] {
             "Column",
             "Data",
             "Filter",
             "Row"});
-            this.formatEditor.Name = "repositoryItemArea";
-            this.formatEditor.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.formatEditor.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ParsePivotAreaEditValue);
-            this.formatEditor.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertPivotAreaEditValue);
+            this.repositoryItemArea.Name = "repositoryItemArea";
+            this.repositoryItemArea.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.repositoryItemArea.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ParsePivotAreaEditValue);
+            this.repositoryItemArea.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertPivotAreaEditValue);
             // 
-            // formatColumn
+            // colAreaIndex
             // 
-            this.formatColumn.Caption = "#";
-            this.formatColumn.ColumnEdit = this.widthEditor;
-            this.formatColumn.FieldName = "AreaIndex";
-            this.formatColumn.Name = "colAreaIndex";
-            this.formatColumn.RowIndex = 1;
-            this.formatColumn.Visible = true;
-            this.formatColumn.Width = 32;
+            this.colAreaIndex.Caption = "#";
+            this.colAreaIndex.ColumnEdit = this.repositoryItemAreaIndex;
+            this.colAreaIndex.FieldName = "AreaIndex";
+            this.colAreaIndex.Name = "colAreaIndex";
+            this.colAreaIndex.RowIndex = 1;
+            this.colAreaIndex.Visible = true;
+            this.colAreaIndex.Width = 32;
             // 
-            // widthEditor
+            // repositoryItemAreaIndex
             // 
-            this.widthEditor.AutoHeight = false;
-            this.widthEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemAreaIndex.AutoHeight = false;
+            this.repositoryItemAreaIndex.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.widthEditor.MaxValue = new decimal(new int[] {
+            this.repositoryItemAreaIndex.MaxValue = new decimal(new int[] {
             1000,
             0,
             0,
             0});
-            this.widthEditor.MinValue = new decimal(new int[] {
+            this.repositoryItemAreaIndex.MinValue = new decimal(new int[] {
             1,
             0,
             0,
             -2147483648});
-            this.widthEditor.Name = "repositoryItemAreaIndex";
-            this.widthEditor.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.UpdateGroupIndexSpinEdit);
+            this.repositoryItemAreaIndex.Name = "repositoryItemAreaIndex";
+            this.repositoryItemAreaIndex.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.UpdateGroupIndexSpinEdit);
             // 
-            // captionColumn
+            // colSummaryType
             // 
-            this.captionColumn.Caption = "Summary";
-            this.captionColumn.ColumnEdit = this.displayTypeCombo;
-            this.captionColumn.FieldName = "SummaryType";
-            this.captionColumn.Name = "colSummaryType";
-            this.captionColumn.RowIndex = 1;
-            this.captionColumn.Visible = true;
-            this.captionColumn.Width = 66;
+            this.colSummaryType.Caption = "Summary";
+            this.colSummaryType.ColumnEdit = this.repositoryItemSummary;
+            this.colSummaryType.FieldName = "SummaryType";
+            this.colSummaryType.Name = "colSummaryType";
+            this.colSummaryType.RowIndex = 1;
+            this.colSummaryType.Visible = true;
+            this.colSummaryType.Width = 66;
             // 
-            // displayTypeCombo
+            // repositoryItemSummary
             // 
-            this.displayTypeCombo.AutoHeight = false;
-            this.displayTypeCombo.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemSummary.AutoHeight = false;
+            this.repositoryItemSummary.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.displayTypeCombo.Name = "repositoryItemSummary";
-            this.displayTypeCombo.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.displayTypeCombo.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertSummaryTypeEditValue);
-            this.displayTypeCombo.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.repositoryItemComboBox1_ConvertEditValue);
+            this.repositoryItemSummary.Name = "repositoryItemSummary";
+            this.repositoryItemSummary.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.repositoryItemSummary.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertSummaryTypeEditValue);
+            this.repositoryItemSummary.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.repositoryItemComboBox1_ConvertEditValue);
             // 
-            // widthColumn
+            // colSummaryDisplayType
             // 
-            this.widthColumn.Caption = "Display";
-            this.widthColumn.ColumnEdit = this.sortEditor;
-            this.widthColumn.FieldName = "SummaryDisplayType";
-            this.widthColumn.Name = "colSummaryDisplayType";
-            this.widthColumn.RowIndex = 1;
-            this.widthColumn.Visible = true;
-            this.widthColumn.Width = 106;
+            this.colSummaryDisplayType.Caption = "Display";
+            this.colSummaryDisplayType.ColumnEdit = this.repositoryItemDisplay;
+            this.colSummaryDisplayType.FieldName = "SummaryDisplayType";
+            this.colSummaryDisplayType.Name = "colSummaryDisplayType";
+            this.colSummaryDisplayType.RowIndex = 1;
+            this.colSummaryDisplayType.Visible = true;
+            this.colSummaryDisplayType.Width = 106;
             // 
-            // sortEditor
+            // repositoryItemDisplay
             // 
-            this.sortEditor.AutoHeight = false;
-            this.sortEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemDisplay.AutoHeight = false;
+            this.repositoryItemDisplay.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.sortEditor.Name = "repositoryItemDisplay";
-            this.sortEditor.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.sortEditor.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ParseDisplayTypeEditValue);
-            this.sortEditor.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertDisplayTypeEditValue);
+            this.repositoryItemDisplay.Name = "repositoryItemDisplay";
+            this.repositoryItemDisplay.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.repositoryItemDisplay.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ParseDisplayTypeEditValue);
+            this.repositoryItemDisplay.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertDisplayTypeEditValue);
             // 
-            // navBar
+            // navGroups
             // 
-            this.navBar.ActiveGroup = null;
-            this.navBar.AllowDrop = true;
-            this.navBar.ContentButtonHint = null;
-            this.navBar.DragDropFlags = DevExpress.XtraNavBar.NavBarDragDrop.AllowDrag | DevExpress.XtraNavBar.NavBarDragDrop.AllowDrop | DevExpress.XtraNavBar.NavBarDragDrop.AllowOutsideDrop;
-            this.navBar.EachGroupHasSelectedLink = true;
-            this.navBar.LargeImages = this.smallImages;
-            this.navBar.Location = new System.Drawing.Point(12, 153);
-            this.navBar.Name = "navGroups";
-            this.navBar.OptionsNavPane.ExpandedWidth = 106;
-            this.navBar.PaintStyleKind = DevExpress.XtraNavBar.NavBarViewKind.ExplorerBar;
-            this.navBar.Size = new System.Drawing.Size(113, 274);
-            this.navBar.SmallImages = this.largeImages;
-            this.navBar.TabIndex = 5;
-            this.navBar.NavDragOver += new DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventHandler(this.NavBarDragOver);
-            this.navBar.NavDragDrop += new DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventHandler(this.NavBarDragDrop);
+            this.navGroups.ActiveGroup = null;
+            this.navGroups.AllowDrop = true;
+            this.navGroups.ContentButtonHint = null;
+            this.navGroups.DragDropFlags = DevExpress.XtraNavBar.NavBarDragDrop.AllowDrag | DevExpress.XtraNavBar.NavBarDragDrop.AllowDrop | DevExpress.XtraNavBar.NavBarDragDrop.AllowOutsideDrop;
+            this.navGroups.EachGroupHasSelectedLink = true;
+            this.navGroups.LargeImages = this.smallImages;
+            this.navGroups.Location = new System.Drawing.Point(12, 153);
+            this.navGroups.Name = "navGroups";
+            this.navGroups.OptionsNavPane.ExpandedWidth = 106;
+            this.navGroups.PaintStyleKind = DevExpress.XtraNavBar.NavBarViewKind.ExplorerBar;
+            this.navGroups.Size = new System.Drawing.Size(113, 274);
+            this.navGroups.SmallImages = this.largeImages;
+            this.navGroups.TabIndex = 5;
+            this.navGroups.NavDragOver += new DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventHandler(this.NavBarDragOver);
+            this.navGroups.NavDragDrop += new DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventHandler(this.NavBarDragDrop);
             // 
             // largeImages
             // 
             this.largeImages.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("SmallImages.ImageStream")));
             // 
-            // propertiesGrid
+            // gridDataFields
             // 
-            this.propertiesGrid.DataSource = this.dataFieldsSource;
-            this.propertiesGrid.Location = new System.Drawing.Point(12, 28);
-            this.propertiesGrid.Name = "gridDataFields";
-            this.propertiesGrid.OptionsBehavior.Editable = false;
-            this.propertiesGrid.RecordsInterval = 5;
-            this.propertiesGrid.RowHeaderWidth = 120;
-            this.propertiesGrid.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
-            this.editorRow,
-            this.multiValueRow,
-            this.captionRow,
-            this.valueRow});
-            this.propertiesGrid.Size = new System.Drawing.Size(711, 97);
-            this.propertiesGrid.TabIndex = 4;
-            this.propertiesGrid.GiveFeedback += new System.Windows.Forms.GiveFeedbackEventHandler(this.OnGiveFeedback);
-            this.propertiesGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPropertyGridMouseDown);
-            this.propertiesGrid.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnPropertyGridMouseMove);
-            this.propertiesGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnPropertyGridMouseUp);
+            this.gridDataFields.DataSource = this.dataFieldsSource;
+            this.gridDataFields.Location = new System.Drawing.Point(12, 28);
+            this.gridDataFields.Name = "gridDataFields";
+            this.gridDataFields.OptionsBehavior.Editable = false;
+            this.gridDataFields.RecordsInterval = 5;
+            this.gridDataFields.RowHeaderWidth = 120;
+            this.gridDataFields.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+            this.rowColumnName,
+            this.rowColumnType,
+            this.rowDistinctCount,
+            this.rowMinVaxValues});
+            this.gridDataFields.Size = new System.Drawing.Size(711, 97);
+            this.gridDataFields.TabIndex = 4;
+            this.gridDataFields.GiveFeedback += new System.Windows.Forms.GiveFeedbackEventHandler(this.OnGiveFeedback);
+            this.gridDataFields.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPropertyGridMouseDown);
+            this.gridDataFields.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnPropertyGridMouseMove);
+            this.gridDataFields.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnPropertyGridMouseUp);
             // 
-            // editorRow
+            // rowColumnName
             // 
-            this.editorRow.Name = "rowColumnName";
-            this.editorRow.Properties.Caption = "Name";
-            this.editorRow.Properties.FieldName = "Name";
+            this.rowColumnName.Name = "rowColumnName";
+            this.rowColumnName.Properties.Caption = "Name";
+            this.rowColumnName.Properties.FieldName = "Name";
             // 
-            // multiValueRow
+            // rowColumnType
             // 
-            this.multiValueRow.Name = "rowColumnType";
-            this.multiValueRow.PropertiesCollection.AddRange(new DevExpress.XtraVerticalGrid.Rows.MultiEditorRowProperties[] {
+            this.rowColumnType.Name = "rowColumnType";
+            this.rowColumnType.PropertiesCollection.AddRange(new DevExpress.XtraVerticalGrid.Rows.MultiEditorRowProperties[] {
             this.sortRowProperties,
             this.captionRowProperties});
             // 
-            // captionRow
+            // rowDistinctCount
             // 
-            this.captionRow.Name = "rowDistinctCount";
-            this.captionRow.Properties.Caption = "Distinct values";
-            this.captionRow.Properties.FieldName = "DistinctCount";
+            this.rowDistinctCount.Name = "rowDistinctCount";
+            this.rowDistinctCount.Properties.Caption = "Distinct values";
+            this.rowDistinctCount.Properties.FieldName = "DistinctCount";
             // 
-            // valueRow
+            // rowMinVaxValues
             // 
-            this.valueRow.Name = "rowMinVaxValues";
-            this.valueRow.PropertiesCollection.AddRange(new DevExpress.XtraVerticalGrid.Rows.MultiEditorRowProperties[] {
+            this.rowMinVaxValues.Name = "rowMinVaxValues";
+            this.rowMinVaxValues.PropertiesCollection.AddRange(new DevExpress.XtraVerticalGrid.Rows.MultiEditorRowProperties[] {
             this.valueRowProperties,
             this.areaRowProperties});
             // 
@@ -703,86 +703,86 @@ namespace DordaTro.Plugins.Pivot.Forms
             // 
             this.rootGroup.CustomizationFormText = "layoutRoot";
             this.rootGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
-            this.gridLayoutItem,
-            this.fieldsLayoutItem,
-            this.groupsLayoutItem,
-            this.propertyLayoutItem,
-            this.firstSplitter,
-            this.secondSplitter,
-            this.thirdSplitter});
+            this.layoutGroups,
+            this.layoutPivotFields,
+            this.layoutGridDataFields,
+            this.layoutPropPivotField,
+            this.splColumns,
+            this.splGroups,
+            this.splProperties});
             this.rootGroup.Location = new System.Drawing.Point(0, 0);
             this.rootGroup.Name = "Root";
             this.rootGroup.Size = new System.Drawing.Size(735, 439);
             this.rootGroup.Text = "Root";
             this.rootGroup.TextVisible = false;
             // 
-            // gridLayoutItem
+            // layoutGroups
             // 
-            this.gridLayoutItem.Control = this.navBar;
-            this.gridLayoutItem.CustomizationFormText = "Groups";
-            this.gridLayoutItem.Location = new System.Drawing.Point(0, 125);
-            this.gridLayoutItem.Name = "layoutGroups";
-            this.gridLayoutItem.Size = new System.Drawing.Size(117, 294);
-            this.gridLayoutItem.Text = "Groups:";
-            this.gridLayoutItem.TextLocation = DevExpress.Utils.Locations.Top;
-            this.gridLayoutItem.TextSize = new System.Drawing.Size(103, 13);
+            this.layoutGroups.Control = this.navGroups;
+            this.layoutGroups.CustomizationFormText = "Groups";
+            this.layoutGroups.Location = new System.Drawing.Point(0, 125);
+            this.layoutGroups.Name = "layoutGroups";
+            this.layoutGroups.Size = new System.Drawing.Size(117, 294);
+            this.layoutGroups.Text = "Groups:";
+            this.layoutGroups.TextLocation = DevExpress.Utils.Locations.Top;
+            this.layoutGroups.TextSize = new System.Drawing.Size(103, 13);
             // 
-            // fieldsLayoutItem
+            // layoutPivotFields
             // 
-            this.fieldsLayoutItem.Control = this.fieldsGrid;
-            this.fieldsLayoutItem.CustomizationFormText = "Pivot fields";
-            this.fieldsLayoutItem.Location = new System.Drawing.Point(125, 125);
-            this.fieldsLayoutItem.Name = "layoutPivotFields";
-            this.fieldsLayoutItem.Size = new System.Drawing.Size(334, 294);
-            this.fieldsLayoutItem.Text = "Pivot fields:";
-            this.fieldsLayoutItem.TextLocation = DevExpress.Utils.Locations.Top;
-            this.fieldsLayoutItem.TextSize = new System.Drawing.Size(103, 13);
+            this.layoutPivotFields.Control = this.gridPivotFields;
+            this.layoutPivotFields.CustomizationFormText = "Pivot fields";
+            this.layoutPivotFields.Location = new System.Drawing.Point(125, 125);
+            this.layoutPivotFields.Name = "layoutPivotFields";
+            this.layoutPivotFields.Size = new System.Drawing.Size(334, 294);
+            this.layoutPivotFields.Text = "Pivot fields:";
+            this.layoutPivotFields.TextLocation = DevExpress.Utils.Locations.Top;
+            this.layoutPivotFields.TextSize = new System.Drawing.Size(103, 13);
             // 
-            // groupsLayoutItem
+            // layoutGridDataFields
             // 
-            this.groupsLayoutItem.Control = this.propertiesGrid;
-            this.groupsLayoutItem.CustomizationFormText = "Columns";
-            this.groupsLayoutItem.Location = new System.Drawing.Point(0, 0);
-            this.groupsLayoutItem.Name = "layoutGridDataFields";
-            this.groupsLayoutItem.Size = new System.Drawing.Size(715, 117);
-            this.groupsLayoutItem.Text = "Columns:";
-            this.groupsLayoutItem.TextLocation = DevExpress.Utils.Locations.Top;
-            this.groupsLayoutItem.TextSize = new System.Drawing.Size(103, 13);
+            this.layoutGridDataFields.Control = this.gridDataFields;
+            this.layoutGridDataFields.CustomizationFormText = "Columns";
+            this.layoutGridDataFields.Location = new System.Drawing.Point(0, 0);
+            this.layoutGridDataFields.Name = "layoutGridDataFields";
+            this.layoutGridDataFields.Size = new System.Drawing.Size(715, 117);
+            this.layoutGridDataFields.Text = "Columns:";
+            this.layoutGridDataFields.TextLocation = DevExpress.Utils.Locations.Top;
+            this.layoutGridDataFields.TextSize = new System.Drawing.Size(103, 13);
             // 
-            // propertyLayoutItem
+            // layoutPropPivotField
             // 
-            this.propertyLayoutItem.Control = this.propertyGrid;
-            this.propertyLayoutItem.CustomizationFormText = "Pivot field properties";
-            this.propertyLayoutItem.Location = new System.Drawing.Point(467, 125);
-            this.propertyLayoutItem.Name = "layoutPropPivotField";
-            this.propertyLayoutItem.Size = new System.Drawing.Size(248, 294);
-            this.propertyLayoutItem.Text = "Pivot field properties:";
-            this.propertyLayoutItem.TextLocation = DevExpress.Utils.Locations.Top;
-            this.propertyLayoutItem.TextSize = new System.Drawing.Size(103, 13);
+            this.layoutPropPivotField.Control = this.propPivotField;
+            this.layoutPropPivotField.CustomizationFormText = "Pivot field properties";
+            this.layoutPropPivotField.Location = new System.Drawing.Point(467, 125);
+            this.layoutPropPivotField.Name = "layoutPropPivotField";
+            this.layoutPropPivotField.Size = new System.Drawing.Size(248, 294);
+            this.layoutPropPivotField.Text = "Pivot field properties:";
+            this.layoutPropPivotField.TextLocation = DevExpress.Utils.Locations.Top;
+            this.layoutPropPivotField.TextSize = new System.Drawing.Size(103, 13);
             // 
-            // firstSplitter
+            // splColumns
             // 
-            this.firstSplitter.AllowHotTrack = true;
-            this.firstSplitter.CustomizationFormText = "Splitter for columns";
-            this.firstSplitter.Location = new System.Drawing.Point(0, 117);
-            this.firstSplitter.Name = "splColumns";
-            this.firstSplitter.Size = new System.Drawing.Size(715, 8);
+            this.splColumns.AllowHotTrack = true;
+            this.splColumns.CustomizationFormText = "Splitter for columns";
+            this.splColumns.Location = new System.Drawing.Point(0, 117);
+            this.splColumns.Name = "splColumns";
+            this.splColumns.Size = new System.Drawing.Size(715, 8);
             // 
-            // secondSplitter
+            // splGroups
             // 
-            this.secondSplitter.AllowHotTrack = true;
-            this.secondSplitter.CustomizationFormText = "Splitter for groups";
-            this.secondSplitter.Location = new System.Drawing.Point(117, 125);
-            this.secondSplitter.Name = "splGroups";
-            this.secondSplitter.Size = new System.Drawing.Size(8, 294);
+            this.splGroups.AllowHotTrack = true;
+            this.splGroups.CustomizationFormText = "Splitter for groups";
+            this.splGroups.Location = new System.Drawing.Point(117, 125);
+            this.splGroups.Name = "splGroups";
+            this.splGroups.Size = new System.Drawing.Size(8, 294);
             // 
-            // thirdSplitter
+            // splProperties
             // 
-            this.thirdSplitter.AllowHotTrack = true;
-            this.thirdSplitter.CustomizationFormText = "Splitter for properties";
-            this.thirdSplitter.Location = new System.Drawing.Point(459, 125);
-            this.thirdSplitter.Name = "splProperties";
-            this.thirdSplitter.Size = new System.Drawing.Size(8, 294);
+            this.splProperties.AllowHotTrack = true;
+            this.splProperties.CustomizationFormText = "Splitter for properties";
+            this.splProperties.Location = new System.Drawing.Point(459, 125);
+            this.splProperties.Name = "splProperties";
+            this.splProperties.Size = new System.Drawing.Size(8, 294);
             // 
             // PivotFieldsEditor
             // 
@@ -805,27 +805,27 @@ namespace DordaTro.Plugins.Pivot.Forms
             ((System.ComponentModel.ISupportInitialize)(this.smallImages)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).EndInit();
             this.layoutControl.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.fieldsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridPivotFields)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.fieldBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.columnsView)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.areaEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.typeEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.formatEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.widthEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.displayTypeCombo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sortEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.navBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.viewPivotFields)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemFieldName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGroupName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemArea)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemAreaIndex)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemSummary)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDisplay)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.navGroups)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.largeImages)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.propertiesGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridDataFields)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataFieldsSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rootGroup)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridLayoutItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fieldsLayoutItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupsLayoutItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.propertyLayoutItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.firstSplitter)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.secondSplitter)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.thirdSplitter)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutGroups)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutPivotFields)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutGridDataFields)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutPropPivotField)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splColumns)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splGroups)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splProperties)).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -43,54 +43,54 @@ namespace DordaTro.Plugins.Pivot.Forms
         private BarDockControl rightDock;
         private LayoutControl layoutControl;
         private LayoutControlGroup rootGroup;
-        private NavBarControl navBar;
-        private VGridControl propertiesGrid;
-        private LayoutControlItem groupsLayoutItem;
-        private LayoutControlItem gridLayoutItem;
-        private GridControl fieldsGrid;
-        private LayoutControlItem fieldsLayoutItem;
-        private PropertyGridEx propertyGrid;
-        private LayoutControlItem propertyLayoutItem;
-        private SplitterItem firstSplitter;
-        private SplitterItem secondSplitter;
-        private SplitterItem thirdSplitter;
+        private NavBarControl navGroups;
+        private VGridControl gridDataFields;
+        private LayoutControlItem layoutGridDataFields;
+        private LayoutControlItem layoutGroups;
+        private GridControl gridPivotFields;
+        private LayoutControlItem layoutPivotFields;
+        private PropertyGridEx propPivotField;
+        private LayoutControlItem layoutPropPivotField;
+        private SplitterItem splColumns;
+        private SplitterItem splGroups;
+        private SplitterItem splProperties;
         private BindingSource fieldBindingSource;
         private BindingSource dataFieldsSource;
-        private EditorRow editorRow;
+        private EditorRow rowColumnName;
         private ImageCollection smallImages;
-        private BarButtonItem addGroupButton;
-        private BarButtonItem deleteGroupButton;
-        private BarButtonItem addFieldButton;
-        private BarButtonItem deleteRowButton;
-        private BarButtonItem refreshButton;
-        private RepositoryItemComboBox areaEditor;
-        private RepositoryItemComboBox displayTypeCombo;
-        private RepositoryItemComboBox sortEditor;
-        private MultiEditorRow multiValueRow;
-        private BarButtonItem moveUpButton;
-        private BarButtonItem moveDownButton;
-        private BarButtonItem expandAllButton;
-        private BarButtonItem collapseAllButton;
-        private BarButtonItem clearButton;
-        private AdvBandedGridView columnsView;
-        private GridBand columnBand;
-        private BandedGridColumn nameColumn;
-        private BandedGridColumn captionColumn;
-        private BandedGridColumn widthColumn;
-        private BandedGridColumn visibleColumn;
-        private BandedGridColumn orderColumn;
-        private BandedGridColumn formatColumn;
-        private RepositoryItemComboBox typeEditor;
-        private RepositoryItemComboBox formatEditor;
-        private RepositoryItemSpinEdit widthEditor;
+        private BarButtonItem btnGroupAdd;
+        private BarButtonItem btnGroupDelete;
+        private BarButtonItem btnFieldAdd;
+        private BarButtonItem btnFieldDelete;
+        private BarButtonItem btnRetrieveFields;
+        private RepositoryItemComboBox repositoryItemFieldName;
+        private RepositoryItemComboBox repositoryItemSummary;
+        private RepositoryItemComboBox repositoryItemDisplay;
+        private MultiEditorRow rowColumnType;
+        private BarButtonItem btnAddFieldToGroup;
+        private BarButtonItem btnMoveFieldUp;
+        private BarButtonItem btnMoveFieldDown;
+        private BarButtonItem btnGroupFieldMoveUp;
+        private BarButtonItem btnGroupFieldMoveDown;
+        private AdvBandedGridView viewPivotFields;
+        private GridBand bandPivotFields;
+        private BandedGridColumn colFieldName;
+        private BandedGridColumn colSummaryType;
+        private BandedGridColumn colSummaryDisplayType;
+        private BandedGridColumn colGroupName;
+        private BandedGridColumn colArea;
+        private BandedGridColumn colAreaIndex;
+        private RepositoryItemComboBox repositoryItemGroupName;
+        private RepositoryItemComboBox repositoryItemArea;
+        private RepositoryItemSpinEdit repositoryItemAreaIndex;
         private ImageCollection largeImages;
         private MultiEditorRowProperties sortRowProperties;
         private MultiEditorRowProperties captionRowProperties;
-        private EditorRow captionRow;
-        private MultiEditorRow valueRow;
+        private EditorRow rowDistinctCount;
+        private MultiEditorRow rowMinVaxValues;
         private MultiEditorRowProperties valueRowProperties;
         private MultiEditorRowProperties areaRowProperties;
-        private BarButtonItem applyButton;
+        private BarButtonItem btnClearFields;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BeginAutoFilter()
@@ -108,7 +108,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private NavBarGroup FindNavGroup(string text)
         {
-            foreach (NavBarGroup navGroup in navBar.Groups)
+            foreach (NavBarGroup navGroup in navGroups.Groups)
             {
                 if (navGroup.Caption == text)
                 {
@@ -127,9 +127,9 @@ namespace DordaTro.Plugins.Pivot.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void BuildGroups()
         {
-            var expandAll = navBar.Groups.Count <= 0;
+            var expandAll = navGroups.Groups.Count <= 0;
             var currGroups = new List<string>();
-            foreach (NavBarGroup navGroup in navBar.Groups)
+            foreach (NavBarGroup navGroup in navGroups.Groups)
             {
                 if (navGroup.Expanded)
                 {
@@ -140,8 +140,8 @@ namespace DordaTro.Plugins.Pivot.Forms
             currGroups.Sort();
             // Items are cleared along with groups so no field entry stays linked to a group that
             // is about to be removed.
-            navBar.Items.Clear();
-            navBar.Groups.Clear();
+            navGroups.Items.Clear();
+            navGroups.Groups.Clear();
 
             var groups = new List<PivotGridGroup>();
             foreach (PivotGridGroup pivotGridGroup in pivotGrid.Groups)
@@ -155,7 +155,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 
             foreach (PivotGridGroup pivotGridGroup in groups)
             {
-                NavBarGroup navGroup = navBar.Groups.Add();
+                NavBarGroup navGroup = navGroups.Groups.Add();
                 navGroup.Caption = pivotGridGroup.Caption;
                 navGroup.GroupStyle = NavBarGroupStyle.LargeIconsText;
                 navGroup.Tag = pivotGridGroup;
@@ -181,7 +181,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                 {
                     continue;
                 }
-                NavBarItem item = navBar.Items.Add();
+                NavBarItem item = navGroups.Items.Add();
                 item.Caption = pivotField.FieldName;
                 item.Tag = pivotField;
                 item.LargeImageIndex = FieldImageIndex;
@@ -308,7 +308,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             // next runs.
             PivotGridGroup pivotGridGroup = pivotGrid.Groups.Add();
             pivotGridGroup.Caption = groupName;
-            NavBarGroup navBarGroup = navBar.Groups.Add();
+            NavBarGroup navBarGroup = navGroups.Groups.Add();
             navBarGroup.Caption = groupName;
             navBarGroup.GroupStyle = NavBarGroupStyle.LargeIconsText;
             navBarGroup.Tag = pivotGridGroup;
@@ -321,7 +321,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         private void OnDeleteGroupItemClick(object sender, ItemClickEventArgs e)
         {
             // Acts on the active panel group and tells the user to select one if there is none.
-            NavBarGroup navBarGroup = navBar.ActiveGroup;
+            NavBarGroup navBarGroup = navGroups.ActiveGroup;
             if (navBarGroup == null)
             {
                 InfoBox.Show(this, Solution.ProgramName, "Please select group.", "Please select group to be deleted."
@@ -346,9 +346,9 @@ namespace DordaTro.Plugins.Pivot.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAddCalculatedFieldItemClick(object sender, ItemClickEventArgs e)
         {
-            columnsView.AddNewRow();
-            columnsView.PostEditor();
-            columnsView.UpdateCurrentRow();
+            viewPivotFields.AddNewRow();
+            viewPivotFields.PostEditor();
+            viewPivotFields.UpdateCurrentRow();
             if (fieldBindingSource.Count > 0)
             {
                 fieldBindingSource.Position = fieldBindingSource.Count - 1;
@@ -358,7 +358,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDeleteCalculatedFieldItemClick(object sender, ItemClickEventArgs e)
         {
-            columnsView.DeleteSelectedRows();
+            viewPivotFields.DeleteSelectedRows();
         }
     }
 }

@@ -139,14 +139,14 @@ namespace DordaTro.Plugins.Pivot.Forms
         }
         private void EditFormatConditions(object hSender, ItemClickEventArgs eA)
         {
-            using (FormatConditionsEditor formatEd = new FormatConditionsEditor(dataGridView))
+            using (FormatConditionsEditor formatEd = new FormatConditionsEditor(viewDetails))
             {
                 formatEd.ShowDialog(this);
             }
         }
         private void ShowGridCustomization(object hSender, ItemClickEventArgs eA)
         {
-            Printing.PrintControl(this, dataGrid);
+            Printing.PrintControl(this, gridDetails);
         }
         private void ExecuteGridPrintCommand(object hSender, GalleryItemClickEventArgs eA)
         {
@@ -155,31 +155,31 @@ namespace DordaTro.Plugins.Pivot.Forms
             switch ((string)eA.Item.Tag)
             {
                 case "Excel":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportXlsx);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportXlsx);
                     break;
                 case "Excel (old)":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportXls);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportXls);
                     break;
                 case "PDF":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportPdf);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportPdf);
                     break;
                 case "Text":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportTxt);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportTxt);
                     break;
                 case "CSV":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportCsv);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportCsv);
                     break;
                 case "RTF":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportRtf);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportRtf);
                     break;
                 case "HTML":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportHtm);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportHtm);
                     break;
                 case "MHT":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportMht);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportMht);
                     break;
                 case "Image":
-                    Printing.ExecutePrintCommand(dataGrid, PrintingSystemCommand.ExportGraphic);
+                    Printing.ExecutePrintCommand(gridDetails, PrintingSystemCommand.ExportGraphic);
                     break;
                 default:
                     break;
@@ -281,7 +281,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         /// </summary>
         private void HidePopups()
         {
-            if (fieldPopup.Visible) fieldPopup.HidePopup();
+            if (popupMainGridProperties.Visible) popupMainGridProperties.HidePopup();
             if (popupDetailsGridProperties.Visible) popupDetailsGridProperties.HidePopup();
         }
         private void OnGridMouseDownHidePopups(object hSender, MouseEventArgs eA)
@@ -328,7 +328,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                 baseData = new DordaTro.Plugins.Grid.ReportUtils.ReportGeneratorProperties();
                 // The root table is the view's underlying table, not the view itself.
                 baseData.RootTable = DataView.Table;
-                SetReportDataSource(baseData, dataGridView.DataSource);
+                SetReportDataSource(baseData, viewDetails.DataSource);
             }
             else
             {
@@ -339,7 +339,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             // Initialize grid properties
             TableProperties init = new TableProperties();
             // The grid's current layout is captured so the report follows the visible grid.
-            init.SaveGridView(dataGridView, null);
+            init.SaveGridView(viewDetails, null);
             // The properties are named after the root table so the report can match them to the
             // table's data.
             SetTablePropertiesName(init, baseData.RootTable.TableName);
@@ -347,7 +347,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             List<TableProperties> tables = new List<TableProperties>();
             tables.Add(init);
             // The report receives exactly one table's properties, built from the grid.
-            DordaTro.Plugins.Grid.ReportUtils.ShowReport(this, dataGridView, tables, baseData, null);
+            DordaTro.Plugins.Grid.ReportUtils.ShowReport(this, viewDetails, tables, baseData, null);
         }
         #endregion
 

@@ -157,7 +157,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         void OnPopulateDetailsClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // The toggle state is stored before reloading so that LoadData follows it.
-            pivotProperties.PopulateDetails = populateDetailsButton.Down;
+            pivotProperties.PopulateDetails = btnDetailsPopulateDetails.Down;
             LoadData();
         }
 
@@ -165,8 +165,8 @@ namespace DordaTro.Plugins.Pivot.Forms
         {
             // The data source and columns are cleared first so the reload builds its columns fresh
             // instead of keeping the old layout.
-            dataGrid.DataSource = null;
-            dataGridView.Columns.Clear();
+            gridDetails.DataSource = null;
+            viewDetails.Columns.Clear();
             LoadData();
         }
 
@@ -196,9 +196,9 @@ namespace DordaTro.Plugins.Pivot.Forms
             fileName = Utils.GetUniqueFileName(fileName);
 
             if (exportToOldExcel)
-                dataGrid.ExportToXls(fileName);
+                gridDetails.ExportToXls(fileName);
             else
-                dataGrid.ExportToXlsx(fileName);
+                gridDetails.ExportToXlsx(fileName);
 
             try
             {
@@ -219,7 +219,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         void SyncEmbeddedNavigator(object sender, EventArgs e)
         {
             // Keeps the split child grid's navigator visibility the same as the main grid's.
-            detailsSplitter.SplitChildGrid.UseEmbeddedNavigator = dataGrid.UseEmbeddedNavigator;
+            gridDetailsSplitContainer.SplitChildGrid.UseEmbeddedNavigator = gridDetails.UseEmbeddedNavigator;
         }
 
         protected override void Dispose(bool disposing)

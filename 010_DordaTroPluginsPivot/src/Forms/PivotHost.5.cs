@@ -25,9 +25,9 @@ namespace DordaTro.Plugins.Pivot.Forms
         {
             InitializeComponent();
             pivotProperties = new PivotGridProperties(pivotGrid);
-            gridSettings = new GridProperties(dataGridView);
-            propertyEditor.SelectedObject = pivotProperties;
-            detailEditor.SelectedObject = gridSettings;
+            gridSettings = new GridProperties(viewDetails);
+            propertyMainGridProperties.SelectedObject = pivotProperties;
+            propertyDetailsGridProperties.SelectedObject = gridSettings;
             ConfigureChart();
             InitializeParameters();
         }
@@ -81,7 +81,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             }
 
             TableProperties details = new TableProperties();
-            details.SaveGridView(dataGridView, null);
+            details.SaveGridView(viewDetails, null);
             XmlElement detailsElement = document.CreateElement("DetailsGrid");
             root.AppendChild(detailsElement);
             XmlStorage<TableProperties>.ObjectToXml(details, detailsElement);
@@ -95,9 +95,9 @@ namespace DordaTro.Plugins.Pivot.Forms
         /// </summary>
         private void LoadData()
         {
-            if (!populateDetailsButton.Down || DataView == null)
+            if (!btnDetailsPopulateDetails.Down || DataView == null)
             {
-                dataGrid.DataSource = null;
+                gridDetails.DataSource = null;
                 return;
             }
             List<int> rows = new List<int>();
@@ -114,8 +114,8 @@ namespace DordaTro.Plugins.Pivot.Forms
             DataTable table = DataView.Table.Clone();
             foreach (int index in rows)
                 table.ImportRow(DataView[index].Row);
-            dataGrid.DataSource = table;
-            DordaTro.Plugins.Grid.Forms.Grid.InitializeColumns(dataGridView);
+            gridDetails.DataSource = table;
+            DordaTro.Plugins.Grid.Forms.Grid.InitializeColumns(viewDetails);
         }
 
         void btnFileSave_ItemClick(object sender, ItemClickEventArgs e)
@@ -213,7 +213,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 
         void OutputPanel_VisibilityChanged(object sender, DevExpress.XtraBars.Docking.VisibilityChangedEventArgs e)
         {
-            if (chartPanel.Visibility != DevExpress.XtraBars.Docking.DockVisibility.Hidden)
+            if (dockDetails.Visibility != DevExpress.XtraBars.Docking.DockVisibility.Hidden)
                 LoadData();
         }
 

@@ -218,86 +218,86 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.selectedField = new DevExpress.XtraPivotGrid.PivotGridField();
             this.smallImages = new DevExpress.Utils.ImageCollection();
             this.largeImages = new DevExpress.Utils.ImageCollection();
-            this.pivotCategory = new DevExpress.XtraBars.Ribbon.RibbonPageCategory();
-            this.homePage = new DevExpress.XtraBars.Ribbon.RibbonPage();
-            this.fieldGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.pasteButton = new DevExpress.XtraBars.BarButtonItem();
-            this.refreshButton = new DevExpress.XtraBars.BarButtonItem();
-            this.saveButton = new DevExpress.XtraBars.BarButtonItem();
-            this.previewButton = new DevExpress.XtraBars.BarButtonItem();
-            this.chartGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.zoomInButton = new DevExpress.XtraBars.BarButtonItem();
-            this.fieldPopup = new DevExpress.XtraBars.PopupControlContainer();
-            this.propertyEditor = new DordaTro.Dialogs.PropertyGridEx();
-            this.exportButton = new DevExpress.XtraBars.BarButtonItem();
-            this.zoomOutButton = new DevExpress.XtraBars.BarButtonItem();
-            this.printButton = new DevExpress.XtraBars.BarButtonItem();
-            this.loadButton = new DevExpress.XtraBars.BarButtonItem();
-            this.toolsGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.deleteButton = new DevExpress.XtraBars.BarButtonItem();
-            this.contextMenu = new DevExpress.XtraBars.PopupMenu();
-            this.renameButton = new DevExpress.XtraBars.BarButtonItem();
-            this.helpButton = new DevExpress.XtraBars.BarButtonItem();
-            this.refreshDataButton = new DevExpress.XtraBars.BarButtonItem();
-            this.dataGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.chartTypeGallery = new DevExpress.XtraBars.RibbonGalleryBarItem();
-            this.chartPage = new DevExpress.XtraBars.Ribbon.RibbonPage();
-            this.viewGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.populateDetailsButton = new DevExpress.XtraBars.BarButtonItem();
-            this.addGroupButton = new DevExpress.XtraBars.BarButtonItem();
-            this.sortButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageCategoryPivot = new DevExpress.XtraBars.Ribbon.RibbonPageCategory();
+            this.ribbonPagePivot = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupFile = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.btnFileSave = new DevExpress.XtraBars.BarButtonItem();
+            this.btnImport = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExport = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSaveMainTable = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroupMainTools = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.btnMainGridProperties = new DevExpress.XtraBars.BarButtonItem();
+            this.popupMainGridProperties = new DevExpress.XtraBars.PopupControlContainer();
+            this.propertyMainGridProperties = new DordaTro.Dialogs.PropertyGridEx();
+            this.btnMainGridWizard = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMainGridCustomization = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMainFormatConditions = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPreview = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroupMainEdit = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.btnEditCopySelection = new DevExpress.XtraBars.BarButtonItem();
+            this.popupCopy = new DevExpress.XtraBars.PopupMenu();
+            this.btnEditCopyAll = new DevExpress.XtraBars.BarButtonItem();
+            this.btnEditCopySelectionWithHeaders = new DevExpress.XtraBars.BarButtonItem();
+            this.btnEditInExcel = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroupMainExport = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.galleryExport = new DevExpress.XtraBars.RibbonGalleryBarItem();
+            this.ribbonPageDetails = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupDetailsTools = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.btnDetailsPopulateDetails = new DevExpress.XtraBars.BarButtonItem();
+            this.btnDetailsReload = new DevExpress.XtraBars.BarButtonItem();
+            this.btnDetailsProperties = new DevExpress.XtraBars.BarButtonItem();
             this.popupDetailsGridProperties = new DevExpress.XtraBars.PopupControlContainer();
-            this.detailEditor = new DordaTro.Dialogs.PropertyGridEx();
+            this.propertyDetailsGridProperties = new DordaTro.Dialogs.PropertyGridEx();
             this.btnDetailsFormat = new DevExpress.XtraBars.BarButtonItem();
-            this.exportExcelButton = new DevExpress.XtraBars.BarButtonItem();
-            this.copyButton = new DevExpress.XtraBars.BarButtonItem();
-            this.removeGroupButton = new DevExpress.XtraBars.BarButtonItem();
-            this.formatGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.layoutGallery = new DevExpress.XtraBars.RibbonGalleryBarItem();
-            this.gridPage = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.btnDetailsPreview = new DevExpress.XtraBars.BarButtonItem();
+            this.btnDetailsReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barDetailsEditInExcel = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroupDetailsExport = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.galleryDetailsExport = new DevExpress.XtraBars.RibbonGalleryBarItem();
+            this.ribbonPageChart = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroupChartTools = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.btnChartWizard = new DevExpress.XtraBars.BarButtonItem();
-            this.resetButton = new DevExpress.XtraBars.BarButtonItem();
-            this.printGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.styleGallery = new DevExpress.XtraBars.RibbonGalleryBarItem();
-            this.optionsGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.showTotalsCheck = new DevExpress.XtraBars.BarCheckItem();
-            this.showGrandTotalsCheck = new DevExpress.XtraBars.BarCheckItem();
-            this.showColumnHeadersCheck = new DevExpress.XtraBars.BarCheckItem();
-            this.showRowHeadersCheck = new DevExpress.XtraBars.BarCheckItem();
-            this.showFilterAreaCheck = new DevExpress.XtraBars.BarCheckItem();
-            this.showDetailsCheck = new DevExpress.XtraBars.BarCheckItem();
-            this.showChartCheck = new DevExpress.XtraBars.BarCheckItem();
+            this.btnChartPreview = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroupChartExport = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.galleryChartExport = new DevExpress.XtraBars.RibbonGalleryBarItem();
+            this.ribbonPageGroupChartView = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.checkChartDataVertical = new DevExpress.XtraBars.BarCheckItem();
+            this.checkChartSelectionOnly = new DevExpress.XtraBars.BarCheckItem();
+            this.checkChartColumnTotals = new DevExpress.XtraBars.BarCheckItem();
+            this.checkChartColumnCustomTotals = new DevExpress.XtraBars.BarCheckItem();
+            this.checkChartColumnGrandTotals = new DevExpress.XtraBars.BarCheckItem();
+            this.checkChartRowTotals = new DevExpress.XtraBars.BarCheckItem();
+            this.checkChartRowCustomTotals = new DevExpress.XtraBars.BarCheckItem();
             this.checkChartRowGrandTotals = new DevExpress.XtraBars.BarCheckItem();
-            this.alignGroup = new DevExpress.XtraBars.BarButtonGroup();
-            this.sortGroup = new DevExpress.XtraBars.BarButtonGroup();
-            this.displayGroup = new DevExpress.XtraBars.BarButtonGroup();
+            this.barButtonGroupChartData = new DevExpress.XtraBars.BarButtonGroup();
+            this.barButtonGroupChartColumn = new DevExpress.XtraBars.BarButtonGroup();
+            this.barButtonGroupRow = new DevExpress.XtraBars.BarButtonGroup();
             this.dockManager = new DevExpress.XtraBars.Docking.DockManager();
-            this.chartPanel = new DevExpress.XtraBars.Docking.DockPanel();
-            this.chartContainer = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.detailsSplitter = new DevExpress.XtraGrid.GridSplitContainer();
-            this.dataGrid = new DevExpress.XtraGrid.GridControl();
-            this.dataGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.fieldListPanel = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockDetails = new DevExpress.XtraBars.Docking.DockPanel();
+            this.containerGridDetails = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.gridDetailsSplitContainer = new DevExpress.XtraGrid.GridSplitContainer();
+            this.gridDetails = new DevExpress.XtraGrid.GridControl();
+            this.viewDetails = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.dockChart = new DevExpress.XtraBars.Docking.DockPanel();
             this.containerChart = new DevExpress.XtraBars.Docking.ControlContainer();
             this.chart = new DevExpress.XtraCharts.ChartControl();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pivotGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.smallImages)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.largeImages)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fieldPopup)).BeginInit();
-            this.fieldPopup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.contextMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMainGridProperties)).BeginInit();
+            this.popupMainGridProperties.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.popupCopy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupDetailsGridProperties)).BeginInit();
             this.popupDetailsGridProperties.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).BeginInit();
-            this.chartPanel.SuspendLayout();
-            this.chartContainer.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.detailsSplitter)).BeginInit();
-            this.detailsSplitter.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).BeginInit();
-            this.fieldListPanel.SuspendLayout();
+            this.dockDetails.SuspendLayout();
+            this.containerGridDetails.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridDetailsSplitContainer)).BeginInit();
+            this.gridDetailsSplitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridDetails)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.viewDetails)).BeginInit();
+            this.dockChart.SuspendLayout();
             this.containerChart.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.chart)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(sideBySideBarSeriesLabel1)).BeginInit();
@@ -308,45 +308,45 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.ribbon.ExpandCollapseItem.Id = 0;
             this.ribbon.ExpandCollapseItem.Name = "";
             this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.refreshButton,
-            this.saveButton,
-            this.loadButton,
-            this.chartTypeGallery,
-            this.exportButton,
-            this.zoomInButton,
-            this.zoomOutButton,
-            this.printButton,
-            this.previewButton,
-            this.sortButton,
+            this.btnImport,
+            this.btnExport,
+            this.btnPreview,
+            this.galleryExport,
+            this.btnMainGridWizard,
+            this.btnMainGridProperties,
+            this.btnMainGridCustomization,
+            this.btnMainFormatConditions,
+            this.btnSaveMainTable,
+            this.btnDetailsProperties,
             this.btnDetailsFormat,
-            this.exportExcelButton,
-            this.layoutGallery,
+            this.btnDetailsPreview,
+            this.galleryDetailsExport,
             this.btnChartWizard,
-            this.resetButton,
-            this.styleGallery,
-            this.alignGroup,
-            this.sortGroup,
-            this.displayGroup,
-            this.showTotalsCheck,
-            this.showGrandTotalsCheck,
-            this.showColumnHeadersCheck,
-            this.showRowHeadersCheck,
-            this.showFilterAreaCheck,
-            this.showDetailsCheck,
-            this.showChartCheck,
+            this.btnChartPreview,
+            this.galleryChartExport,
+            this.barButtonGroupChartData,
+            this.barButtonGroupChartColumn,
+            this.barButtonGroupRow,
+            this.checkChartDataVertical,
+            this.checkChartSelectionOnly,
+            this.checkChartColumnTotals,
+            this.checkChartColumnCustomTotals,
+            this.checkChartColumnGrandTotals,
+            this.checkChartRowTotals,
+            this.checkChartRowCustomTotals,
             this.checkChartRowGrandTotals,
-            this.copyButton,
-            this.pasteButton,
-            this.deleteButton,
-            this.renameButton,
-            this.refreshDataButton,
-            this.helpButton,
-            this.populateDetailsButton,
-            this.addGroupButton,
-            this.removeGroupButton});
+            this.btnDetailsReport,
+            this.btnFileSave,
+            this.btnEditCopySelection,
+            this.btnEditCopyAll,
+            this.btnEditInExcel,
+            this.btnEditCopySelectionWithHeaders,
+            this.btnDetailsPopulateDetails,
+            this.btnDetailsReload,
+            this.barDetailsEditInExcel});
             this.ribbon.MaxItemId = 59;
             this.ribbon.PageCategories.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageCategory[] {
-            this.pivotCategory});
+            this.ribbonPageCategoryPivot});
             this.ribbon.Size = new System.Drawing.Size(912, 49);
             // 
             // ribbonStatusBar
@@ -396,311 +396,311 @@ namespace DordaTro.Plugins.Pivot.Forms {
             // 
             this.largeImages.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("ImagesExport.ImageStream")));
             // 
-            // pivotCategory
+            // ribbonPageCategoryPivot
             // 
-            this.pivotCategory.Color = System.Drawing.Color.Empty;
-            this.pivotCategory.Name = "ribbonPageCategoryPivot";
-            this.pivotCategory.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
-            this.homePage,
-            this.chartPage,
-            this.gridPage});
-            this.pivotCategory.Text = "Pivot";
+            this.ribbonPageCategoryPivot.Color = System.Drawing.Color.Empty;
+            this.ribbonPageCategoryPivot.Name = "ribbonPageCategoryPivot";
+            this.ribbonPageCategoryPivot.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+            this.ribbonPagePivot,
+            this.ribbonPageDetails,
+            this.ribbonPageChart});
+            this.ribbonPageCategoryPivot.Text = "Pivot";
             // 
-            // homePage
+            // ribbonPagePivot
             // 
-            this.homePage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
-            this.fieldGroup,
-            this.chartGroup,
-            this.toolsGroup,
-            this.dataGroup});
-            this.homePage.Name = "ribbonPagePivot";
-            this.homePage.Text = "Pivot";
+            this.ribbonPagePivot.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.ribbonPageGroupFile,
+            this.ribbonPageGroupMainTools,
+            this.ribbonPageGroupMainEdit,
+            this.ribbonPageGroupMainExport});
+            this.ribbonPagePivot.Name = "ribbonPagePivot";
+            this.ribbonPagePivot.Text = "Pivot";
             // 
-            // fieldGroup
+            // ribbonPageGroupFile
             // 
-            this.fieldGroup.ItemLinks.Add(this.pasteButton);
-            this.fieldGroup.ItemLinks.Add(this.refreshButton);
-            this.fieldGroup.ItemLinks.Add(this.saveButton);
-            this.fieldGroup.ItemLinks.Add(this.previewButton);
-            this.fieldGroup.Name = "ribbonPageGroupFile";
-            this.fieldGroup.ShowCaptionButton = false;
-            this.fieldGroup.Text = "File";
+            this.ribbonPageGroupFile.ItemLinks.Add(this.btnFileSave);
+            this.ribbonPageGroupFile.ItemLinks.Add(this.btnImport);
+            this.ribbonPageGroupFile.ItemLinks.Add(this.btnExport);
+            this.ribbonPageGroupFile.ItemLinks.Add(this.btnSaveMainTable);
+            this.ribbonPageGroupFile.Name = "ribbonPageGroupFile";
+            this.ribbonPageGroupFile.ShowCaptionButton = false;
+            this.ribbonPageGroupFile.Text = "File";
             // 
-            // pasteButton
+            // btnFileSave
             // 
-            this.pasteButton.Caption = "&Save";
-            this.pasteButton.Description = "Save current file";
-            this.pasteButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.diskette_16;
-            this.pasteButton.Id = 51;
-            this.pasteButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S));
-            this.pasteButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.diskette_32;
-            this.pasteButton.Name = "btnFileSave";
+            this.btnFileSave.Caption = "&Save";
+            this.btnFileSave.Description = "Save current file";
+            this.btnFileSave.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.diskette_16;
+            this.btnFileSave.Id = 51;
+            this.btnFileSave.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S));
+            this.btnFileSave.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.diskette_32;
+            this.btnFileSave.Name = "btnFileSave";
             toolTipTitleItem1.Text = "Save";
             toolTipItem1.LeftIndent = 6;
             toolTipItem1.Text = "Save current file";
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
-            this.pasteButton.SuperTip = superToolTip1;
-            this.pasteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnFileSave_ItemClick);
+            this.btnFileSave.SuperTip = superToolTip1;
+            this.btnFileSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnFileSave_ItemClick);
             // 
-            // refreshButton
+            // btnImport
             // 
-            this.refreshButton.Caption = "Improt";
-            this.refreshButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.files_16;
-            this.refreshButton.Id = 0;
-            this.refreshButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O));
-            this.refreshButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.files_32;
-            this.refreshButton.Name = "btnImport";
-            this.refreshButton.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
+            this.btnImport.Caption = "Improt";
+            this.btnImport.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.files_16;
+            this.btnImport.Id = 0;
+            this.btnImport.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O));
+            this.btnImport.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.files_32;
+            this.btnImport.Name = "btnImport";
+            this.btnImport.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
             toolTipTitleItem2.Text = "Import";
             toolTipItem2.LeftIndent = 6;
             toolTipItem2.Text = "Import pivot grid from another file.";
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
-            this.refreshButton.SuperTip = superToolTip2;
-            this.refreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnFileImport_ItemClick);
+            this.btnImport.SuperTip = superToolTip2;
+            this.btnImport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnFileImport_ItemClick);
             // 
-            // saveButton
+            // btnExport
             // 
-            this.saveButton.Caption = "Export";
-            this.saveButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.floppy_disk_16;
-            this.saveButton.Id = 1;
-            this.saveButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.bag_32;
-            this.saveButton.Name = "btnExport";
-            this.saveButton.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
+            this.btnExport.Caption = "Export";
+            this.btnExport.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.floppy_disk_16;
+            this.btnExport.Id = 1;
+            this.btnExport.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.bag_32;
+            this.btnExport.Name = "btnExport";
+            this.btnExport.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
             toolTipTitleItem3.Text = "Export";
             toolTipItem3.LeftIndent = 6;
             toolTipItem3.Text = "Export pivot grid into another file.";
             superToolTip3.Items.Add(toolTipTitleItem3);
             superToolTip3.Items.Add(toolTipItem3);
-            this.saveButton.SuperTip = superToolTip3;
-            this.saveButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnFileExport_ItemClick);
+            this.btnExport.SuperTip = superToolTip3;
+            this.btnExport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnFileExport_ItemClick);
             // 
-            // previewButton
+            // btnSaveMainTable
             // 
-            this.previewButton.Caption = "Persist";
-            this.previewButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_save_16;
-            this.previewButton.Id = 8;
-            this.previewButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_save_32;
-            this.previewButton.Name = "btnSaveMainTable";
-            this.previewButton.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
+            this.btnSaveMainTable.Caption = "Persist";
+            this.btnSaveMainTable.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_save_16;
+            this.btnSaveMainTable.Id = 8;
+            this.btnSaveMainTable.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_save_32;
+            this.btnSaveMainTable.Name = "btnSaveMainTable";
+            this.btnSaveMainTable.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
             toolTipTitleItem4.Text = "Persist";
             toolTipItem4.LeftIndent = 6;
             toolTipItem4.Text = "Save pivot data into new table in DataSet.";
             superToolTip4.Items.Add(toolTipTitleItem4);
             superToolTip4.Items.Add(toolTipItem4);
-            this.previewButton.SuperTip = superToolTip4;
-            this.previewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveDataAsTable);
+            this.btnSaveMainTable.SuperTip = superToolTip4;
+            this.btnSaveMainTable.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveDataAsTable);
             // 
-            // chartGroup
+            // ribbonPageGroupMainTools
             // 
-            this.chartGroup.ItemLinks.Add(this.zoomInButton);
-            this.chartGroup.ItemLinks.Add(this.exportButton);
-            this.chartGroup.ItemLinks.Add(this.zoomOutButton);
-            this.chartGroup.ItemLinks.Add(this.printButton, true);
-            this.chartGroup.ItemLinks.Add(this.loadButton);
-            this.chartGroup.Name = "ribbonPageGroupMainTools";
-            this.chartGroup.ShowCaptionButton = false;
-            this.chartGroup.Text = "Tools";
+            this.ribbonPageGroupMainTools.ItemLinks.Add(this.btnMainGridProperties);
+            this.ribbonPageGroupMainTools.ItemLinks.Add(this.btnMainGridWizard);
+            this.ribbonPageGroupMainTools.ItemLinks.Add(this.btnMainGridCustomization);
+            this.ribbonPageGroupMainTools.ItemLinks.Add(this.btnMainFormatConditions, true);
+            this.ribbonPageGroupMainTools.ItemLinks.Add(this.btnPreview);
+            this.ribbonPageGroupMainTools.Name = "ribbonPageGroupMainTools";
+            this.ribbonPageGroupMainTools.ShowCaptionButton = false;
+            this.ribbonPageGroupMainTools.Text = "Tools";
             // 
-            // zoomInButton
+            // btnMainGridProperties
             // 
-            this.zoomInButton.ActAsDropDown = true;
-            this.zoomInButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-            this.zoomInButton.Caption = "Properties";
-            this.zoomInButton.DropDownControl = this.fieldPopup;
-            this.zoomInButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_16;
-            this.zoomInButton.Id = 5;
-            this.zoomInButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_32;
-            this.zoomInButton.Name = "btnMainGridProperties";
+            this.btnMainGridProperties.ActAsDropDown = true;
+            this.btnMainGridProperties.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.btnMainGridProperties.Caption = "Properties";
+            this.btnMainGridProperties.DropDownControl = this.popupMainGridProperties;
+            this.btnMainGridProperties.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_16;
+            this.btnMainGridProperties.Id = 5;
+            this.btnMainGridProperties.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_32;
+            this.btnMainGridProperties.Name = "btnMainGridProperties";
             toolTipTitleItem5.Text = "Properties";
             toolTipItem5.LeftIndent = 6;
             toolTipItem5.Text = "View or modify pivot grid properties.";
             superToolTip5.Items.Add(toolTipTitleItem5);
             superToolTip5.Items.Add(toolTipItem5);
-            this.zoomInButton.SuperTip = superToolTip5;
+            this.btnMainGridProperties.SuperTip = superToolTip5;
             // 
-            // fieldPopup
+            // popupMainGridProperties
             // 
-            this.fieldPopup.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.fieldPopup.CloseOnOuterMouseClick = false;
-            this.fieldPopup.Controls.Add(this.propertyEditor);
-            this.fieldPopup.Location = new System.Drawing.Point(56, 152);
-            this.fieldPopup.Name = "popupMainGridProperties";
-            this.fieldPopup.Size = new System.Drawing.Size(288, 320);
-            this.fieldPopup.TabIndex = 15;
-            this.fieldPopup.Visible = false;
+            this.popupMainGridProperties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.popupMainGridProperties.CloseOnOuterMouseClick = false;
+            this.popupMainGridProperties.Controls.Add(this.propertyMainGridProperties);
+            this.popupMainGridProperties.Location = new System.Drawing.Point(56, 152);
+            this.popupMainGridProperties.Name = "popupMainGridProperties";
+            this.popupMainGridProperties.Size = new System.Drawing.Size(288, 320);
+            this.popupMainGridProperties.TabIndex = 15;
+            this.popupMainGridProperties.Visible = false;
             // 
-            // propertyEditor
+            // propertyMainGridProperties
             // 
-            this.propertyEditor.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.propertyEditor.Location = new System.Drawing.Point(0, 0);
-            this.propertyEditor.Name = "propertyMainGridProperties";
-            this.propertyEditor.SelectedObject = null;
-            this.propertyEditor.SelectedObjects = new object[0];
-            this.propertyEditor.Size = new System.Drawing.Size(288, 320);
-            this.propertyEditor.TabIndex = 0;
+            this.propertyMainGridProperties.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.propertyMainGridProperties.Location = new System.Drawing.Point(0, 0);
+            this.propertyMainGridProperties.Name = "propertyMainGridProperties";
+            this.propertyMainGridProperties.SelectedObject = null;
+            this.propertyMainGridProperties.SelectedObjects = new object[0];
+            this.propertyMainGridProperties.Size = new System.Drawing.Size(288, 320);
+            this.propertyMainGridProperties.TabIndex = 0;
             // 
-            // exportButton
+            // btnMainGridWizard
             // 
-            this.exportButton.Caption = "Wizard";
-            this.exportButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.wizard_16;
-            this.exportButton.Id = 4;
-            this.exportButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.W));
-            this.exportButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.wizard_32;
-            this.exportButton.Name = "btnMainGridWizard";
+            this.btnMainGridWizard.Caption = "Wizard";
+            this.btnMainGridWizard.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.wizard_16;
+            this.btnMainGridWizard.Id = 4;
+            this.btnMainGridWizard.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.W));
+            this.btnMainGridWizard.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.wizard_32;
+            this.btnMainGridWizard.Name = "btnMainGridWizard";
             toolTipTitleItem6.Text = "Wizard";
             toolTipItem6.LeftIndent = 6;
             toolTipItem6.Text = "Launch pivot wizard.";
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
-            this.exportButton.SuperTip = superToolTip6;
-            this.exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMainWizard_ItemClick);
+            this.btnMainGridWizard.SuperTip = superToolTip6;
+            this.btnMainGridWizard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMainWizard_ItemClick);
             // 
-            // zoomOutButton
+            // btnMainGridCustomization
             // 
-            this.zoomOutButton.Caption = "Customize";
-            this.zoomOutButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.record_b_16;
-            this.zoomOutButton.Id = 6;
-            this.zoomOutButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.record_b_32;
-            this.zoomOutButton.Name = "btnMainGridCustomization";
+            this.btnMainGridCustomization.Caption = "Customize";
+            this.btnMainGridCustomization.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.record_b_16;
+            this.btnMainGridCustomization.Id = 6;
+            this.btnMainGridCustomization.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.record_b_32;
+            this.btnMainGridCustomization.Name = "btnMainGridCustomization";
             toolTipTitleItem7.Text = "Customize";
             toolTipItem7.LeftIndent = 6;
             toolTipItem7.Text = "Customize fields displayed in pivot grid.";
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
-            this.zoomOutButton.SuperTip = superToolTip7;
-            this.zoomOutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMainGridCustomization_ItemClick);
+            this.btnMainGridCustomization.SuperTip = superToolTip7;
+            this.btnMainGridCustomization.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMainGridCustomization_ItemClick);
             // 
-            // printButton
+            // btnMainFormatConditions
             // 
-            this.printButton.Caption = "Format";
-            this.printButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.palette_16;
-            this.printButton.Id = 7;
-            this.printButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.palette_32;
-            this.printButton.Name = "btnMainFormatConditions";
+            this.btnMainFormatConditions.Caption = "Format";
+            this.btnMainFormatConditions.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.palette_16;
+            this.btnMainFormatConditions.Id = 7;
+            this.btnMainFormatConditions.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.palette_32;
+            this.btnMainFormatConditions.Name = "btnMainFormatConditions";
             toolTipTitleItem8.Text = "Format conditions";
             toolTipItem8.LeftIndent = 6;
             toolTipItem8.Text = "View or modify format conditions.";
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
-            this.printButton.SuperTip = superToolTip8;
-            this.printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMainFormatConditions_ItemClick);
+            this.btnMainFormatConditions.SuperTip = superToolTip8;
+            this.btnMainFormatConditions.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMainFormatConditions_ItemClick);
             // 
-            // loadButton
+            // btnPreview
             // 
-            this.loadButton.Caption = "Preview";
-            this.loadButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_16;
-            this.loadButton.Id = 2;
-            this.loadButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P));
-            this.loadButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_32;
-            this.loadButton.Name = "btnPreview";
+            this.btnPreview.Caption = "Preview";
+            this.btnPreview.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_16;
+            this.btnPreview.Id = 2;
+            this.btnPreview.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P));
+            this.btnPreview.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_32;
+            this.btnPreview.Name = "btnPreview";
             toolTipTitleItem9.Text = "Preview";
             toolTipItem9.LeftIndent = 6;
             toolTipItem9.Text = "Print preview or print pivot grid.";
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
-            this.loadButton.SuperTip = superToolTip9;
-            this.loadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnPreview_ItemClick);
+            this.btnPreview.SuperTip = superToolTip9;
+            this.btnPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnPreview_ItemClick);
             // 
-            // toolsGroup
+            // ribbonPageGroupMainEdit
             // 
-            this.toolsGroup.ItemLinks.Add(this.deleteButton);
-            this.toolsGroup.ItemLinks.Add(this.refreshDataButton, true);
-            this.toolsGroup.Name = "ribbonPageGroupMainEdit";
-            this.toolsGroup.ShowCaptionButton = false;
-            this.toolsGroup.Text = "Edit";
+            this.ribbonPageGroupMainEdit.ItemLinks.Add(this.btnEditCopySelection);
+            this.ribbonPageGroupMainEdit.ItemLinks.Add(this.btnEditInExcel, true);
+            this.ribbonPageGroupMainEdit.Name = "ribbonPageGroupMainEdit";
+            this.ribbonPageGroupMainEdit.ShowCaptionButton = false;
+            this.ribbonPageGroupMainEdit.Text = "Edit";
             // 
-            // deleteButton
+            // btnEditCopySelection
             // 
-            this.deleteButton.ActAsDropDown = true;
-            this.deleteButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-            this.deleteButton.Caption = "Copy selection";
-            this.deleteButton.Description = "Copy selection";
-            this.deleteButton.DropDownControl = this.contextMenu;
-            this.deleteButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_zoom_16;
-            this.deleteButton.Id = 52;
-            this.deleteButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_zoom_32;
-            this.deleteButton.Name = "btnEditCopySelection";
+            this.btnEditCopySelection.ActAsDropDown = true;
+            this.btnEditCopySelection.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.btnEditCopySelection.Caption = "Copy selection";
+            this.btnEditCopySelection.Description = "Copy selection";
+            this.btnEditCopySelection.DropDownControl = this.popupCopy;
+            this.btnEditCopySelection.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_zoom_16;
+            this.btnEditCopySelection.Id = 52;
+            this.btnEditCopySelection.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_zoom_32;
+            this.btnEditCopySelection.Name = "btnEditCopySelection";
             toolTipTitleItem10.Text = "Copy selection";
             toolTipItem10.LeftIndent = 6;
             toolTipItem10.Text = "Copy selected cells";
             superToolTip10.Items.Add(toolTipTitleItem10);
             superToolTip10.Items.Add(toolTipItem10);
-            this.deleteButton.SuperTip = superToolTip10;
-            this.deleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyWithoutFieldValues);
+            this.btnEditCopySelection.SuperTip = superToolTip10;
+            this.btnEditCopySelection.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyWithoutFieldValues);
             // 
-            // contextMenu
+            // popupCopy
             // 
-            this.contextMenu.ItemLinks.Add(this.renameButton);
-            this.contextMenu.ItemLinks.Add(this.helpButton);
-            this.contextMenu.Name = "popupCopy";
-            this.contextMenu.Ribbon = this.ribbon;
+            this.popupCopy.ItemLinks.Add(this.btnEditCopyAll);
+            this.popupCopy.ItemLinks.Add(this.btnEditCopySelectionWithHeaders);
+            this.popupCopy.Name = "popupCopy";
+            this.popupCopy.Ribbon = this.ribbon;
             // 
-            // renameButton
+            // btnEditCopyAll
             // 
-            this.renameButton.Caption = "Copy all";
-            this.renameButton.Description = "Copy all";
-            this.renameButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_16;
-            this.renameButton.Id = 53;
-            this.renameButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C));
-            this.renameButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_32;
-            this.renameButton.Name = "btnEditCopyAll";
+            this.btnEditCopyAll.Caption = "Copy all";
+            this.btnEditCopyAll.Description = "Copy all";
+            this.btnEditCopyAll.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_16;
+            this.btnEditCopyAll.Id = 53;
+            this.btnEditCopyAll.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C));
+            this.btnEditCopyAll.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_32;
+            this.btnEditCopyAll.Name = "btnEditCopyAll";
             toolTipTitleItem11.Text = "Copy all";
             toolTipItem11.LeftIndent = 6;
             toolTipItem11.Text = "Copy all cells";
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
-            this.renameButton.SuperTip = superToolTip11;
-            this.renameButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSelectAllClick);
+            this.btnEditCopyAll.SuperTip = superToolTip11;
+            this.btnEditCopyAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSelectAllClick);
             // 
-            // helpButton
+            // btnEditCopySelectionWithHeaders
             // 
-            this.helpButton.Caption = "Copy selection with headers";
-            this.helpButton.Description = "Copy selected cells with headers";
-            this.helpButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_write_16;
-            this.helpButton.Id = 55;
-            this.helpButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_write_32;
-            this.helpButton.Name = "btnEditCopySelectionWithHeaders";
+            this.btnEditCopySelectionWithHeaders.Caption = "Copy selection with headers";
+            this.btnEditCopySelectionWithHeaders.Description = "Copy selected cells with headers";
+            this.btnEditCopySelectionWithHeaders.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_write_16;
+            this.btnEditCopySelectionWithHeaders.Id = 55;
+            this.btnEditCopySelectionWithHeaders.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.copy_write_32;
+            this.btnEditCopySelectionWithHeaders.Name = "btnEditCopySelectionWithHeaders";
             toolTipTitleItem12.Text = "Copy selection with headers";
             toolTipItem12.LeftIndent = 6;
             toolTipItem12.Text = "Copy selected cells with their headers";
             superToolTip12.Items.Add(toolTipTitleItem12);
             superToolTip12.Items.Add(toolTipItem12);
-            this.helpButton.SuperTip = superToolTip12;
-            this.helpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyWithFieldValues);
+            this.btnEditCopySelectionWithHeaders.SuperTip = superToolTip12;
+            this.btnEditCopySelectionWithHeaders.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyWithFieldValues);
             // 
-            // refreshDataButton
+            // btnEditInExcel
             // 
-            this.refreshDataButton.Caption = "Edit in Excel";
-            this.refreshDataButton.Description = "Edit in Excel";
-            this.refreshDataButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_16;
-            this.refreshDataButton.Id = 54;
-            this.refreshDataButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.E));
-            this.refreshDataButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_32;
-            this.refreshDataButton.Name = "btnEditInExcel";
+            this.btnEditInExcel.Caption = "Edit in Excel";
+            this.btnEditInExcel.Description = "Edit in Excel";
+            this.btnEditInExcel.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_16;
+            this.btnEditInExcel.Id = 54;
+            this.btnEditInExcel.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.E));
+            this.btnEditInExcel.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_32;
+            this.btnEditInExcel.Name = "btnEditInExcel";
             toolTipTitleItem13.Text = "Edit in Excel";
             toolTipItem13.LeftIndent = 6;
             toolTipItem13.Text = "Process pivot data in Excel";
             superToolTip13.Items.Add(toolTipTitleItem13);
             superToolTip13.Items.Add(toolTipItem13);
-            this.refreshDataButton.SuperTip = superToolTip13;
-            this.refreshDataButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToExcel);
+            this.btnEditInExcel.SuperTip = superToolTip13;
+            this.btnEditInExcel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToExcel);
             // 
-            // dataGroup
+            // ribbonPageGroupMainExport
             // 
-            this.dataGroup.ItemLinks.Add(this.chartTypeGallery);
-            this.dataGroup.Name = "ribbonPageGroupMainExport";
-            this.dataGroup.ShowCaptionButton = false;
-            this.dataGroup.Text = "Export";
+            this.ribbonPageGroupMainExport.ItemLinks.Add(this.galleryExport);
+            this.ribbonPageGroupMainExport.Name = "ribbonPageGroupMainExport";
+            this.ribbonPageGroupMainExport.ShowCaptionButton = false;
+            this.ribbonPageGroupMainExport.Text = "Export";
             // 
-            // chartTypeGallery
+            // galleryExport
             // 
-            this.chartTypeGallery.Caption = "Export";
+            this.galleryExport.Caption = "Export";
             // 
             // 
             // 
-            this.chartTypeGallery.Gallery.ColumnCount = 3;
+            this.galleryExport.Gallery.ColumnCount = 3;
             galleryItemGroup1.Caption = "Export";
             galleryItem1.Caption = "Excel";
             galleryItem1.HoverImageIndex = 1;
@@ -803,108 +803,108 @@ namespace DordaTro.Plugins.Pivot.Forms {
             galleryItem7,
             galleryItem8,
             galleryItem9});
-            this.chartTypeGallery.Gallery.Groups.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItemGroup[] {
+            this.galleryExport.Gallery.Groups.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItemGroup[] {
             galleryItemGroup1});
-            this.chartTypeGallery.Gallery.HoverImages = this.smallImages;
-            this.chartTypeGallery.Gallery.Images = this.largeImages;
-            this.chartTypeGallery.Gallery.ShowItemText = true;
-            this.chartTypeGallery.Id = 3;
-            this.chartTypeGallery.Name = "galleryExport";
-            this.chartTypeGallery.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.galleryMainExport_GalleryItemClick);
+            this.galleryExport.Gallery.HoverImages = this.smallImages;
+            this.galleryExport.Gallery.Images = this.largeImages;
+            this.galleryExport.Gallery.ShowItemText = true;
+            this.galleryExport.Id = 3;
+            this.galleryExport.Name = "galleryExport";
+            this.galleryExport.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.galleryMainExport_GalleryItemClick);
             // 
-            // chartPage
+            // ribbonPageDetails
             // 
-            this.chartPage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
-            this.viewGroup,
-            this.formatGroup});
-            this.chartPage.Name = "ribbonPageDetails";
-            this.chartPage.Text = "Details";
+            this.ribbonPageDetails.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.ribbonPageGroupDetailsTools,
+            this.ribbonPageGroupDetailsExport});
+            this.ribbonPageDetails.Name = "ribbonPageDetails";
+            this.ribbonPageDetails.Text = "Details";
             // 
-            // viewGroup
+            // ribbonPageGroupDetailsTools
             // 
-            this.viewGroup.ItemLinks.Add(this.populateDetailsButton);
-            this.viewGroup.ItemLinks.Add(this.addGroupButton);
-            this.viewGroup.ItemLinks.Add(this.sortButton, true);
-            this.viewGroup.ItemLinks.Add(this.btnDetailsFormat, true);
-            this.viewGroup.ItemLinks.Add(this.exportExcelButton, true);
-            this.viewGroup.ItemLinks.Add(this.copyButton);
-            this.viewGroup.ItemLinks.Add(this.removeGroupButton);
-            this.viewGroup.Name = "ribbonPageGroupDetailsTools";
-            this.viewGroup.ShowCaptionButton = false;
-            this.viewGroup.Text = "Tools";
+            this.ribbonPageGroupDetailsTools.ItemLinks.Add(this.btnDetailsPopulateDetails);
+            this.ribbonPageGroupDetailsTools.ItemLinks.Add(this.btnDetailsReload);
+            this.ribbonPageGroupDetailsTools.ItemLinks.Add(this.btnDetailsProperties, true);
+            this.ribbonPageGroupDetailsTools.ItemLinks.Add(this.btnDetailsFormat, true);
+            this.ribbonPageGroupDetailsTools.ItemLinks.Add(this.btnDetailsPreview, true);
+            this.ribbonPageGroupDetailsTools.ItemLinks.Add(this.btnDetailsReport);
+            this.ribbonPageGroupDetailsTools.ItemLinks.Add(this.barDetailsEditInExcel);
+            this.ribbonPageGroupDetailsTools.Name = "ribbonPageGroupDetailsTools";
+            this.ribbonPageGroupDetailsTools.ShowCaptionButton = false;
+            this.ribbonPageGroupDetailsTools.Text = "Tools";
             // 
-            // populateDetailsButton
+            // btnDetailsPopulateDetails
             // 
-            this.populateDetailsButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-            this.populateDetailsButton.Caption = "Populate details";
-            this.populateDetailsButton.Description = "Populate grid with details";
-            this.populateDetailsButton.Down = true;
-            this.populateDetailsButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_16;
-            this.populateDetailsButton.Id = 56;
-            this.populateDetailsButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_32;
-            this.populateDetailsButton.Name = "btnDetailsPopulateDetails";
+            this.btnDetailsPopulateDetails.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.btnDetailsPopulateDetails.Caption = "Populate details";
+            this.btnDetailsPopulateDetails.Description = "Populate grid with details";
+            this.btnDetailsPopulateDetails.Down = true;
+            this.btnDetailsPopulateDetails.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_16;
+            this.btnDetailsPopulateDetails.Id = 56;
+            this.btnDetailsPopulateDetails.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_32;
+            this.btnDetailsPopulateDetails.Name = "btnDetailsPopulateDetails";
             toolTipTitleItem23.Text = "Populate details";
             toolTipItem23.LeftIndent = 6;
             toolTipItem23.Text = "Populate grid with details. Disable when details are not needed and pivot grid re" +
                 "sponses slow.";
             superToolTip23.Items.Add(toolTipTitleItem23);
             superToolTip23.Items.Add(toolTipItem23);
-            this.populateDetailsButton.SuperTip = superToolTip23;
-            this.populateDetailsButton.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPopulateDetailsClick);
+            this.btnDetailsPopulateDetails.SuperTip = superToolTip23;
+            this.btnDetailsPopulateDetails.DownChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPopulateDetailsClick);
             // 
-            // addGroupButton
+            // btnDetailsReload
             // 
-            this.addGroupButton.Caption = "Reload details";
-            this.addGroupButton.Description = "Reload data in details grid";
-            this.addGroupButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_reload_16;
-            this.addGroupButton.Id = 57;
-            this.addGroupButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_reload_32;
-            this.addGroupButton.Name = "btnDetailsReload";
+            this.btnDetailsReload.Caption = "Reload details";
+            this.btnDetailsReload.Description = "Reload data in details grid";
+            this.btnDetailsReload.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_reload_16;
+            this.btnDetailsReload.Id = 57;
+            this.btnDetailsReload.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.atribute_reload_32;
+            this.btnDetailsReload.Name = "btnDetailsReload";
             toolTipTitleItem24.Text = "Reload details";
             toolTipItem24.LeftIndent = 6;
             toolTipItem24.Text = "Reload data in details grid";
             superToolTip24.Items.Add(toolTipTitleItem24);
             superToolTip24.Items.Add(toolTipItem24);
-            this.addGroupButton.SuperTip = superToolTip24;
-            this.addGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RefreshGrid);
+            this.btnDetailsReload.SuperTip = superToolTip24;
+            this.btnDetailsReload.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RefreshGrid);
             // 
-            // sortButton
+            // btnDetailsProperties
             // 
-            this.sortButton.ActAsDropDown = true;
-            this.sortButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-            this.sortButton.Caption = "Properties";
-            this.sortButton.DropDownControl = this.popupDetailsGridProperties;
-            this.sortButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_16;
-            this.sortButton.Id = 9;
-            this.sortButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_32;
-            this.sortButton.Name = "btnDetailsProperties";
+            this.btnDetailsProperties.ActAsDropDown = true;
+            this.btnDetailsProperties.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.btnDetailsProperties.Caption = "Properties";
+            this.btnDetailsProperties.DropDownControl = this.popupDetailsGridProperties;
+            this.btnDetailsProperties.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_16;
+            this.btnDetailsProperties.Id = 9;
+            this.btnDetailsProperties.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.table_properties_32;
+            this.btnDetailsProperties.Name = "btnDetailsProperties";
             toolTipTitleItem25.Text = "Properties";
             toolTipItem25.LeftIndent = 6;
             toolTipItem25.Text = "View or modify details grid properties.";
             superToolTip25.Items.Add(toolTipTitleItem25);
             superToolTip25.Items.Add(toolTipItem25);
-            this.sortButton.SuperTip = superToolTip25;
+            this.btnDetailsProperties.SuperTip = superToolTip25;
             // 
             // popupDetailsGridProperties
             // 
             this.popupDetailsGridProperties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.popupDetailsGridProperties.CloseOnOuterMouseClick = false;
-            this.popupDetailsGridProperties.Controls.Add(this.detailEditor);
+            this.popupDetailsGridProperties.Controls.Add(this.propertyDetailsGridProperties);
             this.popupDetailsGridProperties.Location = new System.Drawing.Point(352, 152);
             this.popupDetailsGridProperties.Name = "popupDetailsGridProperties";
             this.popupDetailsGridProperties.Size = new System.Drawing.Size(288, 320);
             this.popupDetailsGridProperties.TabIndex = 18;
             this.popupDetailsGridProperties.Visible = false;
             // 
-            // detailEditor
+            // propertyDetailsGridProperties
             // 
-            this.detailEditor.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.detailEditor.Location = new System.Drawing.Point(0, 0);
-            this.detailEditor.Name = "propertyDetailsGridProperties";
-            this.detailEditor.SelectedObject = null;
-            this.detailEditor.SelectedObjects = new object[0];
-            this.detailEditor.Size = new System.Drawing.Size(288, 320);
-            this.detailEditor.TabIndex = 0;
+            this.propertyDetailsGridProperties.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.propertyDetailsGridProperties.Location = new System.Drawing.Point(0, 0);
+            this.propertyDetailsGridProperties.Name = "propertyDetailsGridProperties";
+            this.propertyDetailsGridProperties.SelectedObject = null;
+            this.propertyDetailsGridProperties.SelectedObjects = new object[0];
+            this.propertyDetailsGridProperties.Size = new System.Drawing.Size(288, 320);
+            this.propertyDetailsGridProperties.TabIndex = 0;
             // 
             // btnDetailsFormat
             // 
@@ -921,67 +921,67 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.btnDetailsFormat.SuperTip = superToolTip26;
             this.btnDetailsFormat.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EditFormatConditions);
             // 
-            // exportExcelButton
+            // btnDetailsPreview
             // 
-            this.exportExcelButton.Caption = "Preview";
-            this.exportExcelButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_16;
-            this.exportExcelButton.Id = 11;
-            this.exportExcelButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_32;
-            this.exportExcelButton.Name = "btnDetailsPreview";
+            this.btnDetailsPreview.Caption = "Preview";
+            this.btnDetailsPreview.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_16;
+            this.btnDetailsPreview.Id = 11;
+            this.btnDetailsPreview.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_32;
+            this.btnDetailsPreview.Name = "btnDetailsPreview";
             toolTipTitleItem27.Text = "Preview";
             toolTipItem27.LeftIndent = 6;
             toolTipItem27.Text = "Print preview or print details grid.";
             superToolTip27.Items.Add(toolTipTitleItem27);
             superToolTip27.Items.Add(toolTipItem27);
-            this.exportExcelButton.SuperTip = superToolTip27;
-            this.exportExcelButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowGridCustomization);
+            this.btnDetailsPreview.SuperTip = superToolTip27;
+            this.btnDetailsPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowGridCustomization);
             // 
-            // copyButton
+            // btnDetailsReport
             // 
-            this.copyButton.Caption = "Report";
-            this.copyButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.catalog_32;
-            this.copyButton.Id = 50;
-            this.copyButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.R));
-            this.copyButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.catalog_32;
-            this.copyButton.Name = "btnDetailsReport";
+            this.btnDetailsReport.Caption = "Report";
+            this.btnDetailsReport.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.catalog_32;
+            this.btnDetailsReport.Id = 50;
+            this.btnDetailsReport.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.R));
+            this.btnDetailsReport.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.catalog_32;
+            this.btnDetailsReport.Name = "btnDetailsReport";
             toolTipTitleItem28.Text = "Report";
             toolTipItem28.LeftIndent = 6;
             toolTipItem28.Text = "Generate report from details grid.";
             superToolTip28.Items.Add(toolTipTitleItem28);
             superToolTip28.Items.Add(toolTipItem28);
-            this.copyButton.SuperTip = superToolTip28;
-            this.copyButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowPivotReport);
+            this.btnDetailsReport.SuperTip = superToolTip28;
+            this.btnDetailsReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowPivotReport);
             // 
-            // removeGroupButton
+            // barDetailsEditInExcel
             // 
-            this.removeGroupButton.Caption = "Edit in Excel";
-            this.removeGroupButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_16;
-            this.removeGroupButton.Hint = "Edit details in Excel";
-            this.removeGroupButton.Id = 58;
-            this.removeGroupButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_32;
-            this.removeGroupButton.Name = "barDetailsEditInExcel";
+            this.barDetailsEditInExcel.Caption = "Edit in Excel";
+            this.barDetailsEditInExcel.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_16;
+            this.barDetailsEditInExcel.Hint = "Edit details in Excel";
+            this.barDetailsEditInExcel.Id = 58;
+            this.barDetailsEditInExcel.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.xls_write_32;
+            this.barDetailsEditInExcel.Name = "barDetailsEditInExcel";
             toolTipTitleItem29.Text = "Edit in Excel";
             toolTipItem29.LeftIndent = 6;
             toolTipItem29.Text = "Edit details in Excel.";
             superToolTip29.Items.Add(toolTipTitleItem29);
             superToolTip29.Items.Add(toolTipItem29);
-            this.removeGroupButton.SuperTip = superToolTip29;
-            this.removeGroupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportGridToExcel);
+            this.barDetailsEditInExcel.SuperTip = superToolTip29;
+            this.barDetailsEditInExcel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportGridToExcel);
             // 
-            // formatGroup
+            // ribbonPageGroupDetailsExport
             // 
-            this.formatGroup.ItemLinks.Add(this.layoutGallery);
-            this.formatGroup.Name = "ribbonPageGroupDetailsExport";
-            this.formatGroup.ShowCaptionButton = false;
-            this.formatGroup.Text = "Export";
+            this.ribbonPageGroupDetailsExport.ItemLinks.Add(this.galleryDetailsExport);
+            this.ribbonPageGroupDetailsExport.Name = "ribbonPageGroupDetailsExport";
+            this.ribbonPageGroupDetailsExport.ShowCaptionButton = false;
+            this.ribbonPageGroupDetailsExport.Text = "Export";
             // 
-            // layoutGallery
+            // galleryDetailsExport
             // 
-            this.layoutGallery.Caption = "Export";
+            this.galleryDetailsExport.Caption = "Export";
             // 
             // 
             // 
-            this.layoutGallery.Gallery.ColumnCount = 3;
+            this.galleryDetailsExport.Gallery.ColumnCount = 3;
             galleryItemGroup2.Caption = "Export";
             galleryItem10.Caption = "Excel";
             galleryItem10.HoverImageIndex = 1;
@@ -1083,28 +1083,28 @@ namespace DordaTro.Plugins.Pivot.Forms {
             galleryItem16,
             galleryItem17,
             galleryItem18});
-            this.layoutGallery.Gallery.Groups.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItemGroup[] {
+            this.galleryDetailsExport.Gallery.Groups.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItemGroup[] {
             galleryItemGroup2});
-            this.layoutGallery.Gallery.HoverImages = this.smallImages;
-            this.layoutGallery.Gallery.Images = this.largeImages;
-            this.layoutGallery.Gallery.ShowItemText = true;
-            this.layoutGallery.Id = 12;
-            this.layoutGallery.Name = "galleryDetailsExport";
-            this.layoutGallery.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.ExecuteGridPrintCommand);
+            this.galleryDetailsExport.Gallery.HoverImages = this.smallImages;
+            this.galleryDetailsExport.Gallery.Images = this.largeImages;
+            this.galleryDetailsExport.Gallery.ShowItemText = true;
+            this.galleryDetailsExport.Id = 12;
+            this.galleryDetailsExport.Name = "galleryDetailsExport";
+            this.galleryDetailsExport.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.ExecuteGridPrintCommand);
             // 
-            // gridPage
+            // ribbonPageChart
             // 
-            this.gridPage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.ribbonPageChart.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
             this.ribbonPageGroupChartTools,
-            this.printGroup,
-            this.optionsGroup});
-            this.gridPage.Name = "ribbonPageChart";
-            this.gridPage.Text = "Chart";
+            this.ribbonPageGroupChartExport,
+            this.ribbonPageGroupChartView});
+            this.ribbonPageChart.Name = "ribbonPageChart";
+            this.ribbonPageChart.Text = "Chart";
             // 
             // ribbonPageGroupChartTools
             // 
             this.ribbonPageGroupChartTools.ItemLinks.Add(this.btnChartWizard);
-            this.ribbonPageGroupChartTools.ItemLinks.Add(this.resetButton);
+            this.ribbonPageGroupChartTools.ItemLinks.Add(this.btnChartPreview);
             this.ribbonPageGroupChartTools.Name = "ribbonPageGroupChartTools";
             this.ribbonPageGroupChartTools.ShowCaptionButton = false;
             this.ribbonPageGroupChartTools.Text = "Tools";
@@ -1125,36 +1125,36 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.btnChartWizard.SuperTip = superToolTip39;
             this.btnChartWizard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RunChartWizard);
             // 
-            // resetButton
+            // btnChartPreview
             // 
-            this.resetButton.Caption = "Preview";
-            this.resetButton.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_16;
-            this.resetButton.Hint = "Print preview or print chart.";
-            this.resetButton.Id = 14;
-            this.resetButton.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_32;
-            this.resetButton.Name = "btnChartPreview";
+            this.btnChartPreview.Caption = "Preview";
+            this.btnChartPreview.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_16;
+            this.btnChartPreview.Hint = "Print preview or print chart.";
+            this.btnChartPreview.Id = 14;
+            this.btnChartPreview.LargeGlyph = global::DordaTro.Plugins.Pivot.PivotHostResources.preview_32;
+            this.btnChartPreview.Name = "btnChartPreview";
             toolTipTitleItem40.Text = "Preview";
             toolTipItem40.LeftIndent = 6;
             toolTipItem40.Text = "Print preview or print chart.";
             superToolTip40.Items.Add(toolTipTitleItem40);
             superToolTip40.Items.Add(toolTipItem40);
-            this.resetButton.SuperTip = superToolTip40;
-            this.resetButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ChartsPreview);
+            this.btnChartPreview.SuperTip = superToolTip40;
+            this.btnChartPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ChartsPreview);
             // 
-            // printGroup
+            // ribbonPageGroupChartExport
             // 
-            this.printGroup.ItemLinks.Add(this.styleGallery);
-            this.printGroup.Name = "ribbonPageGroupChartExport";
-            this.printGroup.ShowCaptionButton = false;
-            this.printGroup.Text = "Export";
+            this.ribbonPageGroupChartExport.ItemLinks.Add(this.galleryChartExport);
+            this.ribbonPageGroupChartExport.Name = "ribbonPageGroupChartExport";
+            this.ribbonPageGroupChartExport.ShowCaptionButton = false;
+            this.ribbonPageGroupChartExport.Text = "Export";
             // 
-            // styleGallery
+            // galleryChartExport
             // 
-            this.styleGallery.Caption = "Export";
+            this.galleryChartExport.Caption = "Export";
             // 
             // 
             // 
-            this.styleGallery.Gallery.ColumnCount = 3;
+            this.galleryChartExport.Gallery.ColumnCount = 3;
             galleryItemGroup3.Caption = "Export";
             galleryItem19.Caption = "Excel";
             galleryItem19.HoverImageIndex = 1;
@@ -1256,155 +1256,155 @@ namespace DordaTro.Plugins.Pivot.Forms {
             galleryItem25,
             galleryItem26,
             galleryItem27});
-            this.styleGallery.Gallery.Groups.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItemGroup[] {
+            this.galleryChartExport.Gallery.Groups.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItemGroup[] {
             galleryItemGroup3});
-            this.styleGallery.Gallery.HoverImages = this.smallImages;
-            this.styleGallery.Gallery.Images = this.largeImages;
-            this.styleGallery.Gallery.ShowItemText = true;
-            this.styleGallery.Id = 15;
-            this.styleGallery.Name = "galleryChartExport";
-            this.styleGallery.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.ExecuteChartPrintCommand);
+            this.galleryChartExport.Gallery.HoverImages = this.smallImages;
+            this.galleryChartExport.Gallery.Images = this.largeImages;
+            this.galleryChartExport.Gallery.ShowItemText = true;
+            this.galleryChartExport.Id = 15;
+            this.galleryChartExport.Name = "galleryChartExport";
+            this.galleryChartExport.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.ExecuteChartPrintCommand);
             // 
-            // optionsGroup
+            // ribbonPageGroupChartView
             // 
-            this.optionsGroup.ItemLinks.Add(this.showTotalsCheck);
-            this.optionsGroup.ItemLinks.Add(this.showGrandTotalsCheck);
-            this.optionsGroup.ItemLinks.Add(this.showColumnHeadersCheck, true);
-            this.optionsGroup.ItemLinks.Add(this.showRowHeadersCheck);
-            this.optionsGroup.ItemLinks.Add(this.showFilterAreaCheck);
-            this.optionsGroup.ItemLinks.Add(this.showDetailsCheck, true);
-            this.optionsGroup.ItemLinks.Add(this.showChartCheck);
-            this.optionsGroup.ItemLinks.Add(this.checkChartRowGrandTotals);
-            this.optionsGroup.Name = "ribbonPageGroupChartView";
-            this.optionsGroup.ShowCaptionButton = false;
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartDataVertical);
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartSelectionOnly);
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartColumnTotals, true);
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartColumnCustomTotals);
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartColumnGrandTotals);
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartRowTotals, true);
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartRowCustomTotals);
+            this.ribbonPageGroupChartView.ItemLinks.Add(this.checkChartRowGrandTotals);
+            this.ribbonPageGroupChartView.Name = "ribbonPageGroupChartView";
+            this.ribbonPageGroupChartView.ShowCaptionButton = false;
             toolTipTitleItem50.Text = "View";
             toolTipItem50.LeftIndent = 6;
             toolTipItem50.Text = "Chart view properties.";
             superToolTip50.Items.Add(toolTipTitleItem50);
             superToolTip50.Items.Add(toolTipItem50);
-            this.optionsGroup.SuperTip = superToolTip50;
-            this.optionsGroup.Text = "View";
+            this.ribbonPageGroupChartView.SuperTip = superToolTip50;
+            this.ribbonPageGroupChartView.Text = "View";
             // 
-            // showTotalsCheck
+            // checkChartDataVertical
             // 
-            this.showTotalsCheck.Caption = "Data vertical";
-            this.showTotalsCheck.Checked = true;
-            this.showTotalsCheck.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.column_16;
-            this.showTotalsCheck.Hint = "Whether PivotGrid columns or rows are represented by series in a chart control.";
-            this.showTotalsCheck.Id = 20;
-            this.showTotalsCheck.Name = "checkChartDataVertical";
-            this.showTotalsCheck.SmallWithTextWidth = 120;
+            this.checkChartDataVertical.Caption = "Data vertical";
+            this.checkChartDataVertical.Checked = true;
+            this.checkChartDataVertical.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.column_16;
+            this.checkChartDataVertical.Hint = "Whether PivotGrid columns or rows are represented by series in a chart control.";
+            this.checkChartDataVertical.Id = 20;
+            this.checkChartDataVertical.Name = "checkChartDataVertical";
+            this.checkChartDataVertical.SmallWithTextWidth = 120;
             toolTipTitleItem51.Text = "Data vertical";
             toolTipItem51.LeftIndent = 6;
             toolTipItem51.Text = "Whether PivotGrid columns or rows are represented by series in a chart control.";
             superToolTip51.Items.Add(toolTipTitleItem51);
             superToolTip51.Items.Add(toolTipItem51);
-            this.showTotalsCheck.SuperTip = superToolTip51;
-            this.showTotalsCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideDataByColumns);
+            this.checkChartDataVertical.SuperTip = superToolTip51;
+            this.checkChartDataVertical.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideDataByColumns);
             // 
-            // showGrandTotalsCheck
+            // checkChartSelectionOnly
             // 
-            this.showGrandTotalsCheck.Caption = "Selection only";
-            this.showGrandTotalsCheck.Checked = true;
-            this.showGrandTotalsCheck.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.field_16;
-            this.showGrandTotalsCheck.Hint = "Whether a chart control must display selected cells or all the data of the PivotG" +
+            this.checkChartSelectionOnly.Caption = "Selection only";
+            this.checkChartSelectionOnly.Checked = true;
+            this.checkChartSelectionOnly.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.field_16;
+            this.checkChartSelectionOnly.Hint = "Whether a chart control must display selected cells or all the data of the PivotG" +
                 "rid control.";
-            this.showGrandTotalsCheck.Id = 21;
-            this.showGrandTotalsCheck.Name = "checkChartSelectionOnly";
-            this.showGrandTotalsCheck.SmallWithTextWidth = 120;
+            this.checkChartSelectionOnly.Id = 21;
+            this.checkChartSelectionOnly.Name = "checkChartSelectionOnly";
+            this.checkChartSelectionOnly.SmallWithTextWidth = 120;
             toolTipTitleItem52.Text = "Selection only";
             toolTipItem52.LeftIndent = 6;
             toolTipItem52.Text = "Whether a chart control must display selected cells or all the data of the PivotG" +
                 "rid control.";
             superToolTip52.Items.Add(toolTipTitleItem52);
             superToolTip52.Items.Add(toolTipItem52);
-            this.showGrandTotalsCheck.SuperTip = superToolTip52;
-            this.showGrandTotalsCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetChartSelectionOnly);
+            this.checkChartSelectionOnly.SuperTip = superToolTip52;
+            this.checkChartSelectionOnly.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetChartSelectionOnly);
             // 
-            // showColumnHeadersCheck
+            // checkChartColumnTotals
             // 
-            this.showColumnHeadersCheck.Caption = "Columns totals";
-            this.showColumnHeadersCheck.Checked = true;
-            this.showColumnHeadersCheck.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_16;
-            this.showColumnHeadersCheck.Hint = "Whether data of column totals is displayed in a chart control.";
-            this.showColumnHeadersCheck.Id = 22;
-            this.showColumnHeadersCheck.Name = "checkChartColumnTotals";
-            this.showColumnHeadersCheck.SmallWithTextWidth = 140;
+            this.checkChartColumnTotals.Caption = "Columns totals";
+            this.checkChartColumnTotals.Checked = true;
+            this.checkChartColumnTotals.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_16;
+            this.checkChartColumnTotals.Hint = "Whether data of column totals is displayed in a chart control.";
+            this.checkChartColumnTotals.Id = 22;
+            this.checkChartColumnTotals.Name = "checkChartColumnTotals";
+            this.checkChartColumnTotals.SmallWithTextWidth = 140;
             toolTipTitleItem53.Text = "Columns totals";
             toolTipItem53.LeftIndent = 6;
             toolTipItem53.Text = "Whether data of column totals is displayed in a chart control.";
             superToolTip53.Items.Add(toolTipTitleItem53);
             superToolTip53.Items.Add(toolTipItem53);
-            this.showColumnHeadersCheck.SuperTip = superToolTip53;
-            this.showColumnHeadersCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideColumnTotals);
+            this.checkChartColumnTotals.SuperTip = superToolTip53;
+            this.checkChartColumnTotals.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideColumnTotals);
             // 
-            // showRowHeadersCheck
+            // checkChartColumnCustomTotals
             // 
-            this.showRowHeadersCheck.Caption = "Columns custom totals";
-            this.showRowHeadersCheck.Checked = true;
-            this.showRowHeadersCheck.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_config_16;
-            this.showRowHeadersCheck.Hint = "Whether data of column totals is displayed in a chart control.";
-            this.showRowHeadersCheck.Id = 23;
-            this.showRowHeadersCheck.Name = "checkChartColumnCustomTotals";
-            this.showRowHeadersCheck.SmallWithTextWidth = 140;
+            this.checkChartColumnCustomTotals.Caption = "Columns custom totals";
+            this.checkChartColumnCustomTotals.Checked = true;
+            this.checkChartColumnCustomTotals.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_config_16;
+            this.checkChartColumnCustomTotals.Hint = "Whether data of column totals is displayed in a chart control.";
+            this.checkChartColumnCustomTotals.Id = 23;
+            this.checkChartColumnCustomTotals.Name = "checkChartColumnCustomTotals";
+            this.checkChartColumnCustomTotals.SmallWithTextWidth = 140;
             toolTipTitleItem54.Text = "Columns custom totals";
             toolTipItem54.LeftIndent = 6;
             toolTipItem54.Text = "Whether data of column totals is displayed in a chart control.";
             superToolTip54.Items.Add(toolTipTitleItem54);
             superToolTip54.Items.Add(toolTipItem54);
-            this.showRowHeadersCheck.SuperTip = superToolTip54;
-            this.showRowHeadersCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideColumnCustomTotals);
+            this.checkChartColumnCustomTotals.SuperTip = superToolTip54;
+            this.checkChartColumnCustomTotals.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideColumnCustomTotals);
             // 
-            // showFilterAreaCheck
+            // checkChartColumnGrandTotals
             // 
-            this.showFilterAreaCheck.Caption = "Columns grand totals";
-            this.showFilterAreaCheck.Checked = true;
-            this.showFilterAreaCheck.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.shoppingcart_16;
-            this.showFilterAreaCheck.Hint = "Whether data of column totals is displayed in a chart control.";
-            this.showFilterAreaCheck.Id = 24;
-            this.showFilterAreaCheck.Name = "checkChartColumnGrandTotals";
-            this.showFilterAreaCheck.SmallWithTextWidth = 140;
+            this.checkChartColumnGrandTotals.Caption = "Columns grand totals";
+            this.checkChartColumnGrandTotals.Checked = true;
+            this.checkChartColumnGrandTotals.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.shoppingcart_16;
+            this.checkChartColumnGrandTotals.Hint = "Whether data of column totals is displayed in a chart control.";
+            this.checkChartColumnGrandTotals.Id = 24;
+            this.checkChartColumnGrandTotals.Name = "checkChartColumnGrandTotals";
+            this.checkChartColumnGrandTotals.SmallWithTextWidth = 140;
             toolTipTitleItem55.Text = "Columns grand totals";
             toolTipItem55.LeftIndent = 6;
             toolTipItem55.Text = "Whether data of column totals is displayed in a chart control.";
             superToolTip55.Items.Add(toolTipTitleItem55);
             superToolTip55.Items.Add(toolTipItem55);
-            this.showFilterAreaCheck.SuperTip = superToolTip55;
-            this.showFilterAreaCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideColumnGrandTotals);
+            this.checkChartColumnGrandTotals.SuperTip = superToolTip55;
+            this.checkChartColumnGrandTotals.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideColumnGrandTotals);
             // 
-            // showDetailsCheck
+            // checkChartRowTotals
             // 
-            this.showDetailsCheck.Caption = "Rows totals";
-            this.showDetailsCheck.Checked = true;
-            this.showDetailsCheck.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_16;
-            this.showDetailsCheck.Hint = "Whether data of row totals is displayed in a chart control.";
-            this.showDetailsCheck.Id = 25;
-            this.showDetailsCheck.Name = "checkChartRowTotals";
-            this.showDetailsCheck.SmallWithTextWidth = 140;
+            this.checkChartRowTotals.Caption = "Rows totals";
+            this.checkChartRowTotals.Checked = true;
+            this.checkChartRowTotals.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_16;
+            this.checkChartRowTotals.Hint = "Whether data of row totals is displayed in a chart control.";
+            this.checkChartRowTotals.Id = 25;
+            this.checkChartRowTotals.Name = "checkChartRowTotals";
+            this.checkChartRowTotals.SmallWithTextWidth = 140;
             toolTipTitleItem56.Text = "Rows totals";
             toolTipItem56.LeftIndent = 6;
             toolTipItem56.Text = "Whether data of row totals is displayed in a chart control.";
             superToolTip56.Items.Add(toolTipTitleItem56);
             superToolTip56.Items.Add(toolTipItem56);
-            this.showDetailsCheck.SuperTip = superToolTip56;
-            this.showDetailsCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideRowTotals);
+            this.checkChartRowTotals.SuperTip = superToolTip56;
+            this.checkChartRowTotals.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideRowTotals);
             // 
-            // showChartCheck
+            // checkChartRowCustomTotals
             // 
-            this.showChartCheck.Caption = "Rows custom totals";
-            this.showChartCheck.Checked = true;
-            this.showChartCheck.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_config_16;
-            this.showChartCheck.Hint = "Whether data of row custom totals should be displayed in a chart control. ";
-            this.showChartCheck.Id = 26;
-            this.showChartCheck.Name = "checkChartRowCustomTotals";
-            this.showChartCheck.SmallWithTextWidth = 140;
+            this.checkChartRowCustomTotals.Caption = "Rows custom totals";
+            this.checkChartRowCustomTotals.Checked = true;
+            this.checkChartRowCustomTotals.Glyph = global::DordaTro.Plugins.Pivot.PivotHostResources.basket_config_16;
+            this.checkChartRowCustomTotals.Hint = "Whether data of row custom totals should be displayed in a chart control. ";
+            this.checkChartRowCustomTotals.Id = 26;
+            this.checkChartRowCustomTotals.Name = "checkChartRowCustomTotals";
+            this.checkChartRowCustomTotals.SmallWithTextWidth = 140;
             toolTipTitleItem57.Text = "Rows custom totals";
             toolTipItem57.LeftIndent = 6;
             toolTipItem57.Text = "Whether data of row custom totals should be displayed in a chart control. ";
             superToolTip57.Items.Add(toolTipTitleItem57);
             superToolTip57.Items.Add(toolTipItem57);
-            this.showChartCheck.SuperTip = superToolTip57;
-            this.showChartCheck.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideRowCustomTotals);
+            this.checkChartRowCustomTotals.SuperTip = superToolTip57;
+            this.checkChartRowCustomTotals.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideRowCustomTotals);
             // 
             // checkChartRowGrandTotals
             // 
@@ -1423,122 +1423,122 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.checkChartRowGrandTotals.SuperTip = superToolTip58;
             this.checkChartRowGrandTotals.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.SetProvideRowGrandTotals);
             // 
-            // alignGroup
+            // barButtonGroupChartData
             // 
-            this.alignGroup.Caption = "Data";
-            this.alignGroup.Id = 17;
-            this.alignGroup.ItemLinks.Add(this.showTotalsCheck);
-            this.alignGroup.ItemLinks.Add(this.showGrandTotalsCheck);
-            this.alignGroup.Name = "barButtonGroupChartData";
+            this.barButtonGroupChartData.Caption = "Data";
+            this.barButtonGroupChartData.Id = 17;
+            this.barButtonGroupChartData.ItemLinks.Add(this.checkChartDataVertical);
+            this.barButtonGroupChartData.ItemLinks.Add(this.checkChartSelectionOnly);
+            this.barButtonGroupChartData.Name = "barButtonGroupChartData";
             // 
-            // sortGroup
+            // barButtonGroupChartColumn
             // 
-            this.sortGroup.Caption = "Column";
-            this.sortGroup.Id = 18;
-            this.sortGroup.ItemLinks.Add(this.showColumnHeadersCheck);
-            this.sortGroup.ItemLinks.Add(this.showRowHeadersCheck);
-            this.sortGroup.ItemLinks.Add(this.showFilterAreaCheck);
-            this.sortGroup.Name = "barButtonGroupChartColumn";
+            this.barButtonGroupChartColumn.Caption = "Column";
+            this.barButtonGroupChartColumn.Id = 18;
+            this.barButtonGroupChartColumn.ItemLinks.Add(this.checkChartColumnTotals);
+            this.barButtonGroupChartColumn.ItemLinks.Add(this.checkChartColumnCustomTotals);
+            this.barButtonGroupChartColumn.ItemLinks.Add(this.checkChartColumnGrandTotals);
+            this.barButtonGroupChartColumn.Name = "barButtonGroupChartColumn";
             // 
-            // displayGroup
+            // barButtonGroupRow
             // 
-            this.displayGroup.Caption = "Row";
-            this.displayGroup.Id = 19;
-            this.displayGroup.ItemLinks.Add(this.showDetailsCheck);
-            this.displayGroup.ItemLinks.Add(this.showChartCheck);
-            this.displayGroup.ItemLinks.Add(this.checkChartRowGrandTotals);
-            this.displayGroup.Name = "barButtonGroupRow";
+            this.barButtonGroupRow.Caption = "Row";
+            this.barButtonGroupRow.Id = 19;
+            this.barButtonGroupRow.ItemLinks.Add(this.checkChartRowTotals);
+            this.barButtonGroupRow.ItemLinks.Add(this.checkChartRowCustomTotals);
+            this.barButtonGroupRow.ItemLinks.Add(this.checkChartRowGrandTotals);
+            this.barButtonGroupRow.Name = "barButtonGroupRow";
             // 
             // dockManager
             // 
             this.dockManager.Form = this;
             this.dockManager.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
-            this.chartPanel,
-            this.fieldListPanel});
+            this.dockDetails,
+            this.dockChart});
             this.dockManager.TopZIndexControls.AddRange(new string[] {
             "DevExpress.XtraBars.BarDockControl",
             "System.Windows.Forms.StatusBar",
             "DevExpress.XtraBars.Ribbon.RibbonStatusBar",
             "DevExpress.XtraBars.Ribbon.RibbonControl"});
             // 
-            // chartPanel
+            // dockDetails
             // 
-            this.chartPanel.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(251)))));
-            this.chartPanel.Appearance.Options.UseBackColor = true;
-            this.chartPanel.Controls.Add(this.chartContainer);
-            this.chartPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-            this.chartPanel.ID = new System.Guid("3a749c0a-1b55-4976-81c2-dc70927e388f");
-            this.chartPanel.Location = new System.Drawing.Point(712, 49);
-            this.chartPanel.Name = "dockDetails";
-            this.chartPanel.Options.ShowCloseButton = false;
-            this.chartPanel.OriginalSize = new System.Drawing.Size(200, 200);
-            this.chartPanel.Size = new System.Drawing.Size(200, 474);
-            this.chartPanel.Text = "Details";
-            this.chartPanel.VisibilityChanged += new DevExpress.XtraBars.Docking.VisibilityChangedEventHandler(this.OutputPanel_VisibilityChanged);
-            this.chartPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartMouseDownHidePopups);
+            this.dockDetails.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(251)))));
+            this.dockDetails.Appearance.Options.UseBackColor = true;
+            this.dockDetails.Controls.Add(this.containerGridDetails);
+            this.dockDetails.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.dockDetails.ID = new System.Guid("3a749c0a-1b55-4976-81c2-dc70927e388f");
+            this.dockDetails.Location = new System.Drawing.Point(712, 49);
+            this.dockDetails.Name = "dockDetails";
+            this.dockDetails.Options.ShowCloseButton = false;
+            this.dockDetails.OriginalSize = new System.Drawing.Size(200, 200);
+            this.dockDetails.Size = new System.Drawing.Size(200, 474);
+            this.dockDetails.Text = "Details";
+            this.dockDetails.VisibilityChanged += new DevExpress.XtraBars.Docking.VisibilityChangedEventHandler(this.OutputPanel_VisibilityChanged);
+            this.dockDetails.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartMouseDownHidePopups);
             // 
-            // chartContainer
+            // containerGridDetails
             // 
-            this.chartContainer.Controls.Add(this.detailsSplitter);
-            this.chartContainer.Location = new System.Drawing.Point(4, 23);
-            this.chartContainer.Name = "containerGridDetails";
-            this.chartContainer.Size = new System.Drawing.Size(192, 447);
-            this.chartContainer.TabIndex = 0;
+            this.containerGridDetails.Controls.Add(this.gridDetailsSplitContainer);
+            this.containerGridDetails.Location = new System.Drawing.Point(4, 23);
+            this.containerGridDetails.Name = "containerGridDetails";
+            this.containerGridDetails.Size = new System.Drawing.Size(192, 447);
+            this.containerGridDetails.TabIndex = 0;
             // 
-            // detailsSplitter
+            // gridDetailsSplitContainer
             // 
-            this.detailsSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.detailsSplitter.Grid = this.dataGrid;
-            this.detailsSplitter.Location = new System.Drawing.Point(0, 0);
-            this.detailsSplitter.Name = "gridDetailsSplitContainer";
-            this.detailsSplitter.Panel1.Controls.Add(this.dataGrid);
-            this.detailsSplitter.Size = new System.Drawing.Size(192, 447);
-            this.detailsSplitter.TabIndex = 0;
-            this.detailsSplitter.SplitViewCreated += new System.EventHandler(this.SyncEmbeddedNavigator);
+            this.gridDetailsSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridDetailsSplitContainer.Grid = this.gridDetails;
+            this.gridDetailsSplitContainer.Location = new System.Drawing.Point(0, 0);
+            this.gridDetailsSplitContainer.Name = "gridDetailsSplitContainer";
+            this.gridDetailsSplitContainer.Panel1.Controls.Add(this.gridDetails);
+            this.gridDetailsSplitContainer.Size = new System.Drawing.Size(192, 447);
+            this.gridDetailsSplitContainer.TabIndex = 0;
+            this.gridDetailsSplitContainer.SplitViewCreated += new System.EventHandler(this.SyncEmbeddedNavigator);
             // 
-            // dataGrid
+            // gridDetails
             // 
-            this.dataGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGrid.EmbeddedNavigator.Buttons.Append.Visible = false;
-            this.dataGrid.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
-            this.dataGrid.EmbeddedNavigator.Buttons.Edit.Visible = false;
-            this.dataGrid.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
-            this.dataGrid.EmbeddedNavigator.Buttons.Remove.Visible = false;
-            this.dataGrid.Location = new System.Drawing.Point(0, 0);
-            this.dataGrid.MainView = this.dataGridView;
-            this.dataGrid.Name = "gridDetails";
-            this.dataGrid.Size = new System.Drawing.Size(192, 447);
-            this.dataGrid.TabIndex = 9;
-            this.dataGrid.UseEmbeddedNavigator = true;
-            this.dataGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.dataGridView});
-            this.dataGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseUpHidePopups);
+            this.gridDetails.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridDetails.EmbeddedNavigator.Buttons.Append.Visible = false;
+            this.gridDetails.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
+            this.gridDetails.EmbeddedNavigator.Buttons.Edit.Visible = false;
+            this.gridDetails.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
+            this.gridDetails.EmbeddedNavigator.Buttons.Remove.Visible = false;
+            this.gridDetails.Location = new System.Drawing.Point(0, 0);
+            this.gridDetails.MainView = this.viewDetails;
+            this.gridDetails.Name = "gridDetails";
+            this.gridDetails.Size = new System.Drawing.Size(192, 447);
+            this.gridDetails.TabIndex = 9;
+            this.gridDetails.UseEmbeddedNavigator = true;
+            this.gridDetails.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.viewDetails});
+            this.gridDetails.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseUpHidePopups);
             // 
-            // dataGridView
+            // viewDetails
             // 
-            this.dataGridView.GridControl = this.dataGrid;
-            this.dataGridView.Name = "viewDetails";
-            this.dataGridView.OptionsBehavior.AllowIncrementalSearch = true;
-            this.dataGridView.OptionsBehavior.Editable = false;
-            this.dataGridView.OptionsView.ColumnAutoWidth = false;
-            this.dataGridView.OptionsView.ShowAutoFilterRow = true;
-            this.dataGridView.OptionsView.ShowFooter = true;
-            this.dataGridView.CustomColumnSort += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.viewDetails_CustomColumnSort);
+            this.viewDetails.GridControl = this.gridDetails;
+            this.viewDetails.Name = "viewDetails";
+            this.viewDetails.OptionsBehavior.AllowIncrementalSearch = true;
+            this.viewDetails.OptionsBehavior.Editable = false;
+            this.viewDetails.OptionsView.ColumnAutoWidth = false;
+            this.viewDetails.OptionsView.ShowAutoFilterRow = true;
+            this.viewDetails.OptionsView.ShowFooter = true;
+            this.viewDetails.CustomColumnSort += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.viewDetails_CustomColumnSort);
             // 
-            // fieldListPanel
+            // dockChart
             // 
-            this.fieldListPanel.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(251)))));
-            this.fieldListPanel.Appearance.Options.UseBackColor = true;
-            this.fieldListPanel.Controls.Add(this.containerChart);
-            this.fieldListPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
-            this.fieldListPanel.ID = new System.Guid("08fd81bc-3628-45a8-b8d1-51cb1c5bd3a7");
-            this.fieldListPanel.Location = new System.Drawing.Point(0, 323);
-            this.fieldListPanel.Name = "dockChart";
-            this.fieldListPanel.Options.ShowCloseButton = false;
-            this.fieldListPanel.OriginalSize = new System.Drawing.Size(200, 200);
-            this.fieldListPanel.Size = new System.Drawing.Size(712, 200);
-            this.fieldListPanel.Text = "Chart";
-            this.fieldListPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartMouseMoveHidePopups);
+            this.dockChart.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(251)))));
+            this.dockChart.Appearance.Options.UseBackColor = true;
+            this.dockChart.Controls.Add(this.containerChart);
+            this.dockChart.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
+            this.dockChart.ID = new System.Guid("08fd81bc-3628-45a8-b8d1-51cb1c5bd3a7");
+            this.dockChart.Location = new System.Drawing.Point(0, 323);
+            this.dockChart.Name = "dockChart";
+            this.dockChart.Options.ShowCloseButton = false;
+            this.dockChart.OriginalSize = new System.Drawing.Size(200, 200);
+            this.dockChart.Size = new System.Drawing.Size(712, 200);
+            this.dockChart.Text = "Chart";
+            this.dockChart.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartMouseMoveHidePopups);
             // 
             // containerChart
             // 
@@ -1566,38 +1566,38 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(912, 554);
             this.Controls.Add(this.popupDetailsGridProperties);
-            this.Controls.Add(this.fieldPopup);
+            this.Controls.Add(this.popupMainGridProperties);
             this.Controls.Add(this.pivotGrid);
-            this.Controls.Add(this.fieldListPanel);
-            this.Controls.Add(this.chartPanel);
+            this.Controls.Add(this.dockChart);
+            this.Controls.Add(this.dockDetails);
             this.KeyPreview = true;
             this.Name = "PivotHost";
             this.Text = "Pivot Grid";
             this.Load += new System.EventHandler(this.HideDockPanels);
             this.Controls.SetChildIndex(this.ribbon, 0);
             this.Controls.SetChildIndex(this.ribbonStatusBar, 0);
-            this.Controls.SetChildIndex(this.chartPanel, 0);
-            this.Controls.SetChildIndex(this.fieldListPanel, 0);
+            this.Controls.SetChildIndex(this.dockDetails, 0);
+            this.Controls.SetChildIndex(this.dockChart, 0);
             this.Controls.SetChildIndex(this.pivotGrid, 0);
-            this.Controls.SetChildIndex(this.fieldPopup, 0);
+            this.Controls.SetChildIndex(this.popupMainGridProperties, 0);
             this.Controls.SetChildIndex(this.popupDetailsGridProperties, 0);
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pivotGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.smallImages)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.largeImages)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fieldPopup)).EndInit();
-            this.fieldPopup.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.contextMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMainGridProperties)).EndInit();
+            this.popupMainGridProperties.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.popupCopy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupDetailsGridProperties)).EndInit();
             this.popupDetailsGridProperties.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).EndInit();
-            this.chartPanel.ResumeLayout(false);
-            this.chartContainer.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.detailsSplitter)).EndInit();
-            this.detailsSplitter.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).EndInit();
-            this.fieldListPanel.ResumeLayout(false);
+            this.dockDetails.ResumeLayout(false);
+            this.containerGridDetails.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridDetailsSplitContainer)).EndInit();
+            this.gridDetailsSplitContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.viewDetails)).EndInit();
+            this.dockChart.ResumeLayout(false);
             this.containerChart.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(sideBySideBarSeriesLabel1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chart)).EndInit();

@@ -29,70 +29,70 @@ namespace DordaTro.Plugins.Pivot.Forms {
         private PivotGridControl pivotGrid;
         private ImageCollection smallImages;
         private ImageCollection largeImages;
-        private RibbonPageCategory pivotCategory;
-        private RibbonPage homePage;
-        private RibbonPageGroup fieldGroup;
-        private RibbonPageGroup chartGroup;
-        private BarButtonItem refreshButton;
-        private BarButtonItem saveButton;
-        private BarButtonItem loadButton;
-        private RibbonGalleryBarItem chartTypeGallery;
+        private RibbonPageCategory ribbonPageCategoryPivot;
+        private RibbonPage ribbonPagePivot;
+        private RibbonPageGroup ribbonPageGroupFile;
+        private RibbonPageGroup ribbonPageGroupMainTools;
+        private BarButtonItem btnImport;
+        private BarButtonItem btnExport;
+        private BarButtonItem btnPreview;
+        private RibbonGalleryBarItem galleryExport;
         private ChartControl chart;
-        private BarButtonItem exportButton;
+        private BarButtonItem btnMainGridWizard;
         private DockManager dockManager;
-        private DockPanel fieldListPanel;
+        private DockPanel dockChart;
         private ControlContainer containerChart;
-        private DockPanel chartPanel;
-        private ControlContainer chartContainer;
-        private PopupControlContainer fieldPopup;
-        private DordaTro.Dialogs.PropertyGridEx propertyEditor;
-        private BarButtonItem zoomInButton;
-        private BarButtonItem zoomOutButton;
-        private BarButtonItem printButton;
-        private BarButtonItem previewButton;
-        private RibbonPageGroup dataGroup;
-        private RibbonPage chartPage;
-        private RibbonPage gridPage;
-        private BarButtonItem sortButton;
+        private DockPanel dockDetails;
+        private ControlContainer containerGridDetails;
+        private PopupControlContainer popupMainGridProperties;
+        private DordaTro.Dialogs.PropertyGridEx propertyMainGridProperties;
+        private BarButtonItem btnMainGridProperties;
+        private BarButtonItem btnMainGridCustomization;
+        private BarButtonItem btnMainFormatConditions;
+        private BarButtonItem btnSaveMainTable;
+        private RibbonPageGroup ribbonPageGroupMainExport;
+        private RibbonPage ribbonPageDetails;
+        private RibbonPage ribbonPageChart;
+        private BarButtonItem btnDetailsProperties;
         private BarButtonItem btnDetailsFormat;
-        private BarButtonItem exportExcelButton;
-        private RibbonGalleryBarItem layoutGallery;
+        private BarButtonItem btnDetailsPreview;
+        private RibbonGalleryBarItem galleryDetailsExport;
         private BarButtonItem btnChartWizard;
-        private RibbonPageGroup viewGroup;
-        private RibbonPageGroup formatGroup;
+        private RibbonPageGroup ribbonPageGroupDetailsTools;
+        private RibbonPageGroup ribbonPageGroupDetailsExport;
         private RibbonPageGroup ribbonPageGroupChartTools;
-        private RibbonPageGroup printGroup;
-        private BarButtonItem resetButton;
-        private RibbonGalleryBarItem styleGallery;
+        private RibbonPageGroup ribbonPageGroupChartExport;
+        private BarButtonItem btnChartPreview;
+        private RibbonGalleryBarItem galleryChartExport;
         private PopupControlContainer popupDetailsGridProperties;
-        private DordaTro.Dialogs.PropertyGridEx detailEditor;
-        private BarButtonGroup alignGroup;
-        private BarButtonGroup sortGroup;
-        private RibbonPageGroup optionsGroup;
-        private BarCheckItem showTotalsCheck;
-        private BarCheckItem showGrandTotalsCheck;
-        private BarCheckItem showColumnHeadersCheck;
-        private BarCheckItem showRowHeadersCheck;
-        private BarCheckItem showFilterAreaCheck;
-        private BarButtonGroup displayGroup;
-        private BarCheckItem showDetailsCheck;
-        private BarCheckItem showChartCheck;
+        private DordaTro.Dialogs.PropertyGridEx propertyDetailsGridProperties;
+        private BarButtonGroup barButtonGroupChartData;
+        private BarButtonGroup barButtonGroupChartColumn;
+        private RibbonPageGroup ribbonPageGroupChartView;
+        private BarCheckItem checkChartDataVertical;
+        private BarCheckItem checkChartSelectionOnly;
+        private BarCheckItem checkChartColumnTotals;
+        private BarCheckItem checkChartColumnCustomTotals;
+        private BarCheckItem checkChartColumnGrandTotals;
+        private BarButtonGroup barButtonGroupRow;
+        private BarCheckItem checkChartRowTotals;
+        private BarCheckItem checkChartRowCustomTotals;
         private BarCheckItem checkChartRowGrandTotals;
-        private DevExpress.XtraGrid.GridControl dataGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView dataGridView;
+        private DevExpress.XtraGrid.GridControl gridDetails;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewDetails;
         private PivotGridField selectedField;
-        private BarButtonItem copyButton;
-        private BarButtonItem pasteButton;
-        private BarButtonItem deleteButton;
-        private BarButtonItem renameButton;
-        private BarButtonItem refreshDataButton;
-        private RibbonPageGroup toolsGroup;
-        private BarButtonItem helpButton;
-        private PopupMenu contextMenu;
-        private BarButtonItem populateDetailsButton;
-        private BarButtonItem addGroupButton;
-        private BarButtonItem removeGroupButton;
-        private DevExpress.XtraGrid.GridSplitContainer detailsSplitter;
+        private BarButtonItem btnDetailsReport;
+        private BarButtonItem btnFileSave;
+        private BarButtonItem btnEditCopySelection;
+        private BarButtonItem btnEditCopyAll;
+        private BarButtonItem btnEditInExcel;
+        private RibbonPageGroup ribbonPageGroupMainEdit;
+        private BarButtonItem btnEditCopySelectionWithHeaders;
+        private PopupMenu popupCopy;
+        private BarButtonItem btnDetailsPopulateDetails;
+        private BarButtonItem btnDetailsReload;
+        private BarButtonItem barDetailsEditInExcel;
+        private DevExpress.XtraGrid.GridSplitContainer gridDetailsSplitContainer;
 
         #endregion
 
@@ -107,8 +107,8 @@ namespace DordaTro.Plugins.Pivot.Forms {
         /// SQL editor's script panel) rather than hidden with no way to show them again.
         /// </summary>
         private void HideDockPanels(object sender, EventArgs e) {
-            fieldListPanel.Visibility = DockVisibility.AutoHide;
-            chartPanel.Visibility = DockVisibility.AutoHide;
+            dockChart.Visibility = DockVisibility.AutoHide;
+            dockDetails.Visibility = DockVisibility.AutoHide;
         }
 
         #endregion
@@ -318,7 +318,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             xmlDoc.Load(stream);
 
             PivotGridProperties properties = LoadPivotSettings(pivotGrid, xmlDoc);
-            populateDetailsButton.Down = properties != null && properties.PopulateDetails;
+            btnDetailsPopulateDetails.Down = properties != null && properties.PopulateDetails;
 
             // Applies the pivot bindings before the saved chart layout is loaded.
             ConfigureChart();
@@ -344,10 +344,10 @@ namespace DordaTro.Plugins.Pivot.Forms {
             ConfigureChart();
             // The details grid is bound only long enough to build its columns from DataView, then
             // detached. Its saved options are applied to those columns afterwards.
-            dataGrid.DataSource = DataView;
-            dataGrid.RefreshDataSource();
-            DordaTro.Plugins.Grid.Forms.Grid.InitializeColumns(dataGridView);
-            dataGrid.DataSource = null;
+            gridDetails.DataSource = DataView;
+            gridDetails.RefreshDataSource();
+            DordaTro.Plugins.Grid.Forms.Grid.InitializeColumns(viewDetails);
+            gridDetails.DataSource = null;
             XmlElement xmlElem = xmlDoc.SelectSingleNode("/PivotGrid/DetailsGrid") as XmlElement;
             if (xmlElem != null) {
                 TableProperties tableProperties = new TableProperties();
@@ -355,8 +355,8 @@ namespace DordaTro.Plugins.Pivot.Forms {
                 // DetailsGrid element sets it.
                 tableProperties.Compact = true;
                 XmlStorage<TableProperties>.XmlToObject(xmlElem, tableProperties);
-                tableProperties.LoadGridView(dataGridView, null);
-                tableProperties.Unpack(dataGridView);
+                tableProperties.LoadGridView(viewDetails, null);
+                tableProperties.Unpack(viewDetails);
             }
             IsSaved = true;
         }

@@ -18,7 +18,7 @@ namespace DordaTro.Plugins.Grid.Forms
             if (data == null)
                 return;
 
-            TablePathNode node = pathTree.FocusedPathNode as TablePathNode;
+            TablePathNode node = treeTables.FocusedPathNode as TablePathNode;
             if (node == null)
                 return;
 
@@ -34,7 +34,7 @@ namespace DordaTro.Plugins.Grid.Forms
             table.Load(dataTable);
 
             // initialize columns
-            node.LoadGridView(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
+            node.LoadGridView(DataGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
         }
 
         /// <summary>
@@ -54,13 +54,13 @@ namespace DordaTro.Plugins.Grid.Forms
             if (dataSet == null)
                 return;
 
-            System.Collections.Generic.List<DordaTro.Dialogs.ObjectPathNode> objects = pathTree.ListObjectNodes();
+            System.Collections.Generic.List<DordaTro.Dialogs.ObjectPathNode> objects = treeTables.ListObjectNodes();
             if (objects == null)
                 return;
 
             // Only the focused table pushes its stored settings into the grid view, since the
             // single view can show just one table at a time.
-            TablePathNode gridTable = pathTree.FocusedPathNode as TablePathNode;
+            TablePathNode gridTable = treeTables.FocusedPathNode as TablePathNode;
             foreach (DordaTro.Dialogs.ObjectPathNode node in objects)
             {
                 if (node is TablePathNode)
@@ -79,7 +79,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
                     // initialize columns
                     if (table == gridTable)
-                        table.LoadGridView(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
+                        table.LoadGridView(DataGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
                 }
             }
         }
@@ -90,11 +90,11 @@ namespace DordaTro.Plugins.Grid.Forms
         public void UpdateTableProperties()
         {
             // update table properties
-            if (pathTree.FocusedPathNode is TablePathNode)
+            if (treeTables.FocusedPathNode is TablePathNode)
             {
-                TablePathNode table = (TablePathNode)pathTree.FocusedPathNode;
+                TablePathNode table = (TablePathNode)treeTables.FocusedPathNode;
                 if (table != null)
-                    table.SaveGridView(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView, false);
+                    table.SaveGridView(DataGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView, false);
             }
         }
 
@@ -109,12 +109,12 @@ namespace DordaTro.Plugins.Grid.Forms
 
             // Only the focused table is saved here; other tables keep whatever state they last
             // stored.
-            TablePathNode node = pathTree.FocusedPathNode as TablePathNode; // save only focused table
+            TablePathNode node = treeTables.FocusedPathNode as TablePathNode; // save only focused table
             if (node == null)
                 return;
 
             // update current grid properties
-            node.SaveGridView(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView, false);
+            node.SaveGridView(DataGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView, false);
 
             TableProperties table = node.TableProperties;
             if (table == null || string.IsNullOrEmpty(table.Name))
@@ -144,11 +144,11 @@ namespace DordaTro.Plugins.Grid.Forms
             if (dataSet == null)
                 return;
 
-            System.Collections.Generic.List<DordaTro.Dialogs.ObjectPathNode> objects = pathTree.ListObjectNodes();
+            System.Collections.Generic.List<DordaTro.Dialogs.ObjectPathNode> objects = treeTables.ListObjectNodes();
             if (objects == null)
                 return;
 
-            TablePathNode gridTable = pathTree.FocusedPathNode as TablePathNode;
+            TablePathNode gridTable = treeTables.FocusedPathNode as TablePathNode;
             foreach (DordaTro.Dialogs.ObjectPathNode node in objects)
             {
                 // The focused table's current view settings are captured first, so its saved
@@ -157,7 +157,7 @@ namespace DordaTro.Plugins.Grid.Forms
                 {
                     TablePathNode table = (TablePathNode)node;
                     if (table == gridTable)
-                        table.SaveGridView(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView, false);
+                        table.SaveGridView(DataGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView, false);
                     TableProperties properties = table.TableProperties;
                     if (properties == null || string.IsNullOrEmpty(properties.Name))
                         continue;
@@ -238,7 +238,7 @@ namespace DordaTro.Plugins.Grid.Forms
                 }
 
                 // initialize all columns
-                InitializeColumns(gridView);
+                InitializeColumns(gridViewMain);
                 // Returns here so the DataSource fallback below runs only when there is no stream
                 // content.
                 return;
@@ -248,7 +248,7 @@ namespace DordaTro.Plugins.Grid.Forms
             LoadFromDataSet();
 
             // initialize columns
-            InitializeColumns(gridView);
+            InitializeColumns(gridViewMain);
         }
 
         /// <summary>
@@ -306,12 +306,12 @@ namespace DordaTro.Plugins.Grid.Forms
                     // The view settings of the table being left are saved before DataMember
                     // changes, while the grid still shows that table; doing it later would store
                     // the next table's layout under the old node.
-                    TablePathNode table = pathTree.GetDataRecordByNode(oldNode) as TablePathNode;
+                    TablePathNode table = treeTables.GetDataRecordByNode(oldNode) as TablePathNode;
                     if (table != null)
-                        table.SaveGridView(gridControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView, true);
+                        table.SaveGridView(DataGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView, true);
                 }
 
-                object focusedObject = pathTree.FocusedObject;
+                object focusedObject = treeTables.FocusedObject;
                 // Focusing a column selects its owning table and focusing a table selects that
                 // table; anything else, or a column with no table, clears DataMember so the grid
                 // shows nothing.
@@ -328,7 +328,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
                 // The field list and caption are refreshed only after DataMember is set, so they
                 // reflect the newly chosen table.
-                fieldPropertyGrid.RetrieveFields();
+                propertyGridProperties.RetrieveFields();
                 RefreshTableCaption();
             }
             finally
@@ -352,18 +352,18 @@ namespace DordaTro.Plugins.Grid.Forms
         private void RefreshTableCaption()
         {
             PropertyGridRow.SelectedObject = null;
-            leftNavGroup.Caption = "Tables";
+            groupTables.Caption = "Tables";
 
-            if (gridControl.MainView == null || !(gridControl.MainView is DevExpress.XtraGrid.Views.Grid.GridView))
+            if (DataGrid.MainView == null || !(DataGrid.MainView is DevExpress.XtraGrid.Views.Grid.GridView))
                 return;
 
             string dataMember = DataMember;
             if (!string.IsNullOrEmpty(dataMember))
             {
-                leftNavGroup.Caption = string.Format("Tables ({0})", dataMember);
+                groupTables.Caption = string.Format("Tables ({0})", dataMember);
             }
 
-            ShowColumnDetails(((DevExpress.XtraGrid.Views.Grid.GridView)gridControl.MainView).FocusedRowHandle);
+            ShowColumnDetails(((DevExpress.XtraGrid.Views.Grid.GridView)DataGrid.MainView).FocusedRowHandle);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace DordaTro.Plugins.Grid.Forms
             System.Data.DataRow viewRow = null;
 
             // get focused row
-            object viewObject = gridControl.MainView.GetRow(rowHandle);
+            object viewObject = DataGrid.MainView.GetRow(rowHandle);
             // A row handle with no row, such as a handle for no focused row, leaves the property
             // panel empty.
             if (viewObject == null)

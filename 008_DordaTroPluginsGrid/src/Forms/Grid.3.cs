@@ -37,17 +37,17 @@ namespace DordaTro.Plugins.Grid.Forms
             // the main view must be a grid with at least one column. The check uses "is" before
             // the cast, so a view of any other type disables the commands instead of throwing.
             bool enabled = DataSource != null
-                && gridControl.MainView is GridView
-                && ((GridView)gridControl.MainView).Columns.Count > 0;
+                && DataGrid.MainView is GridView
+                && ((GridView)DataGrid.MainView).Columns.Count > 0;
 
-            exportItem.Enabled = enabled;
-            reloadItem.Enabled = enabled;
-            printPreviewItem.Enabled = enabled;
-            clearSortItem.Enabled = enabled;
-            printItemA.Enabled = enabled;
-            printItemB.Enabled = enabled;
-            editInExcelItem.Enabled = enabled;
-            exportItemB.Enabled = enabled;
+            btnFormatConditions.Enabled = enabled;
+            btnGridProperties.Enabled = enabled;
+            btnPrintPreview.Enabled = enabled;
+            btnExport.Enabled = enabled;
+            btnMail.Enabled = enabled;
+            btnReportPreview.Enabled = enabled;
+            btnEditInExcel.Enabled = enabled;
+            btnShowFindPanel.Enabled = enabled;
         }
 
         #endregion
@@ -62,10 +62,10 @@ namespace DordaTro.Plugins.Grid.Forms
 
             // These are the same conditions UpdateItemStates uses, so the editor cannot be opened
             // through a direct call when the menu item is off.
-            if( gridControl.MainView == null || !(gridControl.MainView is GridView) || ((GridView)gridControl.MainView).Columns.Count <= 0 )
+            if( DataGrid.MainView == null || !(DataGrid.MainView is GridView) || ((GridView)DataGrid.MainView).Columns.Count <= 0 )
                 return;
 
-            GridView view = (GridView)gridControl.MainView;
+            GridView view = (GridView)DataGrid.MainView;
 
             using( FormatConditionsEditor frm = new FormatConditionsEditor( view ) )
             {
@@ -75,7 +75,7 @@ namespace DordaTro.Plugins.Grid.Forms
             // The edited rules are copied to the focused table node so they can be saved with that
             // table. If the focused node is not a TablePathNode, the changes stay only in the
             // view.
-            TablePathNode node = pathTree.FocusedPathNode as TablePathNode;
+            TablePathNode node = treeTables.FocusedPathNode as TablePathNode;
             if( node != null )
             {
                 PythiaFormatConditionList formatConditions = node.TableProperties.FormatConditions;
@@ -93,10 +93,10 @@ namespace DordaTro.Plugins.Grid.Forms
                 }
             }
 
-            if( gridControl.MainView != null )
-                gridControl.MainView.UpdateCurrentRow();
+            if( DataGrid.MainView != null )
+                DataGrid.MainView.UpdateCurrentRow();
 
-            gridControl.Refresh();
+            DataGrid.Refresh();
             // The grid is marked as changed even when the dialog was closed without any edits.
             IsModified = true;
         }
@@ -147,7 +147,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
             // The node is found by the DataView's table. Saved layout and rules are loaded only
             // when that table has a TablePathNode in the tree.
-            TablePathNode node = pathTree.FindObjectNode( dataView.Table ) as TablePathNode;
+            TablePathNode node = treeTables.FindObjectNode( dataView.Table ) as TablePathNode;
             if( node == null )
                 return;
 
@@ -190,19 +190,19 @@ namespace DordaTro.Plugins.Grid.Forms
         public void PrintGrid( IWin32Window owner )
         {
             // When no owner is given, this control owns the print dialog.
-            Printing.PrintControl( owner ?? this, gridControl );
+            Printing.PrintControl( owner ?? this, DataGrid );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         public void ExecutePrintCommand( PrintingSystemCommand command )
         {
-            Printing.ExecutePrintCommand( gridControl, command );
+            Printing.ExecutePrintCommand( DataGrid, command );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
         public void ExecutePrintCommand( PrintingSystemCommand command, object[] args )
         {
-            Printing.ExecutePrintCommand( gridControl, command, args );
+            Printing.ExecutePrintCommand( DataGrid, command, args );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
@@ -316,8 +316,8 @@ namespace DordaTro.Plugins.Grid.Forms
         {
             // The popup is hidden only when it is showing, so a click when it is already closed
             // does nothing.
-            if( popupContainer.Visible )
-                popupContainer.HidePopup();
+            if( popupControlGridProperties.Visible )
+                popupControlGridProperties.HidePopup();
         }
 
         #endregion
@@ -409,7 +409,7 @@ namespace DordaTro.Plugins.Grid.Forms
         [MethodImpl( MethodImplOptions.NoInlining )]
         private void OnCustomDrawNodeCell( object sender, CustomDrawNodeCellEventArgs e )
         {
-            DataTable table = pathTree.GetNodeObject( e.Node ) as DataTable;
+            DataTable table = treeTables.GetNodeObject( e.Node ) as DataTable;
             if( table == null )
                 return;
 

@@ -49,9 +49,9 @@ namespace DordaTro.Plugins.Grid.Forms
       outputFile = Utils.GetUniqueFileName (outputFile);
       
       if (isUpdating) {
-        ExcelXmlExport (gridControl, outputFile);
+        ExcelXmlExport (DataGrid, outputFile);
       } else {
-        gridControl.ExportToXlsx (outputFile);
+        DataGrid.ExportToXlsx (outputFile);
       }
 
       try {
@@ -136,15 +136,15 @@ namespace DordaTro.Plugins.Grid.Forms
       if (e.CellValue == DBNull.Value) return;
 
       if (e.CellValue is byte[]) {
-        e.RepositoryItem = blobEditButton;
+        e.RepositoryItem = repositoryItemBlobEditor;
         return;
       }
       if (e.CellValue is string) {
-        e.RepositoryItem = clearButtonEdit;
+        e.RepositoryItem = repositoryItemStringEditor;
         return;
       }
       if (e.CellValue is DateTime) {
-        e.RepositoryItem = dateEdit;
+        e.RepositoryItem = repositoryItemDateEditor;
         return;
       }
     }
@@ -192,7 +192,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
   void OnMemoButtonPressed (object sender, ButtonPressedEventArgs e)
   {
-    object currentValue = gridView.GetFocusedValue ();
+    object currentValue = gridViewMain.GetFocusedValue ();
     string currentText = (currentValue != null ? currentValue.ToString() : String.Empty);
     using (MemoEditor frm = new MemoEditor ()) {
       frm.Caption = "String value";
@@ -203,10 +203,10 @@ namespace DordaTro.Plugins.Grid.Forms
 
   void OnToggleGridSelection(object sender, ItemClickEventArgs e)
   {
-    if (gridView.IsFindPanelVisible) {
-      gridView.HideFindPanel ();
+    if (gridViewMain.IsFindPanelVisible) {
+      gridViewMain.HideFindPanel ();
     } else {
-      gridView.ShowFindPanel ();
+      gridViewMain.ShowFindPanel ();
     }
   }
 
@@ -217,7 +217,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
   private void CopyCellsWithoutHeaders(object sender, ItemClickEventArgs e)
   {
-    GridView view = gridControl.FocusedView as GridView ?? gridView;
+    GridView view = DataGrid.FocusedView as GridView ?? gridViewMain;
     bool prevEnableCopyColumnHeader = view.OptionsBehavior.CopyToClipboardWithColumnHeaders;
     try {
       view.OptionsBehavior.CopyToClipboardWithColumnHeaders = false;
@@ -236,7 +236,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
   private void CopyRowsToClipboard(object sender, ItemClickEventArgs e)
   {
-    GridView view = gridControl.FocusedView as GridView ?? gridView;
+    GridView view = DataGrid.FocusedView as GridView ?? gridViewMain;
     bool prevEnableCopyColumnHeader = view.OptionsBehavior.CopyToClipboardWithColumnHeaders;
     GridMultiSelectMode prevSelectMode = view.OptionsSelection.MultiSelectMode;
     try {
@@ -254,7 +254,7 @@ namespace DordaTro.Plugins.Grid.Forms
 
   private void CopyCellsToClipboard(object sender, ItemClickEventArgs e)
   {
-    GridView view = gridControl.FocusedView as GridView ?? gridView;
+    GridView view = DataGrid.FocusedView as GridView ?? gridViewMain;
     bool prevEnableCopyColumnHeader = view.OptionsBehavior.CopyToClipboardWithColumnHeaders;
     GridMultiSelectMode prevSelectMode = view.OptionsSelection.MultiSelectMode;
     try {

@@ -24,10 +24,10 @@ namespace DordaTro.Plugins.Grid.Forms
 			bool OldCopyHeaders;
 			// A split or detail view may have focus, so the copy acts on that view and falls back
 			// to the main view otherwise.
-			if (this.gridControl.FocusedView is GridView)
-				declContext = (GridView) this.gridControl.FocusedView;
+			if (this.DataGrid.FocusedView is GridView)
+				declContext = (GridView) this.DataGrid.FocusedView;
 			else
-				declContext = gridView;
+				declContext = gridViewMain;
 			// The headers option is changed only for this copy, and the finally block restores the
 			// user's setting even if the copy throws.
 			OldCopyHeaders = declContext.OptionsBehavior.CopyToClipboardWithColumnHeaders;
@@ -56,10 +56,10 @@ namespace DordaTro.Plugins.Grid.Forms
 			GridView declContext;
 			bool OldCopyHeaders;
 			GridMultiSelectMode OldMultiSelect;
-			if (this.gridControl.FocusedView is GridView)
-				declContext = (GridView) this.gridControl.FocusedView;
+			if (this.DataGrid.FocusedView is GridView)
+				declContext = (GridView) this.DataGrid.FocusedView;
 			else
-				declContext = gridView;
+				declContext = gridViewMain;
 			OldCopyHeaders = declContext.OptionsBehavior.CopyToClipboardWithColumnHeaders;
 			// The selection mode is forced to row selection for the copy and restored afterwards.
 			OldMultiSelect = declContext.OptionsSelection.MultiSelectMode;
@@ -85,10 +85,10 @@ namespace DordaTro.Plugins.Grid.Forms
 			GridView declContext;
 			bool OldCopyHeaders;
 			GridMultiSelectMode OldMultiSelect;
-			if ((this.gridControl.FocusedView as GridView) != null)
-				declContext = (GridView) this.gridControl.FocusedView;
+			if ((this.DataGrid.FocusedView as GridView) != null)
+				declContext = (GridView) this.DataGrid.FocusedView;
 			else
-				declContext = gridView;
+				declContext = gridViewMain;
 			OldCopyHeaders = declContext.OptionsBehavior.CopyToClipboardWithColumnHeaders;
 			OldMultiSelect = declContext.OptionsSelection.MultiSelectMode;
 			try
@@ -124,10 +124,10 @@ namespace DordaTro.Plugins.Grid.Forms
 			GridProxyStreamstream = new MemoryStream();
 			try
 			{
-				if (this.gridControl.FocusedView is GridView)
-					declContext = (GridView) this.gridControl.FocusedView;
+				if (this.DataGrid.FocusedView is GridView)
+					declContext = (GridView) this.DataGrid.FocusedView;
 				else
-					declContext = gridView;
+					declContext = gridViewMain;
 				declContext.Export(ExportTarget.Text, GridProxyStreamstream, mExportOptions);
 				Utf16String = string.Empty;
 				GridProxyStreamstream.Seek(0, SeekOrigin.Begin);
@@ -180,8 +180,8 @@ namespace DordaTro.Plugins.Grid.Forms
 				case GridHitTest.RowPreview:
 					// e.Point is in grid client coordinates, and ShowPopup expects screen
 					// coordinates.
-					Point screenPoint = this.gridControl.PointToScreen(e.Point);
-					this.contextMenu.ShowPopup(screenPoint);
+					Point screenPoint = this.DataGrid.PointToScreen(e.Point);
+					this.popupGrid.ShowPopup(screenPoint);
 					break;
 			}
 		}
@@ -203,7 +203,7 @@ namespace DordaTro.Plugins.Grid.Forms
 			if (container == null)
 				return;
 			// Keeps the second view's navigator visibility in step with the main grid.
-			container.SplitChildGrid.UseEmbeddedNavigator = this.gridControl.UseEmbeddedNavigator;
+			container.SplitChildGrid.UseEmbeddedNavigator = this.DataGrid.UseEmbeddedNavigator;
 		}
 
 		private void OnSplitViewHidden(object sender, System.EventArgs e)
@@ -216,9 +216,9 @@ namespace DordaTro.Plugins.Grid.Forms
 			if (container == null)
 				return;
 			// Only the split container of this control's own grid is removed.
-			if (container.Grid != this.gridControl)
+			if (container.Grid != this.DataGrid)
 				return;
-			this.gridControl.RemoveSplitContainer();
+			this.DataGrid.RemoveSplitContainer();
 		}
 
 
@@ -273,150 +273,150 @@ namespace DordaTro.Plugins.Grid.Forms
 		[Browsable(false)]
 		public IPrintable PrintableInterface
 		{
-			get { return this.gridControl;}
+			get { return this.DataGrid;}
 		}
 
 		public void ExportToHtml(Stream stream)
 		{
-			this.gridControl.ExportToHtml(stream);
+			this.DataGrid.ExportToHtml(stream);
 		}
 
 
 		public void ExportToHtml(string filePath)
 		{
-			this.gridControl.ExportToHtml(filePath);
+			this.DataGrid.ExportToHtml(filePath);
 		}
 
 
 		public void ExportToHtml(Stream stream, HtmlExportOptions options)
 		{
-			this.gridControl.ExportToHtml(stream, options);
+			this.DataGrid.ExportToHtml(stream, options);
 		}
 
 
 		public void ExportToHtml(string filePath, HtmlExportOptions options)
 		{
-			this.gridControl.ExportToHtml(filePath, options);
+			this.DataGrid.ExportToHtml(filePath, options);
 		}
 
 
 
 		public void ExportToMht(string filePath)
 		{
-			this.gridControl.ExportToMht(filePath);
+			this.DataGrid.ExportToMht(filePath);
 		}
 
 
 		public void ExportToMht(Stream stream, MhtExportOptions options)
 		{
-			this.gridControl.ExportToMht(stream, options);
+			this.DataGrid.ExportToMht(stream, options);
 		}
 
 
 		public void ExportToMht(string filePath, MhtExportOptions options)
 		{
-			this.gridControl.ExportToMht(filePath, options);
+			this.DataGrid.ExportToMht(filePath, options);
 		}
 
 
 
 		public void ExportToPdf(Stream stream)
 		{
-			this.gridControl.ExportToPdf(stream);
+			this.DataGrid.ExportToPdf(stream);
 		}
 
 
 		public void ExportToPdf(string filePath)
 		{
-			this.gridControl.ExportToPdf(filePath);
+			this.DataGrid.ExportToPdf(filePath);
 		}
 
 
 
 		public void ExportToRtf(Stream stream)
 		{
-			this.gridControl.ExportToRtf(stream);
+			this.DataGrid.ExportToRtf(stream);
 		}
 
 
 		public void ExportToRtf(string filePath)
 		{
-			this.gridControl.ExportToRtf(filePath);
+			this.DataGrid.ExportToRtf(filePath);
 		}
 
 
 
 		public void ExportToText(Stream stream)
 		{
-			this.gridControl.ExportToText(stream);
+			this.DataGrid.ExportToText(stream);
 		}
 
 
 		public void ExportToText(string filePath)
 		{
-			this.gridControl.ExportToText(filePath);
+			this.DataGrid.ExportToText(filePath);
 		}
 
 
 		public void ExportToText(Stream stream, TextExportOptions options)
 		{
-			this.gridControl.ExportToText(stream, options);
+			this.DataGrid.ExportToText(stream, options);
 		}
 
 
 		public void ExportToText(string filePath, TextExportOptions options)
 		{
-			this.gridControl.ExportToText(filePath, options);
+			this.DataGrid.ExportToText(filePath, options);
 		}
 
 
 
 		public void ExportToXls(Stream stream)
 		{
-			this.gridControl.ExportToXls(stream);
+			this.DataGrid.ExportToXls(stream);
 		}
 
 
 		public void ExportToXls(string filePath)
 		{
-			this.gridControl.ExportToXls(filePath);
+			this.DataGrid.ExportToXls(filePath);
 		}
 
 
 		public void ExportToXls(Stream stream, XlsExportOptions options)
 		{
-			this.gridControl.ExportToXls(stream, options);
+			this.DataGrid.ExportToXls(stream, options);
 		}
 
 
 		public void ExportToXls(string filePath, XlsExportOptions options)
 		{
-			this.gridControl.ExportToXls(filePath, options);
+			this.DataGrid.ExportToXls(filePath, options);
 		}
 
 
 
 		public void ExportToXlsx(Stream stream)
 		{
-			this.gridControl.ExportToXlsx(stream);
+			this.DataGrid.ExportToXlsx(stream);
 		}
 
 
 		public void ExportToXlsx(string filePath)
 		{
-			this.gridControl.ExportToXlsx(filePath);
+			this.DataGrid.ExportToXlsx(filePath);
 		}
 
 
 		public void ExportToXlsx(Stream stream, XlsxExportOptions options)
 		{
-			this.gridControl.ExportToXlsx(stream, options);
+			this.DataGrid.ExportToXlsx(stream, options);
 		}
 
 
 		public void ExportToXlsx(string filePath, XlsxExportOptions options)
 		{
-			this.gridControl.ExportToXlsx(filePath, options);
+			this.DataGrid.ExportToXlsx(filePath, options);
 		}
 
 

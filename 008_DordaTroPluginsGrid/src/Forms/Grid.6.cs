@@ -148,7 +148,7 @@ namespace DordaTro.Plugins.Grid.Forms
         public void ShowReport()
         {
             UpdateTableProperties();
-            ReportUtils.ShowReport(this, gridView, ListTableProperties(), ProjectFile);
+            ReportUtils.ShowReport(this, gridViewMain, ListTableProperties(), ProjectFile);
         }
 
         protected override void Dispose(bool disposing)
@@ -156,7 +156,7 @@ namespace DordaTro.Plugins.Grid.Forms
             if (disposing && (this.components != null))
             {
                 // The grid is detached from its data before the components are disposed.
-                if (gridControl != null)
+                if (DataGrid != null)
                     DataSource = null;
                 this.components.Dispose();
             }

@@ -173,23 +173,23 @@ namespace DordaTro.Plugins.Grid.Forms
                 }
             }
 
-            public void LoadGridView(GridView gridView)
+            public void LoadGridView(GridView gridViewMain)
             {
                 // Load the saved layout into the view before Unpack applies the packed state on
                 // top of it.
-                _TableProperties.LoadGridView(gridView, this.Table);
-                _TableProperties.Unpack(gridView);
+                _TableProperties.LoadGridView(gridViewMain, this.Table);
+                _TableProperties.Unpack(gridViewMain);
             }
 
-            public void SaveGridView(GridView gridView, bool pack)
+            public void SaveGridView(GridView gridViewMain, bool pack)
             {
                 // With no view there is nothing to save, and Pack is skipped too.
-                if (gridView != null)
+                if (gridViewMain != null)
                 {
-                    _TableProperties.SaveGridView(gridView, this.Table);
+                    _TableProperties.SaveGridView(gridViewMain, this.Table);
                     // Packing happens only after the current layout has been saved.
                     if (pack)
-                        _TableProperties.Pack(gridView);
+                        _TableProperties.Pack(gridViewMain);
                 }
             }
         }

@@ -16,18 +16,18 @@ namespace DordaTro.Plugins.Grid.Forms
     {
         private static readonly Font ArialUnicodeFont = new Font("Arial Unicode MS", 8.25f);
 
-        private BarButtonItem printPreviewItem;
-        private PopupMenu exportPopupMenu;
-        private BarButtonItem editInExcelItem;
+        private BarButtonItem btnPrintPreview;
+        private PopupMenu popupExport;
+        private BarButtonItem btnEditInExcel;
 
         public Grid()
         {
             highlightedTables = new List<string>();
             tablesChangedHandler = HandleTablesChanged;
             InitializeComponent();
-            pathTree.ObjectNodeType = typeof(TablePathNode);
-            gridSettings = new GridProperties(gridView);
-            fieldPropertyGrid.SelectedObject = gridSettings;
+            treeTables.ObjectNodeType = typeof(TablePathNode);
+            gridSettings = new GridProperties(gridViewMain);
+            propertyGridProperties.SelectedObject = gridSettings;
             UpdateItemStates();
         }
 
@@ -51,7 +51,7 @@ namespace DordaTro.Plugins.Grid.Forms
                 return;
             }
             ReloadTables();
-            gridControl.RefreshDataSource();
+            DataGrid.RefreshDataSource();
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace DordaTro.Plugins.Grid.Forms
         {
             GridView view = grid.MainView as GridView;
             DataTable table = CurrentTable;
-            TablePathNode node = pathTree.FocusedPathNode as TablePathNode;
+            TablePathNode node = treeTables.FocusedPathNode as TablePathNode;
             TableProperties properties = node != null ? node.TableProperties : null;
 
             List<ColumnBinding> columns = new List<ColumnBinding>();

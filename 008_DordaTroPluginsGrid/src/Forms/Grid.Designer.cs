@@ -90,167 +90,167 @@ namespace DordaTro.Plugins.Grid.Forms
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem26 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipItem toolTipItem26 = new DevExpress.Utils.ToolTipItem();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Grid));
-            this.leftSplitter = new DevExpress.XtraEditors.SplitterControl();
-            this.rightSplitter = new DevExpress.XtraEditors.SplitterControl();
-            this.gridControl = new DevExpress.XtraGrid.GridControl();
-            this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.SplitterTables = new DevExpress.XtraEditors.SplitterControl();
+            this.SplitterPropertyGrid = new DevExpress.XtraEditors.SplitterControl();
+            this.DataGrid = new DevExpress.XtraGrid.GridControl();
+            this.gridViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.mainBar = new DevExpress.XtraBars.Bar();
-            this.exportItemB = new DevExpress.XtraBars.BarButtonItem();
-            this.reloadItem = new DevExpress.XtraBars.BarButtonItem();
-            this.popupContainer = new DevExpress.XtraBars.PopupControlContainer(this.components);
-            this.fieldPropertyGrid = new DordaTro.Dialogs.PropertyGridEx();
-            this.exportItem = new DevExpress.XtraBars.BarButtonItem();
-            this.printPreviewItem = new DevExpress.XtraBars.BarButtonItem();
-            this.clearSortItem = new DevExpress.XtraBars.BarButtonItem();
-            this.exportPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
-            this.columnsItem = new DevExpress.XtraBars.BarButtonItem();
-            this.importItem = new DevExpress.XtraBars.BarButtonItem();
-            this.saveItem = new DevExpress.XtraBars.BarButtonItem();
-            this.printItem = new DevExpress.XtraBars.BarButtonItem();
-            this.pasteItem = new DevExpress.XtraBars.BarButtonItem();
-            this.copyItem = new DevExpress.XtraBars.BarButtonItem();
-            this.expandItem = new DevExpress.XtraBars.BarButtonItem();
-            this.collapseItem = new DevExpress.XtraBars.BarButtonItem();
-            this.cutItem = new DevExpress.XtraBars.BarButtonItem();
-            this.closeItem = new DevExpress.XtraBars.BarButtonItem();
-            this.printItemA = new DevExpress.XtraBars.BarButtonItem();
-            this.gridPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
-            this.helpItem = new DevExpress.XtraBars.BarButtonItem();
-            this.groupItem = new DevExpress.XtraBars.BarButtonItem();
-            this.filterItem = new DevExpress.XtraBars.BarButtonItem();
-            this.sortItem = new DevExpress.XtraBars.BarButtonItem();
-            this.previewItem = new DevExpress.XtraBars.BarButtonItem();
-            this.findItem = new DevExpress.XtraBars.BarButtonItem();
-            this.selectAllItem = new DevExpress.XtraBars.BarButtonItem();
-            this.zoomItem = new DevExpress.XtraBars.BarButtonItem();
-            this.printItemB = new DevExpress.XtraBars.BarButtonItem();
-            this.editInExcelItem = new DevExpress.XtraBars.BarButtonItem();
-            this.standaloneDock = new DevExpress.XtraBars.StandaloneBarDockControl();
+            this.btnShowFindPanel = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGridProperties = new DevExpress.XtraBars.BarButtonItem();
+            this.popupControlGridProperties = new DevExpress.XtraBars.PopupControlContainer(this.components);
+            this.propertyGridProperties = new DordaTro.Dialogs.PropertyGridEx();
+            this.btnFormatConditions = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPrintPreview = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExport = new DevExpress.XtraBars.BarButtonItem();
+            this.popupExport = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.btnExportXlsx = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportXls = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportPdf = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportText = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportCsv = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportRtf = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportHtml = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportMht = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportImage = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportDatabase = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMail = new DevExpress.XtraBars.BarButtonItem();
+            this.popupMail = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.btnMailXlsx = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMailXls = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMailPdf = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMailText = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMailCsv = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMailRtf = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMailMht = new DevExpress.XtraBars.BarButtonItem();
+            this.btnMailImage = new DevExpress.XtraBars.BarButtonItem();
+            this.btnReportPreview = new DevExpress.XtraBars.BarButtonItem();
+            this.btnEditInExcel = new DevExpress.XtraBars.BarButtonItem();
+            this.barGrid = new DevExpress.XtraBars.StandaloneBarDockControl();
             this.dockingController = new DevExpress.XtraBars.BarAndDockingController(this.components);
             this.dockTop = new DevExpress.XtraBars.BarDockControl();
             this.dockBottom = new DevExpress.XtraBars.BarDockControl();
             this.dockLeft = new DevExpress.XtraBars.BarDockControl();
             this.dockRight = new DevExpress.XtraBars.BarDockControl();
             this.toolbarImages = new DevExpress.Utils.ImageCollection(this.components);
-            this.redoItem = new DevExpress.XtraBars.BarButtonItem();
-            this.lockItem = new DevExpress.XtraBars.BarButtonItem();
-            this.unlockItem = new DevExpress.XtraBars.BarButtonItem();
-            this.refreshAllItem = new DevExpress.XtraBars.BarButtonItem();
-            this.connectItem = new DevExpress.XtraBars.BarButtonItem();
-            this.disconnectItem = new DevExpress.XtraBars.BarButtonItem();
-            this.previewStatusItem = new DevExpress.XtraBars.BarButtonItem();
-            this.popupEditor = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
-            this.blobEditButton = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.clearButtonEdit = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.dateEdit = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
-            this.treeColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.btnGridCopySelection = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGridCopySelectedRows = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGridCopySelectedCells = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGridCopySelectionWithHeaders = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGridCopySelectedRowsWithHeaders = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGridCopySelectedCellsWithHeaders = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGridCopyAll = new DevExpress.XtraBars.BarButtonItem();
+            this.repositoryItemPopupContainerGridProperties = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
+            this.repositoryItemBlobEditor = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.repositoryItemStringEditor = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.repositoryItemDateEditor = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+            this.treeTablesColumnTables = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.navImages = new DevExpress.Utils.ImageCollection(this.components);
-            this.leftNavBar = new DevExpress.XtraNavBar.NavBarControl();
-            this.leftNavGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.leftNavGroupContainer = new DevExpress.XtraNavBar.NavBarGroupControlContainer();
-            this.pathTree = new DordaTro.Dialogs.PathTree();
-            this.rightNavBar = new DevExpress.XtraNavBar.NavBarControl();
-            this.rightNavGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.rightNavGroupContainer = new DevExpress.XtraNavBar.NavBarGroupControlContainer();
+            this.NavBarLeft = new DevExpress.XtraNavBar.NavBarControl();
+            this.groupTables = new DevExpress.XtraNavBar.NavBarGroup();
+            this.groupTablesContainer = new DevExpress.XtraNavBar.NavBarGroupControlContainer();
+            this.treeTables = new DordaTro.Dialogs.PathTree();
+            this.NavBarRight = new DevExpress.XtraNavBar.NavBarControl();
+            this.groupRow = new DevExpress.XtraNavBar.NavBarGroup();
+            this.groupRowContainer = new DevExpress.XtraNavBar.NavBarGroupControlContainer();
             this.PropertyGridRow = new DordaTro.Dialogs.PropertyGridEx();
-            this.contextMenu = new DevExpress.XtraBars.PopupMenu(this.components);
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
+            this.popupGrid = new DevExpress.XtraBars.PopupMenu(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.DataGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewMain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.popupContainer)).BeginInit();
-            this.popupContainer.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.exportPopupMenu)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridPopupMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupControlGridProperties)).BeginInit();
+            this.popupControlGridProperties.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.popupExport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMail)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockingController)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.toolbarImages)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.popupEditor)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.blobEditButton)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.clearButtonEdit)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dateEdit)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dateEdit.VistaTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerGridProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemBlobEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemStringEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditor.VistaTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.navImages)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.leftNavBar)).BeginInit();
-            this.leftNavBar.SuspendLayout();
-            this.leftNavGroupContainer.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pathTree)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rightNavBar)).BeginInit();
-            this.rightNavBar.SuspendLayout();
-            this.rightNavGroupContainer.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.contextMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NavBarLeft)).BeginInit();
+            this.NavBarLeft.SuspendLayout();
+            this.groupTablesContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.treeTables)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NavBarRight)).BeginInit();
+            this.NavBarRight.SuspendLayout();
+            this.groupRowContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.popupGrid)).BeginInit();
             this.SuspendLayout();
             // 
-            // leftSplitter
+            // SplitterTables
             // 
-            this.leftSplitter.Location = new System.Drawing.Point(136, 0);
-            this.leftSplitter.Name = "SplitterTables";
-            this.leftSplitter.Size = new System.Drawing.Size(5, 307);
-            this.leftSplitter.TabIndex = 4;
-            this.leftSplitter.TabStop = false;
+            this.SplitterTables.Location = new System.Drawing.Point(136, 0);
+            this.SplitterTables.Name = "SplitterTables";
+            this.SplitterTables.Size = new System.Drawing.Size(5, 307);
+            this.SplitterTables.TabIndex = 4;
+            this.SplitterTables.TabStop = false;
             // 
-            // rightSplitter
+            // SplitterPropertyGrid
             // 
-            this.rightSplitter.Dock = System.Windows.Forms.DockStyle.Right;
-            this.rightSplitter.Location = new System.Drawing.Point(693, 0);
-            this.rightSplitter.Name = "SplitterPropertyGrid";
-            this.rightSplitter.Size = new System.Drawing.Size(5, 307);
-            this.rightSplitter.TabIndex = 7;
-            this.rightSplitter.TabStop = false;
+            this.SplitterPropertyGrid.Dock = System.Windows.Forms.DockStyle.Right;
+            this.SplitterPropertyGrid.Location = new System.Drawing.Point(693, 0);
+            this.SplitterPropertyGrid.Name = "SplitterPropertyGrid";
+            this.SplitterPropertyGrid.Size = new System.Drawing.Size(5, 307);
+            this.SplitterPropertyGrid.TabIndex = 7;
+            this.SplitterPropertyGrid.TabStop = false;
             // 
-            // gridControl
+            // DataGrid
             // 
-            this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl.EmbeddedNavigator.Buttons.Append.Visible = false;
-            this.gridControl.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
-            this.gridControl.EmbeddedNavigator.Buttons.Edit.Visible = false;
-            this.gridControl.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
-            this.gridControl.EmbeddedNavigator.Buttons.Remove.Visible = false;
-            this.gridControl.Location = new System.Drawing.Point(172, 0);
-            this.gridControl.MainView = this.gridView;
-            this.gridControl.MenuManager = this.barManager;
-            this.gridControl.Name = "DataGrid";
-            this.gridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.blobEditButton,
-            this.clearButtonEdit,
-            this.dateEdit});
-            this.gridControl.Size = new System.Drawing.Size(521, 307);
-            this.gridControl.TabIndex = 8;
-            this.gridControl.UseEmbeddedNavigator = true;
-            this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gridView});
-            this.gridControl.ViewRegistered += new DevExpress.XtraGrid.ViewOperationEventHandler(this.AttachViewEvents);
-            this.gridControl.ViewRemoved += new DevExpress.XtraGrid.ViewOperationEventHandler(this.DetachViewEvents);
-            this.gridControl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownA);
+            this.DataGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DataGrid.EmbeddedNavigator.Buttons.Append.Visible = false;
+            this.DataGrid.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
+            this.DataGrid.EmbeddedNavigator.Buttons.Edit.Visible = false;
+            this.DataGrid.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
+            this.DataGrid.EmbeddedNavigator.Buttons.Remove.Visible = false;
+            this.DataGrid.Location = new System.Drawing.Point(172, 0);
+            this.DataGrid.MainView = this.gridViewMain;
+            this.DataGrid.MenuManager = this.barManager;
+            this.DataGrid.Name = "DataGrid";
+            this.DataGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemBlobEditor,
+            this.repositoryItemStringEditor,
+            this.repositoryItemDateEditor});
+            this.DataGrid.Size = new System.Drawing.Size(521, 307);
+            this.DataGrid.TabIndex = 8;
+            this.DataGrid.UseEmbeddedNavigator = true;
+            this.DataGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewMain});
+            this.DataGrid.ViewRegistered += new DevExpress.XtraGrid.ViewOperationEventHandler(this.AttachViewEvents);
+            this.DataGrid.ViewRemoved += new DevExpress.XtraGrid.ViewOperationEventHandler(this.DetachViewEvents);
+            this.DataGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownA);
             // 
-            // gridView
+            // gridViewMain
             // 
-            this.gridView.GridControl = this.gridControl;
-            this.gridView.Name = "gridViewMain";
-            this.gridView.OptionsBehavior.AllowIncrementalSearch = true;
-            this.gridView.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.Click;
-            this.gridView.OptionsDetail.AllowExpandEmptyDetails = true;
-            this.gridView.OptionsDetail.AllowOnlyOneMasterRowExpanded = true;
-            this.gridView.OptionsDetail.AutoZoomDetail = true;
-            this.gridView.OptionsDetail.EnableDetailToolTip = true;
-            this.gridView.OptionsFilter.UseNewCustomFilterDialog = true;
-            this.gridView.OptionsPrint.PrintDetails = true;
-            this.gridView.OptionsPrint.PrintFilterInfo = true;
-            this.gridView.OptionsPrint.PrintPreview = true;
-            this.gridView.OptionsPrint.ShowPrintExportProgress = false;
-            this.gridView.OptionsSelection.MultiSelect = true;
-            this.gridView.OptionsView.ColumnAutoWidth = false;
-            this.gridView.OptionsView.ShowAutoFilterRow = true;
-            this.gridView.OptionsView.ShowChildrenInGroupPanel = true;
-            this.gridView.OptionsView.ShowFooter = true;
-            this.gridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
-            this.gridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.OnCustomRowCellEdit);
-            this.gridView.GridMenuItemClick += new DevExpress.XtraGrid.Views.Grid.GridMenuItemClickEventHandler(this.OnGridMenuItemClick);
-            this.gridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnPopupMenuShowing);
-            this.gridView.CustomColumnGroup += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.OnCustomColumnGroup);
-            this.gridView.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.OnShowingEditor);
-            this.gridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnGridFocusedRowChanged);
-            this.gridView.CustomColumnSort += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.OnCustomColumnSort);
-            this.gridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.OnCustomColumnDisplayText);
+            this.gridViewMain.GridControl = this.DataGrid;
+            this.gridViewMain.Name = "gridViewMain";
+            this.gridViewMain.OptionsBehavior.AllowIncrementalSearch = true;
+            this.gridViewMain.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.Click;
+            this.gridViewMain.OptionsDetail.AllowExpandEmptyDetails = true;
+            this.gridViewMain.OptionsDetail.AllowOnlyOneMasterRowExpanded = true;
+            this.gridViewMain.OptionsDetail.AutoZoomDetail = true;
+            this.gridViewMain.OptionsDetail.EnableDetailToolTip = true;
+            this.gridViewMain.OptionsFilter.UseNewCustomFilterDialog = true;
+            this.gridViewMain.OptionsPrint.PrintDetails = true;
+            this.gridViewMain.OptionsPrint.PrintFilterInfo = true;
+            this.gridViewMain.OptionsPrint.PrintPreview = true;
+            this.gridViewMain.OptionsPrint.ShowPrintExportProgress = false;
+            this.gridViewMain.OptionsSelection.MultiSelect = true;
+            this.gridViewMain.OptionsView.ColumnAutoWidth = false;
+            this.gridViewMain.OptionsView.ShowAutoFilterRow = true;
+            this.gridViewMain.OptionsView.ShowChildrenInGroupPanel = true;
+            this.gridViewMain.OptionsView.ShowFooter = true;
+            this.gridViewMain.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.OnRowCellCustomDraw);
+            this.gridViewMain.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.OnCustomRowCellEdit);
+            this.gridViewMain.GridMenuItemClick += new DevExpress.XtraGrid.Views.Grid.GridMenuItemClickEventHandler(this.OnGridMenuItemClick);
+            this.gridViewMain.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnPopupMenuShowing);
+            this.gridViewMain.CustomColumnGroup += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.OnCustomColumnGroup);
+            this.gridViewMain.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.OnShowingEditor);
+            this.gridViewMain.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnGridFocusedRowChanged);
+            this.gridViewMain.CustomColumnSort += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.OnCustomColumnSort);
+            this.gridViewMain.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.OnCustomColumnDisplayText);
             // 
             // barManager
             // 
@@ -261,46 +261,46 @@ namespace DordaTro.Plugins.Grid.Forms
             this.barManager.DockControls.Add(this.dockBottom);
             this.barManager.DockControls.Add(this.dockLeft);
             this.barManager.DockControls.Add(this.dockRight);
-            this.barManager.DockControls.Add(this.standaloneDock);
+            this.barManager.DockControls.Add(this.barGrid);
             this.barManager.Form = this;
             this.barManager.Images = this.toolbarImages;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.exportItem,
-            this.reloadItem,
-            this.printPreviewItem,
-            this.clearSortItem,
-            this.printItemA,
-            this.expandItem,
-            this.collapseItem,
-            this.saveItem,
-            this.printItem,
-            this.importItem,
-            this.copyItem,
-            this.pasteItem,
-            this.cutItem,
-            this.selectAllItem,
-            this.filterItem,
-            this.sortItem,
-            this.groupItem,
-            this.findItem,
-            this.previewItem,
-            this.zoomItem,
-            this.printItemB,
-            this.columnsItem,
-            this.helpItem,
-            this.closeItem,
-            this.editInExcelItem,
-            this.exportItemB,
-            this.redoItem,
-            this.lockItem,
-            this.unlockItem,
-            this.refreshAllItem,
-            this.connectItem,
-            this.disconnectItem,
-            this.previewStatusItem});
+            this.btnFormatConditions,
+            this.btnGridProperties,
+            this.btnPrintPreview,
+            this.btnExport,
+            this.btnMail,
+            this.btnExportHtml,
+            this.btnExportMht,
+            this.btnExportPdf,
+            this.btnExportText,
+            this.btnExportXls,
+            this.btnExportRtf,
+            this.btnExportCsv,
+            this.btnExportImage,
+            this.btnMailMht,
+            this.btnMailPdf,
+            this.btnMailText,
+            this.btnMailXls,
+            this.btnMailRtf,
+            this.btnMailCsv,
+            this.btnMailImage,
+            this.btnReportPreview,
+            this.btnExportXlsx,
+            this.btnMailXlsx,
+            this.btnExportDatabase,
+            this.btnEditInExcel,
+            this.btnShowFindPanel,
+            this.btnGridCopySelection,
+            this.btnGridCopySelectedRows,
+            this.btnGridCopySelectedCells,
+            this.btnGridCopySelectionWithHeaders,
+            this.btnGridCopySelectedRowsWithHeaders,
+            this.btnGridCopySelectedCellsWithHeaders,
+            this.btnGridCopyAll});
             this.barManager.MaxItemId = 39;
             this.barManager.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.popupEditor});
+            this.repositoryItemPopupContainerGridProperties});
             // 
             // mainBar
             // 
@@ -310,465 +310,465 @@ namespace DordaTro.Plugins.Grid.Forms
             this.mainBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Standalone;
             this.mainBar.FloatLocation = new System.Drawing.Point(333, 150);
             this.mainBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportItemB),
-            new DevExpress.XtraBars.LinkPersistInfo(this.reloadItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.clearSortItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.printItemA),
-            new DevExpress.XtraBars.LinkPersistInfo(this.printItemB, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.editInExcelItem)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnShowFindPanel),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridProperties),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnFormatConditions, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnPrintPreview, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExport, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMail),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnReportPreview, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnEditInExcel)});
             this.mainBar.OptionsBar.AllowQuickCustomization = false;
             this.mainBar.OptionsBar.DisableClose = true;
             this.mainBar.OptionsBar.DisableCustomization = true;
             this.mainBar.OptionsBar.DrawDragBorder = false;
             this.mainBar.OptionsBar.UseWholeRow = true;
-            this.mainBar.StandaloneBarDockControl = this.standaloneDock;
+            this.mainBar.StandaloneBarDockControl = this.barGrid;
             this.mainBar.Text = "Grid";
             // 
-            // exportItemB
+            // btnShowFindPanel
             // 
-            this.exportItemB.Caption = "Find";
-            this.exportItemB.Description = "Show find panel";
-            this.exportItemB.Glyph = GridHostResources.binoculars_16;
-            this.exportItemB.Id = 31;
-            this.exportItemB.LargeGlyph = GridHostResources.binoculars_32;
-            this.exportItemB.Name = "btnShowFindPanel";
+            this.btnShowFindPanel.Caption = "Find";
+            this.btnShowFindPanel.Description = "Show find panel";
+            this.btnShowFindPanel.Glyph = GridHostResources.binoculars_16;
+            this.btnShowFindPanel.Id = 31;
+            this.btnShowFindPanel.LargeGlyph = GridHostResources.binoculars_32;
+            this.btnShowFindPanel.Name = "btnShowFindPanel";
             toolTipTitleItem1.Text = "Find";
             toolTipItem1.LeftIndent = 6;
             toolTipItem1.Text = "Show find panel";
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
-            this.exportItemB.SuperTip = superToolTip1;
-            this.exportItemB.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleGridSelection);
+            this.btnShowFindPanel.SuperTip = superToolTip1;
+            this.btnShowFindPanel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleGridSelection);
             // 
-            // reloadItem
+            // btnGridProperties
             // 
-            this.reloadItem.ActAsDropDown = true;
-            this.reloadItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-            this.reloadItem.Caption = "Properties";
-            this.reloadItem.DropDownControl = this.popupContainer;
-            this.reloadItem.Enabled = false;
-            this.reloadItem.Id = 4;
-            this.reloadItem.ImageIndex = 6;
-            this.reloadItem.Name = "btnGridProperties";
+            this.btnGridProperties.ActAsDropDown = true;
+            this.btnGridProperties.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.btnGridProperties.Caption = "Properties";
+            this.btnGridProperties.DropDownControl = this.popupControlGridProperties;
+            this.btnGridProperties.Enabled = false;
+            this.btnGridProperties.Id = 4;
+            this.btnGridProperties.ImageIndex = 6;
+            this.btnGridProperties.Name = "btnGridProperties";
             toolTipTitleItem2.Text = "Properties";
             toolTipItem2.LeftIndent = 6;
             toolTipItem2.Text = "View or modify grid properties.";
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
-            this.reloadItem.SuperTip = superToolTip2;
+            this.btnGridProperties.SuperTip = superToolTip2;
             // 
-            // popupContainer
+            // popupControlGridProperties
             // 
-            this.popupContainer.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.popupContainer.CloseOnOuterMouseClick = false;
-            this.popupContainer.Controls.Add(this.fieldPropertyGrid);
-            this.popupContainer.Location = new System.Drawing.Point(208, 0);
-            this.popupContainer.Manager = this.barManager;
-            this.popupContainer.Name = "popupControlGridProperties";
-            this.popupContainer.Size = new System.Drawing.Size(288, 320);
-            this.popupContainer.TabIndex = 14;
-            this.popupContainer.Visible = false;
+            this.popupControlGridProperties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.popupControlGridProperties.CloseOnOuterMouseClick = false;
+            this.popupControlGridProperties.Controls.Add(this.propertyGridProperties);
+            this.popupControlGridProperties.Location = new System.Drawing.Point(208, 0);
+            this.popupControlGridProperties.Manager = this.barManager;
+            this.popupControlGridProperties.Name = "popupControlGridProperties";
+            this.popupControlGridProperties.Size = new System.Drawing.Size(288, 320);
+            this.popupControlGridProperties.TabIndex = 14;
+            this.popupControlGridProperties.Visible = false;
             // 
-            // fieldPropertyGrid
+            // propertyGridProperties
             // 
-            this.fieldPropertyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.fieldPropertyGrid.Location = new System.Drawing.Point(0, 0);
-            this.fieldPropertyGrid.Name = "propertyGridProperties";
-            this.fieldPropertyGrid.SelectedObject = null;
-            this.fieldPropertyGrid.SelectedObjects = new object[0];
-            this.fieldPropertyGrid.Size = new System.Drawing.Size(288, 320);
-            this.fieldPropertyGrid.TabIndex = 0;
-            this.fieldPropertyGrid.PropertyValueChanged += new System.EventHandler<DordaTro.Dialogs.PropertyGridEx.PropertyValueChangedEventArgs>(this.OnPropertyValueChanged);
+            this.propertyGridProperties.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.propertyGridProperties.Location = new System.Drawing.Point(0, 0);
+            this.propertyGridProperties.Name = "propertyGridProperties";
+            this.propertyGridProperties.SelectedObject = null;
+            this.propertyGridProperties.SelectedObjects = new object[0];
+            this.propertyGridProperties.Size = new System.Drawing.Size(288, 320);
+            this.propertyGridProperties.TabIndex = 0;
+            this.propertyGridProperties.PropertyValueChanged += new System.EventHandler<DordaTro.Dialogs.PropertyGridEx.PropertyValueChangedEventArgs>(this.OnPropertyValueChanged);
             // 
-            // exportItem
+            // btnFormatConditions
             // 
-            this.exportItem.Caption = "Format conditions";
-            this.exportItem.Enabled = false;
-            this.exportItem.Id = 0;
-            this.exportItem.ImageIndex = 0;
-            this.exportItem.Name = "btnFormatConditions";
+            this.btnFormatConditions.Caption = "Format conditions";
+            this.btnFormatConditions.Enabled = false;
+            this.btnFormatConditions.Id = 0;
+            this.btnFormatConditions.ImageIndex = 0;
+            this.btnFormatConditions.Name = "btnFormatConditions";
             toolTipTitleItem3.Text = "Format conditions";
             toolTipItem3.LeftIndent = 6;
             toolTipItem3.Text = "View or modify format conditions.";
             superToolTip3.Items.Add(toolTipTitleItem3);
             superToolTip3.Items.Add(toolTipItem3);
-            this.exportItem.SuperTip = superToolTip3;
-            this.exportItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFormatConditionsClick);
+            this.btnFormatConditions.SuperTip = superToolTip3;
+            this.btnFormatConditions.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFormatConditionsClick);
             // 
-            // printPreviewItem
+            // btnPrintPreview
             // 
-            this.printPreviewItem.Caption = "Preview";
-            this.printPreviewItem.Enabled = false;
-            this.printPreviewItem.Id = 5;
-            this.printPreviewItem.ImageIndex = 3;
-            this.printPreviewItem.Name = "btnPrintPreview";
+            this.btnPrintPreview.Caption = "Preview";
+            this.btnPrintPreview.Enabled = false;
+            this.btnPrintPreview.Id = 5;
+            this.btnPrintPreview.ImageIndex = 3;
+            this.btnPrintPreview.Name = "btnPrintPreview";
             toolTipTitleItem4.Text = "Print preview";
             toolTipItem4.LeftIndent = 6;
             toolTipItem4.Text = "Print preview or print grid.";
             superToolTip4.Items.Add(toolTipTitleItem4);
             superToolTip4.Items.Add(toolTipItem4);
-            this.printPreviewItem.SuperTip = superToolTip4;
-            this.printPreviewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintClick);
+            this.btnPrintPreview.SuperTip = superToolTip4;
+            this.btnPrintPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintClick);
             // 
-            // clearSortItem
+            // btnExport
             // 
-            this.clearSortItem.ActAsDropDown = true;
-            this.clearSortItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-            this.clearSortItem.Caption = "Export";
-            this.clearSortItem.DropDownControl = this.exportPopupMenu;
-            this.clearSortItem.Enabled = false;
-            this.clearSortItem.Id = 6;
-            this.clearSortItem.ImageIndex = 4;
-            this.clearSortItem.Name = "btnExport";
+            this.btnExport.ActAsDropDown = true;
+            this.btnExport.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.btnExport.Caption = "Export";
+            this.btnExport.DropDownControl = this.popupExport;
+            this.btnExport.Enabled = false;
+            this.btnExport.Id = 6;
+            this.btnExport.ImageIndex = 4;
+            this.btnExport.Name = "btnExport";
             toolTipTitleItem5.Text = "Export";
             toolTipItem5.LeftIndent = 6;
             toolTipItem5.Text = "Export grid into Excel or another format.";
             superToolTip5.Items.Add(toolTipTitleItem5);
             superToolTip5.Items.Add(toolTipItem5);
-            this.clearSortItem.SuperTip = superToolTip5;
+            this.btnExport.SuperTip = superToolTip5;
             // 
-            // exportPopupMenu
+            // popupExport
             // 
-            this.exportPopupMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.columnsItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.importItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.saveItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.printItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.pasteItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.copyItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.expandItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.collapseItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.cutItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.closeItem, true)});
-            this.exportPopupMenu.Manager = this.barManager;
-            this.exportPopupMenu.Name = "popupExport";
+            this.popupExport.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportXlsx),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportXls),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportPdf, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportText, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportCsv),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportRtf),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportHtml, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportMht),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportImage, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportDatabase, true)});
+            this.popupExport.Manager = this.barManager;
+            this.popupExport.Name = "popupExport";
             // 
-            // columnsItem
+            // btnExportXlsx
             // 
-            this.columnsItem.Caption = "Excel";
-            this.columnsItem.Id = 27;
-            this.columnsItem.ImageIndex = 4;
-            this.columnsItem.Name = "btnExportXlsx";
+            this.btnExportXlsx.Caption = "Excel";
+            this.btnExportXlsx.Id = 27;
+            this.btnExportXlsx.ImageIndex = 4;
+            this.btnExportXlsx.Name = "btnExportXlsx";
             toolTipTitleItem6.Text = "Export to Excel";
             toolTipItem6.LeftIndent = 6;
             toolTipItem6.Text = "Export grid into Excel 2007 or later file.";
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
-            this.columnsItem.SuperTip = superToolTip6;
-            this.columnsItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand34Click);
+            this.btnExportXlsx.SuperTip = superToolTip6;
+            this.btnExportXlsx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand34Click);
             // 
-            // importItem
+            // btnExportXls
             // 
-            this.importItem.Caption = "Excel (old)";
-            this.importItem.Id = 13;
-            this.importItem.ImageIndex = 4;
-            this.importItem.Name = "btnExportXls";
+            this.btnExportXls.Caption = "Excel (old)";
+            this.btnExportXls.Id = 13;
+            this.btnExportXls.ImageIndex = 4;
+            this.btnExportXls.Name = "btnExportXls";
             toolTipTitleItem7.Text = "Export to Excel (old)";
             toolTipItem7.LeftIndent = 6;
             toolTipItem7.Text = "Export grid to Excel 2000 - 2003 file.";
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
-            this.importItem.SuperTip = superToolTip7;
-            this.importItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand33Click);
+            this.btnExportXls.SuperTip = superToolTip7;
+            this.btnExportXls.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand33Click);
             // 
-            // saveItem
+            // btnExportPdf
             // 
-            this.saveItem.Caption = "PDF";
-            this.saveItem.Id = 11;
-            this.saveItem.ImageIndex = 4;
-            this.saveItem.Name = "btnExportPdf";
+            this.btnExportPdf.Caption = "PDF";
+            this.btnExportPdf.Id = 11;
+            this.btnExportPdf.ImageIndex = 4;
+            this.btnExportPdf.Name = "btnExportPdf";
             toolTipTitleItem8.Text = "Export to PDF";
             toolTipItem8.LeftIndent = 6;
             toolTipItem8.Text = "Export grid to PDF file.";
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
-            this.saveItem.SuperTip = superToolTip8;
-            this.saveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand29Click);
+            this.btnExportPdf.SuperTip = superToolTip8;
+            this.btnExportPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand29Click);
             // 
-            // printItem
+            // btnExportText
             // 
-            this.printItem.Caption = "Text";
-            this.printItem.Id = 12;
-            this.printItem.ImageIndex = 4;
-            this.printItem.Name = "btnExportText";
+            this.btnExportText.Caption = "Text";
+            this.btnExportText.Id = 12;
+            this.btnExportText.ImageIndex = 4;
+            this.btnExportText.Name = "btnExportText";
             toolTipTitleItem9.Text = "Export to text";
             toolTipItem9.LeftIndent = 6;
             toolTipItem9.Text = "Export grid to text file.";
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
-            this.printItem.SuperTip = superToolTip9;
-            this.printItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand36Click);
+            this.btnExportText.SuperTip = superToolTip9;
+            this.btnExportText.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand36Click);
             // 
-            // pasteItem
+            // btnExportCsv
             // 
-            this.pasteItem.Caption = "CSV";
-            this.pasteItem.Id = 15;
-            this.pasteItem.ImageIndex = 4;
-            this.pasteItem.Name = "btnExportCsv";
+            this.btnExportCsv.Caption = "CSV";
+            this.btnExportCsv.Id = 15;
+            this.btnExportCsv.ImageIndex = 4;
+            this.btnExportCsv.Name = "btnExportCsv";
             toolTipTitleItem10.Text = "Export to CSV";
             toolTipItem10.LeftIndent = 6;
             toolTipItem10.Text = "Export grid to CSV file.";
             superToolTip10.Items.Add(toolTipTitleItem10);
             superToolTip10.Items.Add(toolTipItem10);
-            this.pasteItem.SuperTip = superToolTip10;
-            this.pasteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand35Click);
+            this.btnExportCsv.SuperTip = superToolTip10;
+            this.btnExportCsv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand35Click);
             // 
-            // copyItem
+            // btnExportRtf
             // 
-            this.copyItem.Caption = "RTF (Word)";
-            this.copyItem.Id = 14;
-            this.copyItem.ImageIndex = 4;
-            this.copyItem.Name = "btnExportRtf";
+            this.btnExportRtf.Caption = "RTF (Word)";
+            this.btnExportRtf.Id = 14;
+            this.btnExportRtf.ImageIndex = 4;
+            this.btnExportRtf.Name = "btnExportRtf";
             toolTipTitleItem11.Text = "Export to RTF";
             toolTipItem11.LeftIndent = 6;
             toolTipItem11.Text = "Export grid to RTF (Word) file.";
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
-            this.copyItem.SuperTip = superToolTip11;
-            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand32Click);
+            this.btnExportRtf.SuperTip = superToolTip11;
+            this.btnExportRtf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand32Click);
             // 
-            // expandItem
+            // btnExportHtml
             // 
-            this.expandItem.Caption = "HTML";
-            this.expandItem.Id = 9;
-            this.expandItem.ImageIndex = 4;
-            this.expandItem.Name = "btnExportHtml";
+            this.btnExportHtml.Caption = "HTML";
+            this.btnExportHtml.Id = 9;
+            this.btnExportHtml.ImageIndex = 4;
+            this.btnExportHtml.Name = "btnExportHtml";
             toolTipTitleItem12.Text = "Export to HTML";
             toolTipItem12.LeftIndent = 6;
             toolTipItem12.Text = "Export grid into HTML file.";
             superToolTip12.Items.Add(toolTipTitleItem12);
             superToolTip12.Items.Add(toolTipItem12);
-            this.expandItem.SuperTip = superToolTip12;
-            this.expandItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand30Click);
+            this.btnExportHtml.SuperTip = superToolTip12;
+            this.btnExportHtml.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand30Click);
             // 
-            // collapseItem
+            // btnExportMht
             // 
-            this.collapseItem.Caption = "MHT";
-            this.collapseItem.Id = 10;
-            this.collapseItem.ImageIndex = 4;
-            this.collapseItem.Name = "btnExportMht";
+            this.btnExportMht.Caption = "MHT";
+            this.btnExportMht.Id = 10;
+            this.btnExportMht.ImageIndex = 4;
+            this.btnExportMht.Name = "btnExportMht";
             toolTipTitleItem13.Text = "Export to MHT";
             toolTipItem13.LeftIndent = 6;
             toolTipItem13.Text = "Export grid to MHT file.";
             superToolTip13.Items.Add(toolTipTitleItem13);
             superToolTip13.Items.Add(toolTipItem13);
-            this.collapseItem.SuperTip = superToolTip13;
-            this.collapseItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand31Click);
+            this.btnExportMht.SuperTip = superToolTip13;
+            this.btnExportMht.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand31Click);
             // 
-            // cutItem
+            // btnExportImage
             // 
-            this.cutItem.Caption = "Image";
-            this.cutItem.Id = 16;
-            this.cutItem.ImageIndex = 4;
-            this.cutItem.Name = "btnExportImage";
+            this.btnExportImage.Caption = "Image";
+            this.btnExportImage.Id = 16;
+            this.btnExportImage.ImageIndex = 4;
+            this.btnExportImage.Name = "btnExportImage";
             toolTipTitleItem14.Text = "Export to image";
             toolTipItem14.LeftIndent = 6;
             toolTipItem14.Text = "Export grid to image file.";
             superToolTip14.Items.Add(toolTipTitleItem14);
             superToolTip14.Items.Add(toolTipItem14);
-            this.cutItem.SuperTip = superToolTip14;
-            this.cutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand37Click);
+            this.btnExportImage.SuperTip = superToolTip14;
+            this.btnExportImage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand37Click);
             // 
-            // closeItem
+            // btnExportDatabase
             // 
-            this.closeItem.Caption = "Export to Database";
-            this.closeItem.Id = 29;
-            this.closeItem.ImageIndex = 4;
-            this.closeItem.Name = "btnExportDatabase";
+            this.btnExportDatabase.Caption = "Export to Database";
+            this.btnExportDatabase.Id = 29;
+            this.btnExportDatabase.ImageIndex = 4;
+            this.btnExportDatabase.Name = "btnExportDatabase";
             toolTipTitleItem15.Text = "Export to Database";
             toolTipItem15.LeftIndent = 6;
             toolTipItem15.Text = "Save current dataset into external database.";
             superToolTip15.Items.Add(toolTipTitleItem15);
             superToolTip15.Items.Add(toolTipItem15);
-            this.closeItem.SuperTip = superToolTip15;
-            this.closeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportDataSetClick);
+            this.btnExportDatabase.SuperTip = superToolTip15;
+            this.btnExportDatabase.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportDataSetClick);
             // 
-            // printItemA
+            // btnMail
             // 
-            this.printItemA.ActAsDropDown = true;
-            this.printItemA.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-            this.printItemA.Caption = "Mail";
-            this.printItemA.DropDownControl = this.gridPopupMenu;
-            this.printItemA.Enabled = false;
-            this.printItemA.Id = 8;
-            this.printItemA.ImageIndex = 5;
-            this.printItemA.Name = "btnMail";
+            this.btnMail.ActAsDropDown = true;
+            this.btnMail.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.btnMail.Caption = "Mail";
+            this.btnMail.DropDownControl = this.popupMail;
+            this.btnMail.Enabled = false;
+            this.btnMail.Id = 8;
+            this.btnMail.ImageIndex = 5;
+            this.btnMail.Name = "btnMail";
             toolTipTitleItem16.Text = "Mail";
             toolTipItem16.LeftIndent = 6;
             toolTipItem16.Text = "Export grid to Excel or another format and email it.";
             superToolTip16.Items.Add(toolTipTitleItem16);
             superToolTip16.Items.Add(toolTipItem16);
-            this.printItemA.SuperTip = superToolTip16;
-            this.printItemA.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnMail.SuperTip = superToolTip16;
+            this.btnMail.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
-            // gridPopupMenu
+            // popupMail
             // 
-            this.gridPopupMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.helpItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.groupItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.filterItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.sortItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.previewItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.findItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.selectAllItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.zoomItem, true)});
-            this.gridPopupMenu.Manager = this.barManager;
-            this.gridPopupMenu.Name = "popupMail";
+            this.popupMail.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailXlsx),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailXls),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailPdf, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailText, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailCsv),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailRtf),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailMht, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnMailImage, true)});
+            this.popupMail.Manager = this.barManager;
+            this.popupMail.Name = "popupMail";
             // 
-            // helpItem
+            // btnMailXlsx
             // 
-            this.helpItem.Caption = "Excel";
-            this.helpItem.Id = 28;
-            this.helpItem.ImageIndex = 5;
-            this.helpItem.Name = "btnMailXlsx";
+            this.btnMailXlsx.Caption = "Excel";
+            this.btnMailXlsx.Id = 28;
+            this.btnMailXlsx.ImageIndex = 5;
+            this.btnMailXlsx.Name = "btnMailXlsx";
             toolTipTitleItem17.Text = "Mail Excel";
             toolTipItem17.LeftIndent = 6;
             toolTipItem17.Text = "Mail grid in Excel 2007 or later format.";
             superToolTip17.Items.Add(toolTipTitleItem17);
             superToolTip17.Items.Add(toolTipItem17);
-            this.helpItem.SuperTip = superToolTip17;
-            this.helpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand43Click);
+            this.btnMailXlsx.SuperTip = superToolTip17;
+            this.btnMailXlsx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand43Click);
             // 
-            // groupItem
+            // btnMailXls
             // 
-            this.groupItem.Caption = "Excel (old)";
-            this.groupItem.Id = 21;
-            this.groupItem.ImageIndex = 5;
-            this.groupItem.Name = "btnMailXls";
+            this.btnMailXls.Caption = "Excel (old)";
+            this.btnMailXls.Id = 21;
+            this.btnMailXls.ImageIndex = 5;
+            this.btnMailXls.Name = "btnMailXls";
             toolTipTitleItem18.Text = "Mail Excel (old)";
             toolTipItem18.LeftIndent = 6;
             toolTipItem18.Text = "Mail grid in Excel 2000 - 2003 format.";
             superToolTip18.Items.Add(toolTipTitleItem18);
             superToolTip18.Items.Add(toolTipItem18);
-            this.groupItem.SuperTip = superToolTip18;
-            this.groupItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand42Click);
+            this.btnMailXls.SuperTip = superToolTip18;
+            this.btnMailXls.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand42Click);
             // 
-            // filterItem
+            // btnMailPdf
             // 
-            this.filterItem.Caption = "PDF";
-            this.filterItem.Id = 19;
-            this.filterItem.ImageIndex = 5;
-            this.filterItem.Name = "btnMailPdf";
+            this.btnMailPdf.Caption = "PDF";
+            this.btnMailPdf.Id = 19;
+            this.btnMailPdf.ImageIndex = 5;
+            this.btnMailPdf.Name = "btnMailPdf";
             toolTipTitleItem19.Text = "Mail PDF";
             toolTipItem19.LeftIndent = 6;
             toolTipItem19.Text = "Mail grid in PDF format.";
             superToolTip19.Items.Add(toolTipTitleItem19);
             superToolTip19.Items.Add(toolTipItem19);
-            this.filterItem.SuperTip = superToolTip19;
-            this.filterItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand39Click);
+            this.btnMailPdf.SuperTip = superToolTip19;
+            this.btnMailPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand39Click);
             // 
-            // sortItem
+            // btnMailText
             // 
-            this.sortItem.Caption = "Text";
-            this.sortItem.Id = 20;
-            this.sortItem.ImageIndex = 5;
-            this.sortItem.Name = "btnMailText";
+            this.btnMailText.Caption = "Text";
+            this.btnMailText.Id = 20;
+            this.btnMailText.ImageIndex = 5;
+            this.btnMailText.Name = "btnMailText";
             toolTipTitleItem20.Text = "Mail text";
             toolTipItem20.LeftIndent = 6;
             toolTipItem20.Text = "Mail grid in text format.";
             superToolTip20.Items.Add(toolTipTitleItem20);
             superToolTip20.Items.Add(toolTipItem20);
-            this.sortItem.SuperTip = superToolTip20;
-            this.sortItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand45Click);
+            this.btnMailText.SuperTip = superToolTip20;
+            this.btnMailText.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand45Click);
             // 
-            // previewItem
+            // btnMailCsv
             // 
-            this.previewItem.Caption = "CSV";
-            this.previewItem.Id = 23;
-            this.previewItem.ImageIndex = 5;
-            this.previewItem.Name = "btnMailCsv";
+            this.btnMailCsv.Caption = "CSV";
+            this.btnMailCsv.Id = 23;
+            this.btnMailCsv.ImageIndex = 5;
+            this.btnMailCsv.Name = "btnMailCsv";
             toolTipTitleItem21.Text = "Mail CSV";
             toolTipItem21.LeftIndent = 6;
             toolTipItem21.Text = "Mail grid in CSV format.";
             superToolTip21.Items.Add(toolTipTitleItem21);
             superToolTip21.Items.Add(toolTipItem21);
-            this.previewItem.SuperTip = superToolTip21;
-            this.previewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand44Click);
+            this.btnMailCsv.SuperTip = superToolTip21;
+            this.btnMailCsv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand44Click);
             // 
-            // findItem
+            // btnMailRtf
             // 
-            this.findItem.Caption = "RTF (Word)";
-            this.findItem.Id = 22;
-            this.findItem.ImageIndex = 5;
-            this.findItem.Name = "btnMailRtf";
+            this.btnMailRtf.Caption = "RTF (Word)";
+            this.btnMailRtf.Id = 22;
+            this.btnMailRtf.ImageIndex = 5;
+            this.btnMailRtf.Name = "btnMailRtf";
             toolTipTitleItem22.Text = "Mail RTF";
             toolTipItem22.LeftIndent = 6;
             toolTipItem22.Text = "Mail grid in RTF format.";
             superToolTip22.Items.Add(toolTipTitleItem22);
             superToolTip22.Items.Add(toolTipItem22);
-            this.findItem.SuperTip = superToolTip22;
-            this.findItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand41Click);
+            this.btnMailRtf.SuperTip = superToolTip22;
+            this.btnMailRtf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand41Click);
             // 
-            // selectAllItem
+            // btnMailMht
             // 
-            this.selectAllItem.Caption = "MHT";
-            this.selectAllItem.Id = 18;
-            this.selectAllItem.ImageIndex = 5;
-            this.selectAllItem.Name = "btnMailMht";
+            this.btnMailMht.Caption = "MHT";
+            this.btnMailMht.Id = 18;
+            this.btnMailMht.ImageIndex = 5;
+            this.btnMailMht.Name = "btnMailMht";
             toolTipTitleItem23.Text = "Mail as MTH";
             toolTipItem23.LeftIndent = 6;
             toolTipItem23.Text = "Mail grid in MHT format.";
             superToolTip23.Items.Add(toolTipTitleItem23);
             superToolTip23.Items.Add(toolTipItem23);
-            this.selectAllItem.SuperTip = superToolTip23;
-            this.selectAllItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand40Click);
+            this.btnMailMht.SuperTip = superToolTip23;
+            this.btnMailMht.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand40Click);
             // 
-            // zoomItem
+            // btnMailImage
             // 
-            this.zoomItem.Caption = "Image";
-            this.zoomItem.Id = 24;
-            this.zoomItem.ImageIndex = 5;
-            this.zoomItem.Name = "btnMailImage";
+            this.btnMailImage.Caption = "Image";
+            this.btnMailImage.Id = 24;
+            this.btnMailImage.ImageIndex = 5;
+            this.btnMailImage.Name = "btnMailImage";
             toolTipTitleItem24.Text = "Mail image";
             toolTipItem24.LeftIndent = 6;
             toolTipItem24.Text = "Mail grid in image format.";
             superToolTip24.Items.Add(toolTipTitleItem24);
             superToolTip24.Items.Add(toolTipItem24);
-            this.zoomItem.SuperTip = superToolTip24;
-            this.zoomItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand46Click);
+            this.btnMailImage.SuperTip = superToolTip24;
+            this.btnMailImage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand46Click);
             // 
-            // printItemB
+            // btnReportPreview
             // 
-            this.printItemB.Caption = "Report";
-            this.printItemB.Id = 26;
-            this.printItemB.ImageIndex = 8;
-            this.printItemB.Name = "btnReportPreview";
+            this.btnReportPreview.Caption = "Report";
+            this.btnReportPreview.Id = 26;
+            this.btnReportPreview.ImageIndex = 8;
+            this.btnReportPreview.Name = "btnReportPreview";
             toolTipTitleItem25.Text = "Report";
             toolTipItem25.LeftIndent = 6;
             toolTipItem25.Text = "Generate report from grid.";
             superToolTip25.Items.Add(toolTipTitleItem25);
             superToolTip25.Items.Add(toolTipItem25);
-            this.printItemB.SuperTip = superToolTip25;
-            this.printItemB.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnShowReportClick);
+            this.btnReportPreview.SuperTip = superToolTip25;
+            this.btnReportPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnShowReportClick);
             // 
-            // editInExcelItem
+            // btnEditInExcel
             // 
-            this.editInExcelItem.Caption = "Edit in Excel";
-            this.editInExcelItem.Description = "Process currentl table in Excel";
-            this.editInExcelItem.Glyph = GridHostResources.xls_write_16;
-            this.editInExcelItem.Id = 30;
-            this.editInExcelItem.LargeGlyph = GridHostResources.xls_write_32;
-            this.editInExcelItem.Name = "btnEditInExcel";
+            this.btnEditInExcel.Caption = "Edit in Excel";
+            this.btnEditInExcel.Description = "Process currentl table in Excel";
+            this.btnEditInExcel.Glyph = GridHostResources.xls_write_16;
+            this.btnEditInExcel.Id = 30;
+            this.btnEditInExcel.LargeGlyph = GridHostResources.xls_write_32;
+            this.btnEditInExcel.Name = "btnEditInExcel";
             toolTipTitleItem26.Text = "Edit in Excel";
             toolTipItem26.LeftIndent = 6;
             toolTipItem26.Text = "Process current table in Excel.";
             superToolTip26.Items.Add(toolTipTitleItem26);
             superToolTip26.Items.Add(toolTipItem26);
-            this.editInExcelItem.SuperTip = superToolTip26;
-            this.editInExcelItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToExcel);
+            this.btnEditInExcel.SuperTip = superToolTip26;
+            this.btnEditInExcel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToExcel);
             // 
-            // standaloneDock
+            // barGrid
             // 
-            this.standaloneDock.AutoSize = true;
-            this.standaloneDock.CausesValidation = false;
-            this.standaloneDock.Dock = System.Windows.Forms.DockStyle.Left;
-            this.standaloneDock.IsVertical = true;
-            this.standaloneDock.Location = new System.Drawing.Point(141, 0);
-            this.standaloneDock.Name = "barGrid";
-            this.standaloneDock.Size = new System.Drawing.Size(31, 307);
-            this.standaloneDock.Text = "barGrid";
+            this.barGrid.AutoSize = true;
+            this.barGrid.CausesValidation = false;
+            this.barGrid.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barGrid.IsVertical = true;
+            this.barGrid.Location = new System.Drawing.Point(141, 0);
+            this.barGrid.Name = "barGrid";
+            this.barGrid.Size = new System.Drawing.Size(31, 307);
+            this.barGrid.Text = "barGrid";
             // 
             // dockingController
             // 
@@ -811,215 +811,215 @@ namespace DordaTro.Plugins.Grid.Forms
             this.toolbarImages.Images.SetKeyName(11, "field_write_16.png");
             this.toolbarImages.Images.SetKeyName(12, "table_write_16.png");
             // 
-            // redoItem
+            // btnGridCopySelection
             // 
-            this.redoItem.Caption = "Copy selection";
-            this.redoItem.Id = 32;
-            this.redoItem.ImageIndex = 9;
-            this.redoItem.Name = "btnGridCopySelection";
-            this.redoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyCellsWithoutHeaders);
+            this.btnGridCopySelection.Caption = "Copy selection";
+            this.btnGridCopySelection.Id = 32;
+            this.btnGridCopySelection.ImageIndex = 9;
+            this.btnGridCopySelection.Name = "btnGridCopySelection";
+            this.btnGridCopySelection.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyCellsWithoutHeaders);
             // 
-            // lockItem
+            // btnGridCopySelectedRows
             // 
-            this.lockItem.Caption = "Copy selected row(s)";
-            this.lockItem.Id = 33;
-            this.lockItem.ImageIndex = 10;
-            this.lockItem.Name = "btnGridCopySelectedRows";
-            this.lockItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyRowsToClipboard);
+            this.btnGridCopySelectedRows.Caption = "Copy selected row(s)";
+            this.btnGridCopySelectedRows.Id = 33;
+            this.btnGridCopySelectedRows.ImageIndex = 10;
+            this.btnGridCopySelectedRows.Name = "btnGridCopySelectedRows";
+            this.btnGridCopySelectedRows.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyRowsToClipboard);
             // 
-            // unlockItem
+            // btnGridCopySelectedCells
             // 
-            this.unlockItem.Caption = "Copy selected cell(s)";
-            this.unlockItem.Id = 34;
-            this.unlockItem.ImageIndex = 11;
-            this.unlockItem.Name = "btnGridCopySelectedCells";
-            this.unlockItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyCellsToClipboard);
+            this.btnGridCopySelectedCells.Caption = "Copy selected cell(s)";
+            this.btnGridCopySelectedCells.Id = 34;
+            this.btnGridCopySelectedCells.ImageIndex = 11;
+            this.btnGridCopySelectedCells.Name = "btnGridCopySelectedCells";
+            this.btnGridCopySelectedCells.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyCellsToClipboard);
             // 
-            // refreshAllItem
+            // btnGridCopySelectionWithHeaders
             // 
-            this.refreshAllItem.Caption = "Copy &selection with headers";
-            this.refreshAllItem.Id = 35;
-            this.refreshAllItem.ImageIndex = 9;
-            this.refreshAllItem.Name = "btnGridCopySelectionWithHeaders";
-            this.refreshAllItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyWithHeadersClick);
+            this.btnGridCopySelectionWithHeaders.Caption = "Copy &selection with headers";
+            this.btnGridCopySelectionWithHeaders.Id = 35;
+            this.btnGridCopySelectionWithHeaders.ImageIndex = 9;
+            this.btnGridCopySelectionWithHeaders.Name = "btnGridCopySelectionWithHeaders";
+            this.btnGridCopySelectionWithHeaders.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyWithHeadersClick);
             // 
-            // connectItem
+            // btnGridCopySelectedRowsWithHeaders
             // 
-            this.connectItem.Caption = "Copy selected row(s) with headers";
-            this.connectItem.Id = 36;
-            this.connectItem.ImageIndex = 10;
-            this.connectItem.Name = "btnGridCopySelectedRowsWithHeaders";
-            this.connectItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopySelectedRowsClick);
+            this.btnGridCopySelectedRowsWithHeaders.Caption = "Copy selected row(s) with headers";
+            this.btnGridCopySelectedRowsWithHeaders.Id = 36;
+            this.btnGridCopySelectedRowsWithHeaders.ImageIndex = 10;
+            this.btnGridCopySelectedRowsWithHeaders.Name = "btnGridCopySelectedRowsWithHeaders";
+            this.btnGridCopySelectedRowsWithHeaders.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopySelectedRowsClick);
             // 
-            // disconnectItem
+            // btnGridCopySelectedCellsWithHeaders
             // 
-            this.disconnectItem.Caption = "Copy selected &cell(s) with headers";
-            this.disconnectItem.Id = 37;
-            this.disconnectItem.ImageIndex = 11;
-            this.disconnectItem.Name = "btnGridCopySelectedCellsWithHeaders";
-            this.disconnectItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyCellsClick);
+            this.btnGridCopySelectedCellsWithHeaders.Caption = "Copy selected &cell(s) with headers";
+            this.btnGridCopySelectedCellsWithHeaders.Id = 37;
+            this.btnGridCopySelectedCellsWithHeaders.ImageIndex = 11;
+            this.btnGridCopySelectedCellsWithHeaders.Name = "btnGridCopySelectedCellsWithHeaders";
+            this.btnGridCopySelectedCellsWithHeaders.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyCellsClick);
             // 
-            // previewStatusItem
+            // btnGridCopyAll
             // 
-            this.previewStatusItem.Caption = "Copy &all";
-            this.previewStatusItem.Id = 38;
-            this.previewStatusItem.ImageIndex = 12;
-            this.previewStatusItem.Name = "btnGridCopyAll";
-            this.previewStatusItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyAsTextClick);
+            this.btnGridCopyAll.Caption = "Copy &all";
+            this.btnGridCopyAll.Id = 38;
+            this.btnGridCopyAll.ImageIndex = 12;
+            this.btnGridCopyAll.Name = "btnGridCopyAll";
+            this.btnGridCopyAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyAsTextClick);
             // 
-            // popupEditor
+            // repositoryItemPopupContainerGridProperties
             // 
-            this.popupEditor.AutoHeight = false;
-            this.popupEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemPopupContainerGridProperties.AutoHeight = false;
+            this.repositoryItemPopupContainerGridProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.popupEditor.Name = "repositoryItemPopupContainerGridProperties";
+            this.repositoryItemPopupContainerGridProperties.Name = "repositoryItemPopupContainerGridProperties";
             // 
-            // blobEditButton
+            // repositoryItemBlobEditor
             // 
-            this.blobEditButton.AutoHeight = false;
-            this.blobEditButton.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemBlobEditor.AutoHeight = false;
+            this.repositoryItemBlobEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.blobEditButton.Name = "repositoryItemBlobEditor";
-            this.blobEditButton.ReadOnly = true;
-            this.blobEditButton.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnBlobButtonPressed);
-            this.blobEditButton.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.OnBlobConvertEditValue);
-            this.blobEditButton.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.OnBlobCustomDisplayText);
+            this.repositoryItemBlobEditor.Name = "repositoryItemBlobEditor";
+            this.repositoryItemBlobEditor.ReadOnly = true;
+            this.repositoryItemBlobEditor.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnBlobButtonPressed);
+            this.repositoryItemBlobEditor.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.OnBlobConvertEditValue);
+            this.repositoryItemBlobEditor.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.OnBlobCustomDisplayText);
             // 
-            // clearButtonEdit
+            // repositoryItemStringEditor
             // 
-            this.clearButtonEdit.AutoHeight = false;
-            this.clearButtonEdit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemStringEditor.AutoHeight = false;
+            this.repositoryItemStringEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.clearButtonEdit.Name = "repositoryItemStringEditor";
-            this.clearButtonEdit.ReadOnly = true;
-            this.clearButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnMemoButtonPressed);
-            this.clearButtonEdit.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.OnDateConvertEditValue);
-            this.clearButtonEdit.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.OnStringDisplayText);
+            this.repositoryItemStringEditor.Name = "repositoryItemStringEditor";
+            this.repositoryItemStringEditor.ReadOnly = true;
+            this.repositoryItemStringEditor.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnMemoButtonPressed);
+            this.repositoryItemStringEditor.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.OnDateConvertEditValue);
+            this.repositoryItemStringEditor.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.OnStringDisplayText);
             // 
-            // dateEdit
+            // repositoryItemDateEditor
             // 
-            this.dateEdit.AutoHeight = false;
-            this.dateEdit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemDateEditor.AutoHeight = false;
+            this.repositoryItemDateEditor.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit.DisplayFormat.FormatString = "g";
-            this.dateEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.dateEdit.EditFormat.FormatString = "g";
-            this.dateEdit.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.dateEdit.Name = "repositoryItemDateEditor";
-            this.dateEdit.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemDateEditor.DisplayFormat.FormatString = "g";
+            this.repositoryItemDateEditor.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.repositoryItemDateEditor.EditFormat.FormatString = "g";
+            this.repositoryItemDateEditor.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.repositoryItemDateEditor.Name = "repositoryItemDateEditor";
+            this.repositoryItemDateEditor.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             // 
-            // treeColumn
+            // treeTablesColumnTables
             // 
-            this.treeColumn.Caption = "Tables";
-            this.treeColumn.FieldName = "TableName";
-            this.treeColumn.MinWidth = 28;
-            this.treeColumn.Name = "treeTablesColumnTables";
-            this.treeColumn.OptionsColumn.AllowEdit = false;
-            this.treeColumn.OptionsColumn.AllowMove = false;
-            this.treeColumn.Visible = true;
-            this.treeColumn.VisibleIndex = 0;
+            this.treeTablesColumnTables.Caption = "Tables";
+            this.treeTablesColumnTables.FieldName = "TableName";
+            this.treeTablesColumnTables.MinWidth = 28;
+            this.treeTablesColumnTables.Name = "treeTablesColumnTables";
+            this.treeTablesColumnTables.OptionsColumn.AllowEdit = false;
+            this.treeTablesColumnTables.OptionsColumn.AllowMove = false;
+            this.treeTablesColumnTables.Visible = true;
+            this.treeTablesColumnTables.VisibleIndex = 0;
             // 
             // navImages
             // 
             this.navImages.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("ImagesNavigator.ImageStream")));
             // 
-            // leftNavBar
+            // NavBarLeft
             // 
-            this.leftNavBar.ActiveGroup = this.leftNavGroup;
-            this.leftNavBar.ContentButtonHint = null;
-            this.leftNavBar.Controls.Add(this.leftNavGroupContainer);
-            this.leftNavBar.Dock = System.Windows.Forms.DockStyle.Left;
-            this.leftNavBar.Groups.AddRange(new DevExpress.XtraNavBar.NavBarGroup[] {
-            this.leftNavGroup});
-            this.leftNavBar.Location = new System.Drawing.Point(0, 0);
-            this.leftNavBar.Name = "NavBarLeft";
-            this.leftNavBar.OptionsNavPane.ExpandedWidth = 136;
-            this.leftNavBar.PaintStyleKind = DevExpress.XtraNavBar.NavBarViewKind.NavigationPane;
-            this.leftNavBar.Size = new System.Drawing.Size(136, 307);
-            this.leftNavBar.TabIndex = 10;
-            this.leftNavBar.View = new DevExpress.XtraNavBar.ViewInfo.SkinNavigationPaneViewInfoRegistrator();
-            this.leftNavBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownB);
+            this.NavBarLeft.ActiveGroup = this.groupTables;
+            this.NavBarLeft.ContentButtonHint = null;
+            this.NavBarLeft.Controls.Add(this.groupTablesContainer);
+            this.NavBarLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.NavBarLeft.Groups.AddRange(new DevExpress.XtraNavBar.NavBarGroup[] {
+            this.groupTables});
+            this.NavBarLeft.Location = new System.Drawing.Point(0, 0);
+            this.NavBarLeft.Name = "NavBarLeft";
+            this.NavBarLeft.OptionsNavPane.ExpandedWidth = 136;
+            this.NavBarLeft.PaintStyleKind = DevExpress.XtraNavBar.NavBarViewKind.NavigationPane;
+            this.NavBarLeft.Size = new System.Drawing.Size(136, 307);
+            this.NavBarLeft.TabIndex = 10;
+            this.NavBarLeft.View = new DevExpress.XtraNavBar.ViewInfo.SkinNavigationPaneViewInfoRegistrator();
+            this.NavBarLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownB);
             // 
-            // leftNavGroup
+            // groupTables
             // 
-            this.leftNavGroup.Caption = "Tables";
-            this.leftNavGroup.ControlContainer = this.leftNavGroupContainer;
-            this.leftNavGroup.Expanded = true;
-            this.leftNavGroup.GroupClientHeight = 80;
-            this.leftNavGroup.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.ControlContainer;
-            this.leftNavGroup.Name = "groupTables";
+            this.groupTables.Caption = "Tables";
+            this.groupTables.ControlContainer = this.groupTablesContainer;
+            this.groupTables.Expanded = true;
+            this.groupTables.GroupClientHeight = 80;
+            this.groupTables.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.ControlContainer;
+            this.groupTables.Name = "groupTables";
             // 
-            // leftNavGroupContainer
+            // groupTablesContainer
             // 
-            this.leftNavGroupContainer.Controls.Add(this.pathTree);
-            this.leftNavGroupContainer.Name = "groupTablesContainer";
-            this.leftNavGroupContainer.Size = new System.Drawing.Size(136, 204);
-            this.leftNavGroupContainer.TabIndex = 0;
+            this.groupTablesContainer.Controls.Add(this.treeTables);
+            this.groupTablesContainer.Name = "groupTablesContainer";
+            this.groupTablesContainer.Size = new System.Drawing.Size(136, 204);
+            this.groupTablesContainer.TabIndex = 0;
             // 
-            // pathTree
+            // treeTables
             // 
-            this.pathTree.AllowDrop = true;
-            this.pathTree.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pathTree.DataSource = null;
-            this.pathTree.GroupImageIndex = -1;
-            this.pathTree.Location = new System.Drawing.Point(0, 0);
-            this.pathTree.Name = "treeTables";
-            this.pathTree.NodeImageIndex = -1;
-            this.pathTree.OptionsBehavior.AutoChangeParent = false;
-            this.pathTree.OptionsBehavior.Editable = false;
-            this.pathTree.OptionsBehavior.EnableFiltering = true;
-            this.pathTree.OptionsBehavior.ImmediateEditor = false;
-            this.pathTree.OptionsMenu.EnableColumnMenu = false;
-            this.pathTree.OptionsMenu.EnableFooterMenu = false;
-            this.pathTree.OptionsSelection.MultiSelect = true;
-            this.pathTree.OptionsView.AutoCalcPreviewLineCount = true;
-            this.pathTree.OptionsView.ShowColumns = false;
-            this.pathTree.OptionsView.ShowHorzLines = false;
-            this.pathTree.OptionsView.ShowIndicator = false;
-            this.pathTree.OptionsView.ShowRoot = false;
-            this.pathTree.OptionsView.ShowVertLines = false;
-            this.pathTree.Size = new System.Drawing.Size(136, 204);
-            this.pathTree.TabIndex = 10;
-            this.pathTree.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnPathTreeFocusedNodeChanged);
-            this.pathTree.CustomDrawNodeCell += new DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler(this.OnCustomDrawNodeCell);
-            this.pathTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownC);
+            this.treeTables.AllowDrop = true;
+            this.treeTables.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeTables.DataSource = null;
+            this.treeTables.GroupImageIndex = -1;
+            this.treeTables.Location = new System.Drawing.Point(0, 0);
+            this.treeTables.Name = "treeTables";
+            this.treeTables.NodeImageIndex = -1;
+            this.treeTables.OptionsBehavior.AutoChangeParent = false;
+            this.treeTables.OptionsBehavior.Editable = false;
+            this.treeTables.OptionsBehavior.EnableFiltering = true;
+            this.treeTables.OptionsBehavior.ImmediateEditor = false;
+            this.treeTables.OptionsMenu.EnableColumnMenu = false;
+            this.treeTables.OptionsMenu.EnableFooterMenu = false;
+            this.treeTables.OptionsSelection.MultiSelect = true;
+            this.treeTables.OptionsView.AutoCalcPreviewLineCount = true;
+            this.treeTables.OptionsView.ShowColumns = false;
+            this.treeTables.OptionsView.ShowHorzLines = false;
+            this.treeTables.OptionsView.ShowIndicator = false;
+            this.treeTables.OptionsView.ShowRoot = false;
+            this.treeTables.OptionsView.ShowVertLines = false;
+            this.treeTables.Size = new System.Drawing.Size(136, 204);
+            this.treeTables.TabIndex = 10;
+            this.treeTables.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnPathTreeFocusedNodeChanged);
+            this.treeTables.CustomDrawNodeCell += new DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler(this.OnCustomDrawNodeCell);
+            this.treeTables.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownC);
             // 
-            // rightNavBar
+            // NavBarRight
             // 
-            this.rightNavBar.ActiveGroup = this.rightNavGroup;
-            this.rightNavBar.ContentButtonHint = null;
-            this.rightNavBar.Controls.Add(this.rightNavGroupContainer);
-            this.rightNavBar.Dock = System.Windows.Forms.DockStyle.Right;
-            this.rightNavBar.Groups.AddRange(new DevExpress.XtraNavBar.NavBarGroup[] {
-            this.rightNavGroup});
-            this.rightNavBar.Location = new System.Drawing.Point(698, 0);
-            this.rightNavBar.Name = "NavBarRight";
-            this.rightNavBar.OptionsNavPane.ExpandedWidth = 144;
-            this.rightNavBar.OptionsNavPane.NavPaneState = DevExpress.XtraNavBar.NavPaneState.Collapsed;
-            this.rightNavBar.OptionsNavPane.ShowOverflowPanel = false;
-            this.rightNavBar.PaintStyleKind = DevExpress.XtraNavBar.NavBarViewKind.NavigationPane;
-            this.rightNavBar.Size = new System.Drawing.Size(30, 307);
-            this.rightNavBar.TabIndex = 11;
-            this.rightNavBar.Text = "navBarControl1";
-            this.rightNavBar.View = new DevExpress.XtraNavBar.ViewInfo.SkinNavigationPaneViewInfoRegistrator();
-            this.rightNavBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownD);
+            this.NavBarRight.ActiveGroup = this.groupRow;
+            this.NavBarRight.ContentButtonHint = null;
+            this.NavBarRight.Controls.Add(this.groupRowContainer);
+            this.NavBarRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.NavBarRight.Groups.AddRange(new DevExpress.XtraNavBar.NavBarGroup[] {
+            this.groupRow});
+            this.NavBarRight.Location = new System.Drawing.Point(698, 0);
+            this.NavBarRight.Name = "NavBarRight";
+            this.NavBarRight.OptionsNavPane.ExpandedWidth = 144;
+            this.NavBarRight.OptionsNavPane.NavPaneState = DevExpress.XtraNavBar.NavPaneState.Collapsed;
+            this.NavBarRight.OptionsNavPane.ShowOverflowPanel = false;
+            this.NavBarRight.PaintStyleKind = DevExpress.XtraNavBar.NavBarViewKind.NavigationPane;
+            this.NavBarRight.Size = new System.Drawing.Size(30, 307);
+            this.NavBarRight.TabIndex = 11;
+            this.NavBarRight.Text = "navBarControl1";
+            this.NavBarRight.View = new DevExpress.XtraNavBar.ViewInfo.SkinNavigationPaneViewInfoRegistrator();
+            this.NavBarRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownD);
             // 
-            // rightNavGroup
+            // groupRow
             // 
-            this.rightNavGroup.Caption = "Row";
-            this.rightNavGroup.ControlContainer = this.rightNavGroupContainer;
-            this.rightNavGroup.Expanded = true;
-            this.rightNavGroup.GroupClientHeight = 80;
-            this.rightNavGroup.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.ControlContainer;
-            this.rightNavGroup.Name = "groupRow";
+            this.groupRow.Caption = "Row";
+            this.groupRow.ControlContainer = this.groupRowContainer;
+            this.groupRow.Expanded = true;
+            this.groupRow.GroupClientHeight = 80;
+            this.groupRow.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.ControlContainer;
+            this.groupRow.Name = "groupRow";
             // 
-            // rightNavGroupContainer
+            // groupRowContainer
             // 
-            this.rightNavGroupContainer.Controls.Add(this.PropertyGridRow);
-            this.rightNavGroupContainer.Name = "groupRowContainer";
-            this.rightNavGroupContainer.Size = new System.Drawing.Size(142, 137);
-            this.rightNavGroupContainer.TabIndex = 0;
+            this.groupRowContainer.Controls.Add(this.PropertyGridRow);
+            this.groupRowContainer.Name = "groupRowContainer";
+            this.groupRowContainer.Size = new System.Drawing.Size(142, 137);
+            this.groupRowContainer.TabIndex = 0;
             // 
             // PropertyGridRow
             // 
@@ -1034,60 +1034,60 @@ namespace DordaTro.Plugins.Grid.Forms
             this.PropertyGridRow.TabIndex = 7;
             this.PropertyGridRow.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownE);
             // 
-            // contextMenu
+            // popupGrid
             // 
-            this.contextMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.redoItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.lockItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.unlockItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.refreshAllItem, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.connectItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.disconnectItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.previewStatusItem, true)});
-            this.contextMenu.Manager = this.barManager;
-            this.contextMenu.Name = "popupGrid";
+            this.popupGrid.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridCopySelection),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridCopySelectedRows),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridCopySelectedCells),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridCopySelectionWithHeaders, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridCopySelectedRowsWithHeaders),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridCopySelectedCellsWithHeaders),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGridCopyAll, true)});
+            this.popupGrid.Manager = this.barManager;
+            this.popupGrid.Name = "popupGrid";
             // 
             // Grid
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this.Controls.Add(this.popupContainer);
-            this.Controls.Add(this.gridControl);
-            this.Controls.Add(this.standaloneDock);
-            this.Controls.Add(this.rightSplitter);
-            this.Controls.Add(this.rightNavBar);
-            this.Controls.Add(this.leftSplitter);
-            this.Controls.Add(this.leftNavBar);
+            this.Controls.Add(this.popupControlGridProperties);
+            this.Controls.Add(this.DataGrid);
+            this.Controls.Add(this.barGrid);
+            this.Controls.Add(this.SplitterPropertyGrid);
+            this.Controls.Add(this.NavBarRight);
+            this.Controls.Add(this.SplitterTables);
+            this.Controls.Add(this.NavBarLeft);
             this.Controls.Add(this.dockLeft);
             this.Controls.Add(this.dockRight);
             this.Controls.Add(this.dockBottom);
             this.Controls.Add(this.dockTop);
             this.Name = "Grid";
             this.Size = new System.Drawing.Size(728, 307);
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DataGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.popupContainer)).EndInit();
-            this.popupContainer.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.exportPopupMenu)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridPopupMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupControlGridProperties)).EndInit();
+            this.popupControlGridProperties.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.popupExport)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockingController)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.toolbarImages)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.popupEditor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.blobEditButton)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.clearButtonEdit)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dateEdit.VistaTimeProperties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dateEdit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerGridProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemBlobEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemStringEditor)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditor.VistaTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.navImages)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.leftNavBar)).EndInit();
-            this.leftNavBar.ResumeLayout(false);
-            this.leftNavGroupContainer.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pathTree)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rightNavBar)).EndInit();
-            this.rightNavBar.ResumeLayout(false);
-            this.rightNavGroupContainer.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.contextMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NavBarLeft)).EndInit();
+            this.NavBarLeft.ResumeLayout(false);
+            this.groupTablesContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.treeTables)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NavBarRight)).EndInit();
+            this.NavBarRight.ResumeLayout(false);
+            this.groupRowContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.popupGrid)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -33,71 +33,71 @@ namespace DordaTro.Plugins.Grid.Forms {
         EventHandler isModifiedChangedHandler;
 
         private IContainer components;
-        private SplitterControl leftSplitter;
-        private SplitterControl rightSplitter;
-        private GridControl gridControl;
-        private TreeListColumn treeColumn;
+        private SplitterControl SplitterTables;
+        private SplitterControl SplitterPropertyGrid;
+        private GridControl DataGrid;
+        private TreeListColumn treeTablesColumnTables;
         private ImageCollection navImages;
-        private NavBarControl leftNavBar;
-        private NavBarGroup leftNavGroup;
-        private NavBarGroupControlContainer leftNavGroupContainer;
-        private PathTree pathTree;
-        private NavBarControl rightNavBar;
-        private NavBarGroup rightNavGroup;
-        private NavBarGroupControlContainer rightNavGroupContainer;
+        private NavBarControl NavBarLeft;
+        private NavBarGroup groupTables;
+        private NavBarGroupControlContainer groupTablesContainer;
+        private PathTree treeTables;
+        private NavBarControl NavBarRight;
+        private NavBarGroup groupRow;
+        private NavBarGroupControlContainer groupRowContainer;
         public PropertyGridEx PropertyGridRow;
-        private StandaloneBarDockControl standaloneDock;
+        private StandaloneBarDockControl barGrid;
         private BarManager barManager;
         private BarDockControl dockTop;
         private BarDockControl dockBottom;
         private BarDockControl dockLeft;
         private BarDockControl dockRight;
         private Bar mainBar;
-        private BarButtonItem exportItem;
+        private BarButtonItem btnFormatConditions;
         private ImageCollection toolbarImages;
         private BarAndDockingController dockingController;
-        private RepositoryItemPopupContainerEdit popupEditor;
-        private GridView gridView;
-        private BarButtonItem reloadItem;
-        private PopupControlContainer popupContainer;
-        private PropertyGridEx fieldPropertyGrid;
+        private RepositoryItemPopupContainerEdit repositoryItemPopupContainerGridProperties;
+        private GridView gridViewMain;
+        private BarButtonItem btnGridProperties;
+        private PopupControlContainer popupControlGridProperties;
+        private PropertyGridEx propertyGridProperties;
         private BarButtonItem undoItem;
-        private BarButtonItem clearSortItem;
-        private BarButtonItem printItemA;
+        private BarButtonItem btnExport;
+        private BarButtonItem btnMail;
         private PopupMenu columnPopupMenu;
-        private PopupMenu gridPopupMenu;
-        private BarButtonItem expandItem;
-        private BarButtonItem collapseItem;
-        private BarButtonItem saveItem;
-        private BarButtonItem printItem;
-        private BarButtonItem importItem;
-        private BarButtonItem copyItem;
-        private BarButtonItem pasteItem;
-        private BarButtonItem cutItem;
-        private BarButtonItem selectAllItem;
-        private BarButtonItem filterItem;
-        private BarButtonItem sortItem;
-        private BarButtonItem groupItem;
-        private BarButtonItem findItem;
-        private BarButtonItem previewItem;
-        private BarButtonItem zoomItem;
-        private BarButtonItem printItemB;
-        private BarButtonItem columnsItem;
-        private BarButtonItem helpItem;
-        private BarButtonItem closeItem;
+        private PopupMenu popupMail;
+        private BarButtonItem btnExportHtml;
+        private BarButtonItem btnExportMht;
+        private BarButtonItem btnExportPdf;
+        private BarButtonItem btnExportText;
+        private BarButtonItem btnExportXls;
+        private BarButtonItem btnExportRtf;
+        private BarButtonItem btnExportCsv;
+        private BarButtonItem btnExportImage;
+        private BarButtonItem btnMailMht;
+        private BarButtonItem btnMailPdf;
+        private BarButtonItem btnMailText;
+        private BarButtonItem btnMailXls;
+        private BarButtonItem btnMailRtf;
+        private BarButtonItem btnMailCsv;
+        private BarButtonItem btnMailImage;
+        private BarButtonItem btnReportPreview;
+        private BarButtonItem btnExportXlsx;
+        private BarButtonItem btnMailXlsx;
+        private BarButtonItem btnExportDatabase;
         private BarButtonItem deleteItem;
-        private RepositoryItemButtonEdit blobEditButton;
-        private RepositoryItemButtonEdit clearButtonEdit;
-        private BarButtonItem exportItemB;
-        private RepositoryItemDateEdit dateEdit;
-        private BarButtonItem redoItem;
-        private BarButtonItem lockItem;
-        private BarButtonItem unlockItem;
-        private BarButtonItem refreshAllItem;
-        private BarButtonItem connectItem;
-        private BarButtonItem disconnectItem;
-        private BarButtonItem previewStatusItem;
-        private PopupMenu contextMenu;
+        private RepositoryItemButtonEdit repositoryItemBlobEditor;
+        private RepositoryItemButtonEdit repositoryItemStringEditor;
+        private BarButtonItem btnShowFindPanel;
+        private RepositoryItemDateEdit repositoryItemDateEditor;
+        private BarButtonItem btnGridCopySelection;
+        private BarButtonItem btnGridCopySelectedRows;
+        private BarButtonItem btnGridCopySelectedCells;
+        private BarButtonItem btnGridCopySelectionWithHeaders;
+        private BarButtonItem btnGridCopySelectedRowsWithHeaders;
+        private BarButtonItem btnGridCopySelectedCellsWithHeaders;
+        private BarButtonItem btnGridCopyAll;
+        private PopupMenu popupGrid;
 
         public event EventHandler IsModifiedChanged {
             add {
@@ -113,7 +113,7 @@ namespace DordaTro.Plugins.Grid.Forms {
         }
 
         public void ClearView() {
-            BaseView view = gridControl.MainView;
+            BaseView view = DataGrid.MainView;
             if (view == null) {
                 return;
             }
@@ -125,13 +125,13 @@ namespace DordaTro.Plugins.Grid.Forms {
 
         public BaseView MainView {
             get {
-                return gridControl.MainView;
+                return DataGrid.MainView;
             }
         }
 
         public DataSet DataSource {
             get {
-                return (gridControl.DataSource != null) && (gridControl.DataSource is DataSet) ? (DataSet)gridControl.DataSource : null;
+                return (DataGrid.DataSource != null) && (DataGrid.DataSource is DataSet) ? (DataSet)DataGrid.DataSource : null;
             }
             // Order matters: the new data set is compared first, so assigning the same instance
             // again does nothing. The old data set's tables must be unsubscribed before the grid
@@ -141,7 +141,7 @@ namespace DordaTro.Plugins.Grid.Forms {
                     return;
                 }
 
-                pathTree.ClearData();
+                treeTables.ClearData();
 
                 DataSet oldSource = DataSource;
                 if (oldSource != null) {
@@ -149,21 +149,21 @@ namespace DordaTro.Plugins.Grid.Forms {
                 }
                 // DataMember is cleared before DataSource so the grid never binds the old member
                 // name against the new source while switching.
-                gridControl.DataMember = null;
-                gridControl.DataSource = null;
+                DataGrid.DataMember = null;
+                DataGrid.DataSource = null;
 
                 ClearView();
                 UpdateItemStates();
 
-                gridControl.DataSource = value;
-                gridControl.RefreshDataSource();
+                DataGrid.DataSource = value;
+                DataGrid.RefreshDataSource();
 
                 // An empty or null data set leaves DataMember empty. A table added later is then
                 // picked up by the Add case in HandleTablesChanged.
                 if ((value != null) && (value.Tables.Count > 0)) {
                     LoadTables(value);
                     this.DataMember = value.Tables[0].TableName;
-                    pathTree.FocusedObject = value.Tables[0];
+                    treeTables.FocusedObject = value.Tables[0];
                 }
 
                 // Subscribing only after the tables are loaded keeps LoadTables from racing with
@@ -176,7 +176,7 @@ namespace DordaTro.Plugins.Grid.Forms {
 
         public string DataMember {
             get {
-                return gridControl.DataMember;
+                return DataGrid.DataMember;
             }
             set {
                 // Assigning the current member again is a no-op. Columns, best-fit and the saved
@@ -185,36 +185,36 @@ namespace DordaTro.Plugins.Grid.Forms {
                     // The tree follows the member: focusing the table's node saves the old
                     // table's layout and comes back here through SwitchFocusedNode.
                     DataTable table = (DataSource != null) && (value != null) && DataSource.Tables.Contains(value) ? DataSource.Tables[value] : null;
-                    if ((table != null) && (pathTree.FocusedObject != table) && (pathTree.FindObjectNode(table) != null)) {
-                        pathTree.FocusedObject = table;
+                    if ((table != null) && (treeTables.FocusedObject != table) && (treeTables.FindObjectNode(table) != null)) {
+                        treeTables.FocusedObject = table;
                         return;
                     }
                     ClearView();
-                    gridControl.DataMember = value;
+                    DataGrid.DataMember = value;
 
                     // ForceInitialize makes the grid create its views for the new member, so
                     // PopulateColumns and the views loop below see columns to work on.
-                    gridControl.ForceInitialize();
-                    if (gridControl.MainView != null) {
-                        ((BaseView)gridControl.MainView).PopulateColumns();
+                    DataGrid.ForceInitialize();
+                    if (DataGrid.MainView != null) {
+                        ((BaseView)DataGrid.MainView).PopulateColumns();
                     }
 
-                    InitializeColumns(gridView);
+                    InitializeColumns(gridViewMain);
 
-                    foreach (BaseView view in gridControl.Views) {
+                    foreach (BaseView view in DataGrid.Views) {
                         if (view is GridView) {
-                            GridView gridView = view as GridView;
+                            GridView gridViewMain = view as GridView;
 
                             // BestFitMaxRowCount is kept within 1..100, and anything outside falls
                             // back to 20. With 0 or 500 the view measures 20 rows, so best-fit
                             // stays quick on large tables.
-                            if (gridView.BestFitMaxRowCount <= 0) {
-                                gridView.BestFitMaxRowCount = 20;
-                            } else if (gridView.BestFitMaxRowCount > 100) {
-                                gridView.BestFitMaxRowCount = 20;
+                            if (gridViewMain.BestFitMaxRowCount <= 0) {
+                                gridViewMain.BestFitMaxRowCount = 20;
+                            } else if (gridViewMain.BestFitMaxRowCount > 100) {
+                                gridViewMain.BestFitMaxRowCount = 20;
                             }
                             
-                            gridView.BestFitColumns();
+                            gridViewMain.BestFitColumns();
                         }
                     }
 
@@ -231,16 +231,16 @@ namespace DordaTro.Plugins.Grid.Forms {
         public void ReloadGridView() {
             // ReloadGridView does nothing when no member is bound or when the focused tree node is
             // not a table node.
-            if (gridControl.DataMember == null) {
+            if (DataGrid.DataMember == null) {
                 return;
             }
 
-            if (pathTree.FocusedPathNode == null) {
+            if (treeTables.FocusedPathNode == null) {
                 return;
             }
 
-            if (pathTree.FocusedPathNode is TablePathNode) {
-                ((TablePathNode)pathTree.FocusedPathNode).LoadGridView(gridControl.MainView as GridView);
+            if (treeTables.FocusedPathNode is TablePathNode) {
+                ((TablePathNode)treeTables.FocusedPathNode).LoadGridView(DataGrid.MainView as GridView);
             }
         }
 
@@ -270,26 +270,26 @@ namespace DordaTro.Plugins.Grid.Forms {
 
         public bool LeftBarExpanded {
             get {
-                return leftNavBar.OptionsNavPane.NavPaneState == NavPaneState.Expanded;
+                return NavBarLeft.OptionsNavPane.NavPaneState == NavPaneState.Expanded;
             }
             set {
                 if (value) {
-                    leftNavBar.OptionsNavPane.NavPaneState = NavPaneState.Expanded;
+                    NavBarLeft.OptionsNavPane.NavPaneState = NavPaneState.Expanded;
                 } else {
-                    leftNavBar.OptionsNavPane.NavPaneState = NavPaneState.Collapsed;
+                    NavBarLeft.OptionsNavPane.NavPaneState = NavPaneState.Collapsed;
                 }
             }
         }
 
         public bool RightBarExpanded {
             get {
-                return rightNavBar.OptionsNavPane.NavPaneState == NavPaneState.Expanded;
+                return NavBarRight.OptionsNavPane.NavPaneState == NavPaneState.Expanded;
             }
             set {
                 if (value) {
-                    rightNavBar.OptionsNavPane.NavPaneState = NavPaneState.Expanded;
+                    NavBarRight.OptionsNavPane.NavPaneState = NavPaneState.Expanded;
                 } else {
-                    rightNavBar.OptionsNavPane.NavPaneState = NavPaneState.Collapsed;
+                    NavBarRight.OptionsNavPane.NavPaneState = NavPaneState.Collapsed;
                 }
             }
         }
@@ -313,26 +313,26 @@ namespace DordaTro.Plugins.Grid.Forms {
         /// even if adding one throws.
         /// </summary>
         private void LoadTables(DataSet dataSource) {
-            pathTree.ClearData();
+            treeTables.ClearData();
 
             if (dataSource == null) {
                 return;
             }
 
-            pathTree.BeginUpdate();
+            treeTables.BeginUpdate();
             try {
                 foreach (DataTable table in dataSource.Tables) {
-                    pathTree.AddObject(table, table.TableName);
+                    treeTables.AddObject(table, table.TableName);
                 }
 
                 // The focus switch is replayed with a null previous node so the grid follows
                 // whichever table node the tree focused after loading.
-                if (pathTree.FocusedNode != null) {
-                    SwitchFocusedNode(null, pathTree.FocusedNode);
+                if (treeTables.FocusedNode != null) {
+                    SwitchFocusedNode(null, treeTables.FocusedNode);
                 }
 
             } finally {
-                pathTree.EndUpdate();
+                treeTables.EndUpdate();
             }
         }
 
@@ -346,7 +346,7 @@ namespace DordaTro.Plugins.Grid.Forms {
                 if ((e.Element != null) && (e.Element is DataTable)) {
                     DataTable newTable = (DataTable)e.Element;
 
-                    pathTree.AddObject(newTable, newTable.TableName);
+                    treeTables.AddObject(newTable, newTable.TableName);
 
                     // A new table becomes the shown member only when nothing is shown yet and it
                     // belongs to the bound data set. Events from a data set that was swapped out
@@ -362,7 +362,7 @@ namespace DordaTro.Plugins.Grid.Forms {
                 if ((e.Element != null) && (e.Element is DataTable)) {
                     DataTable delTable = (DataTable)e.Element;
 
-                    pathTree.RemoveObject(delTable);
+                    treeTables.RemoveObject(delTable);
                 }
                 break;
 
@@ -373,7 +373,7 @@ namespace DordaTro.Plugins.Grid.Forms {
                 break;
             }
 
-            pathTree.Invalidate();
+            treeTables.Invalidate();
         }
 
         private void OnTablesChanged(object sender, CollectionChangeEventArgs e) {
@@ -397,7 +397,7 @@ namespace DordaTro.Plugins.Grid.Forms {
         public List<TableProperties> ListTableProperties() {
             List<TableProperties> list = new List<TableProperties>();
 
-            List<ObjectPathNode> nodes = pathTree.ListObjectNodes();
+            List<ObjectPathNode> nodes = treeTables.ListObjectNodes();
             if (nodes == null) {
                 return list;
             }
@@ -444,7 +444,7 @@ namespace DordaTro.Plugins.Grid.Forms {
         /// keep their current properties, so a partial list only replaces what it names.
         /// </summary>
         public void UpdateTableProperties(IList<TableProperties> properties) {
-            List<ObjectPathNode> nodes = pathTree.ListObjectNodes();
+            List<ObjectPathNode> nodes = treeTables.ListObjectNodes();
             if (nodes == null) {
                 return;
             }

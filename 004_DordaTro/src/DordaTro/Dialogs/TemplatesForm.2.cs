@@ -19,7 +19,7 @@ namespace DordaTro.Dialogs
 		private void OnAddTemplateClick(object sender, ItemClickEventArgs e)
 		{
 			TemplateEventArgs te = GetCurrentTemplateArgs(false);
-			FolderNode folder = folderTree.FocusedNode as FolderNode;
+			FolderNode folder = treeFolders.FocusedNode as FolderNode;
 			if (folder == null) return;
 			// The new template goes into the focused folder, whatever card is current.
 			if (te == null) te = new TemplateEventArgs();
@@ -155,7 +155,7 @@ namespace DordaTro.Dialogs
 		{
 			FolderNode ctn;
 			string p;
-			ctn = (FolderNode)folderTree.FocusedNode;
+			ctn = (FolderNode)treeFolders.FocusedNode;
 			p = ctn == null ? null : ctn.FullPath;
 			// The binding source cannot add a row without a valid existing folder, so this throws
 			// instead of creating an orphan template.
@@ -186,7 +186,7 @@ namespace DordaTro.Dialogs
 			DefaultTemplateNode rootFolder = null;
 			using (new WaitCursor())
 			{
-				folderTree.Nodes.Clear();
+				treeFolders.Nodes.Clear();
 				// A missing template directory is created before the tree is built; an empty path
 				// is left alone and yields an empty tree.
 				if (!string.IsNullOrEmpty(templateDirectory) && !Directory.Exists(templateDirectory))
@@ -197,7 +197,7 @@ namespace DordaTro.Dialogs
 				if (!Directory.Exists(templateDirectory)) { return; }
 				// A node appended with no parent is created by OnCreateCustomNode as
 				// DefaultTemplateNode, so this cast holds only for the root.
-				rootFolder = (DefaultTemplateNode)folderTree.AppendNode(null, (TreeListNode)null);
+				rootFolder = (DefaultTemplateNode)treeFolders.AppendNode(null, (TreeListNode)null);
 				rootFolder.SetFullPath(templateDirectory);
 				AddFolderNodes(templateDirectory, rootFolder);
 			} // using
@@ -208,7 +208,7 @@ namespace DordaTro.Dialogs
 			DirectoryInfo dir;
 			DirectoryInfo[] list;
 			FolderNode folder;
-			folderTree.BeginUnboundLoad();
+			treeFolders.BeginUnboundLoad();
 			try
 			{
 				TreeListNodes nodes = parent.Nodes;
@@ -224,7 +224,7 @@ namespace DordaTro.Dialogs
 				while (i < list.Length)
 				{
 					DirectoryInfo dinf = list[i];
-					folder = (FolderNode)folderTree.AppendNode(null, parent);
+					folder = (FolderNode)treeFolders.AppendNode(null, parent);
 					folder.SetRawName(dinf.Name);
 					// Recursion descends the whole folder tree; each nested call opens its own
 					// unbound load scope inside the parent's.
@@ -234,9 +234,9 @@ namespace DordaTro.Dialogs
 			}
 			finally
 			{
-				folderTree.EndUnboundLoad();
+				treeFolders.EndUnboundLoad();
 			}
-			folderTree.ExpandAll();
+			treeFolders.ExpandAll();
 		}
 
 		private void LoadTemplates()
@@ -251,7 +251,7 @@ namespace DordaTro.Dialogs
 					Template m = new Template(true);
 					templatesBindingSource.Add(m);
 					if (string.IsNullOrEmpty(templateDirectory) || !Directory.Exists(templateDirectory)) { return; }
-					FolderNode node = (FolderNode)folderTree.FocusedNode;
+					FolderNode node = (FolderNode)treeFolders.FocusedNode;
 					string p = node == null ? null : node.FullPath;
 					if (string.IsNullOrEmpty(p) || !Directory.Exists(p)) { return; }
 					// template files
@@ -276,7 +276,7 @@ namespace DordaTro.Dialogs
 		{
 			// Top-level nodes become DefaultTemplateNode and all nested ones FolderNode; the casts
 			// elsewhere depend on this split.
-			if (e.Owner == folderTree.Nodes)
+			if (e.Owner == treeFolders.Nodes)
 			{
 				e.Node = new DefaultTemplateNode(e.NodeID, e.Owner, e.Tag);
 			}
@@ -288,11 +288,11 @@ namespace DordaTro.Dialogs
 
 		private void OnContextMenuOpening(object sender, CancelEventArgs e)
 		{
-			if (folderTree.FocusedNode != null)
+			if (treeFolders.FocusedNode != null)
 			{
 				// The context menu is suppressed for the root node and when nothing is focused, so
 				// folder operations never apply to the root.
-				if (folderTree.FocusedNode is DefaultTemplateNode)
+				if (treeFolders.FocusedNode is DefaultTemplateNode)
 				{
 					e.Cancel = true;
 				}
@@ -305,11 +305,11 @@ namespace DordaTro.Dialogs
 
 		private void treeList_CellValueChanged(object sender, CellValueChangedEventArgs e)
 		{
-			if (e.Column == folderNameColumn)
+			if (e.Column == treeColumnName)
 			{
 				FolderNode ctn = (FolderNode)e.Node;
 				ctn.Name = e.Value as string;
-				folderTree.InvalidateNode(e.Node);
+				treeFolders.InvalidateNode(e.Node);
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace DordaTro.Dialogs
 		{
 			if (e.Node.Focused)
 			{
-				e.Appearance.Assign(folderTree.Appearance.FocusedRow);
+				e.Appearance.Assign(treeFolders.Appearance.FocusedRow);
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace DordaTro.Dialogs
 			e.Effect = DragDropEffects.None;
 			if (e.Data.GetDataPresent(typeof(List<Template>)))
 			{
-				TreeListHitInfo hitInfo = folderTree.CalcHitInfo(folderTree.PointToClient(new Point(e.X, e.Y)));
+				TreeListHitInfo hitInfo = treeFolders.CalcHitInfo(treeFolders.PointToClient(new Point(e.X, e.Y)));
 				if (hitInfo.HitInfoType == HitInfoType.Cell)
 				{
 					// Exactly Ctrl copies and no modifier moves; any other key combination leaves

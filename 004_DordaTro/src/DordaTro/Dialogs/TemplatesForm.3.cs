@@ -39,7 +39,7 @@ namespace DordaTro.Dialogs
 			// Check current Template. Template can be selected but eventually it not the current template.
 			var defaultTemplate = (Template) templatesBindingSource.Current;
 
-			int[] rows = layoutView.GetSelectedRows();
+			int[] rows = viewTemplates.GetSelectedRows();
 			// With no grid selection, the current template is used unless it is the default one,
 			// which is never dragged.
 			if (rows == null || rows.Length <= 0)
@@ -53,7 +53,7 @@ namespace DordaTro.Dialogs
 
 			foreach (int i in rows)
 			{
-				var t = layoutView.GetRow(i) as Template;
+				var t = viewTemplates.GetRow(i) as Template;
 
 				if (t != null) list.Add(t);
 			}
@@ -148,7 +148,7 @@ namespace DordaTro.Dialogs
 			if (templates == null) return false;
 
 			//  Get destination node.
-			var destinationNode = (FolderNode) folderTree.CalcHitInfo(folderTree.PointToClient(new Point(e.X, e.Y))).Node;
+			var destinationNode = (FolderNode) treeFolders.CalcHitInfo(treeFolders.PointToClient(new Point(e.X, e.Y))).Node;
 			// Dropping outside any folder node does nothing.
 			if (destinationNode == null) return false;
 
@@ -284,7 +284,7 @@ namespace DordaTro.Dialogs
 			}
 
 			//  Get destination node.
-			var destinationNode = (FolderNode) folderTree.CalcHitInfo(folderTree.PointToClient(new Point(e.X, e.Y))).Node;
+			var destinationNode = (FolderNode) treeFolders.CalcHitInfo(treeFolders.PointToClient(new Point(e.X, e.Y))).Node;
 			if (destinationNode == null)
 			{
 				e.Effect = DragDropEffects.None;

@@ -40,40 +40,40 @@ namespace DordaTro.Dialogs {
 			DevExpress.Utils.ToolTipItem templateEditText = new DevExpress.Utils.ToolTipItem();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(TemplatesForm));
 			this.layoutRoot = new DevExpress.XtraLayout.LayoutControl();
-			this.folderTree = new DevExpress.XtraTreeList.TreeList();
-			this.folderNameColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-			this.standaloneBarDockControl = new DevExpress.XtraBars.StandaloneBarDockControl();
-			this.browseButton = new DevExpress.XtraEditors.SimpleButton();
-			this.closeButton = new DevExpress.XtraEditors.SimpleButton();
-			this.propertyGrid = new PropertyGridEx();
-			this.templateGrid = new DevExpress.XtraGrid.GridControl();
+			this.treeFolders = new DevExpress.XtraTreeList.TreeList();
+			this.treeColumnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+			this.dockToolbar = new DevExpress.XtraBars.StandaloneBarDockControl();
+			this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+			this.btnOK = new DevExpress.XtraEditors.SimpleButton();
+			this.propTemplate = new PropertyGridEx();
+			this.gridTemplates = new DevExpress.XtraGrid.GridControl();
 			this.templatesBindingSource = new BindingSource();
-			this.layoutView = new DevExpress.XtraGrid.Views.Layout.LayoutView();
-			this.nameColumn = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
+			this.viewTemplates = new DevExpress.XtraGrid.Views.Layout.LayoutView();
+			this.colName = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
 			this.nameField = new DevExpress.XtraGrid.Views.Layout.LayoutViewField();
-			this.imageColumn = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
-			this.descriptionEdit = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
+			this.colDescription = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
+			this.repositoryItemMemoEdit = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
 			this.imageField = new DevExpress.XtraGrid.Views.Layout.LayoutViewField();
 			this.layoutCard = new DevExpress.XtraGrid.Views.Layout.LayoutViewCard();
-			this.previewEdit = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
+			this.repositoryItemImageEdit = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
 			this.templateGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.layoutControlGroupRoot = new DevExpress.XtraLayout.LayoutControlGroup();
-			this.propertyGridItem = new DevExpress.XtraLayout.LayoutControlItem();
-			this.propertyGridLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutTemplates = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutTemplateProperties = new DevExpress.XtraLayout.LayoutControlItem();
 			this.emptySpaceItem = new DevExpress.XtraLayout.EmptySpaceItem();
-			this.topSplitterItem = new DevExpress.XtraLayout.SplitterItem();
-			this.propertiesSplitterItem = new DevExpress.XtraLayout.SplitterItem();
-			this.buttonsLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
-			this.gridLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
-			this.barLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
-			this.treeLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+			this.splitterFolders = new DevExpress.XtraLayout.SplitterItem();
+			this.splitterTemplateProperties = new DevExpress.XtraLayout.SplitterItem();
+			this.layoutOK = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutCancel = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutToolbar = new DevExpress.XtraLayout.LayoutControlItem();
+			this.layoutFolders = new DevExpress.XtraLayout.LayoutControlItem();
 			this.barManager = new DevExpress.XtraBars.BarManager();
 			this.toolbar = new DevExpress.XtraBars.Bar();
-			this.newDirectoryItem = new DevExpress.XtraBars.BarButtonItem();
-			this.renameItem = new DevExpress.XtraBars.BarButtonItem();
-			this.deleteItem = new DevExpress.XtraBars.BarButtonItem();
-			this.moveUpItem = new DevExpress.XtraBars.BarButtonItem();
-			this.moveDownItem = new DevExpress.XtraBars.BarButtonItem();
+			this.btnFolderAdd = new DevExpress.XtraBars.BarButtonItem();
+			this.btnFolderRemove = new DevExpress.XtraBars.BarButtonItem();
+			this.btnTemplateAdd = new DevExpress.XtraBars.BarButtonItem();
+			this.btnTemplateRemove = new DevExpress.XtraBars.BarButtonItem();
+			this.btnTemplateEdit = new DevExpress.XtraBars.BarButtonItem();
 			this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
 			this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
 			this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -83,38 +83,38 @@ namespace DordaTro.Dialogs {
 			// Paired with the ResumeLayout after the EndInit calls. Property changes in between do
 			// not each trigger a relayout.
 			this.layoutRoot.SuspendLayout();
-			((ISupportInitialize)this.folderTree).BeginInit();
-			((ISupportInitialize)this.templateGrid).BeginInit();
+			((ISupportInitialize)this.treeFolders).BeginInit();
+			((ISupportInitialize)this.gridTemplates).BeginInit();
 			((ISupportInitialize)this.templatesBindingSource).BeginInit();
-			((ISupportInitialize)this.layoutView).BeginInit();
+			((ISupportInitialize)this.viewTemplates).BeginInit();
 			((ISupportInitialize)this.nameField).BeginInit();
-			((ISupportInitialize)this.descriptionEdit).BeginInit();
+			((ISupportInitialize)this.repositoryItemMemoEdit).BeginInit();
 			((ISupportInitialize)this.imageField).BeginInit();
 			((ISupportInitialize)this.layoutCard).BeginInit();
-			((ISupportInitialize)this.previewEdit).BeginInit();
+			((ISupportInitialize)this.repositoryItemImageEdit).BeginInit();
 			((ISupportInitialize)this.templateGridView).BeginInit();
 			((ISupportInitialize)this.layoutControlGroupRoot).BeginInit();
-			((ISupportInitialize)this.propertyGridItem).BeginInit();
-			((ISupportInitialize)this.propertyGridLayoutItem).BeginInit();
+			((ISupportInitialize)this.layoutTemplates).BeginInit();
+			((ISupportInitialize)this.layoutTemplateProperties).BeginInit();
 			((ISupportInitialize)this.emptySpaceItem).BeginInit();
-			((ISupportInitialize)this.topSplitterItem).BeginInit();
-			((ISupportInitialize)this.propertiesSplitterItem).BeginInit();
-			((ISupportInitialize)this.buttonsLayoutItem).BeginInit();
-			((ISupportInitialize)this.gridLayoutItem).BeginInit();
-			((ISupportInitialize)this.barLayoutItem).BeginInit();
-			((ISupportInitialize)this.treeLayoutItem).BeginInit();
+			((ISupportInitialize)this.splitterFolders).BeginInit();
+			((ISupportInitialize)this.splitterTemplateProperties).BeginInit();
+			((ISupportInitialize)this.layoutOK).BeginInit();
+			((ISupportInitialize)this.layoutCancel).BeginInit();
+			((ISupportInitialize)this.layoutToolbar).BeginInit();
+			((ISupportInitialize)this.layoutFolders).BeginInit();
 			((ISupportInitialize)this.barManager).BeginInit();
 			((ISupportInitialize)this.imageCollection).BeginInit();
 			this.SuspendLayout();
 			// 
 			// layoutRoot
 			// 
-			this.layoutRoot.Controls.Add(this.folderTree);
-			this.layoutRoot.Controls.Add(this.standaloneBarDockControl);
-			this.layoutRoot.Controls.Add(this.browseButton);
-			this.layoutRoot.Controls.Add(this.closeButton);
-			this.layoutRoot.Controls.Add(this.propertyGrid);
-			this.layoutRoot.Controls.Add(this.templateGrid);
+			this.layoutRoot.Controls.Add(this.treeFolders);
+			this.layoutRoot.Controls.Add(this.dockToolbar);
+			this.layoutRoot.Controls.Add(this.btnCancel);
+			this.layoutRoot.Controls.Add(this.btnOK);
+			this.layoutRoot.Controls.Add(this.propTemplate);
+			this.layoutRoot.Controls.Add(this.gridTemplates);
 			this.layoutRoot.Dock = DockStyle.Fill;
 			this.layoutRoot.Location = new Point(0, 0);
 			this.layoutRoot.Name = "LayoutRoot";
@@ -127,106 +127,106 @@ namespace DordaTro.Dialogs {
 			this.layoutRoot.TabIndex = 0;
 			this.layoutRoot.Text = "Root";
 			// 
-			// folderTree
+			// treeFolders
 			// 
-			this.folderTree.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
-				this.folderNameColumn});
+			this.treeFolders.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+				this.treeColumnName});
 			// Location and size are recomputed by the hosting layout item. The tree item sits at
 			// (0, 46) and the root adds a 12 pixel margin, giving (12, 58). The item is 170 x 335,
 			// and 2 pixels of padding on each side leaves 166 x 331.
-			this.folderTree.Location = new Point(12, 58);
-			this.folderTree.Name = "treeFolders";
-			this.folderTree.OptionsBehavior.AllowIncrementalSearch = true;
+			this.treeFolders.Location = new Point(12, 58);
+			this.treeFolders.Name = "treeFolders";
+			this.treeFolders.OptionsBehavior.AllowIncrementalSearch = true;
 			// Allows folder nodes themselves to be dragged within the tree.
-			this.folderTree.OptionsBehavior.DragNodes = true;
-			this.folderTree.OptionsBehavior.ImmediateEditor = false;
-			this.folderTree.OptionsView.ShowColumns = false;
-			this.folderTree.OptionsView.ShowHorzLines = false;
-			this.folderTree.OptionsView.ShowIndicator = false;
-			this.folderTree.OptionsView.ShowVertLines = false;
-			this.folderTree.Size = new Size(166, 331);
-			this.folderTree.TabIndex = 11;
+			this.treeFolders.OptionsBehavior.DragNodes = true;
+			this.treeFolders.OptionsBehavior.ImmediateEditor = false;
+			this.treeFolders.OptionsView.ShowColumns = false;
+			this.treeFolders.OptionsView.ShowHorzLines = false;
+			this.treeFolders.OptionsView.ShowIndicator = false;
+			this.treeFolders.OptionsView.ShowVertLines = false;
+			this.treeFolders.Size = new Size(166, 331);
+			this.treeFolders.TabIndex = 11;
 			// Lets the dialog supply its own node type, so folder data can travel with each tree
 			// node.
-			this.folderTree.CreateCustomNode += new DevExpress.XtraTreeList.CreateCustomNodeEventHandler(this.OnCreateCustomNode);
-			this.folderTree.NodeCellStyle += new DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler(this.OnGetNodeCellStyle);
-			this.folderTree.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnFocusedNodeChanged);
+			this.treeFolders.CreateCustomNode += new DevExpress.XtraTreeList.CreateCustomNodeEventHandler(this.OnCreateCustomNode);
+			this.treeFolders.NodeCellStyle += new DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler(this.OnGetNodeCellStyle);
+			this.treeFolders.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnFocusedNodeChanged);
 			// Folder ordering is decided by this handler rather than by plain string order of the
 			// node values.
-			this.folderTree.CompareNodeValues += new DevExpress.XtraTreeList.CompareNodeValuesEventHandler(this.treeList_CompareNodeValues);
+			this.treeFolders.CompareNodeValues += new DevExpress.XtraTreeList.CompareNodeValuesEventHandler(this.treeList_CompareNodeValues);
 			// The new folder name arrives here after an in-place edit in the unbound Name column.
-			this.folderTree.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(this.treeList_CellValueChanged);
+			this.treeFolders.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(this.treeList_CellValueChanged);
 			// This ShowingEditor handler can cancel through its event arguments, and that is what
 			// decides whether a folder name may be edited in place.
-			this.folderTree.ShowingEditor += new CancelEventHandler(this.OnContextMenuOpening);
+			this.treeFolders.ShowingEditor += new CancelEventHandler(this.OnContextMenuOpening);
 			// Templates dropped on a folder are handled here. The drag-over handler below decides
 			// which drops are allowed.
-			this.folderTree.DragDrop += new DragEventHandler(this.HandleFolderDrop);
-			this.folderTree.DragOver += new DragEventHandler(this.OnTemplateDragOver);
+			this.treeFolders.DragDrop += new DragEventHandler(this.HandleFolderDrop);
+			this.treeFolders.DragOver += new DragEventHandler(this.OnTemplateDragOver);
 			// 
-			// folderNameColumn
+			// treeColumnName
 			// 
-			this.folderNameColumn.Caption = "Name";
-			this.folderNameColumn.FieldName = "Name";
-			this.folderNameColumn.Name = "treeColumnName";
+			this.treeColumnName.Caption = "Name";
+			this.treeColumnName.FieldName = "Name";
+			this.treeColumnName.Name = "treeColumnName";
 			// The column is unbound, so node text is set and read through the tree rather than a
 			// data source.
-			this.folderNameColumn.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.String;
-			this.folderNameColumn.Visible = true;
-			this.folderNameColumn.VisibleIndex = 0;
+			this.treeColumnName.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.String;
+			this.treeColumnName.Visible = true;
+			this.treeColumnName.VisibleIndex = 0;
 			// 
-			// standaloneBarDockControl
+			// dockToolbar
 			// 
-			this.standaloneBarDockControl.Location = new Point(12, 12);
-			this.standaloneBarDockControl.Name = "dockToolbar";
-			this.standaloneBarDockControl.Size = new Size(499, 42);
-			this.standaloneBarDockControl.Text = "standaloneBarDockControl1";
+			this.dockToolbar.Location = new Point(12, 12);
+			this.dockToolbar.Name = "dockToolbar";
+			this.dockToolbar.Size = new Size(499, 42);
+			this.dockToolbar.Text = "standaloneBarDockControl1";
 			// 
-			// browseButton
+			// btnCancel
 			// 
-			this.browseButton.DialogResult = DialogResult.Cancel;
-			this.browseButton.Location = new Point(151, 393);
-			this.browseButton.Name = "btnCancel";
-			this.browseButton.Size = new Size(135, 24);
-			this.browseButton.StyleController = this.layoutRoot;
-			this.browseButton.TabIndex = 9;
-			this.browseButton.Text = "&Cancel";
+			this.btnCancel.DialogResult = DialogResult.Cancel;
+			this.btnCancel.Location = new Point(151, 393);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new Size(135, 24);
+			this.btnCancel.StyleController = this.layoutRoot;
+			this.btnCancel.TabIndex = 9;
+			this.btnCancel.Text = "&Cancel";
 			// 
-			// closeButton
+			// btnOK
 			// 
-			this.closeButton.DialogResult = DialogResult.OK;
-			this.closeButton.Location = new Point(12, 393);
-			this.closeButton.Name = "btnOK";
-			this.closeButton.Size = new Size(135, 24);
-			this.closeButton.StyleController = this.layoutRoot;
-			this.closeButton.TabIndex = 8;
-			this.closeButton.Text = "&OK";
+			this.btnOK.DialogResult = DialogResult.OK;
+			this.btnOK.Location = new Point(12, 393);
+			this.btnOK.Name = "btnOK";
+			this.btnOK.Size = new Size(135, 24);
+			this.btnOK.StyleController = this.layoutRoot;
+			this.btnOK.TabIndex = 8;
+			this.btnOK.Text = "&OK";
 			// 
-			// propertyGrid
+			// propTemplate
 			// 
-			this.propertyGrid.Location = new Point(523, 12);
-			this.propertyGrid.Name = "propTemplate";
-			this.propertyGrid.Size = new Size(198, 405);
-			this.propertyGrid.TabIndex = 6;
+			this.propTemplate.Location = new Point(523, 12);
+			this.propTemplate.Name = "propTemplate";
+			this.propTemplate.Size = new Size(198, 405);
+			this.propTemplate.TabIndex = 6;
 			// 
-			// templateGrid
+			// gridTemplates
 			// 
-			this.templateGrid.DataSource = this.templatesBindingSource;
+			this.gridTemplates.DataSource = this.templatesBindingSource;
 			// Same rule as the folder tree. The grid's item is at (178, 46), giving (190, 58). Its
 			// size of 325 x 335 less 4 pixels gives 321 x 331. To move the grid, change the layout
 			// item rather than this value.
-			this.templateGrid.Location = new Point(190, 58);
-			this.templateGrid.MainView = this.layoutView;
-			this.templateGrid.Name = "gridTemplates";
-			this.templateGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-				this.previewEdit,
-				this.descriptionEdit});
-			this.templateGrid.Size = new Size(321, 331);
-			this.templateGrid.TabIndex = 5;
+			this.gridTemplates.Location = new Point(190, 58);
+			this.gridTemplates.MainView = this.viewTemplates;
+			this.gridTemplates.Name = "gridTemplates";
+			this.gridTemplates.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+				this.repositoryItemImageEdit,
+				this.repositoryItemMemoEdit});
+			this.gridTemplates.Size = new Size(321, 331);
+			this.gridTemplates.TabIndex = 5;
 			// The card view is the main view. The plain grid view is registered too but is not
 			// shown unless it is made the main view.
-			this.templateGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-				this.layoutView,
+			this.gridTemplates.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+				this.viewTemplates,
 				this.templateGridView});
 			// 
 			// templatesBindingSource
@@ -234,37 +234,37 @@ namespace DordaTro.Dialogs {
 			this.templatesBindingSource.AddingNew += new AddingNewEventHandler(this.OnFolderAddingNew);
 			this.templatesBindingSource.CurrentChanged += new EventHandler(this.OnFormRefresh);
 			// 
-			// layoutView
+			// viewTemplates
 			// 
-			this.layoutView.CardCaptionFormat = "Template {0} of {1}";
-			this.layoutView.CardMinSize = new Size(247, 161);
-			this.layoutView.Columns.AddRange(new DevExpress.XtraGrid.Columns.LayoutViewColumn[] {
-				this.nameColumn,
-				this.imageColumn});
-			this.layoutView.GridControl = this.templateGrid;
-			this.layoutView.Name = "viewTemplates";
-			this.layoutView.OptionsBehavior.AllowRuntimeCustomization = false;
+			this.viewTemplates.CardCaptionFormat = "Template {0} of {1}";
+			this.viewTemplates.CardMinSize = new Size(247, 161);
+			this.viewTemplates.Columns.AddRange(new DevExpress.XtraGrid.Columns.LayoutViewColumn[] {
+				this.colName,
+				this.colDescription});
+			this.viewTemplates.GridControl = this.gridTemplates;
+			this.viewTemplates.Name = "viewTemplates";
+			this.viewTemplates.OptionsBehavior.AllowRuntimeCustomization = false;
 			// Several cards can be selected at once, so a drag or remove may involve more than one
 			// template.
-			this.layoutView.OptionsSelection.MultiSelect = true;
-			this.layoutView.OptionsView.AllowHotTrackFields = false;
-			this.layoutView.OptionsView.ShowCardFieldBorders = true;
-			this.layoutView.OptionsView.ViewMode = DevExpress.XtraGrid.Views.Layout.LayoutViewMode.MultiColumn;
-			this.layoutView.TemplateCard = this.layoutCard;
-			this.layoutView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
+			this.viewTemplates.OptionsSelection.MultiSelect = true;
+			this.viewTemplates.OptionsView.AllowHotTrackFields = false;
+			this.viewTemplates.OptionsView.ShowCardFieldBorders = true;
+			this.viewTemplates.OptionsView.ViewMode = DevExpress.XtraGrid.Views.Layout.LayoutViewMode.MultiColumn;
+			this.viewTemplates.TemplateCard = this.layoutCard;
+			this.viewTemplates.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
 			// These three handlers implement template dragging. Mouse down stores the start point,
 			// mouse move starts the drag from it, and mouse up clears it, so a plain click never
 			// starts a drag.
-			this.layoutView.MouseDown += new MouseEventHandler(this.RememberMouseDownPoint);
-			this.layoutView.MouseUp += new MouseEventHandler(this.ResetMouseDownPoint);
-			this.layoutView.MouseMove += new MouseEventHandler(this.StartTemplateDrag);
+			this.viewTemplates.MouseDown += new MouseEventHandler(this.RememberMouseDownPoint);
+			this.viewTemplates.MouseUp += new MouseEventHandler(this.ResetMouseDownPoint);
+			this.viewTemplates.MouseMove += new MouseEventHandler(this.StartTemplateDrag);
 			// 
-			// nameColumn
+			// colName
 			// 
-			this.nameColumn.Caption = "Name";
-			this.nameColumn.FieldName = "Name";
-			this.nameColumn.LayoutViewField = this.nameField;
-			this.nameColumn.Name = "colName";
+			this.colName.Caption = "Name";
+			this.colName.FieldName = "Name";
+			this.colName.LayoutViewField = this.nameField;
+			this.colName.Name = "colName";
 			// 
 			// nameField
 			// 
@@ -278,17 +278,17 @@ namespace DordaTro.Dialogs {
 			// card's full width.
 			this.nameField.TextVisible = false;
 			// 
-			// imageColumn
+			// colDescription
 			// 
-			this.imageColumn.Caption = "Description";
-			this.imageColumn.ColumnEdit = this.descriptionEdit;
-			this.imageColumn.FieldName = "Description";
-			this.imageColumn.LayoutViewField = this.imageField;
-			this.imageColumn.Name = "colDescription";
+			this.colDescription.Caption = "Description";
+			this.colDescription.ColumnEdit = this.repositoryItemMemoEdit;
+			this.colDescription.FieldName = "Description";
+			this.colDescription.LayoutViewField = this.imageField;
+			this.colDescription.Name = "colDescription";
 			// 
-			// descriptionEdit
+			// repositoryItemMemoEdit
 			// 
-			this.descriptionEdit.Name = "repositoryItemMemoEdit";
+			this.repositoryItemMemoEdit.Name = "repositoryItemMemoEdit";
 			// 
 			// imageField
 			// 
@@ -314,62 +314,62 @@ namespace DordaTro.Dialogs {
 			this.layoutCard.OptionsItemText.TextToControlDistance = 5;
 			this.layoutCard.Text = "TemplateCard";
 			// 
-			// previewEdit
+			// repositoryItemImageEdit
 			// 
-			this.previewEdit.Name = "repositoryItemImageEdit";
+			this.repositoryItemImageEdit.Name = "repositoryItemImageEdit";
 			// 
 			// templateGridView
 			// 
-			this.templateGridView.GridControl = this.templateGrid;
+			this.templateGridView.GridControl = this.gridTemplates;
 			this.templateGridView.Name = "gridView2";
 			// 
 			// layoutControlGroupRoot
 			// 
 			this.layoutControlGroupRoot.CustomizationFormText = "Root";
 			this.layoutControlGroupRoot.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
-				this.propertyGridItem,
-				this.propertyGridLayoutItem,
+				this.layoutTemplates,
+				this.layoutTemplateProperties,
 				this.emptySpaceItem,
-				this.topSplitterItem,
-				this.propertiesSplitterItem,
-				this.buttonsLayoutItem,
-				this.gridLayoutItem,
-				this.barLayoutItem,
-				this.treeLayoutItem});
+				this.splitterFolders,
+				this.splitterTemplateProperties,
+				this.layoutOK,
+				this.layoutCancel,
+				this.layoutToolbar,
+				this.layoutFolders});
 			this.layoutControlGroupRoot.Location = new Point(0, 0);
 			this.layoutControlGroupRoot.Name = "Root";
 			this.layoutControlGroupRoot.Size = new Size(733, 429);
 			this.layoutControlGroupRoot.Text = "Root";
 			this.layoutControlGroupRoot.TextVisible = false;
 			// 
-			// propertyGridItem
+			// layoutTemplates
 			// 
-			this.propertyGridItem.Control = this.templateGrid;
-			this.propertyGridItem.CustomizationFormText = "layoutTemplates";
-			this.propertyGridItem.Location = new Point(178, 46);
-			this.propertyGridItem.MinSize = new Size(111, 31);
-			this.propertyGridItem.Name = "layoutTemplates";
-			this.propertyGridItem.Size = new Size(325, 335);
-			this.propertyGridItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-			this.propertyGridItem.Text = "layoutTemplates";
-			this.propertyGridItem.TextSize = new Size(0, 0);
-			this.propertyGridItem.TextToControlDistance = 0;
-			this.propertyGridItem.TextVisible = false;
+			this.layoutTemplates.Control = this.gridTemplates;
+			this.layoutTemplates.CustomizationFormText = "layoutTemplates";
+			this.layoutTemplates.Location = new Point(178, 46);
+			this.layoutTemplates.MinSize = new Size(111, 31);
+			this.layoutTemplates.Name = "layoutTemplates";
+			this.layoutTemplates.Size = new Size(325, 335);
+			this.layoutTemplates.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+			this.layoutTemplates.Text = "layoutTemplates";
+			this.layoutTemplates.TextSize = new Size(0, 0);
+			this.layoutTemplates.TextToControlDistance = 0;
+			this.layoutTemplates.TextVisible = false;
 			// 
-			// propertyGridLayoutItem
+			// layoutTemplateProperties
 			// 
-			this.propertyGridLayoutItem.Control = this.propertyGrid;
-			this.propertyGridLayoutItem.CustomizationFormText = "layoutTemplateProperties";
-			this.propertyGridLayoutItem.Location = new Point(511, 0);
-			this.propertyGridLayoutItem.Name = "layoutTemplateProperties";
-			this.propertyGridLayoutItem.Size = new Size(202, 409);
-			this.propertyGridLayoutItem.Text = "layoutTemplateProperties";
-			this.propertyGridLayoutItem.TextSize = new Size(0, 0);
-			this.propertyGridLayoutItem.TextToControlDistance = 0;
-			this.propertyGridLayoutItem.TextVisible = false;
+			this.layoutTemplateProperties.Control = this.propTemplate;
+			this.layoutTemplateProperties.CustomizationFormText = "layoutTemplateProperties";
+			this.layoutTemplateProperties.Location = new Point(511, 0);
+			this.layoutTemplateProperties.Name = "layoutTemplateProperties";
+			this.layoutTemplateProperties.Size = new Size(202, 409);
+			this.layoutTemplateProperties.Text = "layoutTemplateProperties";
+			this.layoutTemplateProperties.TextSize = new Size(0, 0);
+			this.layoutTemplateProperties.TextToControlDistance = 0;
+			this.layoutTemplateProperties.TextVisible = false;
 			// The property grid stays created and added to the layout, but with visibility Never
 			// it is not shown. Its splitter still takes the 8 pixel column at x 503.
-			this.propertyGridLayoutItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+			this.layoutTemplateProperties.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 			// 
 			// emptySpaceItem
 			// 
@@ -383,85 +383,85 @@ namespace DordaTro.Dialogs {
 			this.emptySpaceItem.Text = "emptySpaceItem1";
 			this.emptySpaceItem.TextSize = new Size(0, 0);
 			// 
-			// topSplitterItem
+			// splitterFolders
 			// 
-			this.topSplitterItem.AllowHotTrack = true;
-			this.topSplitterItem.CustomizationFormText = "splitterFolders";
-			this.topSplitterItem.Location = new Point(170, 46);
-			this.topSplitterItem.Name = "splitterFolders";
-			this.topSplitterItem.Size = new Size(8, 335);
+			this.splitterFolders.AllowHotTrack = true;
+			this.splitterFolders.CustomizationFormText = "splitterFolders";
+			this.splitterFolders.Location = new Point(170, 46);
+			this.splitterFolders.Name = "splitterFolders";
+			this.splitterFolders.Size = new Size(8, 335);
 			// 
-			// propertiesSplitterItem
+			// splitterTemplateProperties
 			// 
-			this.propertiesSplitterItem.AllowHotTrack = true;
-			this.propertiesSplitterItem.CustomizationFormText = "splitterTemplateProperties";
-			this.propertiesSplitterItem.Location = new Point(503, 0);
-			this.propertiesSplitterItem.Name = "splitterTemplateProperties";
-			this.propertiesSplitterItem.Size = new Size(8, 409);
+			this.splitterTemplateProperties.AllowHotTrack = true;
+			this.splitterTemplateProperties.CustomizationFormText = "splitterTemplateProperties";
+			this.splitterTemplateProperties.Location = new Point(503, 0);
+			this.splitterTemplateProperties.Name = "splitterTemplateProperties";
+			this.splitterTemplateProperties.Size = new Size(8, 409);
 			// 
-			// buttonsLayoutItem
+			// layoutOK
 			// 
-			this.buttonsLayoutItem.Control = this.closeButton;
-			this.buttonsLayoutItem.CustomizationFormText = "layoutOK";
+			this.layoutOK.Control = this.btnOK;
+			this.layoutOK.CustomizationFormText = "layoutOK";
 			// Min and max sizes are equal, so with custom constraints the OK button item stays
 			// fixed at 139 x 28 when the form resizes. The Cancel item next to it starts at x 139
 			// for the same reason.
-			this.buttonsLayoutItem.Location = new Point(0, 381);
-			this.buttonsLayoutItem.MaxSize = new Size(139, 28);
-			this.buttonsLayoutItem.MinSize = new Size(139, 28);
-			this.buttonsLayoutItem.Name = "layoutOK";
-			this.buttonsLayoutItem.Size = new Size(139, 28);
-			this.buttonsLayoutItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-			this.buttonsLayoutItem.Text = "layoutOK";
-			this.buttonsLayoutItem.TextSize = new Size(0, 0);
-			this.buttonsLayoutItem.TextToControlDistance = 0;
-			this.buttonsLayoutItem.TextVisible = false;
+			this.layoutOK.Location = new Point(0, 381);
+			this.layoutOK.MaxSize = new Size(139, 28);
+			this.layoutOK.MinSize = new Size(139, 28);
+			this.layoutOK.Name = "layoutOK";
+			this.layoutOK.Size = new Size(139, 28);
+			this.layoutOK.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+			this.layoutOK.Text = "layoutOK";
+			this.layoutOK.TextSize = new Size(0, 0);
+			this.layoutOK.TextToControlDistance = 0;
+			this.layoutOK.TextVisible = false;
 			// 
-			// gridLayoutItem
+			// layoutCancel
 			// 
-			this.gridLayoutItem.Control = this.browseButton;
-			this.gridLayoutItem.CustomizationFormText = "layoutCancel";
-			this.gridLayoutItem.Location = new Point(139, 381);
-			this.gridLayoutItem.MaxSize = new Size(139, 28);
-			this.gridLayoutItem.MinSize = new Size(139, 28);
-			this.gridLayoutItem.Name = "layoutCancel";
-			this.gridLayoutItem.Size = new Size(139, 28);
-			this.gridLayoutItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-			this.gridLayoutItem.Text = "layoutCancel";
-			this.gridLayoutItem.TextSize = new Size(0, 0);
-			this.gridLayoutItem.TextToControlDistance = 0;
-			this.gridLayoutItem.TextVisible = false;
+			this.layoutCancel.Control = this.btnCancel;
+			this.layoutCancel.CustomizationFormText = "layoutCancel";
+			this.layoutCancel.Location = new Point(139, 381);
+			this.layoutCancel.MaxSize = new Size(139, 28);
+			this.layoutCancel.MinSize = new Size(139, 28);
+			this.layoutCancel.Name = "layoutCancel";
+			this.layoutCancel.Size = new Size(139, 28);
+			this.layoutCancel.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+			this.layoutCancel.Text = "layoutCancel";
+			this.layoutCancel.TextSize = new Size(0, 0);
+			this.layoutCancel.TextToControlDistance = 0;
+			this.layoutCancel.TextVisible = false;
 			// 
-			// barLayoutItem
+			// layoutToolbar
 			// 
-			this.barLayoutItem.Control = this.standaloneBarDockControl;
-			this.barLayoutItem.CustomizationFormText = "layoutToolbar";
-			this.barLayoutItem.Location = new Point(0, 0);
+			this.layoutToolbar.Control = this.dockToolbar;
+			this.layoutToolbar.CustomizationFormText = "layoutToolbar";
+			this.layoutToolbar.Location = new Point(0, 0);
 			// A width of 0 in MaxSize leaves the width unlimited, while a min and max height of 46
 			// pin the toolbar row's height.
-			this.barLayoutItem.MaxSize = new Size(0, 46);
-			this.barLayoutItem.MinSize = new Size(111, 46);
-			this.barLayoutItem.Name = "layoutToolbar";
-			this.barLayoutItem.Size = new Size(503, 46);
-			this.barLayoutItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-			this.barLayoutItem.Text = "layoutToolbar";
-			this.barLayoutItem.TextSize = new Size(0, 0);
-			this.barLayoutItem.TextToControlDistance = 0;
-			this.barLayoutItem.TextVisible = false;
+			this.layoutToolbar.MaxSize = new Size(0, 46);
+			this.layoutToolbar.MinSize = new Size(111, 46);
+			this.layoutToolbar.Name = "layoutToolbar";
+			this.layoutToolbar.Size = new Size(503, 46);
+			this.layoutToolbar.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+			this.layoutToolbar.Text = "layoutToolbar";
+			this.layoutToolbar.TextSize = new Size(0, 0);
+			this.layoutToolbar.TextToControlDistance = 0;
+			this.layoutToolbar.TextVisible = false;
 			// 
-			// treeLayoutItem
+			// layoutFolders
 			// 
-			this.treeLayoutItem.Control = this.folderTree;
-			this.treeLayoutItem.CustomizationFormText = "layoutFolders";
-			this.treeLayoutItem.Location = new Point(0, 46);
-			this.treeLayoutItem.MinSize = new Size(111, 31);
-			this.treeLayoutItem.Name = "layoutFolders";
-			this.treeLayoutItem.Size = new Size(170, 335);
-			this.treeLayoutItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-			this.treeLayoutItem.Text = "layoutFolders";
-			this.treeLayoutItem.TextSize = new Size(0, 0);
-			this.treeLayoutItem.TextToControlDistance = 0;
-			this.treeLayoutItem.TextVisible = false;
+			this.layoutFolders.Control = this.treeFolders;
+			this.layoutFolders.CustomizationFormText = "layoutFolders";
+			this.layoutFolders.Location = new Point(0, 46);
+			this.layoutFolders.MinSize = new Size(111, 31);
+			this.layoutFolders.Name = "layoutFolders";
+			this.layoutFolders.Size = new Size(170, 335);
+			this.layoutFolders.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+			this.layoutFolders.Text = "layoutFolders";
+			this.layoutFolders.TextSize = new Size(0, 0);
+			this.layoutFolders.TextToControlDistance = 0;
+			this.layoutFolders.TextVisible = false;
 			// 
 			// barManager
 			// 
@@ -474,15 +474,15 @@ namespace DordaTro.Dialogs {
 			// The standalone dock control must be registered with the bar manager, as well as
 			// assigned to the bar. Only then is the toolbar drawn inside the layout control
 			// instead of along a form edge.
-			this.barManager.DockControls.Add(this.standaloneBarDockControl);
+			this.barManager.DockControls.Add(this.dockToolbar);
 			this.barManager.Form = this;
 			this.barManager.Images = this.imageCollection;
 			this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-				this.newDirectoryItem,
-				this.renameItem,
-				this.deleteItem,
-				this.moveUpItem,
-				this.moveDownItem});
+				this.btnFolderAdd,
+				this.btnFolderRemove,
+				this.btnTemplateAdd,
+				this.btnTemplateRemove,
+				this.btnTemplateEdit});
 			// Ids 0 to 4 are used by the five toolbar items. This must stay above the highest id,
 			// so a new item needs id 5 and this value raised to 6.
 			this.barManager.MaxItemId = 5;
@@ -497,90 +497,90 @@ namespace DordaTro.Dialogs {
 			// A true second argument starts a new link group, so separators are drawn before the
 			// Add template and Edit template buttons. The buttons appear in exactly this order.
 			this.toolbar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-				new DevExpress.XtraBars.LinkPersistInfo(this.newDirectoryItem),
-				new DevExpress.XtraBars.LinkPersistInfo(this.renameItem),
-				new DevExpress.XtraBars.LinkPersistInfo(this.deleteItem, true),
-				new DevExpress.XtraBars.LinkPersistInfo(this.moveUpItem),
-				new DevExpress.XtraBars.LinkPersistInfo(this.moveDownItem, true)});
+				new DevExpress.XtraBars.LinkPersistInfo(this.btnFolderAdd),
+				new DevExpress.XtraBars.LinkPersistInfo(this.btnFolderRemove),
+				new DevExpress.XtraBars.LinkPersistInfo(this.btnTemplateAdd, true),
+				new DevExpress.XtraBars.LinkPersistInfo(this.btnTemplateRemove),
+				new DevExpress.XtraBars.LinkPersistInfo(this.btnTemplateEdit, true)});
 			this.toolbar.OptionsBar.AllowQuickCustomization = false;
 			this.toolbar.OptionsBar.DisableClose = true;
 			this.toolbar.OptionsBar.DisableCustomization = true;
 			this.toolbar.OptionsBar.DrawDragBorder = false;
 			this.toolbar.OptionsBar.UseWholeRow = true;
-			this.toolbar.StandaloneBarDockControl = this.standaloneBarDockControl;
+			this.toolbar.StandaloneBarDockControl = this.dockToolbar;
 			this.toolbar.Text = "Main";
 			// 
-			// newDirectoryItem
+			// btnFolderAdd
 			// 
-			this.newDirectoryItem.Caption = "Add folder";
-			this.newDirectoryItem.Id = 0;
-			this.newDirectoryItem.ImageIndex = 0;
-			this.newDirectoryItem.Name = "btnFolderAdd";
+			this.btnFolderAdd.Caption = "Add folder";
+			this.btnFolderAdd.Id = 0;
+			this.btnFolderAdd.ImageIndex = 0;
+			this.btnFolderAdd.Name = "btnFolderAdd";
 			folderAddTitle.Text = "Add folder";
 			folderAddText.LeftIndent = 6;
 			folderAddText.Text = "Add new folder.";
 			folderAddToolTip.Items.Add(folderAddTitle);
 			folderAddToolTip.Items.Add(folderAddText);
-			this.newDirectoryItem.SuperTip = folderAddToolTip;
-			this.newDirectoryItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewDirectoryClick);
+			this.btnFolderAdd.SuperTip = folderAddToolTip;
+			this.btnFolderAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewDirectoryClick);
 			// 
-			// renameItem
+			// btnFolderRemove
 			// 
-			this.renameItem.Caption = "Remove folder";
-			this.renameItem.Id = 1;
-			this.renameItem.ImageIndex = 1;
-			this.renameItem.Name = "btnFolderRemove";
+			this.btnFolderRemove.Caption = "Remove folder";
+			this.btnFolderRemove.Id = 1;
+			this.btnFolderRemove.ImageIndex = 1;
+			this.btnFolderRemove.Name = "btnFolderRemove";
 			folderRemoveTitle.Text = "Remove folder";
 			folderRemoveText.LeftIndent = 6;
 			folderRemoveText.Text = "Remove existing folder.";
 			folderRemoveToolTip.Items.Add(folderRemoveTitle);
 			folderRemoveToolTip.Items.Add(folderRemoveText);
-			this.renameItem.SuperTip = folderRemoveToolTip;
-			this.renameItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteDirectoryClick);
+			this.btnFolderRemove.SuperTip = folderRemoveToolTip;
+			this.btnFolderRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteDirectoryClick);
 			// 
-			// deleteItem
+			// btnTemplateAdd
 			// 
-			this.deleteItem.Caption = "Add template";
-			this.deleteItem.Id = 2;
-			this.deleteItem.ImageIndex = 2;
-			this.deleteItem.Name = "btnTemplateAdd";
+			this.btnTemplateAdd.Caption = "Add template";
+			this.btnTemplateAdd.Id = 2;
+			this.btnTemplateAdd.ImageIndex = 2;
+			this.btnTemplateAdd.Name = "btnTemplateAdd";
 			templateAddTitle.Text = "Add template";
 			templateAddText.LeftIndent = 6;
 			templateAddText.Text = "Add new template.";
 			templateAddToolTip.Items.Add(templateAddTitle);
 			templateAddToolTip.Items.Add(templateAddText);
-			this.deleteItem.SuperTip = templateAddToolTip;
-			this.deleteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddTemplateClick);
+			this.btnTemplateAdd.SuperTip = templateAddToolTip;
+			this.btnTemplateAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddTemplateClick);
 			// 
-			// moveUpItem
+			// btnTemplateRemove
 			// 
-			this.moveUpItem.Caption = "Remove template";
-			this.moveUpItem.Id = 3;
-			this.moveUpItem.ImageIndex = 3;
-			this.moveUpItem.Name = "btnTemplateRemove";
+			this.btnTemplateRemove.Caption = "Remove template";
+			this.btnTemplateRemove.Id = 3;
+			this.btnTemplateRemove.ImageIndex = 3;
+			this.btnTemplateRemove.Name = "btnTemplateRemove";
 			templateRemoveTitle.Text = "Remove template";
 			templateRemoveText.LeftIndent = 6;
 			templateRemoveText.Text = "Remove existing template.";
 			templateRemoveToolTip.Items.Add(templateRemoveTitle);
 			templateRemoveToolTip.Items.Add(templateRemoveText);
-			this.moveUpItem.SuperTip = templateRemoveToolTip;
-			this.moveUpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRemoveTemplateClick);
+			this.btnTemplateRemove.SuperTip = templateRemoveToolTip;
+			this.btnTemplateRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRemoveTemplateClick);
 			// 
-			// moveDownItem
+			// btnTemplateEdit
 			// 
-			this.moveDownItem.Caption = "Edit template";
-			this.moveDownItem.Id = 4;
+			this.btnTemplateEdit.Caption = "Edit template";
+			this.btnTemplateEdit.Id = 4;
 			// Indexes into the image collection, which the bar manager uses as its image source.
 			// An index with no image in the stream shows no icon.
-			this.moveDownItem.ImageIndex = 5;
-			this.moveDownItem.Name = "btnTemplateEdit";
+			this.btnTemplateEdit.ImageIndex = 5;
+			this.btnTemplateEdit.Name = "btnTemplateEdit";
 			templateEditTitle.Text = "Edit template";
 			templateEditText.LeftIndent = 6;
 			templateEditText.Text = "Modify template.";
 			templateEditToolTip.Items.Add(templateEditTitle);
 			templateEditToolTip.Items.Add(templateEditText);
-			this.moveDownItem.SuperTip = templateEditToolTip;
-			this.moveDownItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditTemplateClick);
+			this.btnTemplateEdit.SuperTip = templateEditToolTip;
+			this.btnTemplateEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditTemplateClick);
 			// 
 			// barDockControlTop
 			// 
@@ -617,11 +617,11 @@ namespace DordaTro.Dialogs {
 			// 
 			// TemplatesForm
 			// 
-			this.AcceptButton = this.closeButton;
+			this.AcceptButton = this.btnOK;
 			// Scales the dialog from a 6 x 13 font base when the system font differs.
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.CancelButton = this.browseButton;
+			this.CancelButton = this.btnCancel;
 			this.ClientSize = new Size(733, 429);
 			this.Controls.Add(this.layoutRoot);
 			this.Controls.Add(this.barDockControlLeft);
@@ -640,26 +640,26 @@ namespace DordaTro.Dialogs {
 			// Layout is resumed without forcing an immediate pass. The final form-level resume
 			// performs the layout once, after all components have ended init.
 			this.layoutRoot.ResumeLayout(false);
-			((ISupportInitialize)this.folderTree).EndInit();
-			((ISupportInitialize)this.templateGrid).EndInit();
+			((ISupportInitialize)this.treeFolders).EndInit();
+			((ISupportInitialize)this.gridTemplates).EndInit();
 			((ISupportInitialize)this.templatesBindingSource).EndInit();
-			((ISupportInitialize)this.layoutView).EndInit();
+			((ISupportInitialize)this.viewTemplates).EndInit();
 			((ISupportInitialize)this.nameField).EndInit();
-			((ISupportInitialize)this.descriptionEdit).EndInit();
+			((ISupportInitialize)this.repositoryItemMemoEdit).EndInit();
 			((ISupportInitialize)this.imageField).EndInit();
 			((ISupportInitialize)this.layoutCard).EndInit();
-			((ISupportInitialize)this.previewEdit).EndInit();
+			((ISupportInitialize)this.repositoryItemImageEdit).EndInit();
 			((ISupportInitialize)this.templateGridView).EndInit();
 			((ISupportInitialize)this.layoutControlGroupRoot).EndInit();
-			((ISupportInitialize)this.propertyGridItem).EndInit();
-			((ISupportInitialize)this.propertyGridLayoutItem).EndInit();
+			((ISupportInitialize)this.layoutTemplates).EndInit();
+			((ISupportInitialize)this.layoutTemplateProperties).EndInit();
 			((ISupportInitialize)this.emptySpaceItem).EndInit();
-			((ISupportInitialize)this.topSplitterItem).EndInit();
-			((ISupportInitialize)this.propertiesSplitterItem).EndInit();
-			((ISupportInitialize)this.buttonsLayoutItem).EndInit();
-			((ISupportInitialize)this.gridLayoutItem).EndInit();
-			((ISupportInitialize)this.barLayoutItem).EndInit();
-			((ISupportInitialize)this.treeLayoutItem).EndInit();
+			((ISupportInitialize)this.splitterFolders).EndInit();
+			((ISupportInitialize)this.splitterTemplateProperties).EndInit();
+			((ISupportInitialize)this.layoutOK).EndInit();
+			((ISupportInitialize)this.layoutCancel).EndInit();
+			((ISupportInitialize)this.layoutToolbar).EndInit();
+			((ISupportInitialize)this.layoutFolders).EndInit();
 			((ISupportInitialize)this.barManager).EndInit();
 			((ISupportInitialize)this.imageCollection).EndInit();
 			this.ResumeLayout(false);

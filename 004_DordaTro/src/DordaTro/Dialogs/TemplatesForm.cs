@@ -25,41 +25,41 @@ namespace DordaTro.Dialogs
 		private IContainer components;
 		private DevExpress.XtraLayout.LayoutControl layoutRoot;
 		private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupRoot;
-		private PropertyGridEx propertyGrid;
-		private DevExpress.XtraGrid.GridControl templateGrid;
+		private PropertyGridEx propTemplate;
+		private DevExpress.XtraGrid.GridControl gridTemplates;
 		private DevExpress.XtraGrid.Views.Grid.GridView templateGridView;
-		private DevExpress.XtraLayout.LayoutControlItem propertyGridItem;
-		private DevExpress.XtraLayout.LayoutControlItem propertyGridLayoutItem;
+		private DevExpress.XtraLayout.LayoutControlItem layoutTemplates;
+		private DevExpress.XtraLayout.LayoutControlItem layoutTemplateProperties;
 		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem;
-		private DevExpress.XtraLayout.SplitterItem topSplitterItem;
-		private DevExpress.XtraLayout.SplitterItem propertiesSplitterItem;
-		private DevExpress.XtraEditors.SimpleButton browseButton;
-		private DevExpress.XtraEditors.SimpleButton closeButton;
-		private DevExpress.XtraLayout.LayoutControlItem buttonsLayoutItem;
-		private DevExpress.XtraLayout.LayoutControlItem gridLayoutItem;
+		private DevExpress.XtraLayout.SplitterItem splitterFolders;
+		private DevExpress.XtraLayout.SplitterItem splitterTemplateProperties;
+		private DevExpress.XtraEditors.SimpleButton btnCancel;
+		private DevExpress.XtraEditors.SimpleButton btnOK;
+		private DevExpress.XtraLayout.LayoutControlItem layoutOK;
+		private DevExpress.XtraLayout.LayoutControlItem layoutCancel;
 		private DevExpress.XtraBars.BarManager barManager;
 		private DevExpress.XtraBars.BarDockControl barDockControlTop;
 		private DevExpress.XtraBars.BarDockControl barDockControlBottom;
 		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
 		private DevExpress.XtraBars.BarDockControl barDockControlRight;
-		private DevExpress.XtraBars.StandaloneBarDockControl standaloneBarDockControl;
-		private DevExpress.XtraLayout.LayoutControlItem barLayoutItem;
+		private DevExpress.XtraBars.StandaloneBarDockControl dockToolbar;
+		private DevExpress.XtraLayout.LayoutControlItem layoutToolbar;
 		private DevExpress.XtraBars.Bar toolbar;
-		private DevExpress.XtraGrid.Views.Layout.LayoutView layoutView;
+		private DevExpress.XtraGrid.Views.Layout.LayoutView viewTemplates;
 		private DevExpress.Utils.ImageCollection imageCollection;
-		private DevExpress.XtraBars.BarButtonItem newDirectoryItem;
-		private DevExpress.XtraBars.BarButtonItem renameItem;
-		private DevExpress.XtraBars.BarButtonItem deleteItem;
-		private DevExpress.XtraBars.BarButtonItem moveUpItem;
-		private DevExpress.XtraBars.BarButtonItem moveDownItem;
+		private DevExpress.XtraBars.BarButtonItem btnFolderAdd;
+		private DevExpress.XtraBars.BarButtonItem btnFolderRemove;
+		private DevExpress.XtraBars.BarButtonItem btnTemplateAdd;
+		private DevExpress.XtraBars.BarButtonItem btnTemplateRemove;
+		private DevExpress.XtraBars.BarButtonItem btnTemplateEdit;
 		private BindingSource templatesBindingSource;
-		private DevExpress.XtraGrid.Columns.LayoutViewColumn nameColumn;
-		private DevExpress.XtraGrid.Columns.LayoutViewColumn imageColumn;
-		private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit previewEdit;
-		private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit descriptionEdit;
-		private DevExpress.XtraTreeList.TreeList folderTree;
-		private DevExpress.XtraLayout.LayoutControlItem treeLayoutItem;
-		private DevExpress.XtraTreeList.Columns.TreeListColumn folderNameColumn;
+		private DevExpress.XtraGrid.Columns.LayoutViewColumn colName;
+		private DevExpress.XtraGrid.Columns.LayoutViewColumn colDescription;
+		private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemImageEdit;
+		private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit;
+		private DevExpress.XtraTreeList.TreeList treeFolders;
+		private DevExpress.XtraLayout.LayoutControlItem layoutFolders;
+		private DevExpress.XtraTreeList.Columns.TreeListColumn treeColumnName;
 		private DevExpress.XtraGrid.Views.Layout.LayoutViewField nameField;
 		private DevExpress.XtraGrid.Views.Layout.LayoutViewField imageField;
 		private DevExpress.XtraGrid.Views.Layout.LayoutViewCard layoutCard;
@@ -132,32 +132,32 @@ namespace DordaTro.Dialogs
 
 		public object PropertiesObject
 		{
-			get { return propertyGrid.SelectedObject; }
+			get { return propTemplate.SelectedObject; }
 			set
 			{
-				propertyGrid.SelectedObject = value;
+				propTemplate.SelectedObject = value;
 				// The property grid and its splitter are shown only while there is an object to
 				// edit, so a null value collapses the properties area.
-				propertyGridLayoutItem.Visibility = value != null
+				layoutTemplateProperties.Visibility = value != null
 					? DevExpress.XtraLayout.Utils.LayoutVisibility.Always
 					: DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-				propertiesSplitterItem.Visibility = propertyGridLayoutItem.Visibility;
+				splitterTemplateProperties.Visibility = layoutTemplateProperties.Visibility;
 			}
 		}
 
 		#region private funtcions
 		private void UpdateButtonStates()
 		{
-			bool enabled = (folderTree.FocusedNode as FolderNode) != null;
+			bool enabled = (treeFolders.FocusedNode as FolderNode) != null;
 			bool templatesEnabled = templatesBindingSource.Current != null;
 
-			moveUpItem.Enabled = templatesEnabled;
-			moveDownItem.Enabled = templatesEnabled;
+			btnTemplateRemove.Enabled = templatesEnabled;
+			btnTemplateEdit.Enabled = templatesEnabled;
 
-			newDirectoryItem.Enabled = true;
+			btnFolderAdd.Enabled = true;
 			// Level 0 is the root folder, which cannot be renamed.
-			renameItem.Enabled = enabled && folderTree.FocusedNode.Level > 0;
-			deleteItem.Enabled = enabled;
+			btnFolderRemove.Enabled = enabled && treeFolders.FocusedNode.Level > 0;
+			btnTemplateAdd.Enabled = enabled;
 		}
 
 		private TemplateEventArgs GetCurrentTemplateArgs(bool fullPathToTempalate)
@@ -189,7 +189,7 @@ namespace DordaTro.Dialogs
 					if (!string.IsNullOrEmpty(args.Name)
 						 && !string.IsNullOrEmpty(args.FileName) )
 					{
-						FolderNode node = folderTree.FocusedNode as FolderNode;
+						FolderNode node = treeFolders.FocusedNode as FolderNode;
 						// With no folder node focused, Directory and FullPath stay unset and
 						// FullFileName is built from the file name alone.
 						if (node != null)
@@ -256,7 +256,7 @@ namespace DordaTro.Dialogs
 
 		private void OnNewDirectoryClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			FolderNode parent = folderTree.FocusedNode as FolderNode;
+			FolderNode parent = treeFolders.FocusedNode as FolderNode;
 			if (parent == null)
 				return;
 
@@ -291,11 +291,11 @@ namespace DordaTro.Dialogs
 				// The directory is created before the node is appended, so a failure leaves the
 				// tree unchanged and only the error box is shown.
 				Utils.ForceDirectories(newPath);
-				FolderNode node = (FolderNode)folderTree.AppendNode(null, parent);
+				FolderNode node = (FolderNode)treeFolders.AppendNode(null, parent);
 				node.SetRawName(name);
 				// The node is added by hand instead of rebuilding the whole tree, so the focus and
 				// expansion state are kept.
-				folderTree.LayoutChanged();
+				treeFolders.LayoutChanged();
 			}
 			catch (Exception ex)
 			{
@@ -307,7 +307,7 @@ namespace DordaTro.Dialogs
 
 		private void OnDeleteDirectoryClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			FolderNode node = folderTree.FocusedNode as FolderNode;
+			FolderNode node = treeFolders.FocusedNode as FolderNode;
 			if (node == null)
 			{
 				InfoBox.Show(this, Parameters.ApplicationName, "Please select folder to delete", "Folder is not selected.",
@@ -355,7 +355,7 @@ namespace DordaTro.Dialogs
 				}
 			}
 
-			folderTree.DeleteNode(node);
+			treeFolders.DeleteNode(node);
 		}
 	}
 }

@@ -30,9 +30,9 @@ namespace DordaTro.Dialogs
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrintPreviewForm));
-            this.ribbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.applicationMenu = new DevExpress.XtraBars.Ribbon.ApplicationMenu();
-            this.templateItem = new DevExpress.XtraBars.BarButtonItem();
+            this.btnTemplate = new DevExpress.XtraBars.BarButtonItem();
             this.previewItem05 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.ribbonController = new DevExpress.XtraPrinting.Preview.PrintRibbonController();
             this.PrintControl = new DevExpress.XtraPrinting.Control.PrintControl();
@@ -49,10 +49,10 @@ namespace DordaTro.Dialogs
             this.previewItem06 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem23 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem24 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.closeAndSaveItem = new DevExpress.XtraBars.BarButtonItem();
-            this.closeItem = new DevExpress.XtraBars.BarButtonItem();
-            this.findLinkedItem = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.findItem = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
+            this.btnCloseAndSave = new DevExpress.XtraBars.BarButtonItem();
+            this.btnClose = new DevExpress.XtraBars.BarButtonItem();
+            this.btnBookmarks = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
+            this.btnFind = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem04 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem07 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem08 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
@@ -63,10 +63,10 @@ namespace DordaTro.Dialogs
             this.previewItem13 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem14 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem15 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.linkedItem = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.previewItem17 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.previewItem18 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.previewItem19 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
+            this.btnFirstPage = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
+            this.btnPreviousPage = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
+            this.btnNextPage = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
+            this.btnLastPage = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem20 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem21 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem22 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
@@ -91,41 +91,41 @@ namespace DordaTro.Dialogs
             this.previewItem43 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem44 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
             this.previewItem45 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.hasPagesItem = new DevExpress.XtraBars.BarButtonItem();
+            this.btnRefresh = new DevExpress.XtraBars.BarButtonItem();
             this.parametersItem = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
-            this.linkDependentItem1 = new DevExpress.XtraBars.BarButtonItem();
-            this.linkDependentItem2 = new DevExpress.XtraBars.BarButtonItem();
+            this.btnDocumentHeader = new DevExpress.XtraBars.BarButtonItem();
+            this.btnDocumentFooter = new DevExpress.XtraBars.BarButtonItem();
             this.printPreviewPage = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPage();
             this.previewGroup1 = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup();
             this.previewGroup2 = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup();
             this.previewGroup4 = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup();
             this.previewGroup5 = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup();
             this.previewGroup7 = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup();
-            this.ribbonPage = new DevExpress.XtraBars.Ribbon.RibbonPage();
-            this.ribbonPageGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageAppearance = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupFraming = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.previewGroup3 = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup();
             this.previewGroup6 = new DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup();
-            this.panelControl = new DevExpress.XtraEditors.PanelControl();
-            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).BeginInit();
+            this.clientPanel = new DevExpress.XtraEditors.PanelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonController)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.progressBarRepository)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zoomTrackRepository)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl)).BeginInit();
-            this.panelControl.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.clientPanel)).BeginInit();
+            this.clientPanel.SuspendLayout();
             this.SuspendLayout();
 
-            // ribbonControl
-            this.ribbonControl.ApplicationButtonDropDownControl = this.applicationMenu;
-            this.ribbonControl.ApplicationButtonText = null;
-            this.ribbonControl.ApplicationIcon = DialogResources.knowledge_base_16;
-            this.ribbonControl.AutoSizeItems = true;
-            this.ribbonControl.ExpandCollapseItem.Id = 0;
-            this.ribbonControl.ExpandCollapseItem.Name = "";
-            this.ribbonControl.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-                this.ribbonControl.ExpandCollapseItem,
-                this.findLinkedItem,
-                this.findItem,
+            // ribbon
+            this.ribbon.ApplicationButtonDropDownControl = this.applicationMenu;
+            this.ribbon.ApplicationButtonText = null;
+            this.ribbon.ApplicationIcon = DialogResources.knowledge_base_16;
+            this.ribbon.AutoSizeItems = true;
+            this.ribbon.ExpandCollapseItem.Id = 0;
+            this.ribbon.ExpandCollapseItem.Name = "";
+            this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+                this.ribbon.ExpandCollapseItem,
+                this.btnBookmarks,
+                this.btnFind,
                 this.previewItem04,
                 this.previewItem05,
                 this.previewItem06,
@@ -138,10 +138,10 @@ namespace DordaTro.Dialogs
                 this.previewItem13,
                 this.previewItem14,
                 this.previewItem15,
-                this.linkedItem,
-                this.previewItem17,
-                this.previewItem18,
-                this.previewItem19,
+                this.btnFirstPage,
+                this.btnPreviousPage,
+                this.btnNextPage,
+                this.btnLastPage,
                 this.previewItem20,
                 this.previewItem21,
                 this.previewItem22,
@@ -168,7 +168,7 @@ namespace DordaTro.Dialogs
                 this.previewItem43,
                 this.previewItem44,
                 this.previewItem45,
-                this.hasPagesItem,
+                this.btnRefresh,
                 this.parametersItem,
                 this.staticItem,
                 this.statusItem,
@@ -177,64 +177,64 @@ namespace DordaTro.Dialogs
                 this.actionItem1,
                 this.staticItem2,
                 this.zoomTrackItem,
-                this.linkDependentItem1,
-                this.linkDependentItem2,
-                this.templateItem,
-                this.closeItem,
-                this.closeAndSaveItem});
-            this.ribbonControl.Location = new System.Drawing.Point(0, 0);
-            this.ribbonControl.MaxItemId = 15;
-            this.ribbonControl.Name = "ribbon";
-            this.ribbonControl.PageHeaderItemLinks.Add(this.findItem);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.findLinkedItem);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem10, true);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem11);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem12);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem13, true);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem14);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.linkedItem, true);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem17);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem18);
-            this.ribbonControl.PageHeaderItemLinks.Add(this.previewItem19);
-            this.ribbonControl.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+                this.btnDocumentHeader,
+                this.btnDocumentFooter,
+                this.btnTemplate,
+                this.btnClose,
+                this.btnCloseAndSave});
+            this.ribbon.Location = new System.Drawing.Point(0, 0);
+            this.ribbon.MaxItemId = 15;
+            this.ribbon.Name = "ribbon";
+            this.ribbon.PageHeaderItemLinks.Add(this.btnFind);
+            this.ribbon.PageHeaderItemLinks.Add(this.btnBookmarks);
+            this.ribbon.PageHeaderItemLinks.Add(this.previewItem10, true);
+            this.ribbon.PageHeaderItemLinks.Add(this.previewItem11);
+            this.ribbon.PageHeaderItemLinks.Add(this.previewItem12);
+            this.ribbon.PageHeaderItemLinks.Add(this.previewItem13, true);
+            this.ribbon.PageHeaderItemLinks.Add(this.previewItem14);
+            this.ribbon.PageHeaderItemLinks.Add(this.btnFirstPage, true);
+            this.ribbon.PageHeaderItemLinks.Add(this.btnPreviousPage);
+            this.ribbon.PageHeaderItemLinks.Add(this.btnNextPage);
+            this.ribbon.PageHeaderItemLinks.Add(this.btnLastPage);
+            this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
                 this.printPreviewPage,
-                this.ribbonPage});
-            this.ribbonControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+                this.ribbonPageAppearance});
+            this.ribbon.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
                 this.progressBarRepository,
                 this.zoomTrackRepository});
-            this.ribbonControl.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonControlStyle.Office2010;
-            this.ribbonControl.SelectedPage = this.printPreviewPage;
-            this.ribbonControl.Size = new System.Drawing.Size(992, 150);
-            this.ribbonControl.StatusBar = this.ribbonStatusBar;
-            this.ribbonControl.Toolbar.ItemLinks.Add(this.previewItem05);
-            this.ribbonControl.Toolbar.ItemLinks.Add(this.previewItem06);
-            this.ribbonControl.Toolbar.ItemLinks.Add(this.previewItem04, true);
-            this.ribbonControl.Toolbar.ItemLinks.Add(this.previewItem36, true);
-            this.ribbonControl.Toolbar.ItemLinks.Add(this.previewItem42);
-            this.ribbonControl.TransparentEditors = true;
+            this.ribbon.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonControlStyle.Office2010;
+            this.ribbon.SelectedPage = this.printPreviewPage;
+            this.ribbon.Size = new System.Drawing.Size(992, 150);
+            this.ribbon.StatusBar = this.ribbonStatusBar;
+            this.ribbon.Toolbar.ItemLinks.Add(this.previewItem05);
+            this.ribbon.Toolbar.ItemLinks.Add(this.previewItem06);
+            this.ribbon.Toolbar.ItemLinks.Add(this.previewItem04, true);
+            this.ribbon.Toolbar.ItemLinks.Add(this.previewItem36, true);
+            this.ribbon.Toolbar.ItemLinks.Add(this.previewItem42);
+            this.ribbon.TransparentEditors = true;
 
             // applicationMenu
-            this.applicationMenu.ItemLinks.Add(this.templateItem);
+            this.applicationMenu.ItemLinks.Add(this.btnTemplate);
             this.applicationMenu.ItemLinks.Add(this.previewItem05, true);
             this.applicationMenu.ItemLinks.Add(this.previewItem06);
             this.applicationMenu.ItemLinks.Add(this.previewItem23, true);
             this.applicationMenu.ItemLinks.Add(this.previewItem24);
-            this.applicationMenu.ItemLinks.Add(this.closeAndSaveItem, true);
-            this.applicationMenu.ItemLinks.Add(this.closeItem);
+            this.applicationMenu.ItemLinks.Add(this.btnCloseAndSave, true);
+            this.applicationMenu.ItemLinks.Add(this.btnClose);
             this.applicationMenu.MenuDrawMode = DevExpress.XtraBars.MenuDrawMode.LargeImagesTextDescription;
             this.applicationMenu.Name = "applicationMenu";
-            this.applicationMenu.Ribbon = this.ribbonControl;
+            this.applicationMenu.Ribbon = this.ribbon;
 
-            // templateItem
-            this.templateItem.Caption = "Template";
-            this.templateItem.Description = "Template contains page size, header and footer.";
-            this.templateItem.Enabled = false;
-            this.templateItem.Glyph = DialogResources.template_16;
-            this.templateItem.Id = 12;
-            this.templateItem.LargeGlyph = DialogResources.template_32;
-            this.templateItem.Name = "btnTemplate";
-            this.templateItem.SuperTip = CreatePlainSuperTip("Print template", "Template contains page size, header and footer.");
-            this.templateItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLoadTemplateClick);
+            // btnTemplate
+            this.btnTemplate.Caption = "Template";
+            this.btnTemplate.Description = "Template contains page size, header and footer.";
+            this.btnTemplate.Enabled = false;
+            this.btnTemplate.Glyph = DialogResources.template_16;
+            this.btnTemplate.Id = 12;
+            this.btnTemplate.LargeGlyph = DialogResources.template_32;
+            this.btnTemplate.Name = "btnTemplate";
+            this.btnTemplate.SuperTip = CreatePlainSuperTip("Print template", "Template contains page size, header and footer.");
+            this.btnTemplate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLoadTemplateClick);
 
             // previewItem05
             this.previewItem05.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
@@ -252,7 +252,7 @@ namespace DordaTro.Dialogs
 
             // ribbonController
             this.ribbonController.PrintControl = this.PrintControl;
-            this.ribbonController.RibbonControl = this.ribbonControl;
+            this.ribbonController.RibbonControl = this.ribbon;
             this.ribbonController.RibbonStatusBar = this.ribbonStatusBar;
 
             // PrintControl
@@ -277,7 +277,7 @@ namespace DordaTro.Dialogs
             this.ribbonStatusBar.ItemLinks.Add(this.zoomTrackItem);
             this.ribbonStatusBar.Location = new System.Drawing.Point(0, 726);
             this.ribbonStatusBar.Name = "ribbonStatusBar";
-            this.ribbonStatusBar.Ribbon = this.ribbonControl;
+            this.ribbonStatusBar.Ribbon = this.ribbon;
             this.ribbonStatusBar.Size = new System.Drawing.Size(992, 23);
 
             // staticItem
@@ -391,52 +391,52 @@ namespace DordaTro.Dialogs
             this.previewItem24.SuperTip = CreateSuperTip("E-Mail As...",
                 "Export the current document in one of the available formats, and attach it to the e-mail.");
 
-            // closeAndSaveItem
-            this.closeAndSaveItem.Caption = "Save and Close";
-            this.closeAndSaveItem.Description = "Close print preview of the document and save results";
-            this.closeAndSaveItem.Glyph = DialogResources.door_save_16;
-            this.closeAndSaveItem.Id = 14;
-            this.closeAndSaveItem.LargeGlyph = DialogResources.door_save_32;
-            this.closeAndSaveItem.Name = "btnCloseAndSave";
-            this.closeAndSaveItem.SuperTip = CreateImageSuperTip("Save and close",
+            // btnCloseAndSave
+            this.btnCloseAndSave.Caption = "Save and Close";
+            this.btnCloseAndSave.Description = "Close print preview of the document and save results";
+            this.btnCloseAndSave.Glyph = DialogResources.door_save_16;
+            this.btnCloseAndSave.Id = 14;
+            this.btnCloseAndSave.LargeGlyph = DialogResources.door_save_32;
+            this.btnCloseAndSave.Name = "btnCloseAndSave";
+            this.btnCloseAndSave.SuperTip = CreateImageSuperTip("Save and close",
                 "Close print preview of the document and save results", DialogResources.door_save_32);
-            this.closeAndSaveItem.Visibility = BarItemVisibility.Never;
-            this.closeAndSaveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOkClick);
+            this.btnCloseAndSave.Visibility = BarItemVisibility.Never;
+            this.btnCloseAndSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOkClick);
 
-            // closeItem
-            this.closeItem.Caption = "Close";
-            this.closeItem.Description = "Close pring preview of the document";
-            this.closeItem.Glyph = DialogResources.door_16;
-            this.closeItem.Id = 13;
-            this.closeItem.LargeGlyph = DialogResources.door_32;
-            this.closeItem.Name = "btnClose";
-            this.closeItem.SuperTip = CreateImageSuperTip("Close",
+            // btnClose
+            this.btnClose.Caption = "Close";
+            this.btnClose.Description = "Close pring preview of the document";
+            this.btnClose.Glyph = DialogResources.door_16;
+            this.btnClose.Id = 13;
+            this.btnClose.LargeGlyph = DialogResources.door_32;
+            this.btnClose.Name = "btnClose";
+            this.btnClose.SuperTip = CreateImageSuperTip("Close",
                 "Close print preview of the document", DialogResources.door_32);
-            this.closeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCancelClick);
+            this.btnClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCancelClick);
 
-            // findLinkedItem
-            this.findLinkedItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-            this.findLinkedItem.Caption = "Bookmarks";
-            this.findLinkedItem.Command = PrintingSystemCommand.DocumentMap;
-            this.findLinkedItem.ContextSpecifier = this.ribbonController;
-            this.findLinkedItem.Enabled = false;
-            this.findLinkedItem.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_DocumentMap;
-            this.findLinkedItem.Id = 0;
-            this.findLinkedItem.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_DocumentMapLarge;
-            this.findLinkedItem.Name = "btnBookmarks";
-            this.findLinkedItem.SuperTip = CreateSuperTip("Document Map",
+            // btnBookmarks
+            this.btnBookmarks.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.btnBookmarks.Caption = "Bookmarks";
+            this.btnBookmarks.Command = PrintingSystemCommand.DocumentMap;
+            this.btnBookmarks.ContextSpecifier = this.ribbonController;
+            this.btnBookmarks.Enabled = false;
+            this.btnBookmarks.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_DocumentMap;
+            this.btnBookmarks.Id = 0;
+            this.btnBookmarks.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_DocumentMapLarge;
+            this.btnBookmarks.Name = "btnBookmarks";
+            this.btnBookmarks.SuperTip = CreateSuperTip("Document Map",
                 "Open the Document Map, which allows you to navigate through a structural view of the document.");
 
-            // findItem
-            this.findItem.Caption = "Find";
-            this.findItem.Command = PrintingSystemCommand.Find;
-            this.findItem.ContextSpecifier = this.ribbonController;
-            this.findItem.Enabled = false;
-            this.findItem.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_Find;
-            this.findItem.Id = 1;
-            this.findItem.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_FindLarge;
-            this.findItem.Name = "btnFind";
-            this.findItem.SuperTip = CreateSuperTip("Find", "Show the Find dialog to find text in the document.");
+            // btnFind
+            this.btnFind.Caption = "Find";
+            this.btnFind.Command = PrintingSystemCommand.Find;
+            this.btnFind.ContextSpecifier = this.ribbonController;
+            this.btnFind.Enabled = false;
+            this.btnFind.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_Find;
+            this.btnFind.Id = 1;
+            this.btnFind.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_FindLarge;
+            this.btnFind.Name = "btnFind";
+            this.btnFind.SuperTip = CreateSuperTip("Find", "Show the Find dialog to find text in the document.");
 
             // previewItem04
             this.previewItem04.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
@@ -560,51 +560,51 @@ namespace DordaTro.Dialogs
             this.previewItem15.Name = "printPreviewBarItem14";
             this.previewItem15.SuperTip = CreateSuperTip("Zoom", "Change the zoom level of the document preview.");
 
-            // linkedItem
-            this.linkedItem.Caption = "First Page";
-            this.linkedItem.Command = PrintingSystemCommand.ShowFirstPage;
-            this.linkedItem.ContextSpecifier = this.ribbonController;
-            this.linkedItem.Enabled = false;
-            this.linkedItem.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowFirstPage;
-            this.linkedItem.Id = 14;
-            this.linkedItem.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowFirstPageLarge;
-            this.linkedItem.Name = "btnFirstPage";
-            this.linkedItem.SuperTip = CreateSuperTip("First Page (Ctrl+Home)", "Navigate to the first page of the document.");
+            // btnFirstPage
+            this.btnFirstPage.Caption = "First Page";
+            this.btnFirstPage.Command = PrintingSystemCommand.ShowFirstPage;
+            this.btnFirstPage.ContextSpecifier = this.ribbonController;
+            this.btnFirstPage.Enabled = false;
+            this.btnFirstPage.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowFirstPage;
+            this.btnFirstPage.Id = 14;
+            this.btnFirstPage.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowFirstPageLarge;
+            this.btnFirstPage.Name = "btnFirstPage";
+            this.btnFirstPage.SuperTip = CreateSuperTip("First Page (Ctrl+Home)", "Navigate to the first page of the document.");
 
-            // previewItem17
-            this.previewItem17.Caption = "Previous Page";
-            this.previewItem17.Command = PrintingSystemCommand.ShowPrevPage;
-            this.previewItem17.ContextSpecifier = this.ribbonController;
-            this.previewItem17.Enabled = false;
-            this.previewItem17.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowPrevPage;
-            this.previewItem17.Id = 15;
-            this.previewItem17.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowPrevPageLarge;
-            this.previewItem17.Name = "btnPreviousPage";
-            this.previewItem17.SuperTip = CreateSuperTip("Previous Page (PageUp)",
+            // btnPreviousPage
+            this.btnPreviousPage.Caption = "Previous Page";
+            this.btnPreviousPage.Command = PrintingSystemCommand.ShowPrevPage;
+            this.btnPreviousPage.ContextSpecifier = this.ribbonController;
+            this.btnPreviousPage.Enabled = false;
+            this.btnPreviousPage.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowPrevPage;
+            this.btnPreviousPage.Id = 15;
+            this.btnPreviousPage.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowPrevPageLarge;
+            this.btnPreviousPage.Name = "btnPreviousPage";
+            this.btnPreviousPage.SuperTip = CreateSuperTip("Previous Page (PageUp)",
                 "Navigate to the previous page of the document.");
 
-            // previewItem18
-            this.previewItem18.Caption = "Next  Page ";
-            this.previewItem18.Command = PrintingSystemCommand.ShowNextPage;
-            this.previewItem18.ContextSpecifier = this.ribbonController;
-            this.previewItem18.Enabled = false;
-            this.previewItem18.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowNextPage;
-            this.previewItem18.Id = 16;
-            this.previewItem18.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowNextPageLarge;
-            this.previewItem18.Name = "btnNextPage";
-            this.previewItem18.SuperTip = CreateSuperTip("Next Page (PageDown)",
+            // btnNextPage
+            this.btnNextPage.Caption = "Next  Page ";
+            this.btnNextPage.Command = PrintingSystemCommand.ShowNextPage;
+            this.btnNextPage.ContextSpecifier = this.ribbonController;
+            this.btnNextPage.Enabled = false;
+            this.btnNextPage.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowNextPage;
+            this.btnNextPage.Id = 16;
+            this.btnNextPage.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowNextPageLarge;
+            this.btnNextPage.Name = "btnNextPage";
+            this.btnNextPage.SuperTip = CreateSuperTip("Next Page (PageDown)",
                 "Navigate to the next page of the document.");
 
-            // previewItem19
-            this.previewItem19.Caption = "Last  Page ";
-            this.previewItem19.Command = PrintingSystemCommand.ShowLastPage;
-            this.previewItem19.ContextSpecifier = this.ribbonController;
-            this.previewItem19.Enabled = false;
-            this.previewItem19.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowLastPage;
-            this.previewItem19.Id = 17;
-            this.previewItem19.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowLastPageLarge;
-            this.previewItem19.Name = "btnLastPage";
-            this.previewItem19.SuperTip = CreateSuperTip("Last Page (Ctrl+End)",
+            // btnLastPage
+            this.btnLastPage.Caption = "Last  Page ";
+            this.btnLastPage.Command = PrintingSystemCommand.ShowLastPage;
+            this.btnLastPage.ContextSpecifier = this.ribbonController;
+            this.btnLastPage.Enabled = false;
+            this.btnLastPage.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowLastPage;
+            this.btnLastPage.Id = 17;
+            this.btnLastPage.LargeGlyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowLastPageLarge;
+            this.btnLastPage.Name = "btnLastPage";
+            this.btnLastPage.SuperTip = CreateSuperTip("Last Page (Ctrl+End)",
                 "Navigate to the last page of the document.");
 
             // previewItem20
@@ -914,16 +914,16 @@ namespace DordaTro.Dialogs
             this.previewItem45.SuperTip = CreateSuperTip("Save (Ctrl + S)", "Save the document.");
             this.previewItem45.Visibility = BarItemVisibility.Never;
 
-            // hasPagesItem
-            this.hasPagesItem.Caption = "Refresh";
-            this.hasPagesItem.Enabled = false;
-            this.hasPagesItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
-            this.hasPagesItem.Id = 0;
-            this.hasPagesItem.ItemShortcut = new BarShortcut(Keys.R | Keys.Control);
-            this.hasPagesItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
-            this.hasPagesItem.Name = "btnRefresh";
-            this.hasPagesItem.SuperTip = CreatePlainSuperTip("Refresh (Ctrl+R)", "Re-generate document.");
-            this.hasPagesItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintClick);
+            // btnRefresh
+            this.btnRefresh.Caption = "Refresh";
+            this.btnRefresh.Enabled = false;
+            this.btnRefresh.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
+            this.btnRefresh.Id = 0;
+            this.btnRefresh.ItemShortcut = new BarShortcut(Keys.R | Keys.Control);
+            this.btnRefresh.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.SuperTip = CreatePlainSuperTip("Refresh (Ctrl+R)", "Re-generate document.");
+            this.btnRefresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintClick);
 
             // parametersItem
             this.parametersItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
@@ -939,25 +939,25 @@ namespace DordaTro.Dialogs
                 "Open the Parameters pane, which allows you to enter values for report parameters.");
             this.parametersItem.Visibility = BarItemVisibility.Never;
 
-            // linkDependentItem1
-            this.linkDependentItem1.Caption = "Content header";
-            this.linkDependentItem1.Enabled = false;
-            this.linkDependentItem1.Glyph = DialogResources.table_header_16;
-            this.linkDependentItem1.Id = 10;
-            this.linkDependentItem1.LargeGlyph = DialogResources.table_header_32;
-            this.linkDependentItem1.Name = "btnDocumentHeader";
-            this.linkDependentItem1.SuperTip = CreatePlainSuperTip("Content header", "Edit content header of the document.");
-            this.linkDependentItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditHeaderClick);
+            // btnDocumentHeader
+            this.btnDocumentHeader.Caption = "Content header";
+            this.btnDocumentHeader.Enabled = false;
+            this.btnDocumentHeader.Glyph = DialogResources.table_header_16;
+            this.btnDocumentHeader.Id = 10;
+            this.btnDocumentHeader.LargeGlyph = DialogResources.table_header_32;
+            this.btnDocumentHeader.Name = "btnDocumentHeader";
+            this.btnDocumentHeader.SuperTip = CreatePlainSuperTip("Content header", "Edit content header of the document.");
+            this.btnDocumentHeader.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditHeaderClick);
 
-            // linkDependentItem2
-            this.linkDependentItem2.Caption = "Content footer";
-            this.linkDependentItem2.Enabled = false;
-            this.linkDependentItem2.Glyph = DialogResources.table_footer_16;
-            this.linkDependentItem2.Id = 11;
-            this.linkDependentItem2.LargeGlyph = DialogResources.table_footer_32;
-            this.linkDependentItem2.Name = "btnDocumentFooter";
-            this.linkDependentItem2.SuperTip = CreatePlainSuperTip("Content footer", "Edit content footer of the document.");
-            this.linkDependentItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditFooterClick);
+            // btnDocumentFooter
+            this.btnDocumentFooter.Caption = "Content footer";
+            this.btnDocumentFooter.Enabled = false;
+            this.btnDocumentFooter.Glyph = DialogResources.table_footer_16;
+            this.btnDocumentFooter.Id = 11;
+            this.btnDocumentFooter.LargeGlyph = DialogResources.table_footer_32;
+            this.btnDocumentFooter.Name = "btnDocumentFooter";
+            this.btnDocumentFooter.SuperTip = CreatePlainSuperTip("Content footer", "Edit content footer of the document.");
+            this.btnDocumentFooter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditFooterClick);
 
             // printPreviewPage
             this.printPreviewPage.ContextSpecifier = this.ribbonController;
@@ -976,8 +976,8 @@ namespace DordaTro.Dialogs
             this.previewGroup1.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_Open;
             this.previewGroup1.ItemLinks.Add(this.previewItem44, "OP");
             this.previewGroup1.ItemLinks.Add(this.previewItem45, "SA");
-            this.previewGroup1.ItemLinks.Add(this.templateItem, true);
-            this.previewGroup1.ItemLinks.Add(this.hasPagesItem, true, "R");
+            this.previewGroup1.ItemLinks.Add(this.btnTemplate, true);
+            this.previewGroup1.ItemLinks.Add(this.btnRefresh, true, "R");
             this.previewGroup1.KeyTip = "D";
             this.previewGroup1.Kind = PrintPreviewRibbonPageGroupKind.Document;
             this.previewGroup1.Name = "printPreviewRibbonPageGroup1";
@@ -1000,12 +1000,12 @@ namespace DordaTro.Dialogs
             // previewGroup4
             this.previewGroup4.ContextSpecifier = this.ribbonController;
             this.previewGroup4.Glyph = PrintRibbonControllerResources.RibbonPrintPreview_ShowFirstPage;
-            this.previewGroup4.ItemLinks.Add(this.findItem, "FI");
-            this.previewGroup4.ItemLinks.Add(this.findLinkedItem, "B");
-            this.previewGroup4.ItemLinks.Add(this.linkedItem, true, "FR");
-            this.previewGroup4.ItemLinks.Add(this.previewItem17, "PE");
-            this.previewGroup4.ItemLinks.Add(this.previewItem18, "NE");
-            this.previewGroup4.ItemLinks.Add(this.previewItem19, "L");
+            this.previewGroup4.ItemLinks.Add(this.btnFind, "FI");
+            this.previewGroup4.ItemLinks.Add(this.btnBookmarks, "B");
+            this.previewGroup4.ItemLinks.Add(this.btnFirstPage, true, "FR");
+            this.previewGroup4.ItemLinks.Add(this.btnPreviousPage, "PE");
+            this.previewGroup4.ItemLinks.Add(this.btnNextPage, "NE");
+            this.previewGroup4.ItemLinks.Add(this.btnLastPage, "L");
             this.previewGroup4.KeyTip = "NA";
             this.previewGroup4.Kind = PrintPreviewRibbonPageGroupKind.Navigation;
             this.previewGroup4.Name = "printPreviewRibbonPageGroup4";
@@ -1039,21 +1039,21 @@ namespace DordaTro.Dialogs
             this.previewGroup7.ShowCaptionButton = false;
             this.previewGroup7.Text = "Export";
 
-            // ribbonPage
-            this.ribbonPage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
-                this.ribbonPageGroup,
+            // ribbonPageAppearance
+            this.ribbonPageAppearance.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+                this.ribbonPageGroupFraming,
                 this.previewGroup3,
                 this.previewGroup6});
-            this.ribbonPage.Name = "ribbonPageAppearance";
-            this.ribbonPage.Text = "Appearance";
+            this.ribbonPageAppearance.Name = "ribbonPageAppearance";
+            this.ribbonPageAppearance.Text = "Appearance";
 
-            // ribbonPageGroup
-            this.ribbonPageGroup.ItemLinks.Add(this.previewItem08);
-            this.ribbonPageGroup.ItemLinks.Add(this.linkDependentItem1);
-            this.ribbonPageGroup.ItemLinks.Add(this.linkDependentItem2);
-            this.ribbonPageGroup.Name = "ribbonPageGroupFraming";
-            this.ribbonPageGroup.ShowCaptionButton = false;
-            this.ribbonPageGroup.Text = "Framing";
+            // ribbonPageGroupFraming
+            this.ribbonPageGroupFraming.ItemLinks.Add(this.previewItem08);
+            this.ribbonPageGroupFraming.ItemLinks.Add(this.btnDocumentHeader);
+            this.ribbonPageGroupFraming.ItemLinks.Add(this.btnDocumentFooter);
+            this.ribbonPageGroupFraming.Name = "ribbonPageGroupFraming";
+            this.ribbonPageGroupFraming.ShowCaptionButton = false;
+            this.ribbonPageGroupFraming.Text = "Framing";
 
             // previewGroup3
             this.previewGroup3.ContextSpecifier = this.ribbonController;
@@ -1083,37 +1083,37 @@ namespace DordaTro.Dialogs
             this.previewGroup6.ShowCaptionButton = false;
             this.previewGroup6.Text = "Page Background";
 
-            // panelControl
-            this.panelControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.panelControl.Controls.Add(this.PrintControl);
-            this.panelControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelControl.Location = new System.Drawing.Point(0, 150);
-            this.panelControl.Name = "clientPanel";
-            this.panelControl.Size = new System.Drawing.Size(992, 576);
-            this.panelControl.TabIndex = 2;
+            // clientPanel
+            this.clientPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.clientPanel.Controls.Add(this.PrintControl);
+            this.clientPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.clientPanel.Location = new System.Drawing.Point(0, 150);
+            this.clientPanel.Name = "clientPanel";
+            this.clientPanel.Size = new System.Drawing.Size(992, 576);
+            this.clientPanel.TabIndex = 2;
 
             // PrintPreviewForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(992, 749);
-            this.Controls.Add(this.panelControl);
+            this.Controls.Add(this.clientPanel);
             this.Controls.Add(this.ribbonStatusBar);
-            this.Controls.Add(this.ribbonControl);
+            this.Controls.Add(this.ribbon);
             this.MinimizeBox = false;
             this.Name = "PrintPreviewForm";
             this.Opacity = 0.9D;
-            this.Ribbon = this.ribbonControl;
+            this.Ribbon = this.ribbon;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.StatusBar = this.ribbonStatusBar;
             this.Text = "Print Preview";
-            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonController)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.progressBarRepository)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.zoomTrackRepository)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl)).EndInit();
-            this.panelControl.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.clientPanel)).EndInit();
+            this.clientPanel.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 

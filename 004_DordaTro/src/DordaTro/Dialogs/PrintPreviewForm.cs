@@ -23,14 +23,14 @@ namespace DordaTro.Dialogs
 
 		private System.ComponentModel.IContainer components = null;
 
-		private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
+		private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
 		private DevExpress.XtraBars.Ribbon.ApplicationMenu applicationMenu;
 		private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
 
-		private DevExpress.XtraEditors.PanelControl panelControl;
-		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem findLinkedItem;
+		private DevExpress.XtraEditors.PanelControl clientPanel;
+		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem btnBookmarks;
 		private DevExpress.XtraPrinting.Preview.PrintRibbonController ribbonController;
-		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem findItem;
+		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem btnFind;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem04;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem05;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem06;
@@ -43,10 +43,10 @@ namespace DordaTro.Dialogs
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem13;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem14;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem15;
-		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem linkedItem;
-		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem17;
-		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem18;
-		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem19;
+		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem btnFirstPage;
+		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem btnPreviousPage;
+		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem btnNextPage;
+		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem btnLastPage;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem20;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem21;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem22;
@@ -74,7 +74,7 @@ namespace DordaTro.Dialogs
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem44;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem45;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPage printPreviewPage;
-		private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage;
+		private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageAppearance;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup previewGroup1;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup previewGroup2;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup previewGroup3;
@@ -82,7 +82,7 @@ namespace DordaTro.Dialogs
 		private DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup previewGroup5;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup previewGroup6;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewRibbonPageGroup previewGroup7;
-		private DevExpress.XtraBars.BarButtonItem hasPagesItem;
+		private DevExpress.XtraBars.BarButtonItem btnRefresh;
 
 		public DevExpress.XtraPrinting.Control.PrintControl PrintControl;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem staticItem;
@@ -90,13 +90,13 @@ namespace DordaTro.Dialogs
 		private DevExpress.XtraPrinting.Preview.ProgressBarEditItem progressItem;
 		private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar progressBarRepository;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem previewItem46;
-		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup;
-		private DevExpress.XtraBars.BarButtonItem linkDependentItem1;
-		private DevExpress.XtraBars.BarButtonItem linkDependentItem2;
-		private DevExpress.XtraBars.BarButtonItem templateItem;
-		private DevExpress.XtraBars.BarButtonItem closeItem;
+		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupFraming;
+		private DevExpress.XtraBars.BarButtonItem btnDocumentHeader;
+		private DevExpress.XtraBars.BarButtonItem btnDocumentFooter;
+		private DevExpress.XtraBars.BarButtonItem btnTemplate;
+		private DevExpress.XtraBars.BarButtonItem btnClose;
 		private DevExpress.XtraBars.BarButtonItem actionItem1;
-		private DevExpress.XtraBars.BarButtonItem closeAndSaveItem;
+		private DevExpress.XtraBars.BarButtonItem btnCloseAndSave;
 		private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem staticItem2;
 		private DevExpress.XtraPrinting.Preview.ZoomTrackBarEditItem zoomTrackItem;
 		private DevExpress.XtraEditors.Repository.RepositoryItemZoomTrackBar zoomTrackRepository;
@@ -121,25 +121,25 @@ namespace DordaTro.Dialogs
 
 		public bool FindVisible {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return findItem.Visibility == BarItemVisibility.Always; }
+			get { return btnFind.Visibility == BarItemVisibility.Always; }
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set {
-				findItem.Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never;
-				// Keeps the linked find command in step with findItem in both directions.
-				findLinkedItem.Visibility = findItem.Visibility;
+				btnFind.Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never;
+				// Keeps the linked find command in step with btnFind in both directions.
+				btnBookmarks.Visibility = btnFind.Visibility;
 
-				// linkedItem may have no links yet. When it has some, only its first link follows
+				// btnFirstPage may have no links yet. When it has some, only its first link follows
 				// the find visibility.
-				if (linkedItem.Links.Count > 0)
-					linkedItem.Links[0].Visible = value;
+				if (btnFirstPage.Links.Count > 0)
+					btnFirstPage.Links[0].Visible = value;
 			}
 		}
 
 		public bool TemplateVisible {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return templateItem.Visibility == BarItemVisibility.Always; }
+			get { return btnTemplate.Visibility == BarItemVisibility.Always; }
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			set { templateItem.Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never; }
+			set { btnTemplate.Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never; }
 		}
 
 		public bool ParametersVisible {
@@ -151,9 +151,9 @@ namespace DordaTro.Dialogs
 
 		public bool CanCloseAndSave {
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return closeAndSaveItem.Visibility == BarItemVisibility.Always; }
+			get { return btnCloseAndSave.Visibility == BarItemVisibility.Always; }
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			set { closeAndSaveItem.Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never; }
+			set { btnCloseAndSave.Visibility = value ? BarItemVisibility.Always : BarItemVisibility.Never; }
 		}
 
 		#endregion
@@ -202,12 +202,12 @@ namespace DordaTro.Dialogs
 			// commands.
 			LinkBase link = (printingSystem != null && printingSystem.Links.Count > 0) ? printingSystem.Links[0] : null;
 			// Needs a non-null document with at least one page. An empty document leaves
-			// hasPagesItem disabled.
+			// btnRefresh disabled.
 			bool hasPages = printingSystem != null && printingSystem.Document != null && printingSystem.Document.PageCount > 0;
-			hasPagesItem.Enabled = hasPages;
-			templateItem.Enabled = link != null;
-			linkDependentItem1.Enabled = link != null;
-			linkDependentItem2.Enabled = link != null;
+			btnRefresh.Enabled = hasPages;
+			btnTemplate.Enabled = link != null;
+			btnDocumentHeader.Enabled = link != null;
+			btnDocumentFooter.Enabled = link != null;
 		}
 
 		/// <summary>

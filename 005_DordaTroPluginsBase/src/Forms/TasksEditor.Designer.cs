@@ -43,17 +43,17 @@ namespace DordaTro.Plugins.Base.Forms
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem4 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipItem toolTipItem4 = new DevExpress.Utils.ToolTipItem();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TasksEditor));
-            this._Root = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutRoot = new DevExpress.XtraLayout.LayoutControl();
             this.propertyGridTask = new DordaTro.Dialogs.PropertyGridEx();
-            this._VGridTasks = new DevExpress.XtraVerticalGrid.VGridControl();
+            this.gridTasks = new DevExpress.XtraVerticalGrid.VGridControl();
             this._bndTasks = new System.Windows.Forms.BindingSource(this.components);
-            this.repositoryItemMemoEditFileName = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
-            this.rowTemplate = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
+            this.repositoryItemDescription = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
+            this.catTask = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
             this.rowTaskName = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.rowTaskDescription = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnOK = new DevExpress.XtraEditors.SimpleButton();
-            this.layoutRoot = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.Root = new DevExpress.XtraLayout.LayoutControlGroup();
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutButtonOK = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutButtonCancel = new DevExpress.XtraLayout.LayoutControlItem();
@@ -67,19 +67,19 @@ namespace DordaTro.Plugins.Base.Forms
             this.btnTaskRemove = new DevExpress.XtraBars.BarButtonItem();
             this.btnTaskMoveLeft = new DevExpress.XtraBars.BarButtonItem();
             this.btnTaskMoveRight = new DevExpress.XtraBars.BarButtonItem();
-            this._AddOperationPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.popupTasks = new DevExpress.XtraBars.PopupMenu(this.components);
             this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.dockTools = new DevExpress.XtraBars.StandaloneBarDockControl();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            ((System.ComponentModel.ISupportInitialize)(this._Root)).BeginInit();
-            this._Root.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this._VGridTasks)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this._bndTasks)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoEditFileName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutRoot)).BeginInit();
+            this.layoutRoot.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridTasks)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._bndTasks)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDescription)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Root)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutButtonOK)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutButtonCancel)).BeginInit();
@@ -88,23 +88,23 @@ namespace DordaTro.Plugins.Base.Forms
             ((System.ComponentModel.ISupportInitialize)(this.layoutToolbarTools)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitterTask)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._BarManager)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this._AddOperationPopupMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupTasks)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection)).BeginInit();
             this.SuspendLayout();
             // 
-            // _Root
+            // layoutRoot
             // 
-            this._Root.Controls.Add(this.dockTools);
-            this._Root.Controls.Add(this._VGridTasks);
-            this._Root.Controls.Add(this.btnCancel);
-            this._Root.Controls.Add(this.btnOK);
-            this._Root.Controls.Add(this.propertyGridTask);
-            this._Root.Dock = System.Windows.Forms.DockStyle.Fill;
-            this._Root.Location = new System.Drawing.Point(0, 0);
-            this._Root.Name = "layoutRoot";
-            this._Root.Root = this.layoutRoot;
-            this._Root.Size = new System.Drawing.Size(639, 325);
-            this._Root.TabIndex = 0;
+            this.layoutRoot.Controls.Add(this.dockTools);
+            this.layoutRoot.Controls.Add(this.gridTasks);
+            this.layoutRoot.Controls.Add(this.btnCancel);
+            this.layoutRoot.Controls.Add(this.btnOK);
+            this.layoutRoot.Controls.Add(this.propertyGridTask);
+            this.layoutRoot.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutRoot.Location = new System.Drawing.Point(0, 0);
+            this.layoutRoot.Name = "layoutRoot";
+            this.layoutRoot.Root = this.Root;
+            this.layoutRoot.Size = new System.Drawing.Size(639, 325);
+            this.layoutRoot.TabIndex = 0;
             // 
             // propertyGridTask
             // 
@@ -115,32 +115,32 @@ namespace DordaTro.Plugins.Base.Forms
             this.propertyGridTask.Size = new System.Drawing.Size(248, 301);
             this.propertyGridTask.TabIndex = 5;
             // 
-            // _VGridTasks
+            // gridTasks
             // 
-            this._VGridTasks.DataSource = this._bndTasks;
-            this._VGridTasks.Location = new System.Drawing.Point(12, 58);
-            this._VGridTasks.Name = "gridTasks";
-            this._VGridTasks.OptionsBehavior.Editable = false;
-            this._VGridTasks.RecordsInterval = 2;
-            this._VGridTasks.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.repositoryItemMemoEditFileName});
-            this._VGridTasks.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
-            this.rowTemplate});
-            this._VGridTasks.Size = new System.Drawing.Size(355, 227);
-            this._VGridTasks.TabIndex = 8;
+            this.gridTasks.DataSource = this._bndTasks;
+            this.gridTasks.Location = new System.Drawing.Point(12, 58);
+            this.gridTasks.Name = "gridTasks";
+            this.gridTasks.OptionsBehavior.Editable = false;
+            this.gridTasks.RecordsInterval = 2;
+            this.gridTasks.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemDescription});
+            this.gridTasks.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+            this.catTask});
+            this.gridTasks.Size = new System.Drawing.Size(355, 227);
+            this.gridTasks.TabIndex = 8;
             this._bndTasks.CurrentChanged += new System.EventHandler(this.bindingSourceTasks_CurrentChanged);
             // 
-            // repositoryItemMemoEditFileName
+            // repositoryItemDescription
             // 
-            this.repositoryItemMemoEditFileName.Name = "repositoryItemDescription";
+            this.repositoryItemDescription.Name = "repositoryItemDescription";
             // 
-            // rowTemplate
+            // catTask
             // 
-            this.rowTemplate.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+            this.catTask.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
             this.rowTaskName,
             this.rowTaskDescription});
-            this.rowTemplate.Name = "catTask";
-            this.rowTemplate.Properties.Caption = "Task";
+            this.catTask.Name = "catTask";
+            this.catTask.Properties.Caption = "Task";
             // 
             // rowTaskName
             // 
@@ -154,7 +154,7 @@ namespace DordaTro.Plugins.Base.Forms
             this.rowTaskDescription.Name = "rowTaskDescription";
             this.rowTaskDescription.Properties.Caption = "Description:";
             this.rowTaskDescription.Properties.FieldName = "Description";
-            this.rowTaskDescription.Properties.RowEdit = this.repositoryItemMemoEditFileName;
+            this.rowTaskDescription.Properties.RowEdit = this.repositoryItemDescription;
             // 
             // btnCancel
             // 
@@ -162,7 +162,7 @@ namespace DordaTro.Plugins.Base.Forms
             this.btnCancel.Location = new System.Drawing.Point(151, 289);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(135, 24);
-            this.btnCancel.StyleController = this._Root;
+            this.btnCancel.StyleController = this.layoutRoot;
             this.btnCancel.TabIndex = 7;
             this.btnCancel.Text = "&Cancel";
             // 
@@ -172,15 +172,15 @@ namespace DordaTro.Plugins.Base.Forms
             this.btnOK.Location = new System.Drawing.Point(12, 289);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(135, 24);
-            this.btnOK.StyleController = this._Root;
+            this.btnOK.StyleController = this.layoutRoot;
             this.btnOK.TabIndex = 6;
             this.btnOK.Text = "&OK";
             // 
-            // layoutRoot
+            // Root
             // 
-            this.layoutRoot.CustomizationFormText = "Root";
-            this.layoutRoot.GroupBordersVisible = false;
-            this.layoutRoot.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.Root.CustomizationFormText = "Root";
+            this.Root.GroupBordersVisible = false;
+            this.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.emptySpaceItem1,
             this.layoutButtonOK,
             this.layoutButtonCancel,
@@ -188,11 +188,11 @@ namespace DordaTro.Plugins.Base.Forms
             this.layoutControlPropertyGridTask,
             this.layoutToolbarTools,
             this.splitterTask});
-            this.layoutRoot.Location = new System.Drawing.Point(0, 0);
-            this.layoutRoot.Name = "Root";
-            this.layoutRoot.Size = new System.Drawing.Size(639, 325);
-            this.layoutRoot.Text = "Root";
-            this.layoutRoot.TextVisible = false;
+            this.Root.Location = new System.Drawing.Point(0, 0);
+            this.Root.Name = "Root";
+            this.Root.Size = new System.Drawing.Size(639, 325);
+            this.Root.Text = "Root";
+            this.Root.TextVisible = false;
             // 
             // emptySpaceItem1
             // 
@@ -235,7 +235,7 @@ namespace DordaTro.Plugins.Base.Forms
             // 
             // layoutTasks
             // 
-            this.layoutTasks.Control = this._VGridTasks;
+            this.layoutTasks.Control = this.gridTasks;
             this.layoutTasks.CustomizationFormText = "layoutTasks";
             this.layoutTasks.Location = new System.Drawing.Point(0, 46);
             this.layoutTasks.MinSize = new System.Drawing.Size(111, 31);
@@ -323,7 +323,7 @@ namespace DordaTro.Plugins.Base.Forms
             this.btnTaskAdd.ActAsDropDown = true;
             this.btnTaskAdd.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
             this.btnTaskAdd.Caption = "Add";
-            this.btnTaskAdd.DropDownControl = this._AddOperationPopupMenu;
+            this.btnTaskAdd.DropDownControl = this.popupTasks;
             this.btnTaskAdd.Id = 0;
             this.btnTaskAdd.ImageIndex = 1;
             this.btnTaskAdd.Name = "btnTaskAdd";
@@ -376,10 +376,10 @@ namespace DordaTro.Plugins.Base.Forms
             this.btnTaskMoveRight.SuperTip = superToolTip4;
             this.btnTaskMoveRight.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnTaskMoveRight_ItemClick);
             // 
-            // _AddOperationPopupMenu
+            // popupTasks
             // 
-            this._AddOperationPopupMenu.Manager = this._BarManager;
-            this._AddOperationPopupMenu.Name = "popupTasks";
+            this.popupTasks.Manager = this._BarManager;
+            this.popupTasks.Name = "popupTasks";
             // 
             // imageCollection
             // 
@@ -398,7 +398,7 @@ namespace DordaTro.Plugins.Base.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(639, 325);
-            this.Controls.Add(this._Root);
+            this.Controls.Add(this.layoutRoot);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
@@ -410,12 +410,12 @@ namespace DordaTro.Plugins.Base.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Tasks";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TasksEditor_FormClosing);
-            ((System.ComponentModel.ISupportInitialize)(this._Root)).EndInit();
-            this._Root.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this._VGridTasks)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this._bndTasks)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoEditFileName)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutRoot)).EndInit();
+            this.layoutRoot.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridTasks)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._bndTasks)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDescription)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Root)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutButtonOK)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutButtonCancel)).EndInit();
@@ -424,7 +424,7 @@ namespace DordaTro.Plugins.Base.Forms
             ((System.ComponentModel.ISupportInitialize)(this.layoutToolbarTools)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitterTask)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._BarManager)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this._AddOperationPopupMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupTasks)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection)).EndInit();
             this.ResumeLayout(false);
 
@@ -433,8 +433,8 @@ namespace DordaTro.Plugins.Base.Forms
         #endregion
 
         private System.ComponentModel.IContainer components;
-        private LayoutControl _Root;
-        private LayoutControlGroup layoutRoot;
+        private LayoutControl layoutRoot;
+        private LayoutControlGroup Root;
         private SimpleButton btnCancel;
         private SimpleButton btnOK;
         private Dialogs.PropertyGridEx propertyGridTask;
@@ -450,7 +450,7 @@ namespace DordaTro.Plugins.Base.Forms
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.Utils.ImageCollection imageCollection;
         private System.Windows.Forms.BindingSource _bndTasks;
-        private DevExpress.XtraVerticalGrid.VGridControl _VGridTasks;
+        private DevExpress.XtraVerticalGrid.VGridControl gridTasks;
         private LayoutControlItem layoutTasks;
         private DevExpress.XtraBars.StandaloneBarDockControl dockTools;
         private LayoutControlItem layoutToolbarTools;
@@ -459,10 +459,10 @@ namespace DordaTro.Plugins.Base.Forms
         private DevExpress.XtraBars.BarButtonItem btnTaskRemove;
         private DevExpress.XtraBars.BarButtonItem btnTaskMoveLeft;
         private DevExpress.XtraBars.BarButtonItem btnTaskMoveRight;
-        private DevExpress.XtraBars.PopupMenu _AddOperationPopupMenu;
-        private DevExpress.XtraVerticalGrid.Rows.CategoryRow rowTemplate;
+        private DevExpress.XtraBars.PopupMenu popupTasks;
+        private DevExpress.XtraVerticalGrid.Rows.CategoryRow catTask;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowTaskName;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow rowTaskDescription;
-        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEditFileName;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemDescription;
         }
     }

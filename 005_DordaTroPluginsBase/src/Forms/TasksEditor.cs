@@ -104,7 +104,7 @@ namespace DordaTro.Plugins.Base.Forms
                 barButtonItem.ItemClick += new ItemClickEventHandler(btnTaskAdd_ItemClick);
                 _BarManager.Items.Add(barButtonItem);
                 // Add to popup menu. 
-                _AddOperationPopupMenu.AddItem(barButtonItem);
+                popupTasks.AddItem(barButtonItem);
                 }
             }
 

@@ -144,7 +144,7 @@ namespace DordaTro.Plugins.Pivot.Forms
                 formatEd.ShowDialog(this);
             }
         }
-        private void ShowGridCustomization(object hSender, ItemClickEventArgs eA)
+        private void ShowDetailsGridPreview(object hSender, ItemClickEventArgs eA)
         {
             Printing.PrintControl(this, gridDetails);
         }
@@ -289,26 +289,22 @@ namespace DordaTro.Plugins.Pivot.Forms
             HidePopups();
         }
 
-        private void OnGridMouseUpHidePopups(object hSender, MouseEventArgs eA)
+        private void OnDetailsGridMouseDownHidePopups(object hSender, MouseEventArgs eA)
         {
             HidePopups();
         }
 
-        /// <summary>
-        /// This runs on every mouse move over the grid, so any open popup closes as soon as the
-        /// pointer moves over the grid.
-        /// </summary>
-        private void OnGridMouseMoveHidePopups(object hSender, MouseEventArgs eA)
+        private void OnChartControlMouseDownHidePopups(object hSender, MouseEventArgs eA)
         {
             HidePopups();
         }
 
-        private void OnChartMouseDownHidePopups(object hSender, MouseEventArgs eA)
+        private void OnDetailsDockMouseDownHidePopups(object hSender, MouseEventArgs eA)
         {
             HidePopups();
         }
 
-        private void OnChartMouseMoveHidePopups(object hSender, MouseEventArgs eA)
+        private void OnChartDockMouseDownHidePopups(object hSender, MouseEventArgs eA)
         {
             HidePopups();
         }

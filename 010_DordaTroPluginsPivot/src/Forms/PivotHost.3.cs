@@ -44,7 +44,7 @@ namespace DordaTro.Plugins.Pivot.Forms
         /// <summary>
         /// Copies the whole cell range while leaving the user's own selection as it was afterwards.
         /// </summary>
-        void OnSelectAllClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void OnCopyAllClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             using (new WaitCursor())
             {

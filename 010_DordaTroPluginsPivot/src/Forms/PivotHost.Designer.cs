@@ -652,7 +652,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
             this.btnEditCopyAll.SuperTip = superToolTip11;
-            this.btnEditCopyAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSelectAllClick);
+            this.btnEditCopyAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyAllClick);
             // 
             // btnEditCopySelectionWithHeaders
             // 
@@ -934,7 +934,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             superToolTip27.Items.Add(toolTipTitleItem27);
             superToolTip27.Items.Add(toolTipItem27);
             this.btnDetailsPreview.SuperTip = superToolTip27;
-            this.btnDetailsPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowGridCustomization);
+            this.btnDetailsPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowDetailsGridPreview);
             // 
             // btnDetailsReport
             // 
@@ -1475,7 +1475,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.dockDetails.Size = new System.Drawing.Size(200, 474);
             this.dockDetails.Text = "Details";
             this.dockDetails.VisibilityChanged += new DevExpress.XtraBars.Docking.VisibilityChangedEventHandler(this.OutputPanel_VisibilityChanged);
-            this.dockDetails.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartMouseDownHidePopups);
+            this.dockDetails.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDetailsDockMouseDownHidePopups);
             // 
             // containerGridDetails
             // 
@@ -1512,7 +1512,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.gridDetails.UseEmbeddedNavigator = true;
             this.gridDetails.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.viewDetails});
-            this.gridDetails.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseUpHidePopups);
+            this.gridDetails.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnDetailsGridMouseDownHidePopups);
             // 
             // viewDetails
             // 
@@ -1538,7 +1538,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.dockChart.OriginalSize = new System.Drawing.Size(200, 200);
             this.dockChart.Size = new System.Drawing.Size(712, 200);
             this.dockChart.Text = "Chart";
-            this.dockChart.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartMouseMoveHidePopups);
+            this.dockChart.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartDockMouseDownHidePopups);
             // 
             // containerChart
             // 
@@ -1558,7 +1558,7 @@ namespace DordaTro.Plugins.Pivot.Forms {
             this.chart.SeriesTemplate.Label = sideBySideBarSeriesLabel1;
             this.chart.Size = new System.Drawing.Size(704, 173);
             this.chart.TabIndex = 0;
-            this.chart.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseMoveHidePopups);
+            this.chart.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnChartControlMouseDownHidePopups);
             // 
             // PivotHost
             // 

@@ -206,103 +206,103 @@ namespace DordaTro.Plugins.Grid.Forms
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand37Click( object sender, ItemClickEventArgs e )
+        private void OnExportImageClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportGraphic );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand33Click( object sender, ItemClickEventArgs e )
+        private void OnExportXlsClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportXls );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand30Click( object sender, ItemClickEventArgs e )
+        private void OnExportHtmlClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportHtm );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand31Click( object sender, ItemClickEventArgs e )
+        private void OnExportMhtClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportMht );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand34Click( object sender, ItemClickEventArgs e )
+        private void OnExportXlsxClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportXlsx );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand35Click( object sender, ItemClickEventArgs e )
+        private void OnExportCsvClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportCsv );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand36Click( object sender, ItemClickEventArgs e )
+        private void OnExportTextClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportTxt );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand32Click( object sender, ItemClickEventArgs e )
+        private void OnExportRtfClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportRtf );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand29Click( object sender, ItemClickEventArgs e )
+        private void OnExportPdfClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.ExportPdf );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand43Click( object sender, ItemClickEventArgs e )
+        private void OnMailXlsxClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendXlsx );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand40Click( object sender, ItemClickEventArgs e )
+        private void OnMailMhtClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendMht );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand41Click( object sender, ItemClickEventArgs e )
+        private void OnMailRtfClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendRtf );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand44Click( object sender, ItemClickEventArgs e )
+        private void OnMailCsvClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendCsv );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand45Click( object sender, ItemClickEventArgs e )
+        private void OnMailTextClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendTxt );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand46Click( object sender, ItemClickEventArgs e )
+        private void OnMailImageClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendGraphic );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand42Click( object sender, ItemClickEventArgs e )
+        private void OnMailXlsClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendXls );
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPrintCommand39Click( object sender, ItemClickEventArgs e )
+        private void OnMailPdfClick( object sender, ItemClickEventArgs e )
         {
             ExecutePrintCommand( PrintingSystemCommand.SendPdf );
         }
@@ -325,31 +325,31 @@ namespace DordaTro.Plugins.Grid.Forms
         #region OnPopupMouseDown
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPopupMouseDownA( object sender, MouseEventArgs e )
+        private void OnGridMouseDown( object sender, MouseEventArgs e )
         {
             HidePopupIfVisible();
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPopupMouseDownB( object sender, MouseEventArgs e )
+        private void OnNavBarLeftMouseDown( object sender, MouseEventArgs e )
         {
             HidePopupIfVisible();
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPopupMouseDownC( object sender, MouseEventArgs e )
+        private void OnTreeTablesMouseDown( object sender, MouseEventArgs e )
         {
             HidePopupIfVisible();
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPopupMouseDownD( object sender, MouseEventArgs e )
+        private void OnNavBarRightMouseDown( object sender, MouseEventArgs e )
         {
             HidePopupIfVisible();
         }
 
         [MethodImpl( MethodImplOptions.NoInlining )]
-        private void OnPopupMouseDownE( object sender, MouseEventArgs e )
+        private void OnPropertyGridRowMouseDown( object sender, MouseEventArgs e )
         {
             HidePopupIfVisible();
         }

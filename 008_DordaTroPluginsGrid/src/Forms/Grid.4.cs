@@ -186,7 +186,7 @@ namespace DordaTro.Plugins.Grid.Forms
     e.DisplayText = e.Value != null ? e.Value.ToString() : String.Empty;
   }
 
-  void OnDateConvertEditValue (object sender, ConvertEditValueEventArgs e)
+  void OnStringConvertEditValue (object sender, ConvertEditValueEventArgs e)
   {
   }
 
@@ -201,7 +201,7 @@ namespace DordaTro.Plugins.Grid.Forms
     }
   }
 
-  void OnToggleGridSelection(object sender, ItemClickEventArgs e)
+  void OnToggleFindPanelClick(object sender, ItemClickEventArgs e)
   {
     if (gridViewMain.IsFindPanelVisible) {
       gridViewMain.HideFindPanel ();

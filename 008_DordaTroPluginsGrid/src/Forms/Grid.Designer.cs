@@ -220,7 +220,7 @@ namespace DordaTro.Plugins.Grid.Forms
             this.gridViewMain});
             this.DataGrid.ViewRegistered += new DevExpress.XtraGrid.ViewOperationEventHandler(this.AttachViewEvents);
             this.DataGrid.ViewRemoved += new DevExpress.XtraGrid.ViewOperationEventHandler(this.DetachViewEvents);
-            this.DataGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownA);
+            this.DataGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
             // 
             // gridViewMain
             // 
@@ -340,7 +340,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
             this.btnShowFindPanel.SuperTip = superToolTip1;
-            this.btnShowFindPanel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleGridSelection);
+            this.btnShowFindPanel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleFindPanelClick);
             // 
             // btnGridProperties
             // 
@@ -457,7 +457,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
             this.btnExportXlsx.SuperTip = superToolTip6;
-            this.btnExportXlsx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand34Click);
+            this.btnExportXlsx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportXlsxClick);
             // 
             // btnExportXls
             // 
@@ -471,7 +471,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
             this.btnExportXls.SuperTip = superToolTip7;
-            this.btnExportXls.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand33Click);
+            this.btnExportXls.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportXlsClick);
             // 
             // btnExportPdf
             // 
@@ -485,7 +485,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
             this.btnExportPdf.SuperTip = superToolTip8;
-            this.btnExportPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand29Click);
+            this.btnExportPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportPdfClick);
             // 
             // btnExportText
             // 
@@ -499,7 +499,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
             this.btnExportText.SuperTip = superToolTip9;
-            this.btnExportText.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand36Click);
+            this.btnExportText.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportTextClick);
             // 
             // btnExportCsv
             // 
@@ -513,7 +513,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip10.Items.Add(toolTipTitleItem10);
             superToolTip10.Items.Add(toolTipItem10);
             this.btnExportCsv.SuperTip = superToolTip10;
-            this.btnExportCsv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand35Click);
+            this.btnExportCsv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportCsvClick);
             // 
             // btnExportRtf
             // 
@@ -527,7 +527,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
             this.btnExportRtf.SuperTip = superToolTip11;
-            this.btnExportRtf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand32Click);
+            this.btnExportRtf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportRtfClick);
             // 
             // btnExportHtml
             // 
@@ -541,7 +541,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip12.Items.Add(toolTipTitleItem12);
             superToolTip12.Items.Add(toolTipItem12);
             this.btnExportHtml.SuperTip = superToolTip12;
-            this.btnExportHtml.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand30Click);
+            this.btnExportHtml.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportHtmlClick);
             // 
             // btnExportMht
             // 
@@ -555,7 +555,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip13.Items.Add(toolTipTitleItem13);
             superToolTip13.Items.Add(toolTipItem13);
             this.btnExportMht.SuperTip = superToolTip13;
-            this.btnExportMht.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand31Click);
+            this.btnExportMht.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportMhtClick);
             // 
             // btnExportImage
             // 
@@ -569,7 +569,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip14.Items.Add(toolTipTitleItem14);
             superToolTip14.Items.Add(toolTipItem14);
             this.btnExportImage.SuperTip = superToolTip14;
-            this.btnExportImage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand37Click);
+            this.btnExportImage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportImageClick);
             // 
             // btnExportDatabase
             // 
@@ -629,7 +629,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip17.Items.Add(toolTipTitleItem17);
             superToolTip17.Items.Add(toolTipItem17);
             this.btnMailXlsx.SuperTip = superToolTip17;
-            this.btnMailXlsx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand43Click);
+            this.btnMailXlsx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailXlsxClick);
             // 
             // btnMailXls
             // 
@@ -643,7 +643,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip18.Items.Add(toolTipTitleItem18);
             superToolTip18.Items.Add(toolTipItem18);
             this.btnMailXls.SuperTip = superToolTip18;
-            this.btnMailXls.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand42Click);
+            this.btnMailXls.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailXlsClick);
             // 
             // btnMailPdf
             // 
@@ -657,7 +657,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip19.Items.Add(toolTipTitleItem19);
             superToolTip19.Items.Add(toolTipItem19);
             this.btnMailPdf.SuperTip = superToolTip19;
-            this.btnMailPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand39Click);
+            this.btnMailPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailPdfClick);
             // 
             // btnMailText
             // 
@@ -671,7 +671,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip20.Items.Add(toolTipTitleItem20);
             superToolTip20.Items.Add(toolTipItem20);
             this.btnMailText.SuperTip = superToolTip20;
-            this.btnMailText.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand45Click);
+            this.btnMailText.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailTextClick);
             // 
             // btnMailCsv
             // 
@@ -685,7 +685,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip21.Items.Add(toolTipTitleItem21);
             superToolTip21.Items.Add(toolTipItem21);
             this.btnMailCsv.SuperTip = superToolTip21;
-            this.btnMailCsv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand44Click);
+            this.btnMailCsv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailCsvClick);
             // 
             // btnMailRtf
             // 
@@ -699,7 +699,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip22.Items.Add(toolTipTitleItem22);
             superToolTip22.Items.Add(toolTipItem22);
             this.btnMailRtf.SuperTip = superToolTip22;
-            this.btnMailRtf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand41Click);
+            this.btnMailRtf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailRtfClick);
             // 
             // btnMailMht
             // 
@@ -713,7 +713,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip23.Items.Add(toolTipTitleItem23);
             superToolTip23.Items.Add(toolTipItem23);
             this.btnMailMht.SuperTip = superToolTip23;
-            this.btnMailMht.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand40Click);
+            this.btnMailMht.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailMhtClick);
             // 
             // btnMailImage
             // 
@@ -727,7 +727,7 @@ namespace DordaTro.Plugins.Grid.Forms
             superToolTip24.Items.Add(toolTipTitleItem24);
             superToolTip24.Items.Add(toolTipItem24);
             this.btnMailImage.SuperTip = superToolTip24;
-            this.btnMailImage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintCommand46Click);
+            this.btnMailImage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMailImageClick);
             // 
             // btnReportPreview
             // 
@@ -893,7 +893,7 @@ namespace DordaTro.Plugins.Grid.Forms
             this.repositoryItemStringEditor.Name = "repositoryItemStringEditor";
             this.repositoryItemStringEditor.ReadOnly = true;
             this.repositoryItemStringEditor.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnMemoButtonPressed);
-            this.repositoryItemStringEditor.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.OnDateConvertEditValue);
+            this.repositoryItemStringEditor.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.OnStringConvertEditValue);
             this.repositoryItemStringEditor.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.OnStringDisplayText);
             // 
             // repositoryItemDateEditor
@@ -939,7 +939,7 @@ namespace DordaTro.Plugins.Grid.Forms
             this.NavBarLeft.Size = new System.Drawing.Size(136, 307);
             this.NavBarLeft.TabIndex = 10;
             this.NavBarLeft.View = new DevExpress.XtraNavBar.ViewInfo.SkinNavigationPaneViewInfoRegistrator();
-            this.NavBarLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownB);
+            this.NavBarLeft.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnNavBarLeftMouseDown);
             // 
             // groupTables
             // 
@@ -983,7 +983,7 @@ namespace DordaTro.Plugins.Grid.Forms
             this.treeTables.TabIndex = 10;
             this.treeTables.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnPathTreeFocusedNodeChanged);
             this.treeTables.CustomDrawNodeCell += new DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler(this.OnCustomDrawNodeCell);
-            this.treeTables.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownC);
+            this.treeTables.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnTreeTablesMouseDown);
             // 
             // NavBarRight
             // 
@@ -1003,7 +1003,7 @@ namespace DordaTro.Plugins.Grid.Forms
             this.NavBarRight.TabIndex = 11;
             this.NavBarRight.Text = "navBarControl1";
             this.NavBarRight.View = new DevExpress.XtraNavBar.ViewInfo.SkinNavigationPaneViewInfoRegistrator();
-            this.NavBarRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownD);
+            this.NavBarRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnNavBarRightMouseDown);
             // 
             // groupRow
             // 
@@ -1032,7 +1032,7 @@ namespace DordaTro.Plugins.Grid.Forms
             this.PropertyGridRow.SelectedObjects = new object[0];
             this.PropertyGridRow.Size = new System.Drawing.Size(142, 137);
             this.PropertyGridRow.TabIndex = 7;
-            this.PropertyGridRow.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPopupMouseDownE);
+            this.PropertyGridRow.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPropertyGridRowMouseDown);
             // 
             // popupGrid
             // 

@@ -138,7 +138,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 			DataFieldWrapper dfw = dataFieldsSource.Current as DataFieldWrapper;
 			if (dfw == null) return;
 			if (dfw.Column == null) return;
-			// The DataColumn itself is the drag payload. OnDragEnter accepts it only if it belongs
+			// The DataColumn itself is the drag payload. OnDragOver accepts it only if it belongs
 			// to the pivot's table.
 			gridDataFields.DoDragDrop(dfw.Column, DragDropEffects.Copy | DragDropEffects.Link);
 		}
@@ -163,7 +163,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 				Cursor.Current = System.Windows.Forms.Cursors.Hand;
 		}
 
-		private void OnDragEnter(object sender, DragEventArgs e)
+		private void OnDragOver(object sender, DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(typeof(DataColumn)))
 			{
@@ -291,7 +291,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 				repositoryItemDisplay.Items.Add(DordaTro.Common.Utils.DecorateDisplayText(item));
 		}
 
-		private void repositoryItemComboBox1_ConvertEditValue(object sender, ConvertEditValueEventArgs e)
+		private void ConvertSummaryTypeEditValue(object sender, ConvertEditValueEventArgs e)
 		{
 			String str;
 			DevExpress.Data.PivotGrid.PivotSummaryType pst;

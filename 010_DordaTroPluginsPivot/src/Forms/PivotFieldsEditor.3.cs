@@ -61,7 +61,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             e.Handled = true;
         }
 
-        private void ConvertSummaryTypeEditValue(object sender, ConvertEditValueEventArgs e)
+        private void ParseSummaryTypeEditValue(object sender, ConvertEditValueEventArgs e)
         {
             // An empty editor value is treated as Sum, so the field always gets a summary type.
             if (e.Value == null)

@@ -448,7 +448,7 @@ namespace DordaTro.Plugins.Pivot.Forms
             this.gridPivotFields.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.viewPivotFields});
             this.gridPivotFields.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnDragDrop);
-            this.gridPivotFields.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDragEnter);
+            this.gridPivotFields.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDragOver);
             // 
             // fieldBindingSource
             // 
@@ -596,8 +596,8 @@ namespace DordaTro.Plugins.Pivot.Forms
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.repositoryItemSummary.Name = "repositoryItemSummary";
             this.repositoryItemSummary.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.repositoryItemSummary.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertSummaryTypeEditValue);
-            this.repositoryItemSummary.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.repositoryItemComboBox1_ConvertEditValue);
+            this.repositoryItemSummary.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ParseSummaryTypeEditValue);
+            this.repositoryItemSummary.FormatEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.ConvertSummaryTypeEditValue);
             // 
             // colSummaryDisplayType
             // 

@@ -151,7 +151,7 @@ namespace DordaTro.Dialogs
 			}
 		}
 
-		private void OnFolderAddingNew(object sender, AddingNewEventArgs e)
+		private void OnTemplateAddingNew(object sender, AddingNewEventArgs e)
 		{
 			FolderNode ctn;
 			string p;
@@ -165,7 +165,7 @@ namespace DordaTro.Dialogs
 			e.NewObject = template;
 		}
 
-		private void OnFormRefresh(object sender, EventArgs e)
+		private void OnCurrentTemplateChanged(object sender, EventArgs e)
 		{
 			UpdateButtonStates();
 		}
@@ -286,12 +286,11 @@ namespace DordaTro.Dialogs
 			}
 		}
 
-		private void OnContextMenuOpening(object sender, CancelEventArgs e)
+		private void OnShowingEditor(object sender, CancelEventArgs e)
 		{
 			if (treeFolders.FocusedNode != null)
 			{
-				// The context menu is suppressed for the root node and when nothing is focused, so
-				// folder operations never apply to the root.
+				// The default template's node is never edited in place, so it keeps its name.
 				if (treeFolders.FocusedNode is DefaultTemplateNode)
 				{
 					e.Cancel = true;

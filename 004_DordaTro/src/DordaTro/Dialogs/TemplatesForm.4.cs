@@ -158,7 +158,7 @@ namespace DordaTro.Dialogs {
 			this.treeFolders.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(this.treeList_CellValueChanged);
 			// This ShowingEditor handler can cancel through its event arguments, and that is what
 			// decides whether a folder name may be edited in place.
-			this.treeFolders.ShowingEditor += new CancelEventHandler(this.OnContextMenuOpening);
+			this.treeFolders.ShowingEditor += new CancelEventHandler(this.OnShowingEditor);
 			// Templates dropped on a folder are handled here. The drag-over handler below decides
 			// which drops are allowed.
 			this.treeFolders.DragDrop += new DragEventHandler(this.HandleFolderDrop);
@@ -231,8 +231,8 @@ namespace DordaTro.Dialogs {
 			// 
 			// templatesBindingSource
 			// 
-			this.templatesBindingSource.AddingNew += new AddingNewEventHandler(this.OnFolderAddingNew);
-			this.templatesBindingSource.CurrentChanged += new EventHandler(this.OnFormRefresh);
+			this.templatesBindingSource.AddingNew += new AddingNewEventHandler(this.OnTemplateAddingNew);
+			this.templatesBindingSource.CurrentChanged += new EventHandler(this.OnCurrentTemplateChanged);
 			// 
 			// viewTemplates
 			// 

@@ -923,7 +923,7 @@ namespace DordaTro.Dialogs
             this.btnRefresh.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.SuperTip = CreatePlainSuperTip("Refresh (Ctrl+R)", "Re-generate document.");
-            this.btnRefresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintClick);
+            this.btnRefresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRefreshClick);
 
             // parametersItem
             this.parametersItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;

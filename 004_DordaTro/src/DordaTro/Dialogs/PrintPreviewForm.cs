@@ -214,7 +214,7 @@ namespace DordaTro.Dialogs
 		/// Each click rebuilds all links. A click during a running build is ignored by the guard.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		void OnPrintClick(object sender, ItemClickEventArgs e)
+		void OnRefreshClick(object sender, ItemClickEventArgs e)
 		{
 			CreateDocumentFromLinks();
 		}

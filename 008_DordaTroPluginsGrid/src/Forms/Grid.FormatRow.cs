@@ -101,8 +101,7 @@ namespace DordaTro.Plugins.Grid.Forms
             }
             public virtual System.ComponentModel.PropertyDescriptorCollection GetProperties()
             {
-                return (System.ComponentModel.PropertyDescriptorCollection)
-                    GetProperties(null);
+                return GetProperties(null);
             }
             /// <summary>
             /// Every column descriptor is answered against this object, so values are read through

@@ -377,7 +377,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.treeProject.TabIndex = 0;
             this.treeProject.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnDetailsFocusedNodeChanged);
             this.treeProject.DoubleClick += new System.EventHandler(this.OnFileSelectionChanged);
-            this.treeProject.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp2);
+            this.treeProject.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnProjectTreeMouseUp);
             // 
             // pageDetailsProject
             // 
@@ -409,7 +409,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
             this.treeDetails.TabIndex = 0;
             this.treeDetails.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.OnFocusedNodeChanged);
             this.treeDetails.DoubleClick += new System.EventHandler(this.OpenSelectedFile);
-            this.treeDetails.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnTreeMouseUp);
+            this.treeDetails.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDetailsTreeMouseUp);
             // 
             // popupMenuSolution
             // 

@@ -297,7 +297,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         {
             UpdateToolbarState();
         }
-        private void OnTreeMouseUp(object sender, MouseEventArgs e)
+        private void OnDetailsTreeMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {

@@ -294,8 +294,8 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         }
         #endregion // GetProjectFiles2
 
-        #region OnTreeMouseUp2
-        void OnTreeMouseUp2(object sender, MouseEventArgs e)
+        #region OnProjectTreeMouseUp
+        void OnProjectTreeMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -304,7 +304,7 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
                 this.popupMenuProject.ShowPopup(Control.MousePosition);
             }
         }
-        #endregion // OnTreeMouseUp2
+        #endregion // OnProjectTreeMouseUp
 
         #region ToBarItemVisibility
         BarItemVisibility ToBarItemVisibility(bool enabled)

@@ -71,8 +71,8 @@ namespace DordaTro.Tests
 
                 DataTable table = editor.DataSet.Tables.Cast<DataTable>().Single(t => t.Rows.Count > 0);
                 Assert.Equal("first", table.Rows[0]["name"]);
-                Assert.Equal(0, Field<ParseErrorsDock>(editor, "parseErrorsDock").ErrorCount);
-                ListView commands = Field<ListView>(Field<CommandOutputDock>(editor, "commandOutputDock"), "commands");
+                Assert.Equal(0, Field<ParseErrorsDock>(editor, "ctrlParseErrors").ErrorCount);
+                ListView commands = Field<ListView>(Field<CommandOutputDock>(editor, "ctrlCommandOutput"), "commands");
                 Assert.Equal(3, commands.Items.Count);
             }
         }
@@ -105,7 +105,7 @@ namespace DordaTro.Tests
             {
                 RunAndWait(editor, EditorHost.ScriptRunMode.Unit);
 
-                ListView errors = Field<ListView>(Field<ParseErrorsDock>(editor, "parseErrorsDock"), "list");
+                ListView errors = Field<ListView>(Field<ParseErrorsDock>(editor, "ctrlParseErrors"), "list");
                 Assert.Equal(1, errors.Items.Count);
                 // Lines are shown counting from one: the failing statement is the fourth line.
                 Assert.Equal("4", errors.Items[0].Text);

@@ -329,7 +329,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			// The script is re-parsed from the current editor lines on every call, so command
 			// boundaries follow unsaved edits.
-			parseErrorsDock.ScriptOffset = new Point(0, 0);
+			ctrlParseErrors.ScriptOffset = new Point(0, 0);
 
 			int commandIndex = -1;
 
@@ -344,7 +344,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			script.LoadIncludedFile += 
 				new EventHandler<SqlPythiaScript.LoadIncludedFileEventArgs>(Script_LoadIncludedFile);
 
-			parseErrorsDock.Clear();
+			ctrlParseErrors.Clear();
 			context = new ScriptExecutionContext(Connection, null, this.DataSet);
 
 			List<string> lines = new List<string>();

@@ -148,100 +148,100 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             ToolTipTitleItem toolTipTitleItem39 = new ToolTipTitleItem();
             ToolTipItem toolTipItem39 = new ToolTipItem();
             this.dockManager = new DockManager(this.components);
-            this.autoHideContainer = new AutoHideContainer();
-            this.scriptDockPanel = new DockPanel();
-            this.scriptContainer = new ControlContainer();
-            this.scriptControl = new ScriptControl();
+            this.hideContainerRight = new AutoHideContainer();
+            this.dockScriptStick = new DockPanel();
+            this.dockPanel1_Container = new ControlContainer();
+            this.scriptStick = new ScriptControl();
             this.panelContainer = new DockPanel();
-            this.resultsDockPanel = new DockPanel();
-            this.resultsContainer = new ControlContainer();
-            this.grid = new DordaTro.Plugins.Grid.Forms.Grid();
-            this.parseErrorsPanel = new DockPanel();
-            this.parseErrorsContainer = new ControlContainer();
-            this.parseErrorsDock = new ParseErrorsDock();
-            this.outputPanel = new DockPanel();
-            this.outputContainer = new ControlContainer();
-            this.commandOutputDock = new CommandOutputDock();
+            this.dockGrid = new DockPanel();
+            this.dockGrid_Container = new ControlContainer();
+            this.GridData = new DordaTro.Plugins.Grid.Forms.Grid();
+            this.dockParseErrors = new DockPanel();
+            this.dockParseErrors_Container = new ControlContainer();
+            this.ctrlParseErrors = new ParseErrorsDock();
+            this.dockCommandOutput = new DockPanel();
+            this.dockCommandOutput_Container = new ControlContainer();
+            this.ctrlCommandOutput = new CommandOutputDock();
             this.editor = new EditorControl();
             this.document = new Alsing.SourceCode.SyntaxDocument(this.components);
             this.executeWorker = new BackgroundWorker();
-            this.ribbonPageCategory = new RibbonPageCategory();
-            this.ribbonPage1 = new RibbonPage();
-            this.ribbonPageGroup10 = new RibbonPageGroup();
-            this.barButtonItem35 = new BarButtonItem();
-            this.barButtonItem30 = new BarButtonItem();
-            this.barButtonItem31 = new BarButtonItem();
-            this.ribbonPageGroup1 = new RibbonPageGroup();
-            this.barButtonItem1 = new BarButtonItem();
-            this.barButtonItem2 = new BarButtonItem();
-            this.ribbonPageGroup9 = new RibbonPageGroup();
-            this.barButtonItem26 = new BarButtonItem();
-            this.barButtonItem27 = new BarButtonItem();
-            this.barButtonItem28 = new BarButtonItem();
-            this.barButtonItem29 = new BarButtonItem();
-            this.ribbonPageGroup3 = new RibbonPageGroup();
-            this.barButtonItem3 = new BarButtonItem();
-            this.barButtonItem4 = new BarButtonItem();
-            this.barButtonItem5 = new BarButtonItem();
-            this.ribbonPageGroup4 = new RibbonPageGroup();
-            this.barButtonItem6 = new BarButtonItem();
-            this.barButtonItem7 = new BarButtonItem();
-            this.barButtonItem8 = new BarButtonItem();
-            this.barButtonItem9 = new BarButtonItem();
-            this.ribbonPageGroup6 = new RibbonPageGroup();
-            this.barButtonItem12 = new BarButtonItem();
-            this.barButtonItem13 = new BarButtonItem();
-            this.barButtonItem14 = new BarButtonItem();
-            this.barButtonItem15 = new BarButtonItem();
-            this.ribbonPage2 = new RibbonPage();
-            this.ribbonPageGroup12 = new RibbonPageGroup();
-            this.barButtonItem38 = new BarButtonItem();
-            this.barButtonItem39 = new BarButtonItem();
-            this.ribbonPageGroup7 = new RibbonPageGroup();
-            this.barButtonItem33 = new BarButtonItem();
-            this.barButtonItem16 = new BarButtonItem();
-            this.barButtonGroup1 = new BarButtonGroup();
-            this.barButtonItem17 = new BarButtonItem();
-            this.barButtonItem18 = new BarButtonItem();
-            this.barButtonItem19 = new BarButtonItem();
-            this.barButtonItem20 = new BarButtonItem();
-            this.barButtonGroup2 = new BarButtonGroup();
-            this.barButtonItem21 = new BarButtonItem();
-            this.barButtonItem22 = new BarButtonItem();
-            this.barButtonItem32 = new BarButtonItem();
-            this.barButtonItem23 = new BarButtonItem();
-            this.barButtonItem24 = new BarButtonItem();
-            this.ribbonPageGroup8 = new RibbonPageGroup();
-            this.barButtonItem25 = new BarButtonItem();
-            this.ribbonPageGroup5 = new RibbonPageGroup();
-            this.barButtonItem10 = new BarButtonItem();
-            this.barButtonItem11 = new BarButtonItem();
-            this.barButtonItem34 = new BarButtonItem();
-            this.ribbonPageGroup11 = new RibbonPageGroup();
+            this.ribbonPageCategoryScript = new RibbonPageCategory();
+            this.ribbonPageEdit = new RibbonPage();
+            this.ribbonPageGroupFile = new RibbonPageGroup();
+            this.btnFileSave = new BarButtonItem();
+            this.btnFileImport = new BarButtonItem();
+            this.btnFileExport = new BarButtonItem();
+            this.ribbonPageGroupUndoRedo = new RibbonPageGroup();
+            this.btnUndo = new BarButtonItem();
+            this.btnRedo = new BarButtonItem();
+            this.ribbonPageGroupEdit = new RibbonPageGroup();
+            this.btnEditPaste = new BarButtonItem();
+            this.btnEditCut = new BarButtonItem();
+            this.btnEditCopy = new BarButtonItem();
+            this.btnEditCopyRtf = new BarButtonItem();
+            this.ribbonPageGroupFind = new RibbonPageGroup();
+            this.btnFind = new BarButtonItem();
+            this.btnReplace = new BarButtonItem();
+            this.btnGotoLine = new BarButtonItem();
+            this.ribbonPageGroupPrint = new RibbonPageGroup();
+            this.btnPrintPreview = new BarButtonItem();
+            this.btnPrintQuickPrint = new BarButtonItem();
+            this.btnPrintSelection = new BarButtonItem();
+            this.btnPrintSelectionQuick = new BarButtonItem();
+            this.ribbonPageGroupBookmarks = new RibbonPageGroup();
+            this.btnBookmarksToggle = new BarButtonItem();
+            this.btnBookmarksPrevious = new BarButtonItem();
+            this.btnBookmarksNext = new BarButtonItem();
+            this.btnBookmarksClear = new BarButtonItem();
+            this.ribbonPageRun = new RibbonPage();
+            this.ribbonPageGroupConnection = new RibbonPageGroup();
+            this.btnConnectionChangeConnection = new BarButtonItem();
+            this.btnConnectionShowSchemas = new BarButtonItem();
+            this.ribbonPageGroupQuery = new RibbonPageGroup();
+            this.btnQueryScriptInfo = new BarButtonItem();
+            this.btnQueryExecute = new BarButtonItem();
+            this.barGroupQueryExecute = new BarButtonGroup();
+            this.btnQueryExecuteSelection = new BarButtonItem();
+            this.btnQueryExecuteCommandUnderCursor = new BarButtonItem();
+            this.btnQueryExecuteScript = new BarButtonItem();
+            this.btnQueryStopScript = new BarButtonItem();
+            this.btnGroupQueryNavigate = new BarButtonGroup();
+            this.btnQueryNavigateFirst = new BarButtonItem();
+            this.btnQueryNavigatePrevious = new BarButtonItem();
+            this.btnQueryNavigateCurrent = new BarButtonItem();
+            this.btnQueryNavigateNext = new BarButtonItem();
+            this.btnQueryNavigateLast = new BarButtonItem();
+            this.ribbonPageGroupDataSet = new RibbonPageGroup();
+            this.btnDataSetEdit = new BarButtonItem();
+            this.ribbonPageGroupPrintGrid = new RibbonPageGroup();
+            this.btnPrintGrid = new BarButtonItem();
+            this.btnPrintGridQuick = new BarButtonItem();
+            this.btnPrintReport = new BarButtonItem();
+            this.ribbonGroupFile = new RibbonPageGroup();
             this.ribbonPageGroup2 = new RibbonPageGroup();
             this.alertControl = new AlertControl(this.components);
-            this.popupMenu = new PopupMenu(this.components);
-            this.barButtonItem36 = new BarButtonItem();
-            this.barButtonItem37 = new BarButtonItem();
-            this.barStaticItem1 = new BarStaticItem();
-            this.barStaticItem2 = new BarStaticItem();
-            this.barStaticItem3 = new BarStaticItem();
+            this.popupEditor = new PopupMenu(this.components);
+            this.btnEditFoldAll = new BarButtonItem();
+            this.btnEditUnfoldAll = new BarButtonItem();
+            this.btnStatusProvider = new BarStaticItem();
+            this.btnStatusConnectionString = new BarStaticItem();
+            this.btnStatusExecutionTime = new BarStaticItem();
             this.saveWorker = new BackgroundWorker();
             this.loadWorker = new BackgroundWorker();
-            this.barStaticItem4 = new BarStaticItem();
+            this.btnStatusCursorPosition = new BarStaticItem();
             ((ISupportInitialize)(this.ribbon)).BeginInit();
             ((ISupportInitialize)(this.dockManager)).BeginInit();
-            this.autoHideContainer.SuspendLayout();
-            this.scriptDockPanel.SuspendLayout();
-            this.scriptContainer.SuspendLayout();
+            this.hideContainerRight.SuspendLayout();
+            this.dockScriptStick.SuspendLayout();
+            this.dockPanel1_Container.SuspendLayout();
             this.panelContainer.SuspendLayout();
-            this.resultsDockPanel.SuspendLayout();
-            this.resultsContainer.SuspendLayout();
-            this.parseErrorsPanel.SuspendLayout();
-            this.parseErrorsContainer.SuspendLayout();
-            this.outputPanel.SuspendLayout();
-            this.outputContainer.SuspendLayout();
-            ((ISupportInitialize)(this.popupMenu)).BeginInit();
+            this.dockGrid.SuspendLayout();
+            this.dockGrid_Container.SuspendLayout();
+            this.dockParseErrors.SuspendLayout();
+            this.dockParseErrors_Container.SuspendLayout();
+            this.dockCommandOutput.SuspendLayout();
+            this.dockCommandOutput_Container.SuspendLayout();
+            ((ISupportInitialize)(this.popupEditor)).BeginInit();
             this.SuspendLayout();
             // 
             // ribbon
@@ -249,70 +249,70 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             this.ribbon.ExpandCollapseItem.Id = 0;
             this.ribbon.ExpandCollapseItem.Name = "";
             this.ribbon.Items.AddRange(new BarItem[] {
-                this.barButtonItem1,
-                this.barButtonItem2,
-                this.barButtonItem3,
-                this.barButtonItem4,
-                this.barButtonItem5,
-                this.barButtonItem6,
-                this.barButtonItem7,
-                this.barButtonItem8,
-                this.barButtonItem9,
-                this.barButtonItem10,
-                this.barButtonItem11,
-                this.barButtonItem12,
-                this.barButtonItem13,
-                this.barButtonItem14,
-                this.barButtonItem15,
-                this.barButtonItem16,
-                this.barButtonGroup1,
-                this.barButtonItem17,
-                this.barButtonItem18,
-                this.barButtonItem19,
-                this.barButtonItem20,
-                this.barButtonGroup2,
-                this.barButtonItem21,
-                this.barButtonItem22,
-                this.barButtonItem23,
-                this.barButtonItem24,
-                this.barButtonItem25,
-                this.barButtonItem26,
-                this.barButtonItem27,
-                this.barButtonItem28,
-                this.barButtonItem29,
-                this.barButtonItem30,
-                this.barButtonItem31,
-                this.barButtonItem32,
-                this.barButtonItem33,
-                this.barButtonItem34,
-                this.barButtonItem35,
-                this.barStaticItem1,
-                this.barStaticItem2,
-                this.barStaticItem3,
-                this.barButtonItem36,
-                this.barButtonItem37,
-                this.barStaticItem4,
-                this.barButtonItem38,
-                this.barButtonItem39});
+                this.btnUndo,
+                this.btnRedo,
+                this.btnFind,
+                this.btnReplace,
+                this.btnGotoLine,
+                this.btnPrintPreview,
+                this.btnPrintQuickPrint,
+                this.btnPrintSelection,
+                this.btnPrintSelectionQuick,
+                this.btnPrintGrid,
+                this.btnPrintGridQuick,
+                this.btnBookmarksToggle,
+                this.btnBookmarksPrevious,
+                this.btnBookmarksNext,
+                this.btnBookmarksClear,
+                this.btnQueryExecute,
+                this.barGroupQueryExecute,
+                this.btnQueryExecuteSelection,
+                this.btnQueryExecuteCommandUnderCursor,
+                this.btnQueryExecuteScript,
+                this.btnQueryStopScript,
+                this.btnGroupQueryNavigate,
+                this.btnQueryNavigateFirst,
+                this.btnQueryNavigatePrevious,
+                this.btnQueryNavigateNext,
+                this.btnQueryNavigateLast,
+                this.btnDataSetEdit,
+                this.btnEditPaste,
+                this.btnEditCut,
+                this.btnEditCopy,
+                this.btnEditCopyRtf,
+                this.btnFileImport,
+                this.btnFileExport,
+                this.btnQueryNavigateCurrent,
+                this.btnQueryScriptInfo,
+                this.btnPrintReport,
+                this.btnFileSave,
+                this.btnStatusProvider,
+                this.btnStatusConnectionString,
+                this.btnStatusExecutionTime,
+                this.btnEditFoldAll,
+                this.btnEditUnfoldAll,
+                this.btnStatusCursorPosition,
+                this.btnConnectionChangeConnection,
+                this.btnConnectionShowSchemas});
             this.ribbon.MaxItemId = 56;
             this.ribbon.PageCategories.AddRange(new RibbonPageCategory[] {
-                this.ribbonPageCategory});
-            this.ribbon.SelectedPage = this.ribbonPage1;
+                this.ribbonPageCategoryScript});
+            this.ribbon.SelectedPage = this.ribbonPageEdit;
             this.ribbon.Size = new Size(845, 150);
             // 
             // ribbonStatusBar
             // 
-            this.ribbonStatusBar.ItemLinks.Add(this.barStaticItem4, true);
-            this.ribbonStatusBar.ItemLinks.Add(this.barStaticItem1, true);
-            this.ribbonStatusBar.ItemLinks.Add(this.barStaticItem2, true);
-            this.ribbonStatusBar.ItemLinks.Add(this.barStaticItem3, true);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnStatusCursorPosition, true);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnStatusProvider, true);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnStatusConnectionString, true);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnStatusExecutionTime, true);
             this.ribbonStatusBar.Location = new Point(0, 637);
             this.ribbonStatusBar.Size = new Size(845, 23);
             // 
             // dockManager
             // 
             this.dockManager.AutoHideContainers.AddRange(new AutoHideContainer[] {
-                this.autoHideContainer});
+                this.hideContainerRight});
             this.dockManager.Form = this;
             this.dockManager.RootPanels.AddRange(new DockPanel[] {
                 this.panelContainer});
@@ -327,57 +327,57 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // 
             // hideContainerRight
             // 
-            this.autoHideContainer.BackColor = Color.FromArgb(249, 249, 251);
-            this.autoHideContainer.Controls.Add(this.scriptDockPanel);
-            this.autoHideContainer.Dock = DockStyle.Right;
-            this.autoHideContainer.Location = new Point(826, 150);
-            this.autoHideContainer.Name = "hideContainerRight";
-            this.autoHideContainer.Size = new Size(19, 487);
+            this.hideContainerRight.BackColor = Color.FromArgb(249, 249, 251);
+            this.hideContainerRight.Controls.Add(this.dockScriptStick);
+            this.hideContainerRight.Dock = DockStyle.Right;
+            this.hideContainerRight.Location = new Point(826, 150);
+            this.hideContainerRight.Name = "hideContainerRight";
+            this.hideContainerRight.Size = new Size(19, 487);
             // 
             // dockScriptStick
             // 
-            this.scriptDockPanel.Appearance.BackColor = Color.FromArgb(249, 249, 251);
-            this.scriptDockPanel.Appearance.Options.UseBackColor = true;
-            this.scriptDockPanel.Controls.Add(this.scriptContainer);
-            this.scriptDockPanel.Dock = DockingStyle.Right;
-            this.scriptDockPanel.ID = new Guid("c8f56e3f-2801-4a69-b85c-717722494841");
-            this.scriptDockPanel.Location = new Point(0, 0);
-            this.scriptDockPanel.Name = "dockScriptStick";
-            this.scriptDockPanel.OriginalSize = new Size(200, 200);
-            this.scriptDockPanel.SavedDock = DockingStyle.Right;
-            this.scriptDockPanel.SavedIndex = 1;
-            this.scriptDockPanel.Size = new Size(200, 489);
-            this.scriptDockPanel.Text = "Scipt stick";
-            this.scriptDockPanel.Visibility = DockVisibility.AutoHide;
+            this.dockScriptStick.Appearance.BackColor = Color.FromArgb(249, 249, 251);
+            this.dockScriptStick.Appearance.Options.UseBackColor = true;
+            this.dockScriptStick.Controls.Add(this.dockPanel1_Container);
+            this.dockScriptStick.Dock = DockingStyle.Right;
+            this.dockScriptStick.ID = new Guid("c8f56e3f-2801-4a69-b85c-717722494841");
+            this.dockScriptStick.Location = new Point(0, 0);
+            this.dockScriptStick.Name = "dockScriptStick";
+            this.dockScriptStick.OriginalSize = new Size(200, 200);
+            this.dockScriptStick.SavedDock = DockingStyle.Right;
+            this.dockScriptStick.SavedIndex = 1;
+            this.dockScriptStick.Size = new Size(200, 489);
+            this.dockScriptStick.Text = "Scipt stick";
+            this.dockScriptStick.Visibility = DockVisibility.AutoHide;
             // 
             // dockPanel1_Container
             // 
-            this.scriptContainer.Controls.Add(this.scriptControl);
-            this.scriptContainer.Location = new Point(3, 25);
-            this.scriptContainer.Name = "dockPanel1_Container";
-            this.scriptContainer.Size = new Size(194, 461);
-            this.scriptContainer.TabIndex = 0;
+            this.dockPanel1_Container.Controls.Add(this.scriptStick);
+            this.dockPanel1_Container.Location = new Point(3, 25);
+            this.dockPanel1_Container.Name = "dockPanel1_Container";
+            this.dockPanel1_Container.Size = new Size(194, 461);
+            this.dockPanel1_Container.TabIndex = 0;
             // 
             // scriptStick
             // 
-            this.scriptControl.CanExecuteScript = false;
-            this.scriptControl.Connection = null;
-            this.scriptControl.Dock = DockStyle.Fill;
-            this.scriptControl.Location = new Point(0, 0);
-            this.scriptControl.Name = "scriptStick";
-            this.scriptControl.Size = new Size(194, 461);
-            this.scriptControl.TabIndex = 0;
-            this.scriptControl.GetConnection += new EventHandler<ScriptControl.GetConnectionEventArgs>(this.ScriptControl_GetConnection);
-            this.scriptControl.InfoMessage += new EventHandler<DordaTro.SqlScript.SqlPythiaScript.InfoMessageEventArgs>(this.ScriptControl_InfoMessage);
+            this.scriptStick.CanExecuteScript = false;
+            this.scriptStick.Connection = null;
+            this.scriptStick.Dock = DockStyle.Fill;
+            this.scriptStick.Location = new Point(0, 0);
+            this.scriptStick.Name = "scriptStick";
+            this.scriptStick.Size = new Size(194, 461);
+            this.scriptStick.TabIndex = 0;
+            this.scriptStick.GetConnection += new EventHandler<ScriptControl.GetConnectionEventArgs>(this.ScriptControl_GetConnection);
+            this.scriptStick.InfoMessage += new EventHandler<DordaTro.SqlScript.SqlPythiaScript.InfoMessageEventArgs>(this.ScriptControl_InfoMessage);
             // 
             // panelContainer
             // 
-            this.panelContainer.ActiveChild = this.resultsDockPanel;
+            this.panelContainer.ActiveChild = this.dockGrid;
             this.panelContainer.Appearance.BackColor = Color.FromArgb(249, 249, 251);
             this.panelContainer.Appearance.Options.UseBackColor = true;
-            this.panelContainer.Controls.Add(this.resultsDockPanel);
-            this.panelContainer.Controls.Add(this.parseErrorsPanel);
-            this.panelContainer.Controls.Add(this.outputPanel);
+            this.panelContainer.Controls.Add(this.dockGrid);
+            this.panelContainer.Controls.Add(this.dockParseErrors);
+            this.panelContainer.Controls.Add(this.dockCommandOutput);
             this.panelContainer.Dock = DockingStyle.Bottom;
             this.panelContainer.FloatVertical = true;
             this.panelContainer.ID = new Guid("492fe6e7-75c1-41d2-80a8-d94038d88892");
@@ -391,107 +391,107 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // 
             // dockGrid
             // 
-            this.resultsDockPanel.Appearance.BackColor = Color.FromArgb(249, 249, 251);
-            this.resultsDockPanel.Appearance.Options.UseBackColor = true;
-            this.resultsDockPanel.Controls.Add(this.resultsContainer);
-            this.resultsDockPanel.Dock = DockingStyle.Fill;
-            this.resultsDockPanel.FloatVertical = true;
-            this.resultsDockPanel.ID = new Guid("f7189ffe-322f-4bd0-ac83-7dab5d4701c1");
-            this.resultsDockPanel.Location = new Point(3, 25);
-            this.resultsDockPanel.Name = "dockGrid";
-            this.resultsDockPanel.Options.AllowFloating = false;
-            this.resultsDockPanel.Options.FloatOnDblClick = false;
-            this.resultsDockPanel.Options.ShowAutoHideButton = false;
-            this.resultsDockPanel.Options.ShowCloseButton = false;
-            this.resultsDockPanel.OriginalSize = new Size(822, 255);
-            this.resultsDockPanel.Size = new Size(820, 260);
-            this.resultsDockPanel.Text = "Data";
+            this.dockGrid.Appearance.BackColor = Color.FromArgb(249, 249, 251);
+            this.dockGrid.Appearance.Options.UseBackColor = true;
+            this.dockGrid.Controls.Add(this.dockGrid_Container);
+            this.dockGrid.Dock = DockingStyle.Fill;
+            this.dockGrid.FloatVertical = true;
+            this.dockGrid.ID = new Guid("f7189ffe-322f-4bd0-ac83-7dab5d4701c1");
+            this.dockGrid.Location = new Point(3, 25);
+            this.dockGrid.Name = "dockGrid";
+            this.dockGrid.Options.AllowFloating = false;
+            this.dockGrid.Options.FloatOnDblClick = false;
+            this.dockGrid.Options.ShowAutoHideButton = false;
+            this.dockGrid.Options.ShowCloseButton = false;
+            this.dockGrid.OriginalSize = new Size(822, 255);
+            this.dockGrid.Size = new Size(820, 260);
+            this.dockGrid.Text = "Data";
             // 
             // dockGrid_Container
             // 
-            this.resultsContainer.Controls.Add(this.grid);
-            this.resultsContainer.Location = new Point(0, 0);
-            this.resultsContainer.Name = "dockGrid_Container";
-            this.resultsContainer.Size = new Size(820, 260);
-            this.resultsContainer.TabIndex = 0;
+            this.dockGrid_Container.Controls.Add(this.GridData);
+            this.dockGrid_Container.Location = new Point(0, 0);
+            this.dockGrid_Container.Name = "dockGrid_Container";
+            this.dockGrid_Container.Size = new Size(820, 260);
+            this.dockGrid_Container.TabIndex = 0;
             // 
             // GridData
             // 
-            this.grid.AutoValidate = AutoValidate.EnableAllowFocusChange;
-            this.grid.DataMember = null;
-            this.grid.DataSource = null;
-            this.grid.Dock = DockStyle.Fill;
-            this.grid.IsModified = false;
-            this.grid.LeftBarExpanded = true;
-            this.grid.Location = new Point(0, 0);
-            this.grid.Name = "GridData";
-            this.grid.ReadOnly = true;
-            this.grid.RightBarExpanded = false;
-            this.grid.Size = new Size(820, 260);
-            this.grid.TabIndex = 0;
+            this.GridData.AutoValidate = AutoValidate.EnableAllowFocusChange;
+            this.GridData.DataMember = null;
+            this.GridData.DataSource = null;
+            this.GridData.Dock = DockStyle.Fill;
+            this.GridData.IsModified = false;
+            this.GridData.LeftBarExpanded = true;
+            this.GridData.Location = new Point(0, 0);
+            this.GridData.Name = "GridData";
+            this.GridData.ReadOnly = true;
+            this.GridData.RightBarExpanded = false;
+            this.GridData.Size = new Size(820, 260);
+            this.GridData.TabIndex = 0;
             // 
             // dockParseErrors
             // 
-            this.parseErrorsPanel.Appearance.BackColor = Color.FromArgb(249, 249, 251);
-            this.parseErrorsPanel.Appearance.Options.UseBackColor = true;
-            this.parseErrorsPanel.Controls.Add(this.parseErrorsContainer);
-            this.parseErrorsPanel.Dock = DockingStyle.Fill;
-            this.parseErrorsPanel.ID = new Guid("1e4f1083-2ea1-40f2-b7ed-e81dbd76485c");
-            this.parseErrorsPanel.Location = new Point(3, 25);
-            this.parseErrorsPanel.Name = "dockParseErrors";
-            this.parseErrorsPanel.OriginalSize = new Size(822, 255);
-            this.parseErrorsPanel.Size = new Size(820, 260);
-            this.parseErrorsPanel.Text = "Errors";
-            this.parseErrorsPanel.DockChanged += new EventHandler(this.ErrorsDock_DockStateChanged);
+            this.dockParseErrors.Appearance.BackColor = Color.FromArgb(249, 249, 251);
+            this.dockParseErrors.Appearance.Options.UseBackColor = true;
+            this.dockParseErrors.Controls.Add(this.dockParseErrors_Container);
+            this.dockParseErrors.Dock = DockingStyle.Fill;
+            this.dockParseErrors.ID = new Guid("1e4f1083-2ea1-40f2-b7ed-e81dbd76485c");
+            this.dockParseErrors.Location = new Point(3, 25);
+            this.dockParseErrors.Name = "dockParseErrors";
+            this.dockParseErrors.OriginalSize = new Size(822, 255);
+            this.dockParseErrors.Size = new Size(820, 260);
+            this.dockParseErrors.Text = "Errors";
+            this.dockParseErrors.DockChanged += new EventHandler(this.ErrorsDock_DockStateChanged);
             // 
             // dockParseErrors_Container
             // 
-            this.parseErrorsContainer.Controls.Add(this.parseErrorsDock);
-            this.parseErrorsContainer.Location = new Point(0, 0);
-            this.parseErrorsContainer.Name = "dockParseErrors_Container";
-            this.parseErrorsContainer.Size = new Size(820, 260);
-            this.parseErrorsContainer.TabIndex = 0;
+            this.dockParseErrors_Container.Controls.Add(this.ctrlParseErrors);
+            this.dockParseErrors_Container.Location = new Point(0, 0);
+            this.dockParseErrors_Container.Name = "dockParseErrors_Container";
+            this.dockParseErrors_Container.Size = new Size(820, 260);
+            this.dockParseErrors_Container.TabIndex = 0;
             // 
             // ctrlParseErrors
             // 
-            this.parseErrorsDock.Dock = DockStyle.Fill;
-            this.parseErrorsDock.Location = new Point(0, 0);
-            this.parseErrorsDock.Name = "ctrlParseErrors";
-            this.parseErrorsDock.ScriptOffset = new Point(0, 0);
-            this.parseErrorsDock.Size = new Size(820, 260);
-            this.parseErrorsDock.TabIndex = 0;
-            this.parseErrorsDock.ErrorDoubleClick += new EventHandler<ParseErrorsDock.ParseErrorEventArgs>(this.ParseErrorDockDoubleClick);
+            this.ctrlParseErrors.Dock = DockStyle.Fill;
+            this.ctrlParseErrors.Location = new Point(0, 0);
+            this.ctrlParseErrors.Name = "ctrlParseErrors";
+            this.ctrlParseErrors.ScriptOffset = new Point(0, 0);
+            this.ctrlParseErrors.Size = new Size(820, 260);
+            this.ctrlParseErrors.TabIndex = 0;
+            this.ctrlParseErrors.ErrorDoubleClick += new EventHandler<ParseErrorsDock.ParseErrorEventArgs>(this.ParseErrorDockDoubleClick);
             // 
             // dockCommandOutput
             // 
-            this.outputPanel.Appearance.BackColor = Color.FromArgb(249, 249, 251);
-            this.outputPanel.Appearance.Options.UseBackColor = true;
-            this.outputPanel.Controls.Add(this.outputContainer);
-            this.outputPanel.Dock = DockingStyle.Fill;
-            this.outputPanel.ID = new Guid("5abbd343-2340-4763-9fdc-f462c47a679d");
-            this.outputPanel.Location = new Point(3, 25);
-            this.outputPanel.Name = "dockCommandOutput";
-            this.outputPanel.OriginalSize = new Size(822, 255);
-            this.outputPanel.Size = new Size(820, 260);
-            this.outputPanel.Text = "Output";
-            this.outputPanel.DockChanged += new EventHandler(this.ResultDockDockStateChanged);
+            this.dockCommandOutput.Appearance.BackColor = Color.FromArgb(249, 249, 251);
+            this.dockCommandOutput.Appearance.Options.UseBackColor = true;
+            this.dockCommandOutput.Controls.Add(this.dockCommandOutput_Container);
+            this.dockCommandOutput.Dock = DockingStyle.Fill;
+            this.dockCommandOutput.ID = new Guid("5abbd343-2340-4763-9fdc-f462c47a679d");
+            this.dockCommandOutput.Location = new Point(3, 25);
+            this.dockCommandOutput.Name = "dockCommandOutput";
+            this.dockCommandOutput.OriginalSize = new Size(822, 255);
+            this.dockCommandOutput.Size = new Size(820, 260);
+            this.dockCommandOutput.Text = "Output";
+            this.dockCommandOutput.DockChanged += new EventHandler(this.ResultDockDockStateChanged);
             // 
             // dockCommandOutput_Container
             // 
-            this.outputContainer.Controls.Add(this.commandOutputDock);
-            this.outputContainer.Location = new Point(0, 0);
-            this.outputContainer.Name = "dockCommandOutput_Container";
-            this.outputContainer.Size = new Size(820, 260);
-            this.outputContainer.TabIndex = 0;
+            this.dockCommandOutput_Container.Controls.Add(this.ctrlCommandOutput);
+            this.dockCommandOutput_Container.Location = new Point(0, 0);
+            this.dockCommandOutput_Container.Name = "dockCommandOutput_Container";
+            this.dockCommandOutput_Container.Size = new Size(820, 260);
+            this.dockCommandOutput_Container.TabIndex = 0;
             // 
             // ctrlCommandOutput
             // 
-            this.commandOutputDock.Dock = DockStyle.Fill;
-            this.commandOutputDock.Location = new Point(0, 0);
-            this.commandOutputDock.Name = "ctrlCommandOutput";
-            this.commandOutputDock.Size = new Size(820, 260);
-            this.commandOutputDock.SplitterPosition = 300;
-            this.commandOutputDock.TabIndex = 0;
+            this.ctrlCommandOutput.Dock = DockStyle.Fill;
+            this.ctrlCommandOutput.Location = new Point(0, 0);
+            this.ctrlCommandOutput.Name = "ctrlCommandOutput";
+            this.ctrlCommandOutput.Size = new Size(820, 260);
+            this.ctrlCommandOutput.SplitterPosition = 300;
+            this.ctrlCommandOutput.TabIndex = 0;
             // 
             // Editor
             // 
@@ -517,7 +517,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             this.editor.Location = new Point(0, 150);
             this.editor.LockCursorUpdate = false;
             this.editor.Name = "Editor";
-            this.ribbon.SetPopupContextMenu(this.editor, this.popupMenu);
+            this.ribbon.SetPopupContextMenu(this.editor, this.popupEditor);
             this.editor.ShowLineNumbers = false;
             this.editor.ShowScopeIndicator = false;
             this.editor.Size = new Size(826, 177);
@@ -550,791 +550,791 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // 
             // ribbonPageCategoryScript
             // 
-            this.ribbonPageCategory.Color = Color.Empty;
-            this.ribbonPageCategory.Name = "ribbonPageCategoryScript";
-            this.ribbonPageCategory.Pages.AddRange(new RibbonPage[] {
-                this.ribbonPage1,
-                this.ribbonPage2});
-            this.ribbonPageCategory.Text = "Script";
+            this.ribbonPageCategoryScript.Color = Color.Empty;
+            this.ribbonPageCategoryScript.Name = "ribbonPageCategoryScript";
+            this.ribbonPageCategoryScript.Pages.AddRange(new RibbonPage[] {
+                this.ribbonPageEdit,
+                this.ribbonPageRun});
+            this.ribbonPageCategoryScript.Text = "Script";
             // 
             // ribbonPageEdit
             // 
-            this.ribbonPage1.Groups.AddRange(new RibbonPageGroup[] {
-                this.ribbonPageGroup10,
-                this.ribbonPageGroup1,
-                this.ribbonPageGroup9,
-                this.ribbonPageGroup3,
-                this.ribbonPageGroup4,
-                this.ribbonPageGroup6});
-            this.ribbonPage1.Name = "ribbonPageEdit";
-            this.ribbonPage1.Text = "Edit";
+            this.ribbonPageEdit.Groups.AddRange(new RibbonPageGroup[] {
+                this.ribbonPageGroupFile,
+                this.ribbonPageGroupUndoRedo,
+                this.ribbonPageGroupEdit,
+                this.ribbonPageGroupFind,
+                this.ribbonPageGroupPrint,
+                this.ribbonPageGroupBookmarks});
+            this.ribbonPageEdit.Name = "ribbonPageEdit";
+            this.ribbonPageEdit.Text = "Edit";
             // 
             // ribbonPageGroupFile
             // 
-            this.ribbonPageGroup10.Glyph = EditorHostResources.document_32;
-            this.ribbonPageGroup10.ItemLinks.Add(this.barButtonItem35);
-            this.ribbonPageGroup10.ItemLinks.Add(this.barButtonItem30);
-            this.ribbonPageGroup10.ItemLinks.Add(this.barButtonItem31);
-            this.ribbonPageGroup10.Name = "ribbonPageGroupFile";
-            this.ribbonPageGroup10.ShowCaptionButton = false;
-            this.ribbonPageGroup10.Text = "File";
+            this.ribbonPageGroupFile.Glyph = EditorHostResources.document_32;
+            this.ribbonPageGroupFile.ItemLinks.Add(this.btnFileSave);
+            this.ribbonPageGroupFile.ItemLinks.Add(this.btnFileImport);
+            this.ribbonPageGroupFile.ItemLinks.Add(this.btnFileExport);
+            this.ribbonPageGroupFile.Name = "ribbonPageGroupFile";
+            this.ribbonPageGroupFile.ShowCaptionButton = false;
+            this.ribbonPageGroupFile.Text = "File";
             // 
             // btnFileSave
             // 
-            this.barButtonItem35.Caption = "&Save";
-            this.barButtonItem35.Description = "Save current file.";
-            this.barButtonItem35.Glyph = EditorHostResources.diskette_16;
-            this.barButtonItem35.Id = 43;
-            this.barButtonItem35.ItemShortcut = new BarShortcut((Keys.Control | Keys.S));
-            this.barButtonItem35.LargeGlyph = EditorHostResources.diskette_32;
-            this.barButtonItem35.Name = "btnFileSave";
+            this.btnFileSave.Caption = "&Save";
+            this.btnFileSave.Description = "Save current file.";
+            this.btnFileSave.Glyph = EditorHostResources.diskette_16;
+            this.btnFileSave.Id = 43;
+            this.btnFileSave.ItemShortcut = new BarShortcut((Keys.Control | Keys.S));
+            this.btnFileSave.LargeGlyph = EditorHostResources.diskette_32;
+            this.btnFileSave.Name = "btnFileSave";
             toolTipTitleItem1.Text = "Save";
             toolTipItem1.LeftIndent = 6;
             toolTipItem1.Text = "Save current file.";
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
-            this.barButtonItem35.SuperTip = superToolTip1;
-            this.barButtonItem35.ItemClick += new ItemClickEventHandler(this.SaveFileBarItemClick);
+            this.btnFileSave.SuperTip = superToolTip1;
+            this.btnFileSave.ItemClick += new ItemClickEventHandler(this.SaveFileBarItemClick);
             // 
             // btnFileImport
             // 
-            this.barButtonItem30.Caption = "Import";
-            this.barButtonItem30.Description = "Import script from another file.";
-            this.barButtonItem30.Glyph = EditorHostResources.files_16;
-            this.barButtonItem30.Id = 38;
-            this.barButtonItem30.ItemShortcut = new BarShortcut((Keys.Control | Keys.O));
-            this.barButtonItem30.LargeGlyph = EditorHostResources.files_32;
-            this.barButtonItem30.Name = "btnFileImport";
-            this.barButtonItem30.RibbonStyle = ((RibbonItemStyles)((RibbonItemStyles.SmallWithText | RibbonItemStyles.SmallWithoutText)));
+            this.btnFileImport.Caption = "Import";
+            this.btnFileImport.Description = "Import script from another file.";
+            this.btnFileImport.Glyph = EditorHostResources.files_16;
+            this.btnFileImport.Id = 38;
+            this.btnFileImport.ItemShortcut = new BarShortcut((Keys.Control | Keys.O));
+            this.btnFileImport.LargeGlyph = EditorHostResources.files_32;
+            this.btnFileImport.Name = "btnFileImport";
+            this.btnFileImport.RibbonStyle = ((RibbonItemStyles)((RibbonItemStyles.SmallWithText | RibbonItemStyles.SmallWithoutText)));
             toolTipTitleItem2.Text = "Import";
             toolTipItem2.LeftIndent = 6;
             toolTipItem2.Text = "Import script from another file.";
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
-            this.barButtonItem30.SuperTip = superToolTip2;
-            this.barButtonItem30.ItemClick += new ItemClickEventHandler(this.OpenFileBarItemClick);
+            this.btnFileImport.SuperTip = superToolTip2;
+            this.btnFileImport.ItemClick += new ItemClickEventHandler(this.OpenFileBarItemClick);
             // 
             // btnFileExport
             // 
-            this.barButtonItem31.Caption = "Export";
-            this.barButtonItem31.Description = "Export script to another file.";
-            this.barButtonItem31.Glyph = EditorHostResources.floppy_disk_16;
-            this.barButtonItem31.Id = 39;
-            this.barButtonItem31.LargeGlyph = EditorHostResources.floppy_disk_32;
-            this.barButtonItem31.Name = "btnFileExport";
-            this.barButtonItem31.RibbonStyle = ((RibbonItemStyles)((RibbonItemStyles.SmallWithText | RibbonItemStyles.SmallWithoutText)));
+            this.btnFileExport.Caption = "Export";
+            this.btnFileExport.Description = "Export script to another file.";
+            this.btnFileExport.Glyph = EditorHostResources.floppy_disk_16;
+            this.btnFileExport.Id = 39;
+            this.btnFileExport.LargeGlyph = EditorHostResources.floppy_disk_32;
+            this.btnFileExport.Name = "btnFileExport";
+            this.btnFileExport.RibbonStyle = ((RibbonItemStyles)((RibbonItemStyles.SmallWithText | RibbonItemStyles.SmallWithoutText)));
             toolTipTitleItem3.Text = "Export";
             toolTipItem3.LeftIndent = 6;
             toolTipItem3.Text = "Export script to another file.";
             superToolTip3.Items.Add(toolTipTitleItem3);
             superToolTip3.Items.Add(toolTipItem3);
-            this.barButtonItem31.SuperTip = superToolTip3;
-            this.barButtonItem31.ItemClick += new ItemClickEventHandler(this.SaveFileAsBarItemClick);
+            this.btnFileExport.SuperTip = superToolTip3;
+            this.btnFileExport.ItemClick += new ItemClickEventHandler(this.SaveFileAsBarItemClick);
             // 
             // ribbonPageGroupUndoRedo
             // 
-            this.ribbonPageGroup1.AllowMinimize = false;
-            this.ribbonPageGroup1.AllowTextClipping = false;
-            this.ribbonPageGroup1.Glyph = EditorHostResources.undo_32;
-            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem1);
-            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem2);
-            this.ribbonPageGroup1.Name = "ribbonPageGroupUndoRedo";
-            this.ribbonPageGroup1.ShowCaptionButton = false;
-            this.ribbonPageGroup1.Text = "Undo / Redo";
+            this.ribbonPageGroupUndoRedo.AllowMinimize = false;
+            this.ribbonPageGroupUndoRedo.AllowTextClipping = false;
+            this.ribbonPageGroupUndoRedo.Glyph = EditorHostResources.undo_32;
+            this.ribbonPageGroupUndoRedo.ItemLinks.Add(this.btnUndo);
+            this.ribbonPageGroupUndoRedo.ItemLinks.Add(this.btnRedo);
+            this.ribbonPageGroupUndoRedo.Name = "ribbonPageGroupUndoRedo";
+            this.ribbonPageGroupUndoRedo.ShowCaptionButton = false;
+            this.ribbonPageGroupUndoRedo.Text = "Undo / Redo";
             // 
             // btnUndo
             // 
-            this.barButtonItem1.Caption = "Undo";
-            this.barButtonItem1.Description = "Undo last action.";
-            this.barButtonItem1.Glyph = EditorHostResources.undo_16;
-            this.barButtonItem1.Id = 6;
-            this.barButtonItem1.ItemShortcut = new BarShortcut((Keys.Control | Keys.Z));
-            this.barButtonItem1.LargeGlyph = EditorHostResources.undo_32;
-            this.barButtonItem1.Name = "btnUndo";
-            this.barButtonItem1.RibbonStyle = RibbonItemStyles.Large;
+            this.btnUndo.Caption = "Undo";
+            this.btnUndo.Description = "Undo last action.";
+            this.btnUndo.Glyph = EditorHostResources.undo_16;
+            this.btnUndo.Id = 6;
+            this.btnUndo.ItemShortcut = new BarShortcut((Keys.Control | Keys.Z));
+            this.btnUndo.LargeGlyph = EditorHostResources.undo_32;
+            this.btnUndo.Name = "btnUndo";
+            this.btnUndo.RibbonStyle = RibbonItemStyles.Large;
             toolTipTitleItem4.Text = "Undo";
             toolTipItem4.LeftIndent = 6;
             toolTipItem4.Text = "Undo last action.";
             superToolTip4.Items.Add(toolTipTitleItem4);
             superToolTip4.Items.Add(toolTipItem4);
-            this.barButtonItem1.SuperTip = superToolTip4;
-            this.barButtonItem1.ItemClick += new ItemClickEventHandler(this.UndoItem_ItemClick);
+            this.btnUndo.SuperTip = superToolTip4;
+            this.btnUndo.ItemClick += new ItemClickEventHandler(this.UndoItem_ItemClick);
             // 
             // btnRedo
             // 
-            this.barButtonItem2.Caption = "Redo";
-            this.barButtonItem2.Description = "Redo next action.";
-            this.barButtonItem2.Glyph = EditorHostResources.redo_16;
-            this.barButtonItem2.Id = 7;
-            this.barButtonItem2.ItemShortcut = new BarShortcut((Keys.Control | Keys.Y));
-            this.barButtonItem2.LargeGlyph = EditorHostResources.redo_32;
-            this.barButtonItem2.Name = "btnRedo";
-            this.barButtonItem2.RibbonStyle = RibbonItemStyles.Large;
+            this.btnRedo.Caption = "Redo";
+            this.btnRedo.Description = "Redo next action.";
+            this.btnRedo.Glyph = EditorHostResources.redo_16;
+            this.btnRedo.Id = 7;
+            this.btnRedo.ItemShortcut = new BarShortcut((Keys.Control | Keys.Y));
+            this.btnRedo.LargeGlyph = EditorHostResources.redo_32;
+            this.btnRedo.Name = "btnRedo";
+            this.btnRedo.RibbonStyle = RibbonItemStyles.Large;
             toolTipTitleItem5.Text = "Redo";
             toolTipItem5.LeftIndent = 6;
             toolTipItem5.Text = "Redo next action.";
             superToolTip5.Items.Add(toolTipTitleItem5);
             superToolTip5.Items.Add(toolTipItem5);
-            this.barButtonItem2.SuperTip = superToolTip5;
-            this.barButtonItem2.ItemClick += new ItemClickEventHandler(this.RedoItem_ItemClick);
+            this.btnRedo.SuperTip = superToolTip5;
+            this.btnRedo.ItemClick += new ItemClickEventHandler(this.RedoItem_ItemClick);
             // 
             // ribbonPageGroupEdit
             // 
-            this.ribbonPageGroup9.Glyph = EditorHostResources.paste_32;
-            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem26);
-            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem27);
-            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem28);
-            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem29);
-            this.ribbonPageGroup9.Name = "ribbonPageGroupEdit";
-            this.ribbonPageGroup9.ShowCaptionButton = false;
-            this.ribbonPageGroup9.Text = "Edit";
+            this.ribbonPageGroupEdit.Glyph = EditorHostResources.paste_32;
+            this.ribbonPageGroupEdit.ItemLinks.Add(this.btnEditPaste);
+            this.ribbonPageGroupEdit.ItemLinks.Add(this.btnEditCut);
+            this.ribbonPageGroupEdit.ItemLinks.Add(this.btnEditCopy);
+            this.ribbonPageGroupEdit.ItemLinks.Add(this.btnEditCopyRtf);
+            this.ribbonPageGroupEdit.Name = "ribbonPageGroupEdit";
+            this.ribbonPageGroupEdit.ShowCaptionButton = false;
+            this.ribbonPageGroupEdit.Text = "Edit";
             // 
             // btnEditPaste
             // 
-            this.barButtonItem26.Caption = "Paste";
-            this.barButtonItem26.Description = "Paste from clipboard.";
-            this.barButtonItem26.Glyph = EditorHostResources.paste_16;
-            this.barButtonItem26.Id = 34;
-            this.barButtonItem26.ItemShortcut = new BarShortcut((Keys.Control | Keys.V));
-            this.barButtonItem26.LargeGlyph = EditorHostResources.paste_32;
-            this.barButtonItem26.Name = "btnEditPaste";
+            this.btnEditPaste.Caption = "Paste";
+            this.btnEditPaste.Description = "Paste from clipboard.";
+            this.btnEditPaste.Glyph = EditorHostResources.paste_16;
+            this.btnEditPaste.Id = 34;
+            this.btnEditPaste.ItemShortcut = new BarShortcut((Keys.Control | Keys.V));
+            this.btnEditPaste.LargeGlyph = EditorHostResources.paste_32;
+            this.btnEditPaste.Name = "btnEditPaste";
             toolTipTitleItem6.Text = "Paste";
             toolTipItem6.LeftIndent = 6;
             toolTipItem6.Text = "Paste from clipboard.";
             superToolTip6.Items.Add(toolTipTitleItem6);
             superToolTip6.Items.Add(toolTipItem6);
-            this.barButtonItem26.SuperTip = superToolTip6;
-            this.barButtonItem26.ItemClick += new ItemClickEventHandler(this.PasteItem_ItemClick);
+            this.btnEditPaste.SuperTip = superToolTip6;
+            this.btnEditPaste.ItemClick += new ItemClickEventHandler(this.PasteItem_ItemClick);
             // 
             // btnEditCut
             // 
-            this.barButtonItem27.Caption = "Cut";
-            this.barButtonItem27.Description = "Cut selected text into clipboard.";
-            this.barButtonItem27.Glyph = EditorHostResources.scissors_16;
-            this.barButtonItem27.Id = 35;
-            this.barButtonItem27.ItemShortcut = new BarShortcut((Keys.Control | Keys.X));
-            this.barButtonItem27.LargeGlyph = EditorHostResources.scissors_32;
-            this.barButtonItem27.Name = "btnEditCut";
+            this.btnEditCut.Caption = "Cut";
+            this.btnEditCut.Description = "Cut selected text into clipboard.";
+            this.btnEditCut.Glyph = EditorHostResources.scissors_16;
+            this.btnEditCut.Id = 35;
+            this.btnEditCut.ItemShortcut = new BarShortcut((Keys.Control | Keys.X));
+            this.btnEditCut.LargeGlyph = EditorHostResources.scissors_32;
+            this.btnEditCut.Name = "btnEditCut";
             toolTipTitleItem7.Text = "Cut";
             toolTipItem7.LeftIndent = 6;
             toolTipItem7.Text = "Cut selected text into clipboard.";
             superToolTip7.Items.Add(toolTipTitleItem7);
             superToolTip7.Items.Add(toolTipItem7);
-            this.barButtonItem27.SuperTip = superToolTip7;
-            this.barButtonItem27.ItemClick += new ItemClickEventHandler(this.CutItem_ItemClick);
+            this.btnEditCut.SuperTip = superToolTip7;
+            this.btnEditCut.ItemClick += new ItemClickEventHandler(this.CutItem_ItemClick);
             // 
             // btnEditCopy
             // 
-            this.barButtonItem28.Caption = "Copy";
-            this.barButtonItem28.Description = "Copy selected text into clipboard.";
-            this.barButtonItem28.Glyph = EditorHostResources.copy_16;
-            this.barButtonItem28.Id = 36;
-            this.barButtonItem28.ItemShortcut = new BarShortcut((Keys.Control | Keys.C));
-            this.barButtonItem28.LargeGlyph = EditorHostResources.copy_32;
-            this.barButtonItem28.Name = "btnEditCopy";
+            this.btnEditCopy.Caption = "Copy";
+            this.btnEditCopy.Description = "Copy selected text into clipboard.";
+            this.btnEditCopy.Glyph = EditorHostResources.copy_16;
+            this.btnEditCopy.Id = 36;
+            this.btnEditCopy.ItemShortcut = new BarShortcut((Keys.Control | Keys.C));
+            this.btnEditCopy.LargeGlyph = EditorHostResources.copy_32;
+            this.btnEditCopy.Name = "btnEditCopy";
             toolTipTitleItem8.Text = "Copy";
             toolTipItem8.LeftIndent = 6;
             toolTipItem8.Text = "Copy selected text into clipboard.";
             superToolTip8.Items.Add(toolTipTitleItem8);
             superToolTip8.Items.Add(toolTipItem8);
-            this.barButtonItem28.SuperTip = superToolTip8;
-            this.barButtonItem28.ItemClick += new ItemClickEventHandler(this.CopyItem_ItemClick);
+            this.btnEditCopy.SuperTip = superToolTip8;
+            this.btnEditCopy.ItemClick += new ItemClickEventHandler(this.CopyItem_ItemClick);
             // 
             // btnEditCopyRtf
             // 
-            this.barButtonItem29.Caption = "Copy (rtf)";
-            this.barButtonItem29.Description = "Copy selected text into clipboard with formatting.";
-            this.barButtonItem29.Glyph = EditorHostResources.copy_write_16;
-            this.barButtonItem29.Id = 37;
-            this.barButtonItem29.LargeGlyph = EditorHostResources.copy_write_32;
-            this.barButtonItem29.Name = "btnEditCopyRtf";
+            this.btnEditCopyRtf.Caption = "Copy (rtf)";
+            this.btnEditCopyRtf.Description = "Copy selected text into clipboard with formatting.";
+            this.btnEditCopyRtf.Glyph = EditorHostResources.copy_write_16;
+            this.btnEditCopyRtf.Id = 37;
+            this.btnEditCopyRtf.LargeGlyph = EditorHostResources.copy_write_32;
+            this.btnEditCopyRtf.Name = "btnEditCopyRtf";
             toolTipTitleItem9.Text = "Copy (rtf)";
             toolTipItem9.LeftIndent = 6;
             toolTipItem9.Text = "Copy selected text into clipboard with formatting.";
             superToolTip9.Items.Add(toolTipTitleItem9);
             superToolTip9.Items.Add(toolTipItem9);
-            this.barButtonItem29.SuperTip = superToolTip9;
-            this.barButtonItem29.ItemClick += new ItemClickEventHandler(this.CopyAsRtfItem_ItemClick);
+            this.btnEditCopyRtf.SuperTip = superToolTip9;
+            this.btnEditCopyRtf.ItemClick += new ItemClickEventHandler(this.CopyAsRtfItem_ItemClick);
             // 
             // ribbonPageGroupFind
             // 
-            this.ribbonPageGroup3.AllowMinimize = false;
-            this.ribbonPageGroup3.Glyph = EditorHostResources.binoculars_32;
-            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem3);
-            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem4);
-            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem5);
-            this.ribbonPageGroup3.Name = "ribbonPageGroupFind";
-            this.ribbonPageGroup3.ShowCaptionButton = false;
-            this.ribbonPageGroup3.Text = "Find";
+            this.ribbonPageGroupFind.AllowMinimize = false;
+            this.ribbonPageGroupFind.Glyph = EditorHostResources.binoculars_32;
+            this.ribbonPageGroupFind.ItemLinks.Add(this.btnFind);
+            this.ribbonPageGroupFind.ItemLinks.Add(this.btnReplace);
+            this.ribbonPageGroupFind.ItemLinks.Add(this.btnGotoLine);
+            this.ribbonPageGroupFind.Name = "ribbonPageGroupFind";
+            this.ribbonPageGroupFind.ShowCaptionButton = false;
+            this.ribbonPageGroupFind.Text = "Find";
             // 
             // btnFind
             // 
-            this.barButtonItem3.Caption = "Find";
-            this.barButtonItem3.Description = "Find text in script.";
-            this.barButtonItem3.Glyph = EditorHostResources.binoculars_16;
-            this.barButtonItem3.Id = 8;
-            this.barButtonItem3.ItemShortcut = new BarShortcut((Keys.Control | Keys.F));
-            this.barButtonItem3.LargeGlyph = EditorHostResources.binoculars_32;
-            this.barButtonItem3.Name = "btnFind";
-            this.barButtonItem3.RibbonStyle = RibbonItemStyles.Large;
+            this.btnFind.Caption = "Find";
+            this.btnFind.Description = "Find text in script.";
+            this.btnFind.Glyph = EditorHostResources.binoculars_16;
+            this.btnFind.Id = 8;
+            this.btnFind.ItemShortcut = new BarShortcut((Keys.Control | Keys.F));
+            this.btnFind.LargeGlyph = EditorHostResources.binoculars_32;
+            this.btnFind.Name = "btnFind";
+            this.btnFind.RibbonStyle = RibbonItemStyles.Large;
             toolTipTitleItem10.Text = "Find";
             toolTipItem10.LeftIndent = 6;
             toolTipItem10.Text = "Find text in script.";
             superToolTip10.Items.Add(toolTipTitleItem10);
             superToolTip10.Items.Add(toolTipItem10);
-            this.barButtonItem3.SuperTip = superToolTip10;
-            this.barButtonItem3.ItemClick += new ItemClickEventHandler(this.FindItem_ItemClick);
+            this.btnFind.SuperTip = superToolTip10;
+            this.btnFind.ItemClick += new ItemClickEventHandler(this.FindItem_ItemClick);
             // 
             // btnReplace
             // 
-            this.barButtonItem4.Caption = "Replace";
-            this.barButtonItem4.Description = "Replace text in script.";
-            this.barButtonItem4.Glyph = EditorHostResources.replace_b_16;
-            this.barButtonItem4.Id = 9;
-            this.barButtonItem4.ItemShortcut = new BarShortcut((Keys.Control | Keys.H));
-            this.barButtonItem4.LargeGlyph = EditorHostResources.replace_b_32;
-            this.barButtonItem4.Name = "btnReplace";
+            this.btnReplace.Caption = "Replace";
+            this.btnReplace.Description = "Replace text in script.";
+            this.btnReplace.Glyph = EditorHostResources.replace_b_16;
+            this.btnReplace.Id = 9;
+            this.btnReplace.ItemShortcut = new BarShortcut((Keys.Control | Keys.H));
+            this.btnReplace.LargeGlyph = EditorHostResources.replace_b_32;
+            this.btnReplace.Name = "btnReplace";
             toolTipTitleItem11.Text = "Replace";
             toolTipItem11.LeftIndent = 6;
             toolTipItem11.Text = "Replace text in script.";
             superToolTip11.Items.Add(toolTipTitleItem11);
             superToolTip11.Items.Add(toolTipItem11);
-            this.barButtonItem4.SuperTip = superToolTip11;
-            this.barButtonItem4.ItemClick += new ItemClickEventHandler(this.ReplaceItem_ItemClick);
+            this.btnReplace.SuperTip = superToolTip11;
+            this.btnReplace.ItemClick += new ItemClickEventHandler(this.ReplaceItem_ItemClick);
             // 
             // btnGotoLine
             // 
-            this.barButtonItem5.Caption = "Goto line";
-            this.barButtonItem5.Description = "Go to specific line.";
-            this.barButtonItem5.Glyph = EditorHostResources.hand_16;
-            this.barButtonItem5.Id = 10;
-            this.barButtonItem5.ItemShortcut = new BarShortcut((Keys.Control | Keys.L));
-            this.barButtonItem5.LargeGlyph = EditorHostResources.hand_32;
-            this.barButtonItem5.Name = "btnGotoLine";
+            this.btnGotoLine.Caption = "Goto line";
+            this.btnGotoLine.Description = "Go to specific line.";
+            this.btnGotoLine.Glyph = EditorHostResources.hand_16;
+            this.btnGotoLine.Id = 10;
+            this.btnGotoLine.ItemShortcut = new BarShortcut((Keys.Control | Keys.L));
+            this.btnGotoLine.LargeGlyph = EditorHostResources.hand_32;
+            this.btnGotoLine.Name = "btnGotoLine";
             toolTipTitleItem12.Text = "Goto line";
             toolTipItem12.LeftIndent = 6;
             toolTipItem12.Text = "Go to specific line.";
             superToolTip12.Items.Add(toolTipTitleItem12);
             superToolTip12.Items.Add(toolTipItem12);
-            this.barButtonItem5.SuperTip = superToolTip12;
-            this.barButtonItem5.ItemClick += new ItemClickEventHandler(this.GotoLineItem_ItemClick);
+            this.btnGotoLine.SuperTip = superToolTip12;
+            this.btnGotoLine.ItemClick += new ItemClickEventHandler(this.GotoLineItem_ItemClick);
             // 
             // ribbonPageGroupPrint
             // 
-            this.ribbonPageGroup4.Glyph = EditorHostResources.preview_32;
-            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem6);
-            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem7);
-            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem8);
-            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem9);
-            this.ribbonPageGroup4.Name = "ribbonPageGroupPrint";
-            this.ribbonPageGroup4.ShowCaptionButton = false;
-            this.ribbonPageGroup4.Text = "Print";
+            this.ribbonPageGroupPrint.Glyph = EditorHostResources.preview_32;
+            this.ribbonPageGroupPrint.ItemLinks.Add(this.btnPrintPreview);
+            this.ribbonPageGroupPrint.ItemLinks.Add(this.btnPrintQuickPrint);
+            this.ribbonPageGroupPrint.ItemLinks.Add(this.btnPrintSelection);
+            this.ribbonPageGroupPrint.ItemLinks.Add(this.btnPrintSelectionQuick);
+            this.ribbonPageGroupPrint.Name = "ribbonPageGroupPrint";
+            this.ribbonPageGroupPrint.ShowCaptionButton = false;
+            this.ribbonPageGroupPrint.Text = "Print";
             // 
             // btnPrintPreview
             // 
-            this.barButtonItem6.Caption = "Preview";
-            this.barButtonItem6.Description = "Print preview current script.";
-            this.barButtonItem6.Glyph = EditorHostResources.preview_16;
-            this.barButtonItem6.Id = 11;
-            this.barButtonItem6.ItemShortcut = new BarShortcut(((Keys.Control | Keys.Shift) | Keys.P));
-            this.barButtonItem6.LargeGlyph = EditorHostResources.preview_32;
-            this.barButtonItem6.Name = "btnPrintPreview";
-            this.barButtonItem6.RibbonStyle = RibbonItemStyles.Large;
+            this.btnPrintPreview.Caption = "Preview";
+            this.btnPrintPreview.Description = "Print preview current script.";
+            this.btnPrintPreview.Glyph = EditorHostResources.preview_16;
+            this.btnPrintPreview.Id = 11;
+            this.btnPrintPreview.ItemShortcut = new BarShortcut(((Keys.Control | Keys.Shift) | Keys.P));
+            this.btnPrintPreview.LargeGlyph = EditorHostResources.preview_32;
+            this.btnPrintPreview.Name = "btnPrintPreview";
+            this.btnPrintPreview.RibbonStyle = RibbonItemStyles.Large;
             toolTipTitleItem13.Text = "Print preview";
             toolTipItem13.LeftIndent = 6;
             toolTipItem13.Text = "Print preview current script.";
             superToolTip13.Items.Add(toolTipTitleItem13);
             superToolTip13.Items.Add(toolTipItem13);
-            this.barButtonItem6.SuperTip = superToolTip13;
-            this.barButtonItem6.ItemClick += new ItemClickEventHandler(this.PrintScriptItem_ItemClick);
+            this.btnPrintPreview.SuperTip = superToolTip13;
+            this.btnPrintPreview.ItemClick += new ItemClickEventHandler(this.PrintScriptItem_ItemClick);
             // 
             // btnPrintQuickPrint
             // 
-            this.barButtonItem7.Caption = "Quick print";
-            this.barButtonItem7.Description = "Quick print current script.";
-            this.barButtonItem7.Glyph = EditorHostResources.printer_16;
-            this.barButtonItem7.Id = 12;
-            this.barButtonItem7.LargeGlyph = EditorHostResources.printer_32;
-            this.barButtonItem7.Name = "btnPrintQuickPrint";
+            this.btnPrintQuickPrint.Caption = "Quick print";
+            this.btnPrintQuickPrint.Description = "Quick print current script.";
+            this.btnPrintQuickPrint.Glyph = EditorHostResources.printer_16;
+            this.btnPrintQuickPrint.Id = 12;
+            this.btnPrintQuickPrint.LargeGlyph = EditorHostResources.printer_32;
+            this.btnPrintQuickPrint.Name = "btnPrintQuickPrint";
             toolTipTitleItem14.Text = "Quick print";
             toolTipItem14.LeftIndent = 6;
             toolTipItem14.Text = "Quick print current script.";
             superToolTip14.Items.Add(toolTipTitleItem14);
             superToolTip14.Items.Add(toolTipItem14);
-            this.barButtonItem7.SuperTip = superToolTip14;
-            this.barButtonItem7.ItemClick += new ItemClickEventHandler(this.PrintScriptQuickItem_ItemClick);
+            this.btnPrintQuickPrint.SuperTip = superToolTip14;
+            this.btnPrintQuickPrint.ItemClick += new ItemClickEventHandler(this.PrintScriptQuickItem_ItemClick);
             // 
             // btnPrintSelection
             // 
-            this.barButtonItem8.Caption = "Print selection";
-            this.barButtonItem8.Description = "Print selected text.";
-            this.barButtonItem8.Glyph = EditorHostResources.preview_write_16;
-            this.barButtonItem8.Id = 13;
-            this.barButtonItem8.LargeGlyph = EditorHostResources.preview_write_32;
-            this.barButtonItem8.Name = "btnPrintSelection";
+            this.btnPrintSelection.Caption = "Print selection";
+            this.btnPrintSelection.Description = "Print selected text.";
+            this.btnPrintSelection.Glyph = EditorHostResources.preview_write_16;
+            this.btnPrintSelection.Id = 13;
+            this.btnPrintSelection.LargeGlyph = EditorHostResources.preview_write_32;
+            this.btnPrintSelection.Name = "btnPrintSelection";
             toolTipTitleItem15.Text = "Print selection";
             toolTipItem15.LeftIndent = 6;
             toolTipItem15.Text = "Print selected text.";
             superToolTip15.Items.Add(toolTipTitleItem15);
             superToolTip15.Items.Add(toolTipItem15);
-            this.barButtonItem8.SuperTip = superToolTip15;
-            this.barButtonItem8.ItemClick += new ItemClickEventHandler(this.PrintScriptSelectionItem_ItemClick);
+            this.btnPrintSelection.SuperTip = superToolTip15;
+            this.btnPrintSelection.ItemClick += new ItemClickEventHandler(this.PrintScriptSelectionItem_ItemClick);
             // 
             // btnPrintSelectionQuick
             // 
-            this.barButtonItem9.Caption = "Quick print selection";
-            this.barButtonItem9.Description = "Quick print selected text.";
-            this.barButtonItem9.Glyph = EditorHostResources.printer_write_16;
-            this.barButtonItem9.Id = 14;
-            this.barButtonItem9.LargeGlyph = EditorHostResources.printer_write_32;
-            this.barButtonItem9.Name = "btnPrintSelectionQuick";
+            this.btnPrintSelectionQuick.Caption = "Quick print selection";
+            this.btnPrintSelectionQuick.Description = "Quick print selected text.";
+            this.btnPrintSelectionQuick.Glyph = EditorHostResources.printer_write_16;
+            this.btnPrintSelectionQuick.Id = 14;
+            this.btnPrintSelectionQuick.LargeGlyph = EditorHostResources.printer_write_32;
+            this.btnPrintSelectionQuick.Name = "btnPrintSelectionQuick";
             toolTipTitleItem16.Text = "Quick print selection";
             toolTipItem16.LeftIndent = 6;
             toolTipItem16.Text = "Quick print selected text.";
             superToolTip16.Items.Add(toolTipTitleItem16);
             superToolTip16.Items.Add(toolTipItem16);
-            this.barButtonItem9.SuperTip = superToolTip16;
-            this.barButtonItem9.ItemClick += new ItemClickEventHandler(this.PrintScriptSelectionQuickItem_ItemClick);
+            this.btnPrintSelectionQuick.SuperTip = superToolTip16;
+            this.btnPrintSelectionQuick.ItemClick += new ItemClickEventHandler(this.PrintScriptSelectionQuickItem_ItemClick);
             // 
             // ribbonPageGroupBookmarks
             // 
-            this.ribbonPageGroup6.AllowMinimize = false;
-            this.ribbonPageGroup6.Glyph = EditorHostResources.offer_1_32;
-            this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItem12);
-            this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItem13);
-            this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItem14);
-            this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItem15);
-            this.ribbonPageGroup6.Name = "ribbonPageGroupBookmarks";
-            this.ribbonPageGroup6.ShowCaptionButton = false;
-            this.ribbonPageGroup6.Text = "Bookmarks";
+            this.ribbonPageGroupBookmarks.AllowMinimize = false;
+            this.ribbonPageGroupBookmarks.Glyph = EditorHostResources.offer_1_32;
+            this.ribbonPageGroupBookmarks.ItemLinks.Add(this.btnBookmarksToggle);
+            this.ribbonPageGroupBookmarks.ItemLinks.Add(this.btnBookmarksPrevious);
+            this.ribbonPageGroupBookmarks.ItemLinks.Add(this.btnBookmarksNext);
+            this.ribbonPageGroupBookmarks.ItemLinks.Add(this.btnBookmarksClear);
+            this.ribbonPageGroupBookmarks.Name = "ribbonPageGroupBookmarks";
+            this.ribbonPageGroupBookmarks.ShowCaptionButton = false;
+            this.ribbonPageGroupBookmarks.Text = "Bookmarks";
             // 
             // btnBookmarksToggle
             // 
-            this.barButtonItem12.Caption = "Toggle bookmark";
-            this.barButtonItem12.Description = "Toggle bookmark for selected line.";
-            this.barButtonItem12.Glyph = EditorHostResources.offer_1_16;
-            this.barButtonItem12.Id = 17;
-            this.barButtonItem12.ItemShortcut = new BarShortcut(Keys.F9);
-            this.barButtonItem12.LargeGlyph = EditorHostResources.offer_1_32;
-            this.barButtonItem12.Name = "btnBookmarksToggle";
-            this.barButtonItem12.RibbonStyle = RibbonItemStyles.Large;
+            this.btnBookmarksToggle.Caption = "Toggle bookmark";
+            this.btnBookmarksToggle.Description = "Toggle bookmark for selected line.";
+            this.btnBookmarksToggle.Glyph = EditorHostResources.offer_1_16;
+            this.btnBookmarksToggle.Id = 17;
+            this.btnBookmarksToggle.ItemShortcut = new BarShortcut(Keys.F9);
+            this.btnBookmarksToggle.LargeGlyph = EditorHostResources.offer_1_32;
+            this.btnBookmarksToggle.Name = "btnBookmarksToggle";
+            this.btnBookmarksToggle.RibbonStyle = RibbonItemStyles.Large;
             toolTipTitleItem17.Text = "Toggle bookmark";
             toolTipItem17.LeftIndent = 6;
             toolTipItem17.Text = "Toggle bookmark for selected line.";
             superToolTip17.Items.Add(toolTipTitleItem17);
             superToolTip17.Items.Add(toolTipItem17);
-            this.barButtonItem12.SuperTip = superToolTip17;
-            this.barButtonItem12.ItemClick += new ItemClickEventHandler(this.ToggleBookmarkItem_ItemClick);
+            this.btnBookmarksToggle.SuperTip = superToolTip17;
+            this.btnBookmarksToggle.ItemClick += new ItemClickEventHandler(this.ToggleBookmarkItem_ItemClick);
             // 
             // btnBookmarksPrevious
             // 
-            this.barButtonItem13.Caption = "Previous";
-            this.barButtonItem13.Description = "Navigate to previous bookmark.";
-            this.barButtonItem13.Glyph = EditorHostResources.offer_1_back_16;
-            this.barButtonItem13.Id = 18;
-            this.barButtonItem13.ItemShortcut = new BarShortcut((Keys.Control | Keys.P));
-            this.barButtonItem13.LargeGlyph = EditorHostResources.offer_1_back_32;
-            this.barButtonItem13.Name = "btnBookmarksPrevious";
+            this.btnBookmarksPrevious.Caption = "Previous";
+            this.btnBookmarksPrevious.Description = "Navigate to previous bookmark.";
+            this.btnBookmarksPrevious.Glyph = EditorHostResources.offer_1_back_16;
+            this.btnBookmarksPrevious.Id = 18;
+            this.btnBookmarksPrevious.ItemShortcut = new BarShortcut((Keys.Control | Keys.P));
+            this.btnBookmarksPrevious.LargeGlyph = EditorHostResources.offer_1_back_32;
+            this.btnBookmarksPrevious.Name = "btnBookmarksPrevious";
             toolTipTitleItem18.Text = "Previous bookmark";
             toolTipItem18.LeftIndent = 6;
             toolTipItem18.Text = "Navigate to previous bookmark.";
             superToolTip18.Items.Add(toolTipTitleItem18);
             superToolTip18.Items.Add(toolTipItem18);
-            this.barButtonItem13.SuperTip = superToolTip18;
-            this.barButtonItem13.ItemClick += new ItemClickEventHandler(this.PreviousBookmarkItem_ItemClick);
+            this.btnBookmarksPrevious.SuperTip = superToolTip18;
+            this.btnBookmarksPrevious.ItemClick += new ItemClickEventHandler(this.PreviousBookmarkItem_ItemClick);
             // 
             // btnBookmarksNext
             // 
-            this.barButtonItem14.Caption = "Next";
-            this.barButtonItem14.Description = "Navigate to next bookmark.";
-            this.barButtonItem14.Glyph = EditorHostResources.offer_1_next_16;
-            this.barButtonItem14.Id = 19;
-            this.barButtonItem14.ItemShortcut = new BarShortcut((Keys.Control | Keys.N));
-            this.barButtonItem14.LargeGlyph = EditorHostResources.offer_1_next_32;
-            this.barButtonItem14.Name = "btnBookmarksNext";
+            this.btnBookmarksNext.Caption = "Next";
+            this.btnBookmarksNext.Description = "Navigate to next bookmark.";
+            this.btnBookmarksNext.Glyph = EditorHostResources.offer_1_next_16;
+            this.btnBookmarksNext.Id = 19;
+            this.btnBookmarksNext.ItemShortcut = new BarShortcut((Keys.Control | Keys.N));
+            this.btnBookmarksNext.LargeGlyph = EditorHostResources.offer_1_next_32;
+            this.btnBookmarksNext.Name = "btnBookmarksNext";
             toolTipTitleItem19.Text = "Next bookmark";
             toolTipItem19.LeftIndent = 6;
             toolTipItem19.Text = "Navigate to next bookmark.";
             superToolTip19.Items.Add(toolTipTitleItem19);
             superToolTip19.Items.Add(toolTipItem19);
-            this.barButtonItem14.SuperTip = superToolTip19;
-            this.barButtonItem14.ItemClick += new ItemClickEventHandler(this.NextBookmarkItem_ItemClick);
+            this.btnBookmarksNext.SuperTip = superToolTip19;
+            this.btnBookmarksNext.ItemClick += new ItemClickEventHandler(this.NextBookmarkItem_ItemClick);
             // 
             // btnBookmarksClear
             // 
-            this.barButtonItem15.Caption = "Clear";
-            this.barButtonItem15.Description = "Clear all bookmarks.";
-            this.barButtonItem15.Glyph = EditorHostResources.offer_1_close_16;
-            this.barButtonItem15.Id = 20;
-            this.barButtonItem15.LargeGlyph = EditorHostResources.offer_1_close_32;
-            this.barButtonItem15.Name = "btnBookmarksClear";
+            this.btnBookmarksClear.Caption = "Clear";
+            this.btnBookmarksClear.Description = "Clear all bookmarks.";
+            this.btnBookmarksClear.Glyph = EditorHostResources.offer_1_close_16;
+            this.btnBookmarksClear.Id = 20;
+            this.btnBookmarksClear.LargeGlyph = EditorHostResources.offer_1_close_32;
+            this.btnBookmarksClear.Name = "btnBookmarksClear";
             toolTipTitleItem20.Text = "Clear bookmarks";
             toolTipItem20.LeftIndent = 6;
             toolTipItem20.Text = "Clear all bookmarks.";
             superToolTip20.Items.Add(toolTipTitleItem20);
             superToolTip20.Items.Add(toolTipItem20);
-            this.barButtonItem15.SuperTip = superToolTip20;
-            this.barButtonItem15.ItemClick += new ItemClickEventHandler(this.ClearBookmarksItem_ItemClick);
+            this.btnBookmarksClear.SuperTip = superToolTip20;
+            this.btnBookmarksClear.ItemClick += new ItemClickEventHandler(this.ClearBookmarksItem_ItemClick);
             // 
             // ribbonPageRun
             // 
-            this.ribbonPage2.Groups.AddRange(new RibbonPageGroup[] {
-                this.ribbonPageGroup12,
-                this.ribbonPageGroup7,
-                this.ribbonPageGroup8,
-                this.ribbonPageGroup5});
-            this.ribbonPage2.Name = "ribbonPageRun";
-            this.ribbonPage2.Text = "Run";
+            this.ribbonPageRun.Groups.AddRange(new RibbonPageGroup[] {
+                this.ribbonPageGroupConnection,
+                this.ribbonPageGroupQuery,
+                this.ribbonPageGroupDataSet,
+                this.ribbonPageGroupPrintGrid});
+            this.ribbonPageRun.Name = "ribbonPageRun";
+            this.ribbonPageRun.Text = "Run";
             // 
             // ribbonPageGroupConnection
             // 
-            this.ribbonPageGroup12.ItemLinks.Add(this.barButtonItem38);
-            this.ribbonPageGroup12.ItemLinks.Add(this.barButtonItem39);
-            this.ribbonPageGroup12.Name = "ribbonPageGroupConnection";
-            this.ribbonPageGroup12.ShowCaptionButton = false;
-            this.ribbonPageGroup12.Text = "Connection";
+            this.ribbonPageGroupConnection.ItemLinks.Add(this.btnConnectionChangeConnection);
+            this.ribbonPageGroupConnection.ItemLinks.Add(this.btnConnectionShowSchemas);
+            this.ribbonPageGroupConnection.Name = "ribbonPageGroupConnection";
+            this.ribbonPageGroupConnection.ShowCaptionButton = false;
+            this.ribbonPageGroupConnection.Text = "Connection";
             // 
             // btnConnectionChangeConnection
             // 
-            this.barButtonItem38.Caption = "Change connection";
-            this.barButtonItem38.Description = "Setup connection for script ...";
-            this.barButtonItem38.Glyph = EditorHostResources.connect_to_db_16;
-            this.barButtonItem38.Id = 54;
-            this.barButtonItem38.LargeGlyph = EditorHostResources.connect_to_db_32;
-            this.barButtonItem38.Name = "btnConnectionChangeConnection";
+            this.btnConnectionChangeConnection.Caption = "Change connection";
+            this.btnConnectionChangeConnection.Description = "Setup connection for script ...";
+            this.btnConnectionChangeConnection.Glyph = EditorHostResources.connect_to_db_16;
+            this.btnConnectionChangeConnection.Id = 54;
+            this.btnConnectionChangeConnection.LargeGlyph = EditorHostResources.connect_to_db_32;
+            this.btnConnectionChangeConnection.Name = "btnConnectionChangeConnection";
             toolTipTitleItem21.Text = "Change connection";
             toolTipItem21.LeftIndent = 6;
             toolTipItem21.Text = "Setup connection for script";
             superToolTip21.Items.Add(toolTipTitleItem21);
             superToolTip21.Items.Add(toolTipItem21);
-            this.barButtonItem38.SuperTip = superToolTip21;
-            this.barButtonItem38.ItemClick += new ItemClickEventHandler(this.ChangeConnectionItem_ItemClick);
+            this.btnConnectionChangeConnection.SuperTip = superToolTip21;
+            this.btnConnectionChangeConnection.ItemClick += new ItemClickEventHandler(this.ChangeConnectionItem_ItemClick);
             // 
             // btnConnectionShowSchemas
             // 
-            this.barButtonItem39.Caption = "Schemas";
-            this.barButtonItem39.Description = "Show connection schemas";
-            this.barButtonItem39.Glyph = EditorHostResources.entity_relation_info_16;
-            this.barButtonItem39.Id = 55;
-            this.barButtonItem39.LargeGlyph = EditorHostResources.entity_relation_info_32;
-            this.barButtonItem39.Name = "btnConnectionShowSchemas";
+            this.btnConnectionShowSchemas.Caption = "Schemas";
+            this.btnConnectionShowSchemas.Description = "Show connection schemas";
+            this.btnConnectionShowSchemas.Glyph = EditorHostResources.entity_relation_info_16;
+            this.btnConnectionShowSchemas.Id = 55;
+            this.btnConnectionShowSchemas.LargeGlyph = EditorHostResources.entity_relation_info_32;
+            this.btnConnectionShowSchemas.Name = "btnConnectionShowSchemas";
             toolTipTitleItem22.Text = "Schemas";
             toolTipItem22.LeftIndent = 6;
             toolTipItem22.Text = "Show connection schemas";
             superToolTip22.Items.Add(toolTipTitleItem22);
             superToolTip22.Items.Add(toolTipItem22);
-            this.barButtonItem39.SuperTip = superToolTip22;
-            this.barButtonItem39.ItemClick += new ItemClickEventHandler(this.SchemaViewerItem_ItemClick);
+            this.btnConnectionShowSchemas.SuperTip = superToolTip22;
+            this.btnConnectionShowSchemas.ItemClick += new ItemClickEventHandler(this.SchemaViewerItem_ItemClick);
             // 
             // ribbonPageGroupQuery
             // 
-            this.ribbonPageGroup7.AllowMinimize = false;
-            this.ribbonPageGroup7.Glyph = EditorHostResources.play_32;
-            this.ribbonPageGroup7.ItemLinks.Add(this.barButtonItem33);
-            this.ribbonPageGroup7.ItemLinks.Add(this.barButtonItem16);
-            this.ribbonPageGroup7.ItemLinks.Add(this.barButtonGroup1, true);
-            this.ribbonPageGroup7.ItemLinks.Add(this.barButtonGroup2);
-            this.ribbonPageGroup7.Name = "ribbonPageGroupQuery";
-            this.ribbonPageGroup7.ShowCaptionButton = false;
-            this.ribbonPageGroup7.Text = "Query";
+            this.ribbonPageGroupQuery.AllowMinimize = false;
+            this.ribbonPageGroupQuery.Glyph = EditorHostResources.play_32;
+            this.ribbonPageGroupQuery.ItemLinks.Add(this.btnQueryScriptInfo);
+            this.ribbonPageGroupQuery.ItemLinks.Add(this.btnQueryExecute);
+            this.ribbonPageGroupQuery.ItemLinks.Add(this.barGroupQueryExecute, true);
+            this.ribbonPageGroupQuery.ItemLinks.Add(this.btnGroupQueryNavigate);
+            this.ribbonPageGroupQuery.Name = "ribbonPageGroupQuery";
+            this.ribbonPageGroupQuery.ShowCaptionButton = false;
+            this.ribbonPageGroupQuery.Text = "Query";
             // 
             // btnQueryScriptInfo
             // 
-            this.barButtonItem33.Caption = "Info";
-            this.barButtonItem33.Description = "Explore how script will be parsed and executed.";
-            this.barButtonItem33.Glyph = EditorHostResources.script_info_16;
-            this.barButtonItem33.Id = 41;
-            this.barButtonItem33.ItemShortcut = new BarShortcut((Keys.Control | Keys.I));
-            this.barButtonItem33.LargeGlyph = EditorHostResources.script_info_32;
-            this.barButtonItem33.Name = "btnQueryScriptInfo";
+            this.btnQueryScriptInfo.Caption = "Info";
+            this.btnQueryScriptInfo.Description = "Explore how script will be parsed and executed.";
+            this.btnQueryScriptInfo.Glyph = EditorHostResources.script_info_16;
+            this.btnQueryScriptInfo.Id = 41;
+            this.btnQueryScriptInfo.ItemShortcut = new BarShortcut((Keys.Control | Keys.I));
+            this.btnQueryScriptInfo.LargeGlyph = EditorHostResources.script_info_32;
+            this.btnQueryScriptInfo.Name = "btnQueryScriptInfo";
             toolTipTitleItem23.Text = "Info";
             toolTipItem23.LeftIndent = 6;
             toolTipItem23.Text = "Explore how script will be parsed and executed.";
             superToolTip23.Items.Add(toolTipTitleItem23);
             superToolTip23.Items.Add(toolTipItem23);
-            this.barButtonItem33.SuperTip = superToolTip23;
-            this.barButtonItem33.ItemClick += new ItemClickEventHandler(this.AnalyzeScriptBarItemClick);
+            this.btnQueryScriptInfo.SuperTip = superToolTip23;
+            this.btnQueryScriptInfo.ItemClick += new ItemClickEventHandler(this.AnalyzeScriptBarItemClick);
             // 
             // btnQueryExecute
             // 
-            this.barButtonItem16.Caption = "Execute";
-            this.barButtonItem16.Description = "Execute script.";
-            this.barButtonItem16.Glyph = EditorHostResources.play_16;
-            this.barButtonItem16.Id = 21;
-            this.barButtonItem16.ItemShortcut = new BarShortcut(Keys.F5);
-            this.barButtonItem16.LargeGlyph = EditorHostResources.play_32;
-            this.barButtonItem16.Name = "btnQueryExecute";
-            this.barButtonItem16.RibbonStyle = RibbonItemStyles.Large;
+            this.btnQueryExecute.Caption = "Execute";
+            this.btnQueryExecute.Description = "Execute script.";
+            this.btnQueryExecute.Glyph = EditorHostResources.play_16;
+            this.btnQueryExecute.Id = 21;
+            this.btnQueryExecute.ItemShortcut = new BarShortcut(Keys.F5);
+            this.btnQueryExecute.LargeGlyph = EditorHostResources.play_32;
+            this.btnQueryExecute.Name = "btnQueryExecute";
+            this.btnQueryExecute.RibbonStyle = RibbonItemStyles.Large;
             toolTipTitleItem24.Text = "Execute";
             toolTipItem24.LeftIndent = 6;
             toolTipItem24.Text = "Execute script.";
             superToolTip24.Items.Add(toolTipTitleItem24);
             superToolTip24.Items.Add(toolTipItem24);
-            this.barButtonItem16.SuperTip = superToolTip24;
-            this.barButtonItem16.ItemClick += new ItemClickEventHandler(this.ExecuteScriptBarItemClick);
+            this.btnQueryExecute.SuperTip = superToolTip24;
+            this.btnQueryExecute.ItemClick += new ItemClickEventHandler(this.ExecuteScriptBarItemClick);
             // 
             // barGroupQueryExecute
             // 
-            this.barButtonGroup1.Caption = "Execute";
-            this.barButtonGroup1.Id = 22;
-            this.barButtonGroup1.ItemLinks.Add(this.barButtonItem17);
-            this.barButtonGroup1.ItemLinks.Add(this.barButtonItem18);
-            this.barButtonGroup1.ItemLinks.Add(this.barButtonItem19);
-            this.barButtonGroup1.ItemLinks.Add(this.barButtonItem20);
-            this.barButtonGroup1.Name = "barGroupQueryExecute";
+            this.barGroupQueryExecute.Caption = "Execute";
+            this.barGroupQueryExecute.Id = 22;
+            this.barGroupQueryExecute.ItemLinks.Add(this.btnQueryExecuteSelection);
+            this.barGroupQueryExecute.ItemLinks.Add(this.btnQueryExecuteCommandUnderCursor);
+            this.barGroupQueryExecute.ItemLinks.Add(this.btnQueryExecuteScript);
+            this.barGroupQueryExecute.ItemLinks.Add(this.btnQueryStopScript);
+            this.barGroupQueryExecute.Name = "barGroupQueryExecute";
             // 
             // btnQueryExecuteSelection
             // 
-            this.barButtonItem17.Caption = "Execute selection";
-            this.barButtonItem17.Description = "Execute selected text.";
-            this.barButtonItem17.Glyph = EditorHostResources.play_zoom_16;
-            this.barButtonItem17.Id = 23;
-            this.barButtonItem17.ItemShortcut = new BarShortcut((Keys.Shift | Keys.F5));
-            this.barButtonItem17.LargeGlyph = EditorHostResources.play_zoom_32;
-            this.barButtonItem17.Name = "btnQueryExecuteSelection";
+            this.btnQueryExecuteSelection.Caption = "Execute selection";
+            this.btnQueryExecuteSelection.Description = "Execute selected text.";
+            this.btnQueryExecuteSelection.Glyph = EditorHostResources.play_zoom_16;
+            this.btnQueryExecuteSelection.Id = 23;
+            this.btnQueryExecuteSelection.ItemShortcut = new BarShortcut((Keys.Shift | Keys.F5));
+            this.btnQueryExecuteSelection.LargeGlyph = EditorHostResources.play_zoom_32;
+            this.btnQueryExecuteSelection.Name = "btnQueryExecuteSelection";
             toolTipTitleItem25.Text = "Execute selection";
             toolTipItem25.LeftIndent = 6;
             toolTipItem25.Text = "Execute selected text.";
             superToolTip25.Items.Add(toolTipTitleItem25);
             superToolTip25.Items.Add(toolTipItem25);
-            this.barButtonItem17.SuperTip = superToolTip25;
-            this.barButtonItem17.ItemClick += new ItemClickEventHandler(this.ExecuteSelectionBarItemClick);
+            this.btnQueryExecuteSelection.SuperTip = superToolTip25;
+            this.btnQueryExecuteSelection.ItemClick += new ItemClickEventHandler(this.ExecuteSelectionBarItemClick);
             // 
             // btnQueryExecuteCommandUnderCursor
             // 
-            this.barButtonItem18.Caption = "Execute command under cursor";
-            this.barButtonItem18.Description = "Execute command under cursor, it is whole command between GO statements.";
-            this.barButtonItem18.Glyph = EditorHostResources.play_write_16;
-            this.barButtonItem18.Id = 24;
-            this.barButtonItem18.LargeGlyph = EditorHostResources.play_write_32;
-            this.barButtonItem18.Name = "btnQueryExecuteCommandUnderCursor";
+            this.btnQueryExecuteCommandUnderCursor.Caption = "Execute command under cursor";
+            this.btnQueryExecuteCommandUnderCursor.Description = "Execute command under cursor, it is whole command between GO statements.";
+            this.btnQueryExecuteCommandUnderCursor.Glyph = EditorHostResources.play_write_16;
+            this.btnQueryExecuteCommandUnderCursor.Id = 24;
+            this.btnQueryExecuteCommandUnderCursor.LargeGlyph = EditorHostResources.play_write_32;
+            this.btnQueryExecuteCommandUnderCursor.Name = "btnQueryExecuteCommandUnderCursor";
             toolTipTitleItem26.Text = "Execute current command";
             toolTipItem26.LeftIndent = 6;
             toolTipItem26.Text = "Execute command under cursor, it is whole command between GO statements.";
             superToolTip26.Items.Add(toolTipTitleItem26);
             superToolTip26.Items.Add(toolTipItem26);
-            this.barButtonItem18.SuperTip = superToolTip26;
-            this.barButtonItem18.ItemClick += new ItemClickEventHandler(this.ExecuteExpandedSelectionBarItemClick);
+            this.btnQueryExecuteCommandUnderCursor.SuperTip = superToolTip26;
+            this.btnQueryExecuteCommandUnderCursor.ItemClick += new ItemClickEventHandler(this.ExecuteExpandedSelectionBarItemClick);
             // 
             // btnQueryExecuteScript
             // 
-            this.barButtonItem19.Caption = "Execute script";
-            this.barButtonItem19.Description = "Execute script.";
-            this.barButtonItem19.Glyph = EditorHostResources.play_black_16;
-            this.barButtonItem19.Id = 25;
-            this.barButtonItem19.ItemShortcut = new BarShortcut((Keys.Control | Keys.F5));
-            this.barButtonItem19.LargeGlyph = EditorHostResources.play_black_32;
-            this.barButtonItem19.Name = "btnQueryExecuteScript";
+            this.btnQueryExecuteScript.Caption = "Execute script";
+            this.btnQueryExecuteScript.Description = "Execute script.";
+            this.btnQueryExecuteScript.Glyph = EditorHostResources.play_black_16;
+            this.btnQueryExecuteScript.Id = 25;
+            this.btnQueryExecuteScript.ItemShortcut = new BarShortcut((Keys.Control | Keys.F5));
+            this.btnQueryExecuteScript.LargeGlyph = EditorHostResources.play_black_32;
+            this.btnQueryExecuteScript.Name = "btnQueryExecuteScript";
             toolTipTitleItem27.Text = "Execute script";
             toolTipItem27.LeftIndent = 6;
             toolTipItem27.Text = "Execute script.";
             superToolTip27.Items.Add(toolTipTitleItem27);
             superToolTip27.Items.Add(toolTipItem27);
-            this.barButtonItem19.SuperTip = superToolTip27;
-            this.barButtonItem19.ItemClick += new ItemClickEventHandler(this.ExecuteUnitBarItemClick);
+            this.btnQueryExecuteScript.SuperTip = superToolTip27;
+            this.btnQueryExecuteScript.ItemClick += new ItemClickEventHandler(this.ExecuteUnitBarItemClick);
             // 
             // btnQueryStopScript
             // 
-            this.barButtonItem20.Caption = "Stop script";
-            this.barButtonItem20.Description = "Stop script execution.";
-            this.barButtonItem20.Glyph = EditorHostResources.stop_16;
-            this.barButtonItem20.Id = 26;
-            this.barButtonItem20.LargeGlyph = EditorHostResources.stop_32;
-            this.barButtonItem20.Name = "btnQueryStopScript";
+            this.btnQueryStopScript.Caption = "Stop script";
+            this.btnQueryStopScript.Description = "Stop script execution.";
+            this.btnQueryStopScript.Glyph = EditorHostResources.stop_16;
+            this.btnQueryStopScript.Id = 26;
+            this.btnQueryStopScript.LargeGlyph = EditorHostResources.stop_32;
+            this.btnQueryStopScript.Name = "btnQueryStopScript";
             toolTipTitleItem28.Text = "Stop script";
             toolTipItem28.LeftIndent = 6;
             toolTipItem28.Text = "Stop script execution.";
             superToolTip28.Items.Add(toolTipTitleItem28);
             superToolTip28.Items.Add(toolTipItem28);
-            this.barButtonItem20.SuperTip = superToolTip28;
-            this.barButtonItem20.ItemClick += new ItemClickEventHandler(this.StopScriptBarItemClick);
+            this.btnQueryStopScript.SuperTip = superToolTip28;
+            this.btnQueryStopScript.ItemClick += new ItemClickEventHandler(this.StopScriptBarItemClick);
             // 
             // btnGroupQueryNavigate
             // 
-            this.barButtonGroup2.Caption = "Navigate";
-            this.barButtonGroup2.Id = 27;
-            this.barButtonGroup2.ItemLinks.Add(this.barButtonItem21);
-            this.barButtonGroup2.ItemLinks.Add(this.barButtonItem22);
-            this.barButtonGroup2.ItemLinks.Add(this.barButtonItem32);
-            this.barButtonGroup2.ItemLinks.Add(this.barButtonItem23);
-            this.barButtonGroup2.ItemLinks.Add(this.barButtonItem24);
-            this.barButtonGroup2.Name = "btnGroupQueryNavigate";
+            this.btnGroupQueryNavigate.Caption = "Navigate";
+            this.btnGroupQueryNavigate.Id = 27;
+            this.btnGroupQueryNavigate.ItemLinks.Add(this.btnQueryNavigateFirst);
+            this.btnGroupQueryNavigate.ItemLinks.Add(this.btnQueryNavigatePrevious);
+            this.btnGroupQueryNavigate.ItemLinks.Add(this.btnQueryNavigateCurrent);
+            this.btnGroupQueryNavigate.ItemLinks.Add(this.btnQueryNavigateNext);
+            this.btnGroupQueryNavigate.ItemLinks.Add(this.btnQueryNavigateLast);
+            this.btnGroupQueryNavigate.Name = "btnGroupQueryNavigate";
             // 
             // btnQueryNavigateFirst
             // 
-            this.barButtonItem21.Caption = "First";
-            this.barButtonItem21.Description = "Navigate to first command.";
-            this.barButtonItem21.Glyph = EditorHostResources.first_16;
-            this.barButtonItem21.Id = 29;
-            this.barButtonItem21.ItemShortcut = new BarShortcut((Keys.Control | Keys.PageUp));
-            this.barButtonItem21.LargeGlyph = EditorHostResources.first_32;
-            this.barButtonItem21.Name = "btnQueryNavigateFirst";
+            this.btnQueryNavigateFirst.Caption = "First";
+            this.btnQueryNavigateFirst.Description = "Navigate to first command.";
+            this.btnQueryNavigateFirst.Glyph = EditorHostResources.first_16;
+            this.btnQueryNavigateFirst.Id = 29;
+            this.btnQueryNavigateFirst.ItemShortcut = new BarShortcut((Keys.Control | Keys.PageUp));
+            this.btnQueryNavigateFirst.LargeGlyph = EditorHostResources.first_32;
+            this.btnQueryNavigateFirst.Name = "btnQueryNavigateFirst";
             toolTipTitleItem29.Text = "First";
             toolTipItem29.LeftIndent = 6;
             toolTipItem29.Text = "Navigate to first command.";
             superToolTip29.Items.Add(toolTipTitleItem29);
             superToolTip29.Items.Add(toolTipItem29);
-            this.barButtonItem21.SuperTip = superToolTip29;
-            this.barButtonItem21.ItemClick += new ItemClickEventHandler(this.FirstNavigateBarItemClick);
+            this.btnQueryNavigateFirst.SuperTip = superToolTip29;
+            this.btnQueryNavigateFirst.ItemClick += new ItemClickEventHandler(this.FirstNavigateBarItemClick);
             // 
             // btnQueryNavigatePrevious
             // 
-            this.barButtonItem22.Caption = "Previous";
-            this.barButtonItem22.Description = "Navigate to previous command.";
-            this.barButtonItem22.Glyph = EditorHostResources.rew_16;
-            this.barButtonItem22.Id = 30;
-            this.barButtonItem22.ItemShortcut = new BarShortcut((Keys.Control | Keys.Up));
-            this.barButtonItem22.LargeGlyph = EditorHostResources.rew_32;
-            this.barButtonItem22.Name = "btnQueryNavigatePrevious";
+            this.btnQueryNavigatePrevious.Caption = "Previous";
+            this.btnQueryNavigatePrevious.Description = "Navigate to previous command.";
+            this.btnQueryNavigatePrevious.Glyph = EditorHostResources.rew_16;
+            this.btnQueryNavigatePrevious.Id = 30;
+            this.btnQueryNavigatePrevious.ItemShortcut = new BarShortcut((Keys.Control | Keys.Up));
+            this.btnQueryNavigatePrevious.LargeGlyph = EditorHostResources.rew_32;
+            this.btnQueryNavigatePrevious.Name = "btnQueryNavigatePrevious";
             toolTipTitleItem30.Text = "Previous";
             toolTipItem30.LeftIndent = 6;
             toolTipItem30.Text = "Navigate to previous command.";
             superToolTip30.Items.Add(toolTipTitleItem30);
             superToolTip30.Items.Add(toolTipItem30);
-            this.barButtonItem22.SuperTip = superToolTip30;
-            this.barButtonItem22.ItemClick += new ItemClickEventHandler(this.PreviousNavigateBarItemClick);
+            this.btnQueryNavigatePrevious.SuperTip = superToolTip30;
+            this.btnQueryNavigatePrevious.ItemClick += new ItemClickEventHandler(this.PreviousNavigateBarItemClick);
             // 
             // btnQueryNavigateCurrent
             // 
-            this.barButtonItem32.Caption = "Current";
-            this.barButtonItem32.Description = "Navigate to the beginning of current command.";
-            this.barButtonItem32.Glyph = EditorHostResources.square_16;
-            this.barButtonItem32.Id = 40;
-            this.barButtonItem32.LargeGlyph = EditorHostResources.square_32;
-            this.barButtonItem32.Name = "btnQueryNavigateCurrent";
+            this.btnQueryNavigateCurrent.Caption = "Current";
+            this.btnQueryNavigateCurrent.Description = "Navigate to the beginning of current command.";
+            this.btnQueryNavigateCurrent.Glyph = EditorHostResources.square_16;
+            this.btnQueryNavigateCurrent.Id = 40;
+            this.btnQueryNavigateCurrent.LargeGlyph = EditorHostResources.square_32;
+            this.btnQueryNavigateCurrent.Name = "btnQueryNavigateCurrent";
             toolTipTitleItem31.Text = "Current";
             toolTipItem31.LeftIndent = 6;
             toolTipItem31.Text = "Navigate to the beginning of current command.";
             superToolTip31.Items.Add(toolTipTitleItem31);
             superToolTip31.Items.Add(toolTipItem31);
-            this.barButtonItem32.SuperTip = superToolTip31;
-            this.barButtonItem32.ItemClick += new ItemClickEventHandler(this.CurrentNavigateBarItemClick);
+            this.btnQueryNavigateCurrent.SuperTip = superToolTip31;
+            this.btnQueryNavigateCurrent.ItemClick += new ItemClickEventHandler(this.CurrentNavigateBarItemClick);
             // 
             // btnQueryNavigateNext
             // 
-            this.barButtonItem23.Caption = "Next";
-            this.barButtonItem23.Description = "Navigate to next command.";
-            this.barButtonItem23.Glyph = EditorHostResources.forward_16;
-            this.barButtonItem23.Id = 31;
-            this.barButtonItem23.ItemShortcut = new BarShortcut((Keys.Control | Keys.Down));
-            this.barButtonItem23.LargeGlyph = EditorHostResources.forward_32;
-            this.barButtonItem23.Name = "btnQueryNavigateNext";
+            this.btnQueryNavigateNext.Caption = "Next";
+            this.btnQueryNavigateNext.Description = "Navigate to next command.";
+            this.btnQueryNavigateNext.Glyph = EditorHostResources.forward_16;
+            this.btnQueryNavigateNext.Id = 31;
+            this.btnQueryNavigateNext.ItemShortcut = new BarShortcut((Keys.Control | Keys.Down));
+            this.btnQueryNavigateNext.LargeGlyph = EditorHostResources.forward_32;
+            this.btnQueryNavigateNext.Name = "btnQueryNavigateNext";
             toolTipTitleItem32.Text = "Next";
             toolTipItem32.LeftIndent = 6;
             toolTipItem32.Text = "Navigate to next command.";
             superToolTip32.Items.Add(toolTipTitleItem32);
             superToolTip32.Items.Add(toolTipItem32);
-            this.barButtonItem23.SuperTip = superToolTip32;
-            this.barButtonItem23.ItemClick += new ItemClickEventHandler(this.NextNavigateBarItemClick);
+            this.btnQueryNavigateNext.SuperTip = superToolTip32;
+            this.btnQueryNavigateNext.ItemClick += new ItemClickEventHandler(this.NextNavigateBarItemClick);
             // 
             // btnQueryNavigateLast
             // 
-            this.barButtonItem24.Caption = "Last";
-            this.barButtonItem24.Description = "Navigate to last command.";
-            this.barButtonItem24.Glyph = EditorHostResources.last_16;
-            this.barButtonItem24.Id = 32;
-            this.barButtonItem24.ItemShortcut = new BarShortcut((Keys.Control | Keys.PageDown));
-            this.barButtonItem24.LargeGlyph = EditorHostResources.last_32;
-            this.barButtonItem24.Name = "btnQueryNavigateLast";
+            this.btnQueryNavigateLast.Caption = "Last";
+            this.btnQueryNavigateLast.Description = "Navigate to last command.";
+            this.btnQueryNavigateLast.Glyph = EditorHostResources.last_16;
+            this.btnQueryNavigateLast.Id = 32;
+            this.btnQueryNavigateLast.ItemShortcut = new BarShortcut((Keys.Control | Keys.PageDown));
+            this.btnQueryNavigateLast.LargeGlyph = EditorHostResources.last_32;
+            this.btnQueryNavigateLast.Name = "btnQueryNavigateLast";
             toolTipTitleItem33.Text = "Last";
             toolTipItem33.LeftIndent = 6;
             toolTipItem33.Text = "Navigate to last command.";
             superToolTip33.Items.Add(toolTipTitleItem33);
             superToolTip33.Items.Add(toolTipItem33);
-            this.barButtonItem24.SuperTip = superToolTip33;
-            this.barButtonItem24.ItemClick += new ItemClickEventHandler(this.LastNavigateBarItemClick);
+            this.btnQueryNavigateLast.SuperTip = superToolTip33;
+            this.btnQueryNavigateLast.ItemClick += new ItemClickEventHandler(this.LastNavigateBarItemClick);
             // 
             // ribbonPageGroupDataSet
             // 
-            this.ribbonPageGroup8.AllowMinimize = false;
-            this.ribbonPageGroup8.Glyph = EditorHostResources.product_32;
-            this.ribbonPageGroup8.ItemLinks.Add(this.barButtonItem25);
-            this.ribbonPageGroup8.Name = "ribbonPageGroupDataSet";
-            this.ribbonPageGroup8.ShowCaptionButton = false;
-            this.ribbonPageGroup8.Text = "DataSet";
+            this.ribbonPageGroupDataSet.AllowMinimize = false;
+            this.ribbonPageGroupDataSet.Glyph = EditorHostResources.product_32;
+            this.ribbonPageGroupDataSet.ItemLinks.Add(this.btnDataSetEdit);
+            this.ribbonPageGroupDataSet.Name = "ribbonPageGroupDataSet";
+            this.ribbonPageGroupDataSet.ShowCaptionButton = false;
+            this.ribbonPageGroupDataSet.Text = "DataSet";
             // 
             // btnDataSetEdit
             // 
-            this.barButtonItem25.Caption = "Edit";
-            this.barButtonItem25.Description = "Edit dataset produced by previous execution.";
-            this.barButtonItem25.Glyph = EditorHostResources.product_16;
-            this.barButtonItem25.Id = 33;
-            this.barButtonItem25.LargeGlyph = EditorHostResources.product_32;
-            this.barButtonItem25.Name = "btnDataSetEdit";
-            this.barButtonItem25.RibbonStyle = RibbonItemStyles.Large;
+            this.btnDataSetEdit.Caption = "Edit";
+            this.btnDataSetEdit.Description = "Edit dataset produced by previous execution.";
+            this.btnDataSetEdit.Glyph = EditorHostResources.product_16;
+            this.btnDataSetEdit.Id = 33;
+            this.btnDataSetEdit.LargeGlyph = EditorHostResources.product_32;
+            this.btnDataSetEdit.Name = "btnDataSetEdit";
+            this.btnDataSetEdit.RibbonStyle = RibbonItemStyles.Large;
             toolTipTitleItem34.Text = "Edit dataset";
             toolTipItem34.LeftIndent = 6;
             toolTipItem34.Text = "Edit dataset produced by previous execution.";
             superToolTip34.Items.Add(toolTipTitleItem34);
             superToolTip34.Items.Add(toolTipItem34);
-            this.barButtonItem25.SuperTip = superToolTip34;
-            this.barButtonItem25.ItemClick += new ItemClickEventHandler(this.DataSetEditorBarItemClick);
+            this.btnDataSetEdit.SuperTip = superToolTip34;
+            this.btnDataSetEdit.ItemClick += new ItemClickEventHandler(this.DataSetEditorBarItemClick);
             // 
             // ribbonPageGroupPrintGrid
             // 
-            this.ribbonPageGroup5.ItemLinks.Add(this.barButtonItem10);
-            this.ribbonPageGroup5.ItemLinks.Add(this.barButtonItem11);
-            this.ribbonPageGroup5.ItemLinks.Add(this.barButtonItem34, true);
-            this.ribbonPageGroup5.Name = "ribbonPageGroupPrintGrid";
-            this.ribbonPageGroup5.ShowCaptionButton = false;
-            this.ribbonPageGroup5.Text = "Print";
+            this.ribbonPageGroupPrintGrid.ItemLinks.Add(this.btnPrintGrid);
+            this.ribbonPageGroupPrintGrid.ItemLinks.Add(this.btnPrintGridQuick);
+            this.ribbonPageGroupPrintGrid.ItemLinks.Add(this.btnPrintReport, true);
+            this.ribbonPageGroupPrintGrid.Name = "ribbonPageGroupPrintGrid";
+            this.ribbonPageGroupPrintGrid.ShowCaptionButton = false;
+            this.ribbonPageGroupPrintGrid.Text = "Print";
             // 
             // btnPrintGrid
             // 
-            this.barButtonItem10.Caption = "Print grid";
-            this.barButtonItem10.Description = "Print content displayed in grid.";
-            this.barButtonItem10.Glyph = EditorHostResources.preview_fav_16;
-            this.barButtonItem10.Id = 15;
-            this.barButtonItem10.ItemShortcut = new BarShortcut((Keys.Control | Keys.G));
-            this.barButtonItem10.LargeGlyph = EditorHostResources.preview_fav_32;
-            this.barButtonItem10.Name = "btnPrintGrid";
+            this.btnPrintGrid.Caption = "Print grid";
+            this.btnPrintGrid.Description = "Print content displayed in grid.";
+            this.btnPrintGrid.Glyph = EditorHostResources.preview_fav_16;
+            this.btnPrintGrid.Id = 15;
+            this.btnPrintGrid.ItemShortcut = new BarShortcut((Keys.Control | Keys.G));
+            this.btnPrintGrid.LargeGlyph = EditorHostResources.preview_fav_32;
+            this.btnPrintGrid.Name = "btnPrintGrid";
             toolTipTitleItem35.Text = "Print grid";
             toolTipItem35.LeftIndent = 6;
             toolTipItem35.Text = "Print content displayed in grid.";
             superToolTip35.Items.Add(toolTipTitleItem35);
             superToolTip35.Items.Add(toolTipItem35);
-            this.barButtonItem10.SuperTip = superToolTip35;
-            this.barButtonItem10.ItemClick += new ItemClickEventHandler(this.PrintGridItem_ItemClick);
+            this.btnPrintGrid.SuperTip = superToolTip35;
+            this.btnPrintGrid.ItemClick += new ItemClickEventHandler(this.PrintGridItem_ItemClick);
             // 
             // btnPrintGridQuick
             // 
-            this.barButtonItem11.Caption = "Quick print grid";
-            this.barButtonItem11.Description = "Quick print content displayed in grid.";
-            this.barButtonItem11.Glyph = EditorHostResources.printer_fav_16;
-            this.barButtonItem11.Id = 16;
-            this.barButtonItem11.LargeGlyph = EditorHostResources.printer_fav_32;
-            this.barButtonItem11.Name = "btnPrintGridQuick";
+            this.btnPrintGridQuick.Caption = "Quick print grid";
+            this.btnPrintGridQuick.Description = "Quick print content displayed in grid.";
+            this.btnPrintGridQuick.Glyph = EditorHostResources.printer_fav_16;
+            this.btnPrintGridQuick.Id = 16;
+            this.btnPrintGridQuick.LargeGlyph = EditorHostResources.printer_fav_32;
+            this.btnPrintGridQuick.Name = "btnPrintGridQuick";
             toolTipTitleItem36.Text = "Quick print grid";
             toolTipItem36.LeftIndent = 6;
             toolTipItem36.Text = "Quick print content displayed in grid.";
             superToolTip36.Items.Add(toolTipTitleItem36);
             superToolTip36.Items.Add(toolTipItem36);
-            this.barButtonItem11.SuperTip = superToolTip36;
-            this.barButtonItem11.ItemClick += new ItemClickEventHandler(this.PrintGridQuickItem_ItemClick);
+            this.btnPrintGridQuick.SuperTip = superToolTip36;
+            this.btnPrintGridQuick.ItemClick += new ItemClickEventHandler(this.PrintGridQuickItem_ItemClick);
             // 
             // btnPrintReport
             // 
-            this.barButtonItem34.Caption = "Report";
-            this.barButtonItem34.Description = "Create report from content displayed in grid.";
-            this.barButtonItem34.Glyph = EditorHostResources.catalog_16;
-            this.barButtonItem34.Id = 42;
-            this.barButtonItem34.ItemShortcut = new BarShortcut((Keys.Control | Keys.R));
-            this.barButtonItem34.LargeGlyph = EditorHostResources.catalog_32;
-            this.barButtonItem34.Name = "btnPrintReport";
+            this.btnPrintReport.Caption = "Report";
+            this.btnPrintReport.Description = "Create report from content displayed in grid.";
+            this.btnPrintReport.Glyph = EditorHostResources.catalog_16;
+            this.btnPrintReport.Id = 42;
+            this.btnPrintReport.ItemShortcut = new BarShortcut((Keys.Control | Keys.R));
+            this.btnPrintReport.LargeGlyph = EditorHostResources.catalog_32;
+            this.btnPrintReport.Name = "btnPrintReport";
             toolTipTitleItem37.Text = "Report";
             toolTipItem37.LeftIndent = 6;
             toolTipItem37.Text = "Create report from content displayed in grid.";
             superToolTip37.Items.Add(toolTipTitleItem37);
             superToolTip37.Items.Add(toolTipItem37);
-            this.barButtonItem34.SuperTip = superToolTip37;
-            this.barButtonItem34.ItemClick += new ItemClickEventHandler(this.ShowReportBarItemClick);
+            this.btnPrintReport.SuperTip = superToolTip37;
+            this.btnPrintReport.ItemClick += new ItemClickEventHandler(this.ShowReportBarItemClick);
             // 
             // ribbonGroupFile
             // 
-            this.ribbonPageGroup11.Glyph = ((Image)(resources.GetObject("ribbonGroupFile.Glyph")));
-            this.ribbonPageGroup11.Name = "ribbonGroupFile";
-            this.ribbonPageGroup11.ShowCaptionButton = false;
-            this.ribbonPageGroup11.Text = "File";
+            this.ribbonGroupFile.Glyph = ((Image)(resources.GetObject("ribbonGroupFile.Glyph")));
+            this.ribbonGroupFile.Name = "ribbonGroupFile";
+            this.ribbonGroupFile.ShowCaptionButton = false;
+            this.ribbonGroupFile.Text = "File";
             // 
             // ribbonPageGroup2
             // 
@@ -1345,80 +1345,80 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // 
             // popupEditor
             // 
-            this.popupMenu.ItemLinks.Add(this.barButtonItem27);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem28);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem29);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem26);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem16, true);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem33);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem38);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem3, true);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem4);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem5);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem12, true);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem13);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem14);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem15);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem36, true);
-            this.popupMenu.ItemLinks.Add(this.barButtonItem37);
-            this.popupMenu.Name = "popupEditor";
-            this.popupMenu.Ribbon = this.ribbon;
+            this.popupEditor.ItemLinks.Add(this.btnEditCut);
+            this.popupEditor.ItemLinks.Add(this.btnEditCopy);
+            this.popupEditor.ItemLinks.Add(this.btnEditCopyRtf);
+            this.popupEditor.ItemLinks.Add(this.btnEditPaste);
+            this.popupEditor.ItemLinks.Add(this.btnQueryExecute, true);
+            this.popupEditor.ItemLinks.Add(this.btnQueryScriptInfo);
+            this.popupEditor.ItemLinks.Add(this.btnConnectionChangeConnection);
+            this.popupEditor.ItemLinks.Add(this.btnFind, true);
+            this.popupEditor.ItemLinks.Add(this.btnReplace);
+            this.popupEditor.ItemLinks.Add(this.btnGotoLine);
+            this.popupEditor.ItemLinks.Add(this.btnBookmarksToggle, true);
+            this.popupEditor.ItemLinks.Add(this.btnBookmarksPrevious);
+            this.popupEditor.ItemLinks.Add(this.btnBookmarksNext);
+            this.popupEditor.ItemLinks.Add(this.btnBookmarksClear);
+            this.popupEditor.ItemLinks.Add(this.btnEditFoldAll, true);
+            this.popupEditor.ItemLinks.Add(this.btnEditUnfoldAll);
+            this.popupEditor.Name = "popupEditor";
+            this.popupEditor.Ribbon = this.ribbon;
             // 
             // btnEditFoldAll
             // 
-            this.barButtonItem36.Caption = "Fold all";
-            this.barButtonItem36.Description = "Fold all regions";
-            this.barButtonItem36.Glyph = EditorHostResources.delete_16;
-            this.barButtonItem36.Id = 50;
-            this.barButtonItem36.LargeGlyph = EditorHostResources.delete_32;
-            this.barButtonItem36.Name = "btnEditFoldAll";
+            this.btnEditFoldAll.Caption = "Fold all";
+            this.btnEditFoldAll.Description = "Fold all regions";
+            this.btnEditFoldAll.Glyph = EditorHostResources.delete_16;
+            this.btnEditFoldAll.Id = 50;
+            this.btnEditFoldAll.LargeGlyph = EditorHostResources.delete_32;
+            this.btnEditFoldAll.Name = "btnEditFoldAll";
             toolTipTitleItem38.Text = "Fold all";
             toolTipItem38.LeftIndent = 6;
             toolTipItem38.Text = "Fold all regions";
             superToolTip38.Items.Add(toolTipTitleItem38);
             superToolTip38.Items.Add(toolTipItem38);
-            this.barButtonItem36.SuperTip = superToolTip38;
-            this.barButtonItem36.ItemClick += new ItemClickEventHandler(this.FoldAllItem_ItemClick);
+            this.btnEditFoldAll.SuperTip = superToolTip38;
+            this.btnEditFoldAll.ItemClick += new ItemClickEventHandler(this.FoldAllItem_ItemClick);
             // 
             // btnEditUnfoldAll
             // 
-            this.barButtonItem37.Caption = "Unfold all";
-            this.barButtonItem37.Description = "Unfold all regions";
-            this.barButtonItem37.Glyph = EditorHostResources.add_16;
-            this.barButtonItem37.Id = 51;
-            this.barButtonItem37.LargeGlyph = EditorHostResources.add_32;
-            this.barButtonItem37.Name = "btnEditUnfoldAll";
+            this.btnEditUnfoldAll.Caption = "Unfold all";
+            this.btnEditUnfoldAll.Description = "Unfold all regions";
+            this.btnEditUnfoldAll.Glyph = EditorHostResources.add_16;
+            this.btnEditUnfoldAll.Id = 51;
+            this.btnEditUnfoldAll.LargeGlyph = EditorHostResources.add_32;
+            this.btnEditUnfoldAll.Name = "btnEditUnfoldAll";
             toolTipTitleItem39.Text = "Unfold all";
             toolTipItem39.LeftIndent = 6;
             toolTipItem39.Text = "Unfold all regions";
             superToolTip39.Items.Add(toolTipTitleItem39);
             superToolTip39.Items.Add(toolTipItem39);
-            this.barButtonItem37.SuperTip = superToolTip39;
-            this.barButtonItem37.ItemClick += new ItemClickEventHandler(this.UnfoldAllItem_ItemClick);
+            this.btnEditUnfoldAll.SuperTip = superToolTip39;
+            this.btnEditUnfoldAll.ItemClick += new ItemClickEventHandler(this.UnfoldAllItem_ItemClick);
             // 
             // btnStatusProvider
             // 
-            this.barStaticItem1.Alignment = BarItemLinkAlignment.Right;
-            this.barStaticItem1.Id = 47;
-            this.barStaticItem1.Name = "btnStatusProvider";
-            this.barStaticItem1.TextAlignment = StringAlignment.Near;
-            this.barStaticItem1.Width = 100;
+            this.btnStatusProvider.Alignment = BarItemLinkAlignment.Right;
+            this.btnStatusProvider.Id = 47;
+            this.btnStatusProvider.Name = "btnStatusProvider";
+            this.btnStatusProvider.TextAlignment = StringAlignment.Near;
+            this.btnStatusProvider.Width = 100;
             // 
             // btnStatusConnectionString
             // 
-            this.barStaticItem2.Alignment = BarItemLinkAlignment.Right;
-            this.barStaticItem2.Id = 48;
-            this.barStaticItem2.Name = "btnStatusConnectionString";
-            this.barStaticItem2.TextAlignment = StringAlignment.Near;
-            this.barStaticItem2.Width = 200;
+            this.btnStatusConnectionString.Alignment = BarItemLinkAlignment.Right;
+            this.btnStatusConnectionString.Id = 48;
+            this.btnStatusConnectionString.Name = "btnStatusConnectionString";
+            this.btnStatusConnectionString.TextAlignment = StringAlignment.Near;
+            this.btnStatusConnectionString.Width = 200;
             // 
             // btnStatusExecutionTime
             // 
-            this.barStaticItem3.Alignment = BarItemLinkAlignment.Right;
-            this.barStaticItem3.Id = 49;
-            this.barStaticItem3.Name = "btnStatusExecutionTime";
-            this.barStaticItem3.TextAlignment = StringAlignment.Near;
-            this.barStaticItem3.Width = 100;
+            this.btnStatusExecutionTime.Alignment = BarItemLinkAlignment.Right;
+            this.btnStatusExecutionTime.Id = 49;
+            this.btnStatusExecutionTime.Name = "btnStatusExecutionTime";
+            this.btnStatusExecutionTime.TextAlignment = StringAlignment.Near;
+            this.btnStatusExecutionTime.Width = 100;
             // 
             // backgroundWorker2
             // 
@@ -1432,11 +1432,11 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // 
             // btnStatusCursorPosition
             // 
-            this.barStaticItem4.Alignment = BarItemLinkAlignment.Right;
-            this.barStaticItem4.Id = 53;
-            this.barStaticItem4.Name = "btnStatusCursorPosition";
-            this.barStaticItem4.TextAlignment = StringAlignment.Near;
-            this.barStaticItem4.Width = 60;
+            this.btnStatusCursorPosition.Alignment = BarItemLinkAlignment.Right;
+            this.btnStatusCursorPosition.Id = 53;
+            this.btnStatusCursorPosition.Name = "btnStatusCursorPosition";
+            this.btnStatusCursorPosition.TextAlignment = StringAlignment.Near;
+            this.btnStatusCursorPosition.Width = 60;
             // 
             // EditorHost
             // 
@@ -1445,29 +1445,29 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             this.ClientSize = new Size(845, 660);
             this.Controls.Add(this.editor);
             this.Controls.Add(this.panelContainer);
-            this.Controls.Add(this.autoHideContainer);
+            this.Controls.Add(this.hideContainerRight);
             this.IsBackupSaved = true;
             this.Name = "EditorHost";
             this.Text = "SqlEditor";
             this.StyleChanged += new EventHandler(this.EditorHost_BackColorChanged);
             this.Controls.SetChildIndex(this.ribbon, 0);
             this.Controls.SetChildIndex(this.ribbonStatusBar, 0);
-            this.Controls.SetChildIndex(this.autoHideContainer, 0);
+            this.Controls.SetChildIndex(this.hideContainerRight, 0);
             this.Controls.SetChildIndex(this.panelContainer, 0);
             this.Controls.SetChildIndex(this.editor, 0);
             ((ISupportInitialize)(this.ribbon)).EndInit();
             ((ISupportInitialize)(this.dockManager)).EndInit();
-            this.autoHideContainer.ResumeLayout(false);
-            this.scriptDockPanel.ResumeLayout(false);
-            this.scriptContainer.ResumeLayout(false);
+            this.hideContainerRight.ResumeLayout(false);
+            this.dockScriptStick.ResumeLayout(false);
+            this.dockPanel1_Container.ResumeLayout(false);
             this.panelContainer.ResumeLayout(false);
-            this.resultsDockPanel.ResumeLayout(false);
-            this.resultsContainer.ResumeLayout(false);
-            this.parseErrorsPanel.ResumeLayout(false);
-            this.parseErrorsContainer.ResumeLayout(false);
-            this.outputPanel.ResumeLayout(false);
-            this.outputContainer.ResumeLayout(false);
-            ((ISupportInitialize)(this.popupMenu)).EndInit();
+            this.dockGrid.ResumeLayout(false);
+            this.dockGrid_Container.ResumeLayout(false);
+            this.dockParseErrors.ResumeLayout(false);
+            this.dockParseErrors_Container.ResumeLayout(false);
+            this.dockCommandOutput.ResumeLayout(false);
+            this.dockCommandOutput_Container.ResumeLayout(false);
+            ((ISupportInitialize)(this.popupEditor)).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -51,9 +51,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             }
             // The editor is made read-only and shows the wait cursor while the loaded script runs.
             // OnExecuteScript(false) is started right after loading.
-            grid.ReadOnly = true;
-            grid.IsModified = true;
-            grid.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            GridData.ReadOnly = true;
+            GridData.IsModified = true;
+            GridData.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             EnableScriptCommands(false);
         }
 

@@ -101,12 +101,12 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
         public void PrintGrid()
         {            
-            grid.PrintGrid(this);
+            GridData.PrintGrid(this);
         }
 
         public void PrintGridQuick()
         {            
-            grid.ExecutePrintCommand(PrintingSystemCommand.PrintDirect);
+            GridData.ExecutePrintCommand(PrintingSystemCommand.PrintDirect);
         }
                 
         /// <summary>
@@ -163,44 +163,44 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 // The editor is made writable again before anything else, so a failure later in
                 // this handler does not leave it locked.
                 editor.ReadOnly = false;
-                grid.IsModified = false; 
+                GridData.IsModified = false; 
                
                 // Both listeners stop listening before the command list is rebuilt, so late
                 // notifications from this script do not reach the cleared list.
-                commandOutputDock.StopListenScript(script);
-                parseErrorsDock.StopListenScript(script);
+                ctrlCommandOutput.StopListenScript(script);
+                ctrlParseErrors.StopListenScript(script);
 
                 IsRunning = false;
 
-                // The grid is rebound only when it already shows this editor's DataSet and the run
-                // produced at least one table; otherwise the grid keeps its current source.
-                if (grid.DataSource != null && 
-                    grid.DataSource == DataSet &&
+                // The GridData is rebound only when it already shows this editor's DataSet and the run
+                // produced at least one table; otherwise the GridData keeps its current source.
+                if (GridData.DataSource != null && 
+                    GridData.DataSource == DataSet &&
                     DataSet.Tables.Count > 0)
                 {
-                    grid.DataSource = DataSet;
+                    GridData.DataSource = DataSet;
                     // With no table chosen the first table is selected; otherwise the chosen table
                     // is kept and its view reloaded.
-                    if (string.IsNullOrWhiteSpace(grid.DataMember))
-                        grid.DataMember = DataSet.Tables[0].TableName;
+                    if (string.IsNullOrWhiteSpace(GridData.DataMember))
+                        GridData.DataMember = DataSet.Tables[0].TableName;
                     else
-                        grid.ReloadGridView();
+                        GridData.ReloadGridView();
                 }
 
-                commandOutputDock.Clear();
+                ctrlCommandOutput.Clear();
                 // BeginUpdate and EndUpdate batch the additions into one refresh, and the finally
                 // block keeps the list from being left in update mode.
-                commandOutputDock.BeginUpdate();
+                ctrlCommandOutput.BeginUpdate();
                 try
                 {
                     foreach (var command in script.Commands)
                     {                        
-                        commandOutputDock.AddScriptCommand(command);
+                        ctrlCommandOutput.AddScriptCommand(command);
                     }
                 }
                 finally
                 {
-                    commandOutputDock.EndUpdate();
+                    ctrlCommandOutput.EndUpdate();
                 }                
             }
             finally
@@ -219,7 +219,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             if (script.Result != SqlPythiaScript.ScriptResult.Success)
             {
                 // When there are errors the errors panel is shown, otherwise the fallback panel.
-                dockManager.ActivePanel = parseErrorsDock.ErrorCount > 0 ? parseErrorsPanel : outputPanel;
+                dockManager.ActivePanel = ctrlParseErrors.ErrorCount > 0 ? dockParseErrors : dockCommandOutput;
                 alertControl.Show(this, "SQL Pythia script",
                                     string.Format("Script {0} finished with error(s):\r\n{1}",
                                                   fileName, script.LastErrorMessage),
@@ -228,7 +228,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             else
             {
                 // The results panel is shown only when the run produced at least one table.
-                dockManager.ActivePanel = DataSet != null && DataSet.Tables.Count > 0 ? resultsDockPanel : outputPanel;
+                dockManager.ActivePanel = DataSet != null && DataSet.Tables.Count > 0 ? dockGrid : dockCommandOutput;
                 alertControl.Show(this, "SQL Pythia script",
                                 string.Format("Script {0} finished successfully.", fileName),
                                 EditorHostResources.script_info_32);
@@ -303,7 +303,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         }
 
         /// <summary>
-        /// The grid is not printed while a script is running, because the worker may still be
+        /// The GridData is not printed while a script is running, because the worker may still be
         /// filling the DataSet.
         /// </summary>
         private void PrintGridItem_ItemClick(object sender, ItemClickEventArgs e)

@@ -27,10 +27,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         {
             // Both status captions and hints are cleared first, so a null connection leaves the
             // status bar empty rather than showing details of an earlier connection.
-            this.barStaticItem1.Caption = string.Empty;
-            this.barStaticItem2.Caption = string.Empty;
-            this.barStaticItem1.Hint = string.Empty;
-            this.barStaticItem2.Hint = string.Empty;
+            this.btnStatusProvider.Caption = string.Empty;
+            this.btnStatusConnectionString.Caption = string.Empty;
+            this.btnStatusProvider.Hint = string.Empty;
+            this.btnStatusConnectionString.Hint = string.Empty;
 
             if (connection == null)
                 return;
@@ -43,13 +43,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             if (factory != null && !string.IsNullOrWhiteSpace(factory.Name))
                 s = factory.Name;
 
-            this.barStaticItem1.Caption = s;
-            this.barStaticItem2.Caption = string.Format("{0}: {1}", connection.DataSource, connection.Database);
+            this.btnStatusProvider.Caption = s;
+            this.btnStatusConnectionString.Caption = string.Format("{0}: {1}", connection.DataSource, connection.Database);
 
             // Hints copy the final captions so text cut off in a narrow status bar can still be
             // read in full as a tooltip.
-            this.barStaticItem1.Hint = this.barStaticItem1.Caption;
-            this.barStaticItem2.Hint = this.barStaticItem2.Caption;
+            this.btnStatusProvider.Hint = this.btnStatusProvider.Caption;
+            this.btnStatusConnectionString.Hint = this.btnStatusConnectionString.Caption;
         }
         //----------------------------------------------------------------------
         private void ReExecuteScript(ScriptRunMode mode)
@@ -268,20 +268,20 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         //----------------------------------------------------------------------
         private void ConfigResultDock()
         {
-            DockingStyle dockingStyle = this.outputPanel.Dock;
+            DockingStyle dockingStyle = this.dockCommandOutput.Dock;
 
-            // When the result dock is at the top or bottom it gets the vertical grid, and when it
-            // is at the left or right it gets the horizontal grid. Only a floating or filled
+            // When the result dock is at the top or bottom it gets the vertical GridData, and when it
+            // is at the left or right it gets the horizontal GridData. Only a floating or filled
             // result dock falls through to follow the content dock's position.
             if (dockingStyle == DockingStyle.Bottom || dockingStyle == DockingStyle.Top)
             {
-                this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
+                this.ctrlCommandOutput.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
                 return;
             }
 
             if (dockingStyle == DockingStyle.Left || dockingStyle == DockingStyle.Right)
             {
-                this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
+                this.ctrlCommandOutput.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
                 return;
             }
 
@@ -293,11 +293,11 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 case DockingStyle.Top:
                 case DockingStyle.Float:
                 case DockingStyle.Fill:
-                    this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
+                    this.ctrlCommandOutput.SetViewKind(CommandOutputDock.ViewKind.VerticalGrid);
                     break;
                 case DockingStyle.Left:
                 case DockingStyle.Right:
-                    this.commandOutputDock.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
+                    this.ctrlCommandOutput.SetViewKind(CommandOutputDock.ViewKind.HorizontalGrid);
                     break;
             }
         }
@@ -309,7 +309,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         //----------------------------------------------------------------------
         private void ConfigErrorDock()
         {
-            DockingStyle erdockingStyle = this.parseErrorsPanel.Dock;
+            DockingStyle erdockingStyle = this.dockParseErrors.Dock;
             // Error-dock layout follows the same rule as the result dock. When it floats or fills,
             // it takes its orientation from the content dock.
             switch (erdockingStyle)
@@ -322,21 +322,21 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                         case DockingStyle.Bottom:
                         case DockingStyle.Top:
                         case DockingStyle.Fill:
-                            this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
+                            this.ctrlParseErrors.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
                             break;
                         case DockingStyle.Left:
                         case DockingStyle.Right:
-                            this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
+                            this.ctrlParseErrors.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
                             break;
                     }
                     break;
                 case DockingStyle.Bottom:
                 case DockingStyle.Top:
-                    this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
+                    this.ctrlParseErrors.SetViewKind(ParseErrorsDock.ViewKind.VerticalGrid);
                     break;
                 case DockingStyle.Left:
                 case DockingStyle.Right:
-                    this.parseErrorsDock.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
+                    this.ctrlParseErrors.SetViewKind(ParseErrorsDock.ViewKind.HorizontalGrid);
                     break;
                 // For styles not listed, such as None, the current view kind is left unchanged.
                 default:
@@ -422,7 +422,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             if (IsScriptBusy(false, true))
                 return;
 
-            this.grid.ShowReport();
+            this.GridData.ShowReport();
         }
         //----------------------------------------------------------------------
         private void UpdateElapsedTime()
@@ -434,7 +434,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             TimeSpan time = TimeSpan.FromMilliseconds(diff);
             // Hours are not limited to 24. For example, a diff of 3,725,000 ms shows "1:02:05",
             // and 90,000,000 ms shows "25:00:00".
-            barStaticItem3.Caption = string.Format("{0}:{1:00}:{2:00}", (int)time.TotalHours, time.Minutes, time.Seconds);
+            btnStatusExecutionTime.Caption = string.Format("{0}:{1:00}:{2:00}", (int)time.TotalHours, time.Minutes, time.Seconds);
         }
         //----------------------------------------------------------------------
     }

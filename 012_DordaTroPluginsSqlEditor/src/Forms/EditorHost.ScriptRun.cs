@@ -247,7 +247,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			// When checkScriptControl is false the script panel's own state is ignored. Any other
 			// busy worker still blocks the call.
 			bool busy = executeWorker.IsBusy
-				|| (checkScriptControl && scriptControl.IsBusy)
+				|| (checkScriptControl && scriptStick.IsBusy)
 				|| saveWorker.IsBusy
 				|| loadWorker.IsBusy;
 
@@ -292,7 +292,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			// Reset the offset first so Unit mode, which sets none, maps errors from the top of
 			// the script.
-			parseErrorsDock.ScriptOffset = new Point(0, 0);
+			ctrlParseErrors.ScriptOffset = new Point(0, 0);
 
 			switch (mode)
 			{
@@ -301,7 +301,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 					// Errors inside a selection are reported relative to the selected text, so the
 					// selection's first column and row are stored to move them back to editor
 					// coordinates.
-					parseErrorsDock.ScriptOffset = new Point(editor.Selection.Bounds.FirstColumn, editor.Selection.Bounds.FirstRow);
+					ctrlParseErrors.ScriptOffset = new Point(editor.Selection.Bounds.FirstColumn, editor.Selection.Bounds.FirstRow);
 					break;
 
 				case ScriptRunMode.Unit:
@@ -341,7 +341,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 					// The block always starts at column 0, so only the row is shifted when parse
 					// error positions are mapped back to the editor.
-					parseErrorsDock.ScriptOffset = new Point(0, firstRow);
+					ctrlParseErrors.ScriptOffset = new Point(0, firstRow);
 
 					List<string> blockLines = new List<string>();
 
@@ -363,9 +363,9 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			if (defines == null)
 				return;
 
-			// The grid is unbound before the data set is rebuilt so it never shows the tables of
+			// The GridData is unbound before the data set is rebuilt so it never shows the tables of
 			// the previous run.
-			grid.DataSource = null;
+			GridData.DataSource = null;
 			RecreateDataSet();
 
 			SqlPythiaScript script = new SqlPythiaScript();
@@ -392,8 +392,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 				if (Connection.State != ConnectionState.Open)
 					throw new InvalidOperationException("Can not execute script: Connection is busy.");
 
-				parseErrorsDock.Clear();
-				commandOutputDock.Clear();
+				ctrlParseErrors.Clear();
+				ctrlCommandOutput.Clear();
 
 				ScriptExecutionContext context = new ScriptExecutionContext(Connection, null, DataSet);
 				context.SynchronizationContext = this.context;
@@ -408,20 +408,20 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 				// are disabled, so there is nothing to restore.
 				if (script.Errors.Count > 0)
 				{
-					parseErrorsDock.BeginUpdate();
+					ctrlParseErrors.BeginUpdate();
 
 					try
 					{
 						foreach (SqlPythiaScript.ParseError error in script.Errors)
-							parseErrorsDock.AddError(error);
+							ctrlParseErrors.AddError(error);
 					}
 					finally
 					{
-						parseErrorsDock.EndUpdate();
+						ctrlParseErrors.EndUpdate();
 					}
 
 					InfoBox.Show(this, Solution.ProgramName, "Compilation finished with errors.", script.GetParseErrorsText(), InfoBoxIcon.Warning, InfoBoxButtons.OK);
-					dockManager.ActivePanel = parseErrorsPanel;
+					dockManager.ActivePanel = dockParseErrors;
 					return;
 				}
 			}
@@ -431,13 +431,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 				return;
 			}
 
-			// The editor and grid stay read-only until the background run finishes, so the script
+			// The editor and GridData stay read-only until the background run finishes, so the script
 			// and results cannot change under it.
 			editor.ReadOnly = true;
-			grid.ReadOnly = true;
+			GridData.ReadOnly = true;
 			EnableScriptCommands(false);
 
-			grid.DataSource = DataSet;
+			GridData.DataSource = DataSet;
 
 			// The start tick is kept so the one-second timer can show the elapsed time.
 			runStartTick = Environment.TickCount;
@@ -448,8 +448,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
 			// Listeners are attached before the worker starts so no message from the run is
 			// missed.
-			commandOutputDock.StartListenScript(script);
-			parseErrorsDock.StartListenScript(script);
+			ctrlCommandOutput.StartListenScript(script);
+			ctrlParseErrors.StartListenScript(script);
 			executeWorker.RunWorkerAsync(script);
 		}
 
@@ -459,13 +459,13 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 		/// <param name="enabled">Признак доступности команд</param>
 		private void EnableScriptCommands(bool enabled)
 		{
-			barButtonItem16.Enabled = enabled;
-			barButtonItem17.Enabled = enabled;
-			barButtonItem18.Enabled = enabled;
-			barButtonItem19.Enabled = enabled;
-			barButtonItem33.Enabled = enabled;
-			barButtonItem25.Enabled = enabled;
-			scriptControl.CanExecuteScript = enabled;
+			btnQueryExecute.Enabled = enabled;
+			btnQueryExecuteSelection.Enabled = enabled;
+			btnQueryExecuteCommandUnderCursor.Enabled = enabled;
+			btnQueryExecuteScript.Enabled = enabled;
+			btnQueryScriptInfo.Enabled = enabled;
+			btnDataSetEdit.Enabled = enabled;
+			scriptStick.CanExecuteScript = enabled;
 		}
 
 		/// <summary>

@@ -53,7 +53,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 document.Folding = parameters.Folding;
                 unfoldAllOnLoad = parameters.UnfoldRegionsOnLoad;
                 SetupSyntax();
-                grid.UpdateParameters();
+                GridData.UpdateParameters();
             }
             finally
             {
@@ -102,10 +102,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExecuteWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // After a run the result grid is left read-only and unmodified, so the output is not
+            // After a run the result GridData is left read-only and unmodified, so the output is not
             // taken as an edit.
-            grid.ReadOnly = true;
-            grid.IsModified = false;
+            GridData.ReadOnly = true;
+            GridData.IsModified = false;
             EnableScriptCommands(true);
         }
 
@@ -118,10 +118,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            grid.DataSource = DataSet;
-            grid.Cursor = System.Windows.Forms.Cursors.Default;
-            grid.ReadOnly = true;
-            grid.IsModified = false;
+            GridData.DataSource = DataSet;
+            GridData.Cursor = System.Windows.Forms.Cursors.Default;
+            GridData.ReadOnly = true;
+            GridData.IsModified = false;
             EnableScriptCommands(true);
         }
 
@@ -170,10 +170,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             TextRange bounds = editor.Selection.Bounds;
             if (bounds == null)
             {
-                barStaticItem4.Caption = string.Empty;
+                btnStatusCursorPosition.Caption = string.Empty;
                 return;
             }
-            barStaticItem4.Caption = string.Format("{0}:{1}", bounds.FirstRow + 1, bounds.FirstColumn + 1);
+            btnStatusCursorPosition.Caption = string.Format("{0}:{1}", bounds.FirstRow + 1, bounds.FirstColumn + 1);
         }
 
         #endregion
@@ -400,10 +400,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void ProjectFileChanged()
         {
-            // The layout is read again for the new project before the grid is given the new
+            // The layout is read again for the new project before the GridData is given the new
             // project file.
             LoadDocksLayout();
-            grid.ProjectFile = ProjectFile;
+            GridData.ProjectFile = ProjectFile;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

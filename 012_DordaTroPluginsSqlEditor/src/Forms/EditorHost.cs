@@ -54,85 +54,85 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         private DockManager dockManager;
         private EditorControl editor;
         private SyntaxDocument document;
-        private DockPanel resultsDockPanel;
-        private ControlContainer resultsContainer;
-        private DordaTro.Plugins.Grid.Forms.Grid grid;
+        private DockPanel dockGrid;
+        private ControlContainer dockGrid_Container;
+        private DordaTro.Plugins.Grid.Forms.Grid GridData;
         private DockPanel panelContainer;
-        private DockPanel parseErrorsPanel;
-        private ControlContainer parseErrorsContainer;
-        private ParseErrorsDock parseErrorsDock;
-        private DockPanel outputPanel;
-        private ControlContainer outputContainer;
-        private CommandOutputDock commandOutputDock;
+        private DockPanel dockParseErrors;
+        private ControlContainer dockParseErrors_Container;
+        private ParseErrorsDock ctrlParseErrors;
+        private DockPanel dockCommandOutput;
+        private ControlContainer dockCommandOutput_Container;
+        private CommandOutputDock ctrlCommandOutput;
         private BackgroundWorker executeWorker;
-        private RibbonPageCategory ribbonPageCategory;
-        private RibbonPage ribbonPage1;
-        private RibbonPageGroup ribbonPageGroup1;
+        private RibbonPageCategory ribbonPageCategoryScript;
+        private RibbonPage ribbonPageEdit;
+        private RibbonPageGroup ribbonPageGroupUndoRedo;
         private RibbonPageGroup ribbonPageGroup2;
-        private RibbonPageGroup ribbonPageGroup3;
-        private BarButtonItem barButtonItem1;
-        private BarButtonItem barButtonItem2;
-        private BarButtonItem barButtonItem3;
-        private BarButtonItem barButtonItem4;
-        private BarButtonItem barButtonItem5;
-        private BarButtonItem barButtonItem6;
-        private BarButtonItem barButtonItem7;
-        private BarButtonItem barButtonItem8;
-        private RibbonPageGroup ribbonPageGroup4;
-        private RibbonPageGroup ribbonPageGroup5;
-        private RibbonPageGroup ribbonPageGroup6;
-        private BarButtonItem barButtonItem9;
-        private BarButtonItem barButtonItem10;
-        private BarButtonItem barButtonItem11;
-        private BarButtonItem barButtonItem12;
-        private BarButtonItem barButtonItem13;
-        private BarButtonItem barButtonItem14;
-        private BarButtonItem barButtonItem15;
-        private RibbonPageGroup ribbonPageGroup7;
-        private BarButtonItem barButtonItem16;
-        private RibbonPage ribbonPage2;
-        private RibbonPageGroup ribbonPageGroup8;
-        private BarButtonGroup barButtonGroup1;
-        private BarButtonItem barButtonItem17;
-        private BarButtonItem barButtonItem18;
-        private BarButtonItem barButtonItem19;
-        private BarButtonItem barButtonItem20;
-        private BarButtonGroup barButtonGroup2;
-        private BarButtonItem barButtonItem21;
-        private BarButtonItem barButtonItem22;
-        private BarButtonItem barButtonItem23;
-        private BarButtonItem barButtonItem24;
-        private BarButtonItem barButtonItem25;
-        private RibbonPageGroup ribbonPageGroup9;
-        private BarButtonItem barButtonItem26;
-        private BarButtonItem barButtonItem27;
-        private BarButtonItem barButtonItem28;
-        private BarButtonItem barButtonItem29;
-        private RibbonPageGroup ribbonPageGroup10;
-        private BarButtonItem barButtonItem30;
-        private BarButtonItem barButtonItem31;
-        private BarButtonItem barButtonItem32;
-        private BarButtonItem barButtonItem33;
-        private DockPanel scriptDockPanel;
-        private ControlContainer scriptContainer;
-        private ScriptControl scriptControl;
-        private AutoHideContainer autoHideContainer;
-        private RibbonPageGroup ribbonPageGroup11;
-        private BarButtonItem barButtonItem34;
+        private RibbonPageGroup ribbonPageGroupFind;
+        private BarButtonItem btnUndo;
+        private BarButtonItem btnRedo;
+        private BarButtonItem btnFind;
+        private BarButtonItem btnReplace;
+        private BarButtonItem btnGotoLine;
+        private BarButtonItem btnPrintPreview;
+        private BarButtonItem btnPrintQuickPrint;
+        private BarButtonItem btnPrintSelection;
+        private RibbonPageGroup ribbonPageGroupPrint;
+        private RibbonPageGroup ribbonPageGroupPrintGrid;
+        private RibbonPageGroup ribbonPageGroupBookmarks;
+        private BarButtonItem btnPrintSelectionQuick;
+        private BarButtonItem btnPrintGrid;
+        private BarButtonItem btnPrintGridQuick;
+        private BarButtonItem btnBookmarksToggle;
+        private BarButtonItem btnBookmarksPrevious;
+        private BarButtonItem btnBookmarksNext;
+        private BarButtonItem btnBookmarksClear;
+        private RibbonPageGroup ribbonPageGroupQuery;
+        private BarButtonItem btnQueryExecute;
+        private RibbonPage ribbonPageRun;
+        private RibbonPageGroup ribbonPageGroupDataSet;
+        private BarButtonGroup barGroupQueryExecute;
+        private BarButtonItem btnQueryExecuteSelection;
+        private BarButtonItem btnQueryExecuteCommandUnderCursor;
+        private BarButtonItem btnQueryExecuteScript;
+        private BarButtonItem btnQueryStopScript;
+        private BarButtonGroup btnGroupQueryNavigate;
+        private BarButtonItem btnQueryNavigateFirst;
+        private BarButtonItem btnQueryNavigatePrevious;
+        private BarButtonItem btnQueryNavigateNext;
+        private BarButtonItem btnQueryNavigateLast;
+        private BarButtonItem btnDataSetEdit;
+        private RibbonPageGroup ribbonPageGroupEdit;
+        private BarButtonItem btnEditPaste;
+        private BarButtonItem btnEditCut;
+        private BarButtonItem btnEditCopy;
+        private BarButtonItem btnEditCopyRtf;
+        private RibbonPageGroup ribbonPageGroupFile;
+        private BarButtonItem btnFileImport;
+        private BarButtonItem btnFileExport;
+        private BarButtonItem btnQueryNavigateCurrent;
+        private BarButtonItem btnQueryScriptInfo;
+        private DockPanel dockScriptStick;
+        private ControlContainer dockPanel1_Container;
+        private ScriptControl scriptStick;
+        private AutoHideContainer hideContainerRight;
+        private RibbonPageGroup ribbonGroupFile;
+        private BarButtonItem btnPrintReport;
         private AlertControl alertControl;
-        private BarButtonItem barButtonItem35;
-        private PopupMenu popupMenu;
-        private BarStaticItem barStaticItem1;
-        private BarStaticItem barStaticItem2;
-        private BarStaticItem barStaticItem3;
+        private BarButtonItem btnFileSave;
+        private PopupMenu popupEditor;
+        private BarStaticItem btnStatusProvider;
+        private BarStaticItem btnStatusConnectionString;
+        private BarStaticItem btnStatusExecutionTime;
         private BackgroundWorker saveWorker;
         private BackgroundWorker loadWorker;
-        private BarButtonItem barButtonItem36;
-        private BarButtonItem barButtonItem37;
-        private BarStaticItem barStaticItem4;
-        private BarButtonItem barButtonItem38;
-        private RibbonPageGroup ribbonPageGroup12;
-        private BarButtonItem barButtonItem39;
+        private BarButtonItem btnEditFoldAll;
+        private BarButtonItem btnEditUnfoldAll;
+        private BarStaticItem btnStatusCursorPosition;
+        private BarButtonItem btnConnectionChangeConnection;
+        private RibbonPageGroup ribbonPageGroupConnection;
+        private BarButtonItem btnConnectionShowSchemas;
 
         public EditorHost()
         {
@@ -152,7 +152,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
         /// <summary>
         /// Refuses to close while either worker or the script control is busy. Otherwise it waits
-        /// for loading, saves the grid, waits for saving and drops the data set before the base
+        /// for loading, saves the GridData, waits for saving and drops the data set before the base
         /// close runs.
         /// </summary>
         public override void ProcessFrameClosing(FormClosingEventArgs e)
@@ -160,7 +160,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // Closing is cancelled outright here instead of waiting, because a running script may
             // go on for any length of time, while the load and save waits below are expected to
             // end.
-            if (executeWorker.IsBusy || scriptControl.IsBusy)
+            if (executeWorker.IsBusy || scriptStick.IsBusy)
             {
                 InfoBox.Show(this, Solution.ProgramName, "Script is running", "Please cancel script or wait until it will finish.", InfoBoxIcon.Information, InfoBoxButtons.OK);
 
@@ -170,7 +170,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
             using (new WaitCursor())
             {
-                // Saving must not start while the load is still filling the grid. DoEvents keeps
+                // Saving must not start while the load is still filling the GridData. DoEvents keeps
                 // the UI thread pumping so completion callbacks posted to it can run while this
                 // loop polls.
                 while (loadWorker.IsBusy)
@@ -180,14 +180,14 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                     Thread.Sleep(100);
                 }
 
-                // Table properties are pushed into the grid only when a data set exists, so that
+                // Table properties are pushed into the GridData only when a data set exists, so that
                 // SaveChanges sees the current state.
                 if (DataSet != null)
-                    grid.UpdateTableProperties();
+                    GridData.UpdateTableProperties();
 
-                grid.SaveToDataSet();
+                GridData.SaveToDataSet();
 
-                if (grid.IsModified)
+                if (GridData.IsModified)
                 {
                     // A save that is already running is not started twice, since RunWorkerAsync
                     // throws on a busy worker. The wait loop below covers both cases.
@@ -477,10 +477,10 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         /// </summary>
         private void AttachConnection(DbConnection connection)
         {
-            if (scriptControl.Connection == connection)
+            if (scriptStick.Connection == connection)
                 return;
 
-            scriptControl.Connection = connection;
+            scriptStick.Connection = connection;
             ChangeStatusBarButtons(connection);
         }
 
@@ -490,7 +490,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         /// </summary>
         private int GetParseErrorAbsoluteLineIndex(SqlPythiaScript.ParseError error)
         {
-            return error.Line + parseErrorsDock.ScriptOffset.Y;
+            return error.Line + ctrlParseErrors.ScriptOffset.Y;
         }
 
         /// <summary>

@@ -268,7 +268,7 @@ namespace DordaTro.DataStorage
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void SetListMember(object obj,MemberInfo m,object val)
+		private static void SetMemberValue(object obj,MemberInfo m,object val)
 		{
 			if (m is FieldInfo)
 				((FieldInfo)m).SetValue(obj,val);
@@ -373,11 +373,11 @@ namespace DordaTro.DataStorage
 								// copy list items into array
 								Array array=Array.CreateInstance(it,items.Count);
 								items.CopyTo(array,0);
-								SetListMember(obj,m,array); // copy array to the member in the instance
+								SetMemberValue(obj,m,array); // copy array to the member in the instance
 							}
 							else
 							if (created)
-								SetListMember(obj,m,items);
+								SetMemberValue(obj,m,items);
 							return;
 						}
 					}
@@ -452,18 +452,8 @@ namespace DordaTro.DataStorage
 				val=prop.DefaultValue;
 			try
 			{
-				if (m is FieldInfo)
-				{
-					((FieldInfo)m).SetValue(obj,val);
-				}
-				else
-				if (m is PropertyInfo)
-				{
-					if (((PropertyInfo)m).CanWrite)
-					{
-						((PropertyInfo)m).SetValue(obj,val,null); // set value to the property
-					}
-				}
+				if (m is FieldInfo || ((PropertyInfo)m).CanWrite)
+					SetMemberValue(obj,m,val); // set value to the field or property
 			}
 			catch (Exception)
 			{

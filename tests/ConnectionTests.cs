@@ -7,6 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using DordaTro.Common;
 using Xunit;
+using static DordaTro.Tests.TestDocuments;
 
 namespace DordaTro.Tests
 {
@@ -85,14 +86,6 @@ namespace DordaTro.Tests
                 connection.Close();
             }
             finally { File.Delete(file); }
-        }
-
-        static void InNewHome(Action body)
-        {
-            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", TempFile(""));
-            try { body(); }
-            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved); }
         }
 
         [Fact]

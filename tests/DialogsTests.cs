@@ -165,9 +165,7 @@ namespace DordaTro.Tests
         [Fact]
         public void BankRenamedToATakenNameGetsItsNameBackSoDeletingItSparesTheOtherBank()
         {
-            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Temp(""));
-            try
+            InNewHome(() =>
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(DbExplorer.GetBankFile("Alpha")));
                 foreach (string name in new[] { "Alpha", "Beta" })
@@ -188,8 +186,7 @@ namespace DordaTro.Tests
                 }
                 Assert.True(File.Exists(DbExplorer.GetBankFile("Alpha")));
                 Assert.False(File.Exists(DbExplorer.GetBankFile("Beta")));
-            }
-            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved); }
+            });
         }
 
         [Fact]

@@ -15,6 +15,7 @@ using DordaTro.SqlPythia.Actions;
 using DordaTro.SqlPythia.Editors.Data;
 using DordaTro.SqlPythia.Editors.Shared.DockControls;
 using Xunit;
+using static DordaTro.Tests.TestDocuments;
 
 namespace DordaTro.Tests
 {
@@ -101,21 +102,6 @@ namespace DordaTro.Tests
         static object Field(object target, string name)
         {
             return target.GetType().GetField(name, Hidden).GetValue(target);
-        }
-
-        /// <summary>Runs the body with the user's settings in a new empty folder.</summary>
-        static void InNewHome(Action body)
-        {
-            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "pythia-home-" + Guid.NewGuid()));
-            try
-            {
-                body();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved);
-            }
         }
 
         [Fact]

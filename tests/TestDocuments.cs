@@ -8,7 +8,7 @@ using DordaTro.Plugins.Base;
 namespace DordaTro.Tests
 {
     /// <summary>What the document and dialog tests share: temp file names, a document placed in a
-    /// project whose cached result is the given data, and finding a child control.</summary>
+    /// project whose cached result is the given data, a new settings folder, and finding a child control.</summary>
     internal static class TestDocuments
     {
         internal static string Temp(string extension)
@@ -42,6 +42,15 @@ namespace DordaTro.Tests
             {
                 template.EndExecute(context);
             }
+        }
+
+        /// <summary>Runs the body with the user's settings in a new empty folder.</summary>
+        internal static void InNewHome(Action body)
+        {
+            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Temp(""));
+            try { body(); }
+            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved); }
         }
 
         internal static T Find<T>(Control parent) where T : Control

@@ -407,6 +407,8 @@ namespace DordaTro.DataStorage
 								if (bytes!=null && bytes.Length>0)
 								{
 									BinaryFormatter bf=new BinaryFormatter();
+									// only an object of the member's own type is read from the file
+									bf.Binder=new AllowedTypesBinder(mt);
 									using (MemoryStream ms=new MemoryStream(bytes))
 									{
 										val=bf.Deserialize(ms);

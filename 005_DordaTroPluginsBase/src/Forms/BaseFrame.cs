@@ -1099,6 +1099,8 @@ namespace DordaTro.Plugins.Base.Forms
                                 BinaryFormatter bf;
                                 bf = new BinaryFormatter();
                                 bf.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+                                // Only the types that SaveDataSet writes (a data set with its properties) are read.
+                                bf.Binder = new AllowedTypesBinder( typeof( DataSet ), typeof( Version ), typeof( PropertyCollection ), typeof( System.Collections.ArrayList ), typeof( SerializationFormat ), typeof( SchemaSerializationMode ) );
                                 return ( (DataSet) bf.Deserialize( dfStream ) ) ?? CreateEmptyObsolete_DataSet();
                             }
                         }

@@ -946,11 +946,11 @@ namespace DordaTro.Plugins.Base.Forms
         }
 
         /// <summary>
-        /// Occurs when a source of data is changed.
+        /// Occurs when a source of data is changed. The data set stays, so one just assigned is kept;
+        /// the view is built anew from it.
         /// </summary>
         public virtual void DataSourceChanged ()
         {
-            this._DataSet = null;
             this._DataView = null;
         }
 
@@ -1438,7 +1438,11 @@ namespace DordaTro.Plugins.Base.Forms
             Project realm = new Project();
             realm.ParentFile = this.projectFile;
             this.detailsRealm = realm;
-            this.projectFile.DetailsProject = this.detailsRealm;
+            // A file opened on its own has no project file to hold the details project.
+            if ( this.projectFile != null )
+            {
+                this.projectFile.DetailsProject = this.detailsRealm;
+            }
         }
 
         /// <summary>
@@ -1856,6 +1860,8 @@ namespace DordaTro.Plugins.Base.Forms
         /// </summary>
         public virtual void ProjectFileChanged ()
         {
+            // The data set is read again for the file's project, from the cache or its stored file.
+            this._DataSet = null;
             this.DataSourceChanged();
         }
 

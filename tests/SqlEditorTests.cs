@@ -113,6 +113,23 @@ namespace DordaTro.Tests
         }
 
         [Fact]
+        public void RunThatFailsToReachItsConnectionUnlocksTheEditor()
+        {
+            using (DbConnection connection = OpenSqlite())
+            using (EditorHost editor = NewEditor(connection, "select 1"))
+            {
+                RunAndWait(editor, EditorHost.ScriptRunMode.Unit);
+                var text = Field<DordaTro.Dialogs.EditorControl>(editor, "editor");
+                text.ReadOnly = true;
+                // As the worker ends when opening the connection throws.
+                var failed = new System.ComponentModel.RunWorkerCompletedEventArgs(null, new InvalidOperationException("Server is gone."), false);
+                typeof(EditorHost).GetMethod("ScriptWorker_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, failed });
+                Assert.False(text.ReadOnly);
+                Assert.False(editor.IsRunning);
+            }
+        }
+
+        [Fact]
         public void ScriptSavesAndReopensUnchangedInFileAndContainer()
         {
             string[] lines = { "select 'crème brûlée' as dessert", "GO", "-- Größe" };

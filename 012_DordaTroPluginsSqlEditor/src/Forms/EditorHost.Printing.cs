@@ -115,8 +115,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
         /// </summary>
         private void ScriptWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The script is copied into the result first so the completion handler can still reach
-            // it when Execute throws.
+            // The script is handed on as the result. When DoWork throws, reading the result throws
+            // again, so the completion handler then takes the script that it started.
             e.Result = e.Argument;
             var script = (SqlPythiaScript) e.Argument;
             var connection = ScriptControl_GetConnection();
@@ -155,9 +155,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
             // Timer id 1 must match the id used when the timer was started.
             WinAPI.KillTimer(this, 1);
 
-            // This cast depends on DoWork having copied the argument into Result before anything
-            // could throw.
-            var script = (SqlPythiaScript) e.Result;
+            // Result holds the script unless DoWork threw (opening the connection, for example).
+            var script = (SqlPythiaScript) (e.Error == null ? e.Result : runScript);
             try
             {                
                 // The editor is made writable again before anything else, so a failure later in
@@ -222,7 +221,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
                 dockManager.ActivePanel = ctrlParseErrors.ErrorCount > 0 ? dockParseErrors : dockCommandOutput;
                 alertControl.Show(this, "SQL Pythia script",
                                     string.Format("Script {0} finished with error(s):\r\n{1}",
-                                                  fileName, script.LastErrorMessage),
+                                                  fileName, e.Error != null ? e.Error.Message : script.LastErrorMessage),
                                 EditorHostResources.text_bubble_close_32);
             }
             else

@@ -450,6 +450,7 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 			// missed.
 			ctrlCommandOutput.StartListenScript(script);
 			ctrlParseErrors.StartListenScript(script);
+			runScript = script;
 			executeWorker.RunWorkerAsync(script);
 		}
 

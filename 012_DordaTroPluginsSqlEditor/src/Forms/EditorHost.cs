@@ -38,6 +38,8 @@ namespace DordaTro.Plugins.SqlEditor.Forms
 
         private readonly SynchronizationContext context = SynchronizationContext.Current;
         private SqlPythiaScript pythiaScript = null;
+        // The script of the last run, for the completion handler when the run threw.
+        private SqlPythiaScript runScript = null;
 
         private static readonly Encoding PlainTextCodePage = Encoding.UTF8;
         private static readonly Color SeparatorColor = Color.Gainsboro;

@@ -160,8 +160,9 @@ namespace DordaTro.SqlScript
                 finally
                 {
                     // Switch back to the database captured earlier even when the query throws, so
-                    // callers keep the database they had.
-                    Connection.ChangeDatabase(currentDb);
+                    // callers keep the database they had; with no database given it was never changed.
+                    if (!string.IsNullOrEmpty(database))
+                        Connection.ChangeDatabase(currentDb);
                 }
             }
             catch (Exception)

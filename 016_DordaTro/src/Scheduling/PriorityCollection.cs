@@ -64,9 +64,9 @@ namespace Scheduling
                 }
 
                 T item = this[highestPriorityItemIndex];
-                // Removing does not recompute the minimum, so the next Dequeue looks for the same
-                // value until UpdateMinPriority runs.
+                // The minimum is worked out again, so the next Dequeue finds the items that remain.
                 this.RemoveAt(highestPriorityItemIndex);
+                UpdateMinPriority();
                 return item;
             }
             #endregion
@@ -143,8 +143,8 @@ namespace Scheduling
                 for (var i = 0; i < Count; i++)
                 {
                     var item = this[i];
-                    // Matches the cached minimum, not a fresh scan, so items added or removed
-                    // since the last UpdateMinPriority call are judged against that older value.
+                    // Matches the cached minimum, not a fresh scan, so items added since the
+                    // last UpdateMinPriority call are judged against that older value.
                     if (item.Priority == minimumPriorityInCollection)
                     {
                         return i;

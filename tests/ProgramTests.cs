@@ -134,7 +134,8 @@ namespace DordaTro.Tests
         {
             InNewHome(() =>
             {
-                foreach (string name in new[] { "Work", "Archive" })
+                // A dot in a bank's name stays part of it, not the start of an extension.
+                foreach (string name in new[] { "Work", "Archive", "v1.2" })
                 {
                     string bank = (string)Call(typeof(SnippetsExplorer), "GetBankFilePath", name);
                     Utils.ForceDirectories(Path.GetDirectoryName(bank));
@@ -148,6 +149,7 @@ namespace DordaTro.Tests
                     form.Show();
                     Assert.Equal("Archive", explorer.CurrentBankName);
                     Assert.Equal("Archive", SnippetsExplorer.InitialBank);
+                    Assert.Contains(((List<SnippetBank>)Call(typeof(SnippetsExplorer), "LoadBanks")), b => b.Name == "v1.2");
                 }
             });
         }

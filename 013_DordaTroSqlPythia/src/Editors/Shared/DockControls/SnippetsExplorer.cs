@@ -150,9 +150,9 @@ namespace DordaTro.SqlPythia.Editors.Shared.DockControls
         internal static string GetBankFilePath(string storageBankName)
         {
             string result = Path.Combine(GetSnippetsDirectory(), storageBankName);
-            // ChangeExtension replaces anything after the last dot in the name. "Work" becomes
-            // "...\Storage\Snippets\Work.bank", and "v1.2" becomes "...\v1.bank".
-            result = Path.ChangeExtension(result, ".bank");
+            // The extension is added to the whole name. "Work" becomes
+            // "...\Storage\Snippets\Work.bank", and "v1.2" becomes "...\v1.2.bank".
+            result = result + ".bank";
             return result;
         }
 

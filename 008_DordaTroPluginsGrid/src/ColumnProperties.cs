@@ -366,8 +366,8 @@ namespace DordaTro.Plugins.Grid
             SetUnboundPropertyValue(column, "Visible", !_Visible ? "false" : null);
             SetUnboundPropertyValue(column, "SummaryType", Enum.GetName(typeof(SummaryItemType), _SummaryType));
 
-            // Type, size and expression are written for every column, and DataTableComputedColumn
-            // is always cleared.
+            // Type, size and expression are written only for calculated columns, whose
+            // DataTableComputedColumn is cleared; a bound column keeps its own.
             if (!IsUnbound)
                 return;
             column.DataType = _UnboundType;

@@ -23,8 +23,8 @@ namespace DordaTro.Plugins.Cards.Tasks {
 
 				string fileName = task.FileName;
 
-				// A saved layout is read from the target file only when that file already exists,
-				// and before the export overwrites it.
+				// The saved layout is read from the template's cards document (task.FileName, not
+				// the export's output file) when that file exists.
 				if (!string.IsNullOrEmpty(fileName) && File.Exists(fileName)) {
 					// Tasks that share one template load their layouts one at a time.
 					lock (task.Template) {

@@ -204,7 +204,7 @@ namespace DordaTro.Plugins.Pivot.Forms
 			DataColumn dc = e.Data.GetData(typeof(DataColumn)) as DataColumn;
 			if (dc != null)
 			{
-				// The new field is bound by the column caption, not the column name, and starts in
+				// The new field is bound by the column name, not the column caption, and starts in
 				// the filter area.
 				PivotGridField newField = pivotGrid.Fields.Add(dc.ColumnName, PivotArea.FilterArea);
 				newField.Name = PivotFieldPersister.CreateNewPivotFieldName();

@@ -43,7 +43,6 @@ namespace DordaTro.Synchro
                     return;
                 }
                 SynchroWorkItem item = queue.Dequeue();
-                queue.UpdateMinPriority();
                 item.Status = SynchroWorkItemStatus.Executing;
                 try
                 {
